@@ -1,0 +1,7 @@
+namespace Leadtools.Jpip.Server.Parser
+{
+	/// <summary>
+	/// Data availability callback
+	/// </summary>
+	internal delegate void DoneCallback();
+}

@@ -1,0 +1,314 @@
+using System;
+using System.Runtime.InteropServices;
+using RalteRex;
+using Leadtools.ColorConversion;
+
+namespace FendeVio
+{
+   /// <summary>
+   /// COM wrapper for the B-to-A lookup tag, using the same staging pattern as the A-to-B wrapper.
+   /// </summary>
+   [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+   [ProgId("VALNODEXClrConv.LkupTblBToATag"), Guid("016510D5-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+   public class IccLookupTableBToATagType : ObjectSafety, IIccLookupTableBToATagType
+   {
+      private Leadtools.ColorConversion.IccLookupTableBToATagType _theObject;
+
+      public IccLookupTableBToATagType() 
+      {
+         _theObject = new Leadtools.ColorConversion.IccLookupTableBToATagType();
+      }
+
+      internal IccLookupTableBToATagType(object theObject)
+      {
+         _theObject = (Leadtools.ColorConversion.IccLookupTableBToATagType)theObject;
+      }
+
+      public virtual Object TheObject
+      {
+         get{return(_theObject);}
+         internal set{_theObject = (Leadtools.ColorConversion.IccLookupTableBToATagType) (value);}
+      }
+
+      Leadtools.ColorConversion.IccTagTypeBase[] _curveA;
+      Leadtools.ColorConversion.IccTagTypeBase[] _curveM;
+      Leadtools.ColorConversion.IccTagTypeBase[] _curveB;
+      byte[] _data;
+      byte[] _pad;
+
+      /// <summary>
+      /// Set the curve counts first, because the staged arrays are passed as they stand. The matrix
+      /// argument must not be null.
+      /// </summary>
+      void IIccLookupTableBToATagType.Ctor(int inputChannels, int outputChannels, IccColorLookupTableBase colorLookupTable, IccMatrix matrix)
+	   {
+		   // The staged curves are passed in B, M, A order.
+		   _theObject = new Leadtools.ColorConversion.IccLookupTableBToATagType(inputChannels, outputChannels, _curveB, _curveM, _curveA, colorLookupTable == null ? null : (Leadtools.ColorConversion.IccColorLookupTableBase)colorLookupTable.TheObject , (Leadtools.ColorConversion.IccMatrix)matrix.TheObject);
+	   }
+
+       IccMatrix IIccLookupTableBToATagType.Matrix
+       {
+           get
+           {
+               return new IccMatrix(_theObject.Matrix);
+           }
+           set
+           {
+               _theObject.Matrix = (Leadtools.ColorConversion.IccMatrix)value.TheObject;
+           }
+       }
+
+       IccColorLookupTableBase IIccLookupTableBToATagType.ColorLookupTable
+       {
+           get
+           {
+               // Wraps ColorLookupTable even when it is null.
+               return new IccColorLookupTableBase(_theObject.ColorLookupTable);
+           }
+           set
+           {
+               _theObject.ColorLookupTable = value == null ? null : (Leadtools.ColorConversion.IccColorLookupTableBase)value.TheObject;
+           }
+       }
+       
+       IIccTagTypeBaseIndexProperty IIccLookupTableBToATagType.CurveA
+       {
+           get 
+           {
+               // Returns null until CurveACount has been set; after that, the staged array is
+               // replaced by the tag's curves.
+               if (this._curveA == null)
+               {
+                   return null;
+               }
+               this._curveA = this._theObject.CurveA;
+               // Reuses the A-to-B index property type for the curve array.
+               return new IccLookupTableAToBTagTypeIccTagTypeBaseIndexProperty((this._curveA));
+           }
+       }
+
+       int IIccLookupTableBToATagType.CurveACount
+       {
+           get
+           {
+               if (this._curveA != null)
+               {
+                   return _curveA.Length;
+               }
+
+               return 0;
+           }
+           set
+           {
+               _curveA = new Leadtools.ColorConversion.IccTagTypeBase[value];
+           }
+       }
+
+       IIccTagTypeBaseIndexProperty IIccLookupTableBToATagType.CurveM
+       {
+           get 
+           {
+               // Here CurveM is also guarded, unlike in the A-to-B wrapper.
+               if (this._curveM == null)
+               {
+                   return null;
+               }
+
+               _curveM = _theObject.CurveM;
+
+               return new IccLookupTableAToBTagTypeIccTagTypeBaseIndexProperty(_curveM);
+           }
+       }
+
+       int IIccLookupTableBToATagType.CurveMCount
+       {
+           get
+           {
+               if (_curveM != null)
+               {
+                   return _curveM.Length;
+               }
+
+               return 0;
+           }
+           set
+           {
+               // Stages an empty array for the next Ctor call only.
+               _curveM = new Leadtools.ColorConversion.IccTagTypeBase[value];
+           }
+       }
+
+       IIccTagTypeBaseIndexProperty IIccLookupTableBToATagType.CurveB
+       {
+           get 
+           {
+               if (this._curveB == null)
+               {
+                   return null;
+               }
+
+               _curveB = _theObject.CurveB;
+
+               return new IccLookupTableAToBTagTypeIccTagTypeBaseIndexProperty(_curveB);
+
+           }
+       }
+
+       int IIccLookupTableBToATagType.CurveBCount
+       {
+           get
+           {
+               if (_curveB != null)
+               {
+                   return _curveB.Length;
+               }
+
+               return 0;
+           }
+           set
+           {
+               _curveB = new Leadtools.ColorConversion.IccTagTypeBase[value];
+           }
+       }
+
+       IByteIndexProperty IIccLookupTableBToATagType.Data
+       {
+           get 
+           {
+               // Returns null unless _data was filled earlier; no member shown here sets it.
+               if (this._data == null)
+               {
+                   return null;
+               }
+
+               _data = _theObject.Data;
+               return new ByteIndexProperty(this._data);
+           }
+       }
+
+       int IIccLookupTableBToATagType.DataCount
+       {
+           get
+           {
+               if (this._data != null)
+               {
+                   return _data.Length;
+               }
+
+               return 0;
+           }
+       }
+
+       int IIccLookupTableBToATagType.OffsetToCurveA
+       {
+           get
+           {
+               return _theObject.OffsetToCurveA;
+           }
+       }
+
+       int IIccLookupTableBToATagType.OffsetToColorLookupTable
+       {
+           get
+           {
+               return _theObject.OffsetToColorLookupTable;
+           }
+       }
+
+       int IIccLookupTableBToATagType.OffsetToCurveM
+       {
+           get
+           {
+               return _theObject.OffsetToCurveM;
+           }
+       }
+
+       int IIccLookupTableBToATagType.OffsetToMatrix
+       {
+           get
+           {
+               return _theObject.OffsetToMatrix;
+           }
+       }
+
+       int IIccLookupTableBToATagType.OffsetToCurveB
+       {
+           get
+           {
+               return _theObject.OffsetToCurveB;
+           }
+       }
+
+       IByteIndexProperty IIccLookupTableBToATagType.Pad
+       {
+           get 
+           {
+               // Pad reads through only when _pad was already set, so this getter returns null on
+               // a new object.
+               if (this._pad == null)
+               {
+                   return null;
+               }
+               _pad = _theObject.Pad;
+               return new ByteIndexProperty(this._pad);
+           }
+       }
+      
+       int IIccLookupTableBToATagType.PadCount
+       {
+           get
+           {
+               // Counts the staged _pad field, not the tag's own Pad.
+               if (this._pad != null)
+               {
+                   return _pad.Length;
+               }
+
+               return 0;
+           }
+       }
+
+
+       int IIccLookupTableBToATagType.OutputChannels
+       {
+           get
+           {
+               return _theObject.OutputChannels;
+           }
+           set
+           {
+               _theObject.OutputChannels = value;
+           }
+       }
+
+       int IIccLookupTableBToATagType.InputChannels
+       {
+           get
+           {
+               return _theObject.InputChannels;
+           }
+           set
+           {
+               _theObject.InputChannels = value;
+           }
+       }
+ 
+       string IIccLookupTableBToATagType.ToString()
+       {
+           return _theObject.ToString();
+       }
+
+       IIccTagTypeBase IIccLookupTableBToATagType.IccTagTypeBase
+       {
+           get
+           {
+               if (TheObject == null)
+               {
+                   return null;
+               }
+
+               return new IccTagTypeBase(TheObject);
+           }
+       }
+   }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Drawing;
+
+using RalteRex;
+using Leadtools;
+using Leadtools.ImageProcessing;
+using Leadtools.ImageProcessing.Color;
+
+namespace AlvoRia
+{
+	/// <summary>
+	/// Dispatch interface for posterisation, configured by a level count.
+	/// </summary>
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	public interface IPosterizeCommand
+	{
+		void Ctor(Int32 levels);
+		[DispId(1)]
+		Int32 Levels { get; set; }
+		[DispId(-5518)]
+		string ToString();
+		[DispId(2)]
+		FendeNo.IRasterCommand RasterCommand { get; }
+	}
+
+	/// <summary>
+	/// COM-creatable wrapper around one library posterize command.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	// 0165114F-B1BA-11CE-ABC6-F5B2E79D9E3F
+	[Guid("0165114F-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+	[ProgId("VALNODEXImgProcClr.PosterizeCmd")]
+	[ComVisible(true)]
+	public class PosterizeCommand: RalteRex.ObjectSafety,AlvoRia.IPosterizeCommand
+	{// AlvoRia.IPosterizeCommand
+
+		private Leadtools.ImageProcessing.Color.PosterizeCommand _theObject;
+
+		public PosterizeCommand()
+		{
+			_theObject = new Leadtools.ImageProcessing.Color.PosterizeCommand();
+		}
+
+		internal PosterizeCommand(System.Object theObject)
+		{
+			_theObject = (Leadtools.ImageProcessing.Color.PosterizeCommand)theObject;
+		}
+
+		public virtual System.Object TheObject
+		{
+			get
+			{
+				return _theObject;
+			}
+			internal set
+			{
+				_theObject = (Leadtools.ImageProcessing.Color.PosterizeCommand)value;
+			}
+		}
+
+		void IPosterizeCommand.Ctor(Int32 levels)
+		{
+			// Replaces the wrapped command, so earlier RasterCommand wrappers keep the previous
+			// object.
+			_theObject = new Leadtools.ImageProcessing.Color.PosterizeCommand((System.Int32)levels);
+		}
+
+
+		Int32 IPosterizeCommand.Levels
+		{
+			get
+			{
+				return (System.Int32)_theObject.Levels;
+			}
+			set
+			{
+				// The level count is not checked here; the library command decides which values it
+				// accepts.
+				_theObject.Levels = (System.Int32)value;
+			}
+		}// levels
+
+
+		System.String AlvoRia.IPosterizeCommand.ToString()
+		{
+			return _theObject.ToString();
+		}
+
+		FendeNo.IRasterCommand IPosterizeCommand.RasterCommand
+		{
+			get
+			{
+				return new FendeNo.RasterCommand(TheObject);
+			}
+		}// rasterCommand
+
+	}// Class PosterizeCommand
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace VALNODEXImageProcessingSpecialEffectsInterop
+{
+    /// <summary>
+    /// Dispatch-only interface; DispIds are the contract for late-bound clients.
+    /// </summary>
+    [Guid("016501DE-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+    [ComVisible(true)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IFragmentCommand
+    {
+        [DispIdAttribute(1)]void Ctor(Int32 offset, Int32 opacity);
+        [DispIdAttribute(3)]Int32 Opacity {get; set;}
+        [DispIdAttribute(4)]Int32 Offset {get; set;}
+        [DispIdAttribute(5)]new String ToString();
+        [DispIdAttribute(6)]FendeNo.IRasterCommand RasterCommand {get;}
+   }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace FendeNo
+{
+    // Init interface
+    [Guid("01650287-B1BA-11CE-ABC6-F5B2E79D9E3F"),InterfaceType(ComInterfaceType.InterfaceIsIDispatch),ComVisible(true)]
+    public interface IGrayscaleCommand 
+    {
+      /// <summary>
+      /// The only argument is the bit depth to convert to.
+      /// </summary>
+      [DispId(1)]
+      void Ctor(int bitsPerPixel);
+      /// <summary>
+      /// The target bit depth, which is also settable after construction.
+      /// </summary>
+      [DispId(3)]
+      int BitsPerPixel  {get;set;}
+      /// <summary>
+      /// Exposed with its own dispatch identifier so that IDispatch clients can call it by DispId.
+      /// </summary>
+      [DispId(4)]
+      string ToString();
+      /// <summary>
+      /// The shared command object, used by a processor to run this command.
+      /// </summary>
+      [DispId(5)]
+      IRasterCommand RasterCommand {get;}
+    }
+}

@@ -1,0 +1,207 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace RalteRex
+{
+	#region Interfaces
+
+	[Guid("01651278-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+	[ComVisible(true)]
+	interface IRasterOverlayAttributes
+	{
+		string ActivationLayer { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+		int ImageFrameOrigin { get; set; }
+		int FramesInOverlay { get; set; }
+		double RoiStandardDeviation { get; set; }
+		double RoiMean { get; set; }
+		int RoiArea { get; set; }
+		string Label { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+		string Subtype { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+		string Description { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+		int BitsAllocated { get; set; }
+		string Type { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+		int Columns { get; set; }
+		int Rows { get; set; }
+		int BitPosition { get; set; }
+		bool UseBitPlane { get; set; }
+		bool AutoProcess { get; set; }
+		bool AutoPaint { get; set; }
+		RasterColor Color { get; set; }
+		RalteRex.Point Origin { get; set; }
+	}
+
+	#endregion
+
+	#region Classes
+
+	[Guid("01651278-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+	[ProgId("RalteRex.RasOverlayAttrbs")]
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComVisible(true)]
+	public class RasterOverlayAttributes : ObjectSafety, IRasterOverlayAttributes
+	{
+
+		/// <summary>
+		/// Wrapped toolkit object. Every interface member dereferences it, so it must be assigned
+		/// before any member is used.
+		/// </summary>
+		Leadtools.RasterOverlayAttributes _theObject;
+
+		/// <summary>
+		/// Leaves _theObject null. COM clients that create this class by its ProgId get an empty
+		/// wrapper until TheObject is assigned from inside this assembly.
+		/// </summary>
+		public RasterOverlayAttributes()
+		{
+		}
+
+		/// <summary>
+		/// The cast throws InvalidCastException for any other type. A null argument passes the cast
+		/// and leaves the wrapper empty.
+		/// </summary>
+		internal RasterOverlayAttributes(object theObject)
+		{
+			_theObject = (Leadtools.RasterOverlayAttributes)theObject;
+		}
+
+		/// <summary>
+		/// Exposed as object so COM clients never see the toolkit type. The setter is internal, so
+		/// only this assembly can re-point the wrapper.
+		/// </summary>
+		public virtual object TheObject
+		{
+			get { return _theObject; }
+			internal set { _theObject = (Leadtools.RasterOverlayAttributes)value; }
+		}
+
+		#region IRasterOverlayAttributes Members
+
+		string IRasterOverlayAttributes.ActivationLayer
+		{
+			get { return _theObject.ActivationLayer; }
+			set { _theObject.ActivationLayer = (System.String)value; }
+		}
+
+		int IRasterOverlayAttributes.ImageFrameOrigin
+		{
+			get { return _theObject.ImageFrameOrigin; }
+			set { _theObject.ImageFrameOrigin = (System.Int32)value; }
+		}
+
+		int IRasterOverlayAttributes.FramesInOverlay
+		{
+			get { return _theObject.FramesInOverlay; }
+			set { _theObject.FramesInOverlay = (System.Int32)value; }
+		}
+
+		double IRasterOverlayAttributes.RoiStandardDeviation
+		{
+			get { return _theObject.RoiStandardDeviation; }
+			set { _theObject.RoiStandardDeviation = (System.Double)value; }
+		}
+
+		double IRasterOverlayAttributes.RoiMean
+		{
+			get { return _theObject.RoiMean; }
+			set { _theObject.RoiMean = (System.Double)value; }
+		}
+
+		int IRasterOverlayAttributes.RoiArea
+		{
+			get { return _theObject.RoiArea; }
+			set { _theObject.RoiArea = (System.Int32)value; }
+		}
+
+		string IRasterOverlayAttributes.Label
+		{
+			get { return _theObject.Label; }
+			set { _theObject.Label = (System.String)value; }
+		}
+
+		string IRasterOverlayAttributes.Subtype
+		{
+			get { return _theObject.Subtype; }
+			set { _theObject.Subtype = (System.String)value; }
+		}
+
+		string IRasterOverlayAttributes.Description
+		{
+			get { return _theObject.Description; }
+			set { _theObject.Description = (System.String)value; }
+		}
+
+		int IRasterOverlayAttributes.BitsAllocated
+		{
+			get { return _theObject.BitsAllocated; }
+			set { _theObject.BitsAllocated = (System.Int32)value; }
+		}
+
+		string IRasterOverlayAttributes.Type
+		{
+			get { return _theObject.Type; }
+			set { _theObject.Type = (System.String)value; }
+		}
+
+		int IRasterOverlayAttributes.Columns
+		{
+			get { return _theObject.Columns; }
+			set { _theObject.Columns = (System.Int32)value; }
+		}
+
+		int IRasterOverlayAttributes.Rows
+		{
+			get { return _theObject.Rows; }
+			set { _theObject.Rows = (System.Int32)value; }
+		}
+
+		int IRasterOverlayAttributes.BitPosition
+		{
+			get { return _theObject.BitPosition; }
+			set { _theObject.BitPosition = (System.Int32)value; }
+		}
+
+		bool IRasterOverlayAttributes.UseBitPlane
+		{
+			get { return _theObject.UseBitPlane; }
+			set { _theObject.UseBitPlane = (System.Boolean)value; }
+		}
+
+		bool IRasterOverlayAttributes.AutoProcess
+		{
+			get { return _theObject.AutoProcess; }
+			set { _theObject.AutoProcess = (System.Boolean)value; }
+		}
+
+		bool IRasterOverlayAttributes.AutoPaint
+		{
+			get { return _theObject.AutoPaint; }
+			set { _theObject.AutoPaint = (System.Boolean)value; }
+		}
+
+		/// <summary>
+		/// Each get builds a new RasterColor wrapper around the current value. The setter expects a
+		/// wrapper whose TheObject holds a Leadtools.RasterColor; any other content makes the cast
+		/// throw.
+		/// </summary>
+		RasterColor IRasterOverlayAttributes.Color
+		{
+			get { return new RasterColor(_theObject.Color); }
+			set { _theObject.Color = (Leadtools.RasterColor)value.TheObject; }
+		}
+
+		/// <summary>
+		/// Converts between the interop Point and System.Drawing.Point in both directions, so the
+		/// COM side never handles the framework type.
+		/// </summary>
+		RalteRex.Point IRasterOverlayAttributes.Origin
+		{
+			get { return Point.FromPoint(_theObject.Origin); }
+			set { _theObject.Origin = (System.Drawing.Point)value.ToPoint(); }
+		}
+
+		#endregion
+	}
+
+	#endregion
+
+}

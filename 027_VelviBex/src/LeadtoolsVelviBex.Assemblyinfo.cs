@@ -1,0 +1,41 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Reflection;
+using System.Windows.Forms;
+
+// General Information about an assembly is controlled through the following
+// set of attributes. Change these attribute values to modify the information
+// associated with an assembly.
+[assembly: AssemblyTitle("Leadtools.WinForms.CommonDialogs.File.Interop")]
+[assembly: AssemblyDescription("File Selection Common Dialogs for WinForms .NET")]
+
+// Version information for an assembly consists of the following four values:
+//      Major Version
+//      Minor Version 
+//      Build Number
+//      Revision
+[assembly: AssemblyVersion(LT_VersionNumber.L_VER_PRODUCTVERSION_DOT_STR)]
+
+[assembly: AssemblyKeyFile(@"../../LTDynamicAssemblyMAIN.snk")]
+[assembly: AssemblyKeyName("")]
+
+[assembly: TypeLibVersion(2, 3)]
+[assembly: ImportedFromTypeLib(@"..\bin\classic.tlb")]
+[assembly: IDLProperties(IDLProperty.LCID)]
+
+namespace VelviBex
+{
+	public class MyWin32Window : IWin32Window
+	{
+		private IntPtr _hwnd;
+		public MyWin32Window(IntPtr handle)
+		{
+			_hwnd = handle;
+		}
+
+		public IntPtr Handle
+		{
+			get { return _hwnd; }
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace SytaRio
+{
+	/// <summary>
+	/// Delegate used by RasterImageViewerAutoDisposeImagesChangedEvent
+	/// </summary>
+	public delegate void RasterImageViewerAutoDisposeImagesChangedDelegate();
+}

@@ -1,0 +1,71 @@
+using VBA;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace de.syriRia.PatListClient
+{
+    /// <summary>
+    /// VBA.Collection ersetzt
+    /// </summary>
+    public class VB6_Collection : VBA.Collection
+    {
+        #region Eigenschaften
+
+        private SortedList<object, object> Entries { get; set; }
+        #endregion
+
+        #region Konstruktoren
+
+        /// <summary>
+        /// irgendeiner
+        /// </summary>
+        public VB6_Collection()
+        {
+            Entries = new SortedList<object, object>();
+        }
+
+        #endregion
+
+        public void AddItem(object item)
+        {
+            // Keys are the next count as a string. After a Remove, this key can match an existing
+            // one, and Add then throws.
+            object key = (Count() + 1).ToString();
+            object before = null;
+            object after = null;
+            Add(ref item, ref key, ref before, ref after);
+        }
+
+        public void Add(ref object Item, ref object Key, ref object Before, ref object After)
+        {
+            // Before and After are ignored, so the position comes only from the sorted key order.
+            // A duplicate key throws.
+            Entries.Add(Key, Item);
+        }
+
+        public int Count()
+        {
+            return Entries.Count;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            // Enumerates key/value pairs in key comparison order. With string keys "10" comes
+            // before "2".
+            return Entries.GetEnumerator();
+        }
+
+        public object Item(ref object Index)
+        {
+            // Lookup uses the string form, so the integer 3 finds key "3". A missing key throws.
+            return Entries[Index.ToString()];
+        }
+
+        public void Remove(ref object Index)
+        {
+            Entries.Remove(Index.ToString());
+        }
+
+    }
+}

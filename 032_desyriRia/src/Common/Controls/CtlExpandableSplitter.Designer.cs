@@ -1,0 +1,43 @@
+namespace de.syriRia.Common.Controls
+{
+    partial class CtlExpandableSplitter
+    {
+        // <summary> 
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Komponenten-Designer generierter Code
+
+        /// <summary> 
+        /// Erforderliche Methode für die Designerunterstützung. 
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // CtlExpandableSplitter
+            // 
+            this.Name = "CtlExpandableSplitter";
+            this.Size = new System.Drawing.Size(557, 321);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

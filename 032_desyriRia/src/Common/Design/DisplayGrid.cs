@@ -1,0 +1,3 @@
+namespace de.syriRia.Common.Design
+{
+}

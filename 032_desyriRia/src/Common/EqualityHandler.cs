@@ -1,0 +1,6 @@
+using System;
+
+namespace de.syriRia.Common
+{
+    public delegate Boolean EqualityHandler(Object a, Object b);
+}

@@ -1,0 +1,7 @@
+namespace de.syriRia.Common
+{
+    public enum ExposureUnit
+    {
+        muAs, mAs
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace de.syriRia.Common
+{
+    public interface IAccessControl
+    {
+        Boolean CanAccess(MdOption option);
+        Boolean IsDemoMode { get; }
+        String ToString();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace de.syriRia.Common
+{
+    public interface IChangedNotifying
+    {
+        event EventHandler Changed;
+    }
+}

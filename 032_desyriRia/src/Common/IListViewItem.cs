@@ -1,0 +1,7 @@
+namespace de.syriRia.Common
+{
+    public interface IListViewItem
+    {
+        string ColumnText(int index, object userData);
+    }
+}

@@ -1,0 +1,10 @@
+namespace de.syriRia.Common
+{
+    public class RCControlClickTask : RCTask
+    {
+        public RCControlClickTask(string formName, string controlName)
+            : base(formName, controlName)
+        {
+        }
+    }
+}

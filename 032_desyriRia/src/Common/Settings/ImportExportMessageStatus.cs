@@ -1,0 +1,11 @@
+namespace de.syriRia.Common.Settings
+{
+    /// <summary>
+    /// 
+    /// </summary>
+    public enum ImportExportMessageStatus
+    {
+        Error,
+        Ok,
+    }
+}

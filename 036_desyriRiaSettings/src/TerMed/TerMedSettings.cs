@@ -1,0 +1,9 @@
+namespace de.syriRia.Settings.TerMed
+{
+  /// <summary>
+  /// No members.
+  /// </summary>
+  internal class TerMedSettings
+  {
+  }
+}
