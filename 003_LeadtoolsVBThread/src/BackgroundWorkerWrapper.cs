@@ -62,14 +62,14 @@ namespace Leadtools.VBThread
         }
 
         /// <summary>
-        /// Raises the outcome the callback wrote into results, not the BackgroundWorker's own
-        /// completion arguments. An exception thrown by the callback is therefore not copied into
-        /// the ErrorInfo here.
+        /// Raises the outcome the callback wrote into results. When the callback threw, results
+        /// still holds an earlier run's outcome, so the worker's own completion arguments (with the
+        /// exception copied into the ErrorInfo) are raised instead.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             if (RunWorkerCompletedEvent != null)
-                RunWorkerCompletedEvent(sender, results);
+                RunWorkerCompletedEvent(sender, e.Error != null ? new RunWorkerCompletedEventArgsWrapper(e) : results);
         }
 
         #region Public members

@@ -50,7 +50,7 @@ public const string EventsId = "01590003-B1BA-11CE-ABC6-F5B2E79D9E3F";
         RunWorkerCompletedEventArgsWrapper (
             RunWorkerCompletedEventArgs e)
         { 
-            _result = e.Result; 
+            _result = (e.Error == null && !e.Cancelled) ? e.Result : null; // Result throws when the run failed or was cancelled
             _error = new ErrorInfo(); 
             if (e.Error != null) 
             { 

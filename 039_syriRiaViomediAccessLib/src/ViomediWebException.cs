@@ -46,6 +46,11 @@ namespace syriRia.ViomediAccessLib
         public Exception OriginalException { get; private set; }
 
         /// <summary>
+        /// Gets the service's error message, or the unparsed body, before the generic text.
+        /// </summary>
+        public override String Message => ErrorMessage ?? FallbackValue ?? base.Message;
+
+        /// <summary>
         /// Parse the jsonBody in a ViomediWebException.
         /// Returns the originalException otherwise.
         /// </summary>
