@@ -15,6 +15,18 @@ namespace Leadtools.Jpip.Server.Parser
 		private GCHandle _DoneCallbackHandle;
 
 
+		/// <summary>
+		/// Stops and releases the native parser once.
+		/// </summary>
+		private unsafe void adj()
+		{
+			if (_parser != null)
+			{
+				Stop();
+				_parser = null;
+			}
+		}
+
 		#region Dispose pattern
 
 		/// <summary>

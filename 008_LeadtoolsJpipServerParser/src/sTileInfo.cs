@@ -204,11 +204,11 @@ namespace Leadtools.Jpip.Server.Parser
 		/// </summary>
 		public JpipTileComponentInfo GetTileCompInfo(int index)
 		{
-			// Valid indexes follow the component count read from the structure, although at most
-			// MaxComponentCount entries are filled.
-			if (index < 0 || index >= _componentCount)
+			// Valid indexes follow the filled entries: the component count, at most MaxComponentCount.
+			int filled = Math.Min(_componentCount, MaxComponentCount);
+			if (index < 0 || index >= filled)
 			{
-				throw new ArgumentOutOfRangeException("index", index, string.Format("Must be a value between 0 and {0}", _componentCount - 1));
+				throw new ArgumentOutOfRangeException("index", index, string.Format("Must be a value between 0 and {0}", filled - 1));
 			}
 
 			return _tileCompInfo[index];

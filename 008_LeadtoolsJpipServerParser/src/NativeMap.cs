@@ -1,0 +1,137 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Leadtools.Jpip.Server.Parser
+{
+	// The native half of this mixed-mode assembly: the index map of a JPEG 2000 codestream as plain structs, with the layouts the
+	// FromUnmanaged readers expect, and Module1's accessors over them. The native codestream indexer that fills a map (cParser,
+	// cAsyncParser and its worker thread) is not in the tree: its functions are extern declarations and fail at run time.
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal struct sOffsetSize
+	{
+		public long Offset;
+		public long Size;
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal struct sSOT
+	{
+		public int TileNum;
+		public int TilePartSize;
+		public int TilePartIndex;
+		public int TilePartCount;
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct sSIZ
+	{
+		public int Profile, SizeX, SizeY, OriginX, OriginY, TilesX, TilesY, TileOriginX, TileOriginY, ComponentCount;
+		/// <summary>IsSigned, Precision, SamplingX, SamplingY for each of at most 10 components.</summary>
+		public fixed int Components[4 * 10];
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct sTileComponentInfo
+	{
+		/// <summary>Y, X, height, width, subsampling Y and X, resolution count; 32 precinct sizes (Y, X); 32 resolution
+		/// rectangles (Y, X, height, width).</summary>
+		public fixed int Values[7 + 2 * 32 + 4 * 32];
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct sTileInfo
+	{
+		public int ComponentCount;
+		public fixed byte Components[10 * 796];
+		public int LayerCount, PrecinctCount, UseSOP, UseEPH;
+	}
+
+	/// <summary>An element of a singly linked list; tile parts and precincts begin with one.</summary>
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct cListElement
+	{
+		public cListElement* Next;
+	}
+
+	/// <summary>The list of a tile's parts.</summary>
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct ac
+	{
+		public cListElement* First;
+	}
+
+	/// <summary>The list of the map's precincts.</summary>
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct ab
+	{
+		public cListElement* First;
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal struct cTilePartList
+	{
+		public ac List;
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal struct cTilePart
+	{
+		public cListElement Element;
+		public sOffsetSize OffsetSize;
+		public sSOT Sot;
+		public long DataOffset;
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal struct cPrecinct
+	{
+		public cListElement Element;
+		public sOffsetSize OffsetSize;
+		/// <summary>Tile, component, resolution, layer, sequence number.</summary>
+		public int Tile, Component, Resolution, Layer, SequenceNum;
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	internal unsafe struct cMap
+	{
+		public sOffsetSize Header;
+		public sSIZ Siz;
+		public int TileCount;
+		public sTileInfo* TileInfos;
+		public cTilePartList* TileParts;
+		public ab Precincts;
+	}
+
+	/// <summary>The native parser objects; their contents belong to the missing indexer.</summary>
+	internal struct cParser { }
+	internal struct cAsyncParser { }
+	internal struct cWorkerThread { }
+
+	internal static unsafe class Module1
+	{
+		private const string Indexer = "Leadtools.Jpip.Server.Parser.Native";
+
+		internal static sOffsetSize* acq(cMap* map) { return &map->Header; }
+		internal static sSIZ* acv(cMap* map) { return &map->Siz; }
+		internal static int act(cMap* map) { return map->TileCount; }
+		internal static sTileInfo* acu(cMap* map, int tile) { return map->TileInfos + tile; }
+		internal static cTilePartList* acr(cMap* map, int tile) { return map->TileParts + tile; }
+		internal static ab* acs(cMap* map) { return &map->Precincts; }
+		internal static cListElement* acw(ac* list) { return list->First; }
+		internal static cPrecinct* abn(ab* list) { return (cPrecinct*)list->First; }
+		internal static cListElement* abj(cListElement* element) { return element->Next; }
+		internal static sOffsetSize* aco(cTilePart* part) { return &part->OffsetSize; }
+		internal static sSOT* ade(cTilePart* part) { return &part->Sot; }
+		internal static long adf(cTilePart* part) { return part->DataOffset; }
+		internal static sOffsetSize* ack(cPrecinct* precinct) { return &precinct->OffsetSize; }
+		internal static int* abk(cPrecinct* precinct) { return &precinct->Tile; }
+
+		[DllImport(Indexer)] internal static extern void abb(cParser* parser, uint flags);
+		[DllImport(Indexer)] internal static extern void abc(cMap* map, uint flags);
+		[DllImport(Indexer)] internal static extern void acb(cAsyncParser* parser);
+		[DllImport(Indexer)] internal static extern void acd(cAsyncParser* parser);
+		[DllImport(Indexer)] internal static extern cMap* ace(cAsyncParser* parser);
+		[DllImport(Indexer)] internal static extern int acx(cWorkerThread* worker, uint timeout);
+	}
+}
