@@ -69,18 +69,18 @@ namespace FendeNo
       {
           // The rectangle is converted to the toolkit's own rectangle type on the way in; later
           // changes to rc do not reach the command.
-          this._theObject = new Leadtools.ImageProcessing.ScrambleCommand(rc.ToRectangle(), key, flags);
+          this._theObject = new Leadtools.ImageProcessing.ScrambleCommand(rc.ToRectangle(), key, (Leadtools.ImageProcessing.ScrambleCommandFlags)flags);
       }
 
       ScrambleCommandFlags IScrambleCommand.Flags
       {
           get
           {
-              return this._theObject.Flags;
+              return (FendeNo.ScrambleCommandFlags)this._theObject.Flags;
           }
           set
           {
-              this._theObject.Flags = value;
+              this._theObject.Flags = (Leadtools.ImageProcessing.ScrambleCommandFlags)value;
           }
       }
 
@@ -491,18 +491,18 @@ namespace FendeNo
       /// </summary>
       void ISizeCommand.Ctor(int width, int height, RalteRex.RasterSizeFlags flags)
       {
-          this._theObject = new Leadtools.ImageProcessing.SizeCommand(width, height, flags);
+          this._theObject = new Leadtools.ImageProcessing.SizeCommand(width, height, (Leadtools.RasterSizeFlags)flags);
       }
 
       RalteRex.RasterSizeFlags ISizeCommand.Flags
       {
           get
           {
-              return this._theObject.Flags;
+              return (RalteRex.RasterSizeFlags)this._theObject.Flags;
           }
           set
           {
-              this._theObject.Flags = value;
+              this._theObject.Flags = (Leadtools.RasterSizeFlags)value;
           }
       }
 
@@ -640,10 +640,9 @@ namespace FendeNo
        {
            // Get RasterCommand because from ImageProCmd it won't be known
            System.Reflection.PropertyInfo _pi = command.GetType().GetProperty("TheObject");
-           // If command has no TheObject property, the last wrapped command is run again; if there
-           // was none, the Run call below throws NullReferenceException.
-           if(_pi != null)
-               _theObject = (Leadtools.ImageProcessing.RasterCommand)(_pi.GetValue(command, null)) ;
+           // If command has no TheObject property, there is no toolkit command to run and the Run
+           // call below throws NullReferenceException.
+           _theObject = _pi == null ? null : (Leadtools.ImageProcessing.RasterCommand)(_pi.GetValue(command, null)) ;
 
            if (_theObject != null)
            {
@@ -655,7 +654,7 @@ namespace FendeNo
 
           // A null image is passed through as null, so the toolkit decides what happens with no
           // image.
-          return this._theObject.Run(image == null ? null : (Leadtools.RasterImage)image.TheObject);
+          return (RalteRex.RasterImageChangedFlags)this._theObject.Run(image == null ? null : (Leadtools.RasterImage)image.TheObject);
        }
 
     #endregion
@@ -688,10 +687,6 @@ namespace FendeNo
 
        #region private Fields
        Leadtools.RasterImage[] _rasterImages ;
-       /// <summary>
-       /// Never assigned in the code here, so ImagesCount always returns 0; use the length of
-       /// Images instead.
-       /// </summary>
        private int _rasterImagesCount ;
 
        Leadtools.ImageProcessing.RasterCommand[] _rasterCommands ;
@@ -739,10 +734,10 @@ namespace FendeNo
       {
           if (OnProgress != null)
           {
-              RasterCommandProcessorCancel nCancel = e.Cancel;
+              RasterCommandProcessorCancel nCancel = (FendeNo.RasterCommandProcessorCancel)e.Cancel;
               OnProgress(e.TotalImages, e.ImageNumber, new RalteRex.RasterImage(e.Image),
                   e.TotalCommands, e.CommandNumber, new RasterCommand(e.Command), e.Percent, ref nCancel);
-              e.Cancel = nCancel;
+              e.Cancel = (Leadtools.ImageProcessing.RasterCommandProcessorCancel)nCancel;
           }
       }
       #endregion
@@ -776,7 +771,7 @@ namespace FendeNo
        {
            get
            {
-               return this._rasterImagesCount;
+               return this._theObject.Images.Count;
            }
        }
 
@@ -806,10 +801,9 @@ namespace FendeNo
 
        int IRasterCommandProcessor.CommandsCount
        {
-           // Never assigned in the code here, so this always returns 0.
            get
            {
-               return this._rasterCommandsCount;
+               return this._theObject.Commands.Count;
            }
        }
 

@@ -102,12 +102,12 @@ namespace RalteRex
       /// </summary>
       void IRasterException.Ctor(RasterExceptionCode code)
       {
-          this._theObject = new Leadtools.RasterException(code);
+          this._theObject = new Leadtools.RasterException((Leadtools.RasterExceptionCode)code);
       }
 
       void IRasterException.Ctor(string message, RasterExceptionCode code)
       {
-          this._theObject = new Leadtools.RasterException(message, code);
+          this._theObject = new Leadtools.RasterException(message, (Leadtools.RasterExceptionCode)code);
       }
 
       /// <summary>
@@ -135,11 +135,11 @@ namespace RalteRex
       {
           get
           {
-              return this._theObject.Code;
+              return (RalteRex.RasterExceptionCode)this._theObject.Code;
           }
           set
           {
-              this._theObject.Code = value;
+              this._theObject.Code = (Leadtools.RasterExceptionCode)value;
           }
       }
 
@@ -157,7 +157,7 @@ namespace RalteRex
       /// </summary>
       string IRasterException.GetCodeMessage(RasterExceptionCode code)
       {
-          return Leadtools.RasterException.GetCodeMessage(code);
+          return Leadtools.RasterException.GetCodeMessage((Leadtools.RasterExceptionCode)code);
       }
        #endregion
    }
@@ -220,11 +220,11 @@ namespace RalteRex
        {
            get
            {
-               return Leadtools.RasterDefaults.MemoryFlags;
+               return (RalteRex.RasterMemoryFlags)Leadtools.RasterDefaults.MemoryFlags;
            }
            set
            {
-               Leadtools.RasterDefaults.MemoryFlags = value;
+               Leadtools.RasterDefaults.MemoryFlags = (Leadtools.RasterMemoryFlags)value;
            }
        }
 
@@ -232,11 +232,11 @@ namespace RalteRex
        {
            get
            {
-               return Leadtools.RasterDefaults.DitheringMethod;
+               return (RalteRex.RasterDitheringMethod)Leadtools.RasterDefaults.DitheringMethod;
            }
            set
            {
-               Leadtools.RasterDefaults.DitheringMethod = value;
+               Leadtools.RasterDefaults.DitheringMethod = (Leadtools.RasterDitheringMethod)value;
            }
        }
 
@@ -315,7 +315,7 @@ namespace RalteRex
        {
            try
            {
-               Leadtools.RasterBufferConverter.Convert(this._convertBuffer, bufferOffset, width, inBitsPerPixel, outBitsPerPixel, inOrder, outOrder, this._inPalette, this._outPalette, alpha);
+               Leadtools.RasterBufferConverter.Convert(this._convertBuffer, bufferOffset, width, inBitsPerPixel, outBitsPerPixel, (Leadtools.RasterByteOrder)inOrder, (Leadtools.RasterByteOrder)outOrder, this._inPalette, this._outPalette, alpha);
            }
            catch (Exception ex)
            {
@@ -333,7 +333,7 @@ namespace RalteRex
        {
            try
            {
-               Leadtools.RasterBufferConverter.Convert(this._convertBuffer, bufferOffset, width, inBitsPerPixel, outBitsPerPixel, inOrder, outOrder, this._inPalette, this._outPalette, lowBit, highBit, alpha, flags);
+               Leadtools.RasterBufferConverter.Convert(this._convertBuffer, bufferOffset, width, inBitsPerPixel, outBitsPerPixel, (Leadtools.RasterByteOrder)inOrder, (Leadtools.RasterByteOrder)outOrder, this._inPalette, this._outPalette, lowBit, highBit, alpha, (Leadtools.RasterConvertBufferFlags)flags);
            }
            catch (Exception ex)
            {

@@ -5,6 +5,7 @@ namespace RalteRex
 {
 	#region Interfaces
 
+#if LT_COMWRAPPER_INTERFACES // repeat of IRasterOverlayAttributes in IRasterOverlayAttributes.cs (public, IDispatch, own GUID), which is built instead
 	[Guid("01651278-B1BA-11CE-ABC6-F5B2E79D9E3F")]
 	[ComVisible(true)]
 	interface IRasterOverlayAttributes
@@ -29,6 +30,7 @@ namespace RalteRex
 		RasterColor Color { get; set; }
 		RalteRex.Point Origin { get; set; }
 	}
+#endif
 
 	#endregion
 

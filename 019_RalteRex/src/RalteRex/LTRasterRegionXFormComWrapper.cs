@@ -5,6 +5,7 @@ namespace RalteRex
 {
 	#region Interfaces
 
+#if LT_COMWRAPPER_INTERFACES // repeat of IRasterRegionXForm in IRasterRegionXForm.cs (public, IDispatch, own GUID), which is built instead
 	[Guid("01651279-B1BA-11CE-ABC6-F5B2E79D9E3F")]
 	[ComVisible(true)]
 	interface IRasterRegionXForm
@@ -19,6 +20,7 @@ namespace RalteRex
 		RasterRegionXForm Default { get; }
 		RasterRegionXForm Clone();
 	}
+#endif
 
 	#endregion
 
@@ -97,7 +99,7 @@ namespace RalteRex
 
 		RasterViewPerspective IRasterRegionXForm.ViewPerspective
 		{
-			get { return _theObject.ViewPerspective; }
+			get { return (RalteRex.RasterViewPerspective)_theObject.ViewPerspective; }
 			set { _theObject.ViewPerspective = (Leadtools.RasterViewPerspective)value; }
 		}
 

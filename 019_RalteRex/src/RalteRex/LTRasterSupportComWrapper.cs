@@ -5,6 +5,7 @@ namespace RalteRex
 {
 	#region Interfaces
 
+#if LT_COMWRAPPER_INTERFACES // repeat of IRasterSupport in IRasterSupport.cs (public, IDispatch, own GUID), which is built instead
 	[Guid("0165127A-B1BA-11CE-ABC6-F5B2E79D9E3F")]
 	[ComVisible(true)]
 	interface IRasterSupport
@@ -14,6 +15,7 @@ namespace RalteRex
 		void Unlock(RasterSupportType support, [MarshalAs(UnmanagedType.BStr)] string key);
 		bool IsLocked(RasterSupportType support);
 	}
+#endif
 
 	#endregion
 
@@ -42,7 +44,7 @@ namespace RalteRex
 
 		RasterKernelType IRasterSupport.KernelType
 		{
-			get { return Leadtools.RasterSupport.KernelType; }
+			get { return (RalteRex.RasterKernelType)Leadtools.RasterSupport.KernelType; }
 		}
 
 		/// <summary>
@@ -51,12 +53,12 @@ namespace RalteRex
 		/// </summary>
 		void IRasterSupport.Unlock(RasterSupportType support, string key)
 		{
-			Leadtools.RasterSupport.Unlock(support, key);
+			Leadtools.RasterSupport.Unlock((Leadtools.RasterSupportType)support, key);
 		}
 
 		bool IRasterSupport.IsLocked(RasterSupportType support)
 		{
-			return Leadtools.RasterSupport.IsLocked(support);
+			return Leadtools.RasterSupport.IsLocked((Leadtools.RasterSupportType)support);
 		}
 
 		#endregion

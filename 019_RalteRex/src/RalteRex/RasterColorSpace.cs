@@ -42,7 +42,7 @@ namespace RalteRex
       {
          try
          {
-            Leadtools.RasterColorSpace.Convert8(this._inBuffer, inBufferOffset, this._outBuffer, outBufferOffset, width, inFormat, outFormat);
+            Leadtools.RasterColorSpace.Convert8(this._inBuffer, inBufferOffset, this._outBuffer, outBufferOffset, width, (Leadtools.RasterColorSpaceFormat8)inFormat, (Leadtools.RasterColorSpaceFormat8)outFormat);
          }
          catch(Exception a)
          {
@@ -64,7 +64,7 @@ namespace RalteRex
       {
          try
          {
-            Leadtools.RasterColorSpace.Convert16(this._inBuffer, inBufferOffset, this._outBuffer, outBufferOffset, width, inFormat, outFormat);
+            Leadtools.RasterColorSpace.Convert16(this._inBuffer, inBufferOffset, this._outBuffer, outBufferOffset, width, (Leadtools.RasterColorSpaceFormat16)inFormat, (Leadtools.RasterColorSpaceFormat16)outFormat);
          }
          catch (Exception a)
          {

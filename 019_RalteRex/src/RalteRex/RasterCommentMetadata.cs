@@ -110,7 +110,7 @@ namespace RalteRex
       {
           // The payload comes from _data, so set DataCount and fill Data before calling Ctor; if
           // that was never done, null is passed.
-          _theObject = new Leadtools.RasterCommentMetadata(type, _data);
+          _theObject = new Leadtools.RasterCommentMetadata((Leadtools.RasterCommentMetadataType)type, _data);
       }
 
       //*********************************************************************
@@ -122,7 +122,7 @@ namespace RalteRex
       RasterCommentMetadataDataType IRasterCommentMetadata.DataType
       {
          // Read only, and taken from the wrapped object.
-         get{return _theObject.DataType;}
+         get{return (RalteRex.RasterCommentMetadataDataType)_theObject.DataType;}
       }
 
       //*********************************************************************
@@ -132,8 +132,8 @@ namespace RalteRex
       //*********************************************************************
       RasterCommentMetadataType IRasterCommentMetadata.Type
       {
-         get{return _theObject.Type;}
-         set{_theObject.Type = value;}
+         get{return (RalteRex.RasterCommentMetadataType)_theObject.Type;}
+         set{_theObject.Type = (Leadtools.RasterCommentMetadataType)value;}
       }
       //*********************************************************************
       /// <summary>
@@ -143,7 +143,7 @@ namespace RalteRex
       //*********************************************************************
       int IRasterCommentMetadata.GetDataTypeSize(RasterCommentMetadataDataType dataType)
       {
-		  return Leadtools.RasterCommentMetadata.GetDataTypeSize(dataType);
+		  return Leadtools.RasterCommentMetadata.GetDataTypeSize((Leadtools.RasterCommentMetadataDataType)dataType);
       }
 
       //*********************************************************************
@@ -154,7 +154,7 @@ namespace RalteRex
       //*********************************************************************
       RasterCommentMetadataDataType IRasterCommentMetadata.GetDataType(RasterCommentMetadataType type)
       {
-         return Leadtools.RasterCommentMetadata.GetDataType(type);
+         return (RasterCommentMetadataDataType)Leadtools.RasterCommentMetadata.GetDataType((Leadtools.RasterCommentMetadataType)type);
       }
       
       //*********************************************************************

@@ -53,11 +53,11 @@ namespace RalteRex
       {
          get 
          {
-            return _theObject.Close;
+            return (RalteRex.RasterCurveClose)_theObject.Close;
          }
          set 
          { 
-            _theObject.Close = value;
+            _theObject.Close = (Leadtools.RasterCurveClose)value;
          }
       }
 
@@ -115,6 +115,8 @@ namespace RalteRex
          set
          {
             this._theObject.Points.Clear();
+            for (int i = 0; i < value; i++)
+               this._theObject.Points.Add(System.Drawing.Point.Empty);
          }
       }
 
@@ -150,11 +152,11 @@ namespace RalteRex
       {
          get
          {
-            return this._theObject.Type;
+            return (RalteRex.RasterCurveType)this._theObject.Type;
          }  
          set
          {
-            this._theObject.Type = value;
+            this._theObject.Type = (Leadtools.RasterCurveType)value;
          }
       }
 

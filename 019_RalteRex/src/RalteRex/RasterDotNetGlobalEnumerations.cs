@@ -221,7 +221,7 @@ namespace RalteRex
       /// A byte representing an individual array data element. Defaulted in Visual C++.
       /// </value>
       /// <remarks>This is the default property in the RalteRex::IByteIndexProperty object.</remarks>
-      [DispId(1),System.Runtime.InteropServices.IndexerName("Item")]
+      [DispId(1),System.Runtime.CompilerServices.IndexerName("Item")]
       byte this[int Index]
       {
          // Reads the element at Index. IndexerName("Item") exposes the indexer to COM under the
@@ -275,7 +275,7 @@ namespace RalteRex
       ///  Defaulted in Visual C++.
       ///</value>
       /// <remarks>This is the default property in the RalteRex::ICommentsIndexProperty object.</remarks>
-      [DispId(1), System.Runtime.InteropServices.IndexerName("Item")]
+      [DispId(1), System.Runtime.CompilerServices.IndexerName("Item")]
       RalteRex.RasterCommentMetadata this[int Index]
       {
          // Reads the comment at Index through the COM default property, Item.

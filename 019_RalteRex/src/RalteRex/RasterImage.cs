@@ -248,7 +248,7 @@ namespace RalteRex
 
 		RasterImageFormat IRasterImage.OriginalFormat
 		{
-			get { return _theObject.OriginalFormat; }
+			get { return (RalteRex.RasterImageFormat)_theObject.OriginalFormat; }
 			set { _theObject.OriginalFormat = (Leadtools.RasterImageFormat)value; }
 		}
 
@@ -1256,7 +1256,7 @@ namespace RalteRex
 
 		void IRasterImage.ChangeCompression(RasterCompression compression)
 		{
-			_theObject.ChangeCompression(compression);
+			_theObject.ChangeCompression((Leadtools.RasterCompression)compression);
 		}
 
 		RasterImage IRasterImage.CreateAlphaImage()
@@ -1443,12 +1443,12 @@ namespace RalteRex
 
 		RasterGdiPlusIncompatibleReason IRasterImage.TestGdiPlusCompatible(bool noPalette)
 		{
-			return _theObject.TestGdiPlusCompatible(noPalette);
+			return (RalteRex.RasterGdiPlusIncompatibleReason)_theObject.TestGdiPlusCompatible(noPalette);
 		}
 
 		System.Drawing.Image IRasterImage.ChangeToGdiPlusImage(ChangeToGdiPlusImageFlags flags)
 		{
-			return _theObject.ChangeToGdiPlusImage(flags);
+			return _theObject.ChangeToGdiPlusImage((Leadtools.ChangeToGdiPlusImageFlags)flags);
 		}
 
 		System.Drawing.Image IRasterImage.ConvertToGdiPlusImage()
@@ -2376,7 +2376,7 @@ namespace RalteRex
 		/// </summary>
 		private void MyRasterImageChangedEventHandler(object sender, Leadtools.RasterImageChangedEventArgs e)
 		{
-			if(OnChanged != null) OnChanged(e.Flags);
+			if(OnChanged != null) OnChanged((RasterImageChangedFlags)e.Flags);
 		}
 		#endregion
 

@@ -72,8 +72,8 @@ namespace RalteRex
       {
          // All members below read and write the wrapped toolkit object and hold no copy of their
          // own.
-         get {return _theObject.Flags;}
-         set {_theObject.Flags = value;}
+         get {return (RalteRex.RasterImageInformationFlags)_theObject.Flags;}
+         set {_theObject.Flags = (Leadtools.RasterImageInformationFlags)value;}
       }
 
       //*********************************************************************
@@ -141,8 +141,8 @@ namespace RalteRex
       //*********************************************************************
       RasterMemoryFlags IRasterImageMemoryInformation.MemoryFlags
       {
-         get {return _theObject.MemoryFlags;}
-         set {_theObject.MemoryFlags = value;}
+         get {return (RalteRex.RasterMemoryFlags)_theObject.MemoryFlags;}
+         set {_theObject.MemoryFlags = (Leadtools.RasterMemoryFlags)value;}
       }
 
       //*********************************************************************

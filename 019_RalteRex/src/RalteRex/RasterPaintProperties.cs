@@ -266,8 +266,8 @@ namespace RalteRex
       {
          // PaintDisplayMode, PaintEngine, UsePaintPalette and RasterOperation all pass through to
          // the wrapped object.
-         get {return _theObject.PaintDisplayMode;}
-         set {_theObject.PaintDisplayMode = value;}
+         get {return (RalteRex.RasterPaintDisplayModeFlags)_theObject.PaintDisplayMode;}
+         set {_theObject.PaintDisplayMode = (Leadtools.RasterPaintDisplayModeFlags)value;}
       }		
 		
       //*********************************************************************
@@ -277,8 +277,8 @@ namespace RalteRex
       //*********************************************************************
       RasterPaintEngine IRasterPaintProperties.PaintEngine
       {
-         get {return _theObject.PaintEngine;}
-         set {_theObject.PaintEngine = value;}
+         get {return (RalteRex.RasterPaintEngine)_theObject.PaintEngine;}
+         set {_theObject.PaintEngine = (Leadtools.RasterPaintEngine)value;}
       }
 
       //*********************************************************************

@@ -80,7 +80,7 @@ namespace RalteRex
          try
          {
             Leadtools.RasterPalette.WindowLevelFillLookupTable(this._windowLevelLookupTable, (Leadtools.RasterColor)startColor.TheObject,
-                                    (Leadtools.RasterColor)endColor.TheObject, low, high, lowBit, highBit, minValue, maxValue, factor, flags);
+                                    (Leadtools.RasterColor)endColor.TheObject, low, high, lowBit, highBit, minValue, maxValue, factor, (Leadtools.RasterPaletteWindowLevelFlags)flags);
 
          }
          catch (Exception a)
