@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch-only indexer over a caller-owned array of hue, saturation and intensity data
 	/// entries.
@@ -24,6 +26,7 @@ namespace AlvoRia
 // Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommandData
 		void CopyTo([ComAliasName("VALNODEX299IMGPRCCOLOR16.idChngHueSatIntnstyCmdData_Array")] ref IChangeHueSaturationIntensityCommandData[] destination, Int32 sourceIndex, Int32 destinationIndex, Int32 length);
 	}
+#endif
 
 	/// <summary>
 	/// Shares the array passed in, so assignments here change the command that supplied it.

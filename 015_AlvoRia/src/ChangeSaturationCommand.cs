@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for the saturation command. The interface and the class share one GUID, so
 	/// changing either breaks clients registered against it.
@@ -30,6 +32,7 @@ namespace AlvoRia
 		[DispId(65534)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	[Guid("0165112E-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ChngSatCmd"),

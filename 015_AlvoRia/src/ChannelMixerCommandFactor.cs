@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for one row of channel-mixer weights: red, green and blue factors plus a
 	/// constant.
@@ -35,6 +37,7 @@ namespace AlvoRia
 		[DispId(6)]
 		ChannelMixerCommandFactor Empty { get; }
 	}
+#endif
 
 	[Guid("0165112F-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ChannelMixerCmdFact"),

@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for color counting. It has no Ctor because the command takes no inputs, and
 	/// ColorCount is read-only.
@@ -25,6 +27,7 @@ namespace AlvoRia
 		[DispId(65534)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	[Guid("01651131-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ClrCountCmd"),

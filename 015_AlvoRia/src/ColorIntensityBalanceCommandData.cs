@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for one tonal range's red, green and blue adjustments in intensity balance.
 	/// </summary>
@@ -28,6 +30,7 @@ namespace AlvoRia
 		[DispId(11)]
 		ColorIntensityBalanceCommandData Empty { get; }
 	}
+#endif
 
 	[Guid("01651132-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ClrIntnstyBalanceCmdData"),

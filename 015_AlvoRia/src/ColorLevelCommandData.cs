@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for one channel's levels mapping: the input range, the output range and gamma.
 	/// </summary>
@@ -31,6 +33,7 @@ namespace AlvoRia
 		[DispId(1)]
 		int MinimumInput { get; set; }
 	}
+#endif
 
 	[Guid("01651134-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ClrLevelCmdData"),

@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for one color to replace, together with its fuzziness.
 	/// </summary>
@@ -24,6 +26,7 @@ namespace AlvoRia
 		[DispId(22)]
 		ColorReplaceCommandColor Empty { get; }
 	}
+#endif
 
 	[Guid("01651137-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ClrReplaceCmdClr"),

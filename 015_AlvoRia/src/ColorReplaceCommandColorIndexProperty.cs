@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch-only indexer over a caller-owned array of colour-replace colours, with the same
 	/// copy rules as the other index properties in this library.
@@ -23,6 +25,7 @@ namespace AlvoRia
 		void CopyFrom([ComAliasName("VALNODEX299IMGPRCCOLOR16.clrReplaceCmdClr_Array")] ref ColorReplaceCommandColor[] source, Int32 sourceIndex, Int32 destinationIndex, Int32 length);
 		void CopyTo([ComAliasName("VALNODEX299IMGPRCCOLOR16.idClrReplaceCmdClr_Array")] ref IColorReplaceCommandColor[] destination, Int32 sourceIndex, Int32 destinationIndex, Int32 length);
 	}
+#endif
 
 	/// <summary>
 	/// Wraps the array given to the constructor by reference, so element writes are seen by the

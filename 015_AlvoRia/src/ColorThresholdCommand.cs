@@ -49,7 +49,7 @@ namespace AlvoRia
       /// </summary>
       void IColorThresholdCommand.Ctor(ColorThresholdCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.Color.ColorThresholdCommand(type, _theObject.Components);
+         _theObject = new Leadtools.ImageProcessing.Color.ColorThresholdCommand((Leadtools.ImageProcessing.Color.ColorThresholdCommandType)type, _theObject.Components);
       }
 
       /// <summary>
@@ -92,7 +92,7 @@ namespace AlvoRia
          {
             try
             {
-               _theObject.Components = new ColorThresholdCommandComponent[value];
+               _theObject.Components = new Leadtools.ImageProcessing.Color.ColorThresholdCommandComponent[value];
             }
             catch (ArgumentException arg)
             {
@@ -101,15 +101,15 @@ namespace AlvoRia
          }
       }
 
-      Leadtools.ImageProcessing.Color.ColorThresholdCommandType IColorThresholdCommand.ColorSpace
+      AlvoRia.ColorThresholdCommandType IColorThresholdCommand.ColorSpace
       {
          get
          {
-            return _theObject.ColorSpace;
+            return (AlvoRia.ColorThresholdCommandType)_theObject.ColorSpace;
          }
          set
          {
-            _theObject.ColorSpace = value;
+            _theObject.ColorSpace = (Leadtools.ImageProcessing.Color.ColorThresholdCommandType)value;
          }
       }
       string IColorThresholdCommand.ToString()

@@ -4,6 +4,8 @@ using LeadtoolsImageProcessingColor = Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in AlvoRia.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// COM contract for one channel's threshold: the minimum and maximum range plus flags.
 	/// </summary>
@@ -30,6 +32,7 @@ namespace AlvoRia
 		[DispId(19)]
 		ColorThresholdCommandComponent Empty { get; }
 	}
+#endif
 
 	[Guid("0165113A-B1BA-11CE-ABC6-F5B2E79D9E3F"),
 	ProgId("VALNODEXImgProcClr.ClrThresholdCmdComponent"),

@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in IColorThresholdCommandComponentIndexProperty.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch-only indexer over a caller-owned array of threshold components, so scripting
 	/// clients can read and write single elements and copy runs of them.
@@ -24,6 +26,7 @@ namespace AlvoRia
 // Leadtools.ImageProcessing.Color.ColorThresholdCommandComponent
 		void CopyTo([ComAliasName("VALNODEX299IMGPRCCOLOR16.idClrThresholdCommandComponent_Array")] ref IColorThresholdCommandComponent[] destination, Int32 sourceIndex, Int32 destinationIndex, Int32 length);
 	}
+#endif
 
 	/// <summary>
 	/// Holds the array passed to the constructor, not a copy, so writes through this indexer change

@@ -47,18 +47,18 @@ namespace AlvoRia
       /// </summary>
       void IGammaCorrectExtendedCommand.Ctor(int gamma, GammaCorrectExtendedCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.Color.GammaCorrectExtendedCommand(gamma, type);
+         _theObject = new Leadtools.ImageProcessing.Color.GammaCorrectExtendedCommand(gamma, (Leadtools.ImageProcessing.Color.GammaCorrectExtendedCommandType)type);
       }
 
       GammaCorrectExtendedCommandType IGammaCorrectExtendedCommand.Type
       {
          get
          {
-            return _theObject.Type;
+            return (AlvoRia.GammaCorrectExtendedCommandType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.Color.GammaCorrectExtendedCommandType)value;
          }
       }
       

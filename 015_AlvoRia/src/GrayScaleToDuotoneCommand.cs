@@ -46,20 +46,20 @@ namespace AlvoRia
       /// are kept. The color argument is unwrapped through TheObject, so a null color throws
       /// NullReferenceException.
       /// </summary>
-      void IGrayScaleToDuotoneCommand.Ctor(RalteRex.RasterColor color, Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommandMixingType types)
+      void IGrayScaleToDuotoneCommand.Ctor(RalteRex.RasterColor color, AlvoRia.GrayScaleToDuotoneCommandMixingType types)
       {
-         _theObject = new Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommand(_theObject.NewColor, (Leadtools.RasterColor)color.TheObject, types);
+         _theObject = new Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommand(_theObject.NewColor, (Leadtools.RasterColor)color.TheObject, (Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommandMixingType)types);
       }
 
-      Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommandMixingType IGrayScaleToDuotoneCommand.Type
+      AlvoRia.GrayScaleToDuotoneCommandMixingType IGrayScaleToDuotoneCommand.Type
       {
          get
          {
-            return _theObject.Type;
+            return (AlvoRia.GrayScaleToDuotoneCommandMixingType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommandMixingType)value;
          }
       }
 

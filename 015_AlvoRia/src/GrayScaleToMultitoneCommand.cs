@@ -41,15 +41,15 @@ namespace AlvoRia
 			}
 		}
 
-      Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommandMixingType IGrayScaleToMultitoneCommand.Type
+      AlvoRia.GrayScaleToDuotoneCommandMixingType IGrayScaleToMultitoneCommand.Type
       {
          get
          {
-            return _theObject.Type;
+            return (AlvoRia.GrayScaleToDuotoneCommandMixingType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.Color.GrayScaleToDuotoneCommandMixingType)value;
          }
       }
 
@@ -130,11 +130,11 @@ namespace AlvoRia
       {
          get
          {
-            return _theObject.Distribution;
+            return (AlvoRia.GrayScaleToMultitoneCommandDistributionType)_theObject.Distribution;
          }
          set
          {
-            _theObject.Distribution = value;
+            _theObject.Distribution = (Leadtools.ImageProcessing.Color.GrayScaleToMultitoneCommandDistributionType)value;
          }
       }
 
@@ -142,11 +142,11 @@ namespace AlvoRia
       {
          get
          {
-            return _theObject.Tone;
+            return (AlvoRia.GrayScaleToMultitoneCommandToneType)_theObject.Tone;
          }
          set
          {
-            _theObject.Tone = value;
+            _theObject.Tone = (Leadtools.ImageProcessing.Color.GrayScaleToMultitoneCommandToneType)value;
          }
       }
 

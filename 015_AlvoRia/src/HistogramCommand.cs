@@ -47,7 +47,7 @@ namespace AlvoRia
       /// </summary>
       void IHistogramCommand.Ctor(HistogramCommandFlags channel)
       {
-         _theObject = new Leadtools.ImageProcessing.Color.HistogramCommand(channel);
+         _theObject = new Leadtools.ImageProcessing.Color.HistogramCommand((Leadtools.ImageProcessing.Color.HistogramCommandFlags)channel);
       }
 
       /// <summary>
@@ -91,11 +91,11 @@ namespace AlvoRia
       {
          get
          {
-            return _theObject.Channel;
+            return (AlvoRia.HistogramCommandFlags)_theObject.Channel;
          }
          set
          {
-            _theObject.Channel = value;
+            _theObject.Channel = (Leadtools.ImageProcessing.Color.HistogramCommandFlags)value;
          }
       }
       string IHistogramCommand.ToString()

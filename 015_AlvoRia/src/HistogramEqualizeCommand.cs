@@ -47,18 +47,18 @@ namespace AlvoRia
       /// </summary>
       void IHistogramEqualizeCommand.Ctor(HistogramEqualizeType type)
       {
-         _theObject = new Leadtools.ImageProcessing.Color.HistogramEqualizeCommand(type);
+         _theObject = new Leadtools.ImageProcessing.Color.HistogramEqualizeCommand((Leadtools.ImageProcessing.Color.HistogramEqualizeType)type);
       }
 
       HistogramEqualizeType IHistogramEqualizeCommand.Type
       {
          get
          {
-            return _theObject.Type;
+            return (AlvoRia.HistogramEqualizeType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.Color.HistogramEqualizeType)value;
          }
       }
 

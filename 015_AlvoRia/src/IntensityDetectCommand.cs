@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in IIntensityDetectCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for intensity detection. Ctor stands in for a parameterised constructor,
 	/// which COM clients cannot call.
@@ -38,6 +40,7 @@ namespace AlvoRia
 		[DispId(6)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper. Every property forwards to the single library command held in
@@ -83,7 +86,7 @@ namespace AlvoRia
 		{
 			// Both colours must be wrappers; a null colour throws a NullReferenceException before
 			// the new command is built.
-			_theObject = new Leadtools.ImageProcessing.Color.IntensityDetectCommand(low, high, (Leadtools.RasterColor)inColor.TheObject, (Leadtools.RasterColor)outColor.TheObject, channel);
+			_theObject = new Leadtools.ImageProcessing.Color.IntensityDetectCommand(low, high, (Leadtools.RasterColor)inColor.TheObject, (Leadtools.RasterColor)outColor.TheObject, (Leadtools.ImageProcessing.Color.IntensityDetectCommandFlags)channel);
 		}// Ctor
 
 
@@ -91,11 +94,11 @@ namespace AlvoRia
 		{
 			get
 			{
-				return _theObject.Channel;
+				return (AlvoRia.IntensityDetectCommandFlags)_theObject.Channel;
 			}
 			set
 			{
-				_theObject.Channel = value;
+				_theObject.Channel = (Leadtools.ImageProcessing.Color.IntensityDetectCommandFlags)value;
 			}
 		}// channel
 

@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in IInvertCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for inversion. It has no settings, only a string form and the generic
 	/// command view.
@@ -23,6 +25,7 @@ namespace AlvoRia
 		[DispId(1)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper around one library invert command.

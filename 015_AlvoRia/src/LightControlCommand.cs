@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in ILightControlCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for light control. Each array has a Count property, because script
 	/// clients cannot set the array length through the indexer.
@@ -38,6 +40,7 @@ namespace AlvoRia
 		[DispId(8)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper; the three average arrays live on the library command and are exposed
@@ -87,11 +90,11 @@ namespace AlvoRia
 		{
 			get
 			{
-				return _theObject.Type;
+				return (AlvoRia.LightControlCommandType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Color.LightControlCommandType)value;
 			}
 		}// type
 

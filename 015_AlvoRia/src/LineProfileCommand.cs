@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in ILineProfileCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for line profiles. The colour buffers are read-only from here, and their
 	/// counts report the current lengths.
@@ -40,6 +42,7 @@ namespace AlvoRia
 		[DispId(9)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper. Points are converted to and from the interop point type on every

@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in ILocalHistogramEqualizeCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for local histogram equalisation, with a Ctor that stands in for the
 	/// parameterised constructor.
@@ -36,6 +38,7 @@ namespace AlvoRia
 		[DispId(7)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper. Each integer property passes straight through, with no range check in
@@ -77,7 +80,7 @@ namespace AlvoRia
 		{
 			// Replaces the command and drops any earlier property settings; the casts are identity
 			// casts, kept for symmetry.
-			_theObject = new Leadtools.ImageProcessing.Color.LocalHistogramEqualizeCommand((System.Int32)width, (System.Int32)height, (System.Int32)widthExtension, (System.Int32)heightExtension, (System.Int32)smooth, type);
+			_theObject = new Leadtools.ImageProcessing.Color.LocalHistogramEqualizeCommand((System.Int32)width, (System.Int32)height, (System.Int32)widthExtension, (System.Int32)heightExtension, (System.Int32)smooth, (Leadtools.ImageProcessing.Color.HistogramEqualizeType)type);
 		}
 
 
@@ -87,11 +90,11 @@ namespace AlvoRia
 			{
 				// The enum passes through unchanged, so its numeric values must match the
 				// type-library alias.
-				return _theObject.Type;
+				return (AlvoRia.HistogramEqualizeType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Color.HistogramEqualizeType)value;
 			}
 		}// type
 

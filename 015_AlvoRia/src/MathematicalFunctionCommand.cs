@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in IMathematicalFunctionCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for the mathematical function command: a function type plus an integer
 	/// factor.
@@ -28,6 +30,7 @@ namespace AlvoRia
 		[DispId(3)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper; the type and factor forward to one library command.
@@ -67,7 +70,7 @@ namespace AlvoRia
 		void IMathematicalFunctionCommand.Ctor(MathematicalFunctionCommandType type, Int32 factor)
 		{
 			// Builds a new command, and any factor or type set earlier is discarded.
-			_theObject = new Leadtools.ImageProcessing.Color.MathematicalFunctionCommand(type, (System.Int32)factor);
+			_theObject = new Leadtools.ImageProcessing.Color.MathematicalFunctionCommand((Leadtools.ImageProcessing.Color.MathematicalFunctionCommandType)type, (System.Int32)factor);
 		}
 
 
@@ -89,11 +92,11 @@ namespace AlvoRia
 		{
 			get
 			{
-				return _theObject.Type;
+				return (AlvoRia.MathematicalFunctionCommandType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Color.MathematicalFunctionCommandType)value;
 			}
 		}// type
 

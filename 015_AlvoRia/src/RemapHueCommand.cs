@@ -9,6 +9,8 @@ using Leadtools.ImageProcessing.Color;
 
 namespace AlvoRia
 {
+	// Left out of the build: the interface stands twice; the standalone copy in IRemapHueCommand.cs (own GUID, IDispatch) is built.
+#if ALVORIA_INLINE_INTERFACES
 	/// <summary>
 	/// Dispatch interface for hue remapping. The four tables each have a Count, because script
 	/// clients size arrays through a separate property.
@@ -42,6 +44,7 @@ namespace AlvoRia
 		[DispId(10)]
 		FendeNo.IRasterCommand RasterCommand { get; }
 	}
+#endif
 
 	/// <summary>
 	/// COM-creatable wrapper. The tables are the library command's own arrays, shared and not

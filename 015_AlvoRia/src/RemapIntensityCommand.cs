@@ -39,7 +39,7 @@ namespace AlvoRia
       {
          // Reuses the current lookup table, so the table set beforehand survives a call to Ctor;
          // only the flags are replaced.
-         _theObject = new Leadtools.ImageProcessing.Color.RemapIntensityCommand(flags, _theObject.LookupTable);
+         _theObject = new Leadtools.ImageProcessing.Color.RemapIntensityCommand((Leadtools.ImageProcessing.Color.RemapIntensityCommandFlags)flags, _theObject.LookupTable);
       }
 
       RalteRex.IInt32IndexProperty IRemapIntensityCommand.LookupTable
@@ -79,8 +79,8 @@ namespace AlvoRia
 
       RemapIntensityCommandFlags IRemapIntensityCommand.Flags
       {
-         get { return _theObject.Flags; }
-         set { _theObject.Flags = value; }
+         get { return (AlvoRia.RemapIntensityCommandFlags)_theObject.Flags; }
+         set { _theObject.Flags = (Leadtools.ImageProcessing.Color.RemapIntensityCommandFlags)value; }
       }
 
       String IRemapIntensityCommand.ToString()

@@ -34,13 +34,13 @@ namespace AlvoRia
       {
          // Both colours are unwrapped from their TheObject values; a null or wrongly typed
          // argument throws and leaves the current command unchanged.
-         _theObject = new Leadtools.ImageProcessing.Color.SampleTargetCommand((Leadtools.RasterColor)sampleColor.TheObject, (Leadtools.RasterColor)targetColor.TheObject, flags);
+         _theObject = new Leadtools.ImageProcessing.Color.SampleTargetCommand((Leadtools.RasterColor)sampleColor.TheObject, (Leadtools.RasterColor)targetColor.TheObject, (Leadtools.ImageProcessing.Color.SampleTargetCommandFlags)flags);
       }
 
       SampleTargetCommandFlags ISampleTargetCommand.Flags
       {
-         get { return _theObject.Flags; }
-         set { _theObject.Flags = value; }
+         get { return (AlvoRia.SampleTargetCommandFlags)_theObject.Flags; }
+         set { _theObject.Flags = (Leadtools.ImageProcessing.Color.SampleTargetCommandFlags)value; }
       }
 
       RalteRex.RasterColor ISampleTargetCommand.SampleColor

@@ -33,13 +33,13 @@ namespace AlvoRia
       void ISegmentCommand.Ctor(int threshold, SegmentCommandFlags flags)
       {
          // Replaces the wrapped command outright, so settings made before this call are lost.
-         _theObject = new Leadtools.ImageProcessing.Color.SegmentCommand(threshold, flags);
+         _theObject = new Leadtools.ImageProcessing.Color.SegmentCommand(threshold, (Leadtools.ImageProcessing.Color.SegmentCommandFlags)flags);
       }
 
       SegmentCommandFlags ISegmentCommand.Flags
       {
-         get { return _theObject.Flags; }
-         set { _theObject.Flags = value; }
+         get { return (AlvoRia.SegmentCommandFlags)_theObject.Flags; }
+         set { _theObject.Flags = (Leadtools.ImageProcessing.Color.SegmentCommandFlags)value; }
       }
 
       int ISegmentCommand.Threshold

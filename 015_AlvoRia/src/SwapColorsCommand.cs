@@ -34,13 +34,13 @@ namespace AlvoRia
       {
          // Replaces the wrapped command; earlier wrappers from RasterCommand still refer to the
          // old one.
-         _theObject = new Leadtools.ImageProcessing.Color.SwapColorsCommand(type);
+         _theObject = new Leadtools.ImageProcessing.Color.SwapColorsCommand((Leadtools.ImageProcessing.Color.SwapColorsCommandType)type);
       }
 
       SwapColorsCommandType ISwapColorsCommand.Type
       {
-         get { return _theObject.Type; }
-         set { _theObject.Type = value; }
+         get { return (AlvoRia.SwapColorsCommandType)_theObject.Type; }
+         set { _theObject.Type = (Leadtools.ImageProcessing.Color.SwapColorsCommandType)value; }
       }
 
       String ISwapColorsCommand.ToString()

@@ -53,9 +53,9 @@ namespace VALNODEXImageProcessingCoreInterop
                 {
                     System.Drawing.Image img;
 
-                    // GetHrgn needs a Graphics object, so the region image is turned into a DIB
+                    // GetHrgn needs a Graphics object, so the region image is turned into an HBITMAP
                     // and then a bitmap only to obtain one.
-                    img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+                    img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToHBitmap());
                     System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img);
                     // The region handle is returned as a 32-bit integer for COM.
                     return _theObject.Region.GetHrgn(g).ToInt32();
@@ -178,7 +178,7 @@ namespace VALNODEXImageProcessingCoreInterop
                     VALNODEXImageProcessingCoreInterop.RemoveStatus status = (VALNODEXImageProcessingCoreInterop.RemoveStatus)e.Status;
                     // A Graphics object is needed for GetHrgn, so the event image is converted
                     // only to obtain one.
-                    System.Drawing.Image img = System.Drawing.Image.FromHbitmap(e.Image.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+                    System.Drawing.Image img = System.Drawing.Image.FromHbitmap(e.Image.ToHBitmap());
                     System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img);
                     OnBorderRemove(
                     ref status,

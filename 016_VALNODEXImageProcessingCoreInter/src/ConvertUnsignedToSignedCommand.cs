@@ -45,18 +45,18 @@ namespace VALNODEXImageProcessingCoreInterop
       /// </summary>
       void IConvertUnsignedToSignedCommand.Ctor(ConvertUnsignedToSignedCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.Core.ConvertUnsignedToSignedCommand(type);
+         _theObject = new Leadtools.ImageProcessing.Core.ConvertUnsignedToSignedCommand((Leadtools.ImageProcessing.Core.ConvertUnsignedToSignedCommandType)type);
       }
 
       ConvertUnsignedToSignedCommandType IConvertUnsignedToSignedCommand.Type
       {
          get
          {
-            return _theObject.Type;
+            return (VALNODEXImageProcessingCoreInterop.ConvertUnsignedToSignedCommandType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.Core.ConvertUnsignedToSignedCommandType)value;
          }
       }
 

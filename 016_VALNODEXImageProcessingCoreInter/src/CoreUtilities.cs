@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using RalteRex;
+using Point = System.Drawing.Point; // RalteRex.Point is the COM wrapper; the arrays here hold the toolkit's points
 
 namespace VALNODEXImageProcessingCoreInterop
 {
@@ -63,7 +64,7 @@ namespace VALNODEXImageProcessingCoreInterop
 
       Boolean ICoreUtilities.IsRegistrationMark(RasterImage image, RegistrationMarkCommandType type, Int32 minScale, Int32 maxScale, Int32 width, Int32 height)
       {
-         return Leadtools.ImageProcessing.Core.CoreUtilities.IsRegistrationMark((image == null) ? null : (Leadtools.RasterImage)image.TheObject, type, minScale, maxScale, width, height);
+         return Leadtools.ImageProcessing.Core.CoreUtilities.IsRegistrationMark((image == null) ? null : (Leadtools.RasterImage)image.TheObject, (Leadtools.ImageProcessing.Core.RegistrationMarkCommandType)type, minScale, maxScale, width, height);
       }
 
 
@@ -81,7 +82,7 @@ namespace VALNODEXImageProcessingCoreInterop
       /// </summary>
       CountLookupTableColorsResult ICoreUtilities.CountLookupTableColors(CountLookupTableColorsType type)
       {
-         return new CountLookupTableColorsResult(Leadtools.ImageProcessing.Core.CoreUtilities.CountLookupTableColors(_lookupTable, type));
+         return new CountLookupTableColorsResult(Leadtools.ImageProcessing.Core.CoreUtilities.CountLookupTableColors(_lookupTable, (Leadtools.ImageProcessing.Core.CountLookupTableColorsType)type));
       }
            
       IPointsIndexProperty ICoreUtilities.ReferencePoints

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using RalteRex;
+using Point = System.Drawing.Point; // RalteRex.Point is the COM wrapper; the arrays here hold the toolkit's points
 
 namespace VALNODEXImageProcessingCoreInterop
 {

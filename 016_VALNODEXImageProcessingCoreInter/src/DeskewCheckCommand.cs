@@ -45,18 +45,18 @@ namespace VALNODEXImageProcessingCoreInterop
 		/// </summary>
 		void IDeskewCheckCommand.Ctor(RalteRex.RasterColor fillColor, DeskewCheckCommandFlags flags)
 		{
-         _theObject = new Leadtools.ImageProcessing.Core.DeskewCheckCommand((Leadtools.RasterColor)fillColor.TheObject, flags);
+         _theObject = new Leadtools.ImageProcessing.Core.DeskewCheckCommand((Leadtools.RasterColor)fillColor.TheObject, (Leadtools.ImageProcessing.Core.DeskewCheckCommandFlags)flags);
 		}
 
 		DeskewCheckCommandFlags IDeskewCheckCommand.Flags
 		{
 			get 
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.DeskewCheckCommandFlags)_theObject.Flags;
 			}
 			set 
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.DeskewCheckCommandFlags)value;
 			}
 		}
 

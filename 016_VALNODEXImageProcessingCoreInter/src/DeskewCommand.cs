@@ -46,7 +46,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		void IDeskewCommand.Ctor(RalteRex.RasterColor fillColor, DeskewCommandFlags flags)
 		{
 			_theObject = new Leadtools.ImageProcessing.Core.DeskewCommand((Leadtools.RasterColor)fillColor.TheObject, 
-            flags);
+            (Leadtools.ImageProcessing.Core.DeskewCommandFlags)flags);
 		}
 
 		DeskewCommandFlags IDeskewCommand.Flags 
@@ -57,7 +57,7 @@ namespace VALNODEXImageProcessingCoreInterop
 			}
 			set 
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.DeskewCommandFlags)value;
 			}
 		}
 

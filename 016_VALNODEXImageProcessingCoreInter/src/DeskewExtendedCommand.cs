@@ -49,7 +49,7 @@ namespace VALNODEXImageProcessingCoreInterop
 			_theObject = new Leadtools.ImageProcessing.Core.DeskewExtendedCommand(angleResolution, 
             angleRange, 
             (Leadtools.RasterColor)fillColor.TheObject, 
-            flags);
+            (Leadtools.ImageProcessing.Core.DeskewExtendedCommandFlags)flags);
 		}
 
 		Int32 IDeskewExtendedCommand.AngleRange 
@@ -84,7 +84,7 @@ namespace VALNODEXImageProcessingCoreInterop
 			}
 			set 
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.DeskewExtendedCommandFlags)value;
 			}
 		}
 

@@ -48,18 +48,18 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
          _theObject = new Leadtools.ImageProcessing.Core.DigitalSubtractCommand(
             ((maskImage == null) ? null : (Leadtools.RasterImage) maskImage.TheObject),
-            flags);
+            (Leadtools.ImageProcessing.Core.DigitalSubtractCommandFlags)flags);
 		}
 
 		DigitalSubtractCommandFlags IDigitalSubtractCommand.Flags
 		{
 			get 
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.DigitalSubtractCommandFlags)_theObject.Flags;
 			}
 			set 
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.DigitalSubtractCommandFlags)value;
 			}
 		}
 

@@ -53,7 +53,7 @@ namespace VALNODEXImageProcessingCoreInterop
          _theObject = new Leadtools.ImageProcessing.Core.DiscreteFourierTransformCommand(
             (fourierTransformInformation == null) ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation) fourierTransformInformation.TheObject,
             range.ToRectangle(), 
-            flags);
+            (Leadtools.ImageProcessing.Core.DiscreteFourierTransformCommandFlags)flags);
       }
 
       FourierTransformInformation IDiscreteFourierTransformCommand.FourierTransformInformation
@@ -90,11 +90,11 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			get 
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.DiscreteFourierTransformCommandFlags)_theObject.Flags;
 			}
 			set 
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.DiscreteFourierTransformCommandFlags)value;
 			}
 		}
 

@@ -65,7 +65,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		/// </summary>
 		void IDotRemoveCommand.Ctor(DotRemoveCommandFlags flags, int minimumDotWidth, int minimumDotHeight, int maximumDotWidth, int maximumDotHeight)
 		{
-			_theObject = new Leadtools.ImageProcessing.Core.DotRemoveCommand( flags,  minimumDotWidth,  minimumDotHeight,  maximumDotWidth,  maximumDotHeight);
+			_theObject = new Leadtools.ImageProcessing.Core.DotRemoveCommand( (Leadtools.ImageProcessing.Core.DotRemoveCommandFlags)flags,  minimumDotWidth,  minimumDotHeight,  maximumDotWidth,  maximumDotHeight);
 		}
 
 		int IDotRemoveCommand.Region
@@ -79,7 +79,7 @@ namespace VALNODEXImageProcessingCoreInterop
 					{
 						// The region handle is created against a Graphics made from a bitmap of
 						// ImageRegion, so ImageRegion must be set before this getter is read.
-						img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+						img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToHBitmap());
 						g = System.Drawing.Graphics.FromImage(img);
 						// The handle is narrowed to int for COM. On 64-bit processes the value is
 						// truncated.
@@ -161,12 +161,12 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.DotRemoveCommandFlags)_theObject.Flags;
 			}
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.DotRemoveCommandFlags)value;
 			}
 		}
 
@@ -217,13 +217,13 @@ namespace VALNODEXImageProcessingCoreInterop
 			{
 				try 
 				{
-					RemoveStatus status = e.Status;
-					System.Drawing.Image img = System.Drawing.Image.FromHbitmap(e.Image.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+					RemoveStatus status = (VALNODEXImageProcessingCoreInterop.RemoveStatus)e.Status;
+					System.Drawing.Image img = System.Drawing.Image.FromHbitmap(e.Image.ToHBitmap());
 					System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img);
 					OnDotRemove(ref status, e.BlackCount, e.WhiteCount, RalteRex.Rectangle.FromRectangle(e.BoundingRectangle), e.Region.GetHrgn(g).ToInt32(), new RasterImage(e.Image));
 					// The status the client chose is copied back, and the toolkit reads it after
 					// the handler returns.
-					e.Status = status;
+					e.Status = (Leadtools.ImageProcessing.Core.RemoveStatus)status;
 				} 
 				catch (Exception ex)
 				{

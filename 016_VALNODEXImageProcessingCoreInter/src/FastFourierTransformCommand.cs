@@ -51,7 +51,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			// A null information object is passed through as null. Otherwise the inner toolkit
 			// object is shared, not copied.
-			_theObject = new Leadtools.ImageProcessing.Core.FastFourierTransformCommand(fourierTransformInformation == null ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation)(fourierTransformInformation.TheObject),  flags);
+			_theObject = new Leadtools.ImageProcessing.Core.FastFourierTransformCommand(fourierTransformInformation == null ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation)(fourierTransformInformation.TheObject),  (Leadtools.ImageProcessing.Core.FastFourierTransformCommandFlags)flags);
 		}
 
 		FourierTransformInformation IFastFourierTransformCommand.FourierTransformInformation
@@ -75,12 +75,12 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.FastFourierTransformCommandFlags)_theObject.Flags;
 			}
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.FastFourierTransformCommandFlags)value;
 			}
 		}
 

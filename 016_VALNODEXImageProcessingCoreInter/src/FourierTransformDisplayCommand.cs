@@ -51,7 +51,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			// A null information object stays null. Otherwise the wrapper's inner object is shared
 			// with the new command.
-			_theObject = new Leadtools.ImageProcessing.Core.FourierTransformDisplayCommand(fourierTransformInformation == null ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation)(fourierTransformInformation.TheObject),  flags);
+			_theObject = new Leadtools.ImageProcessing.Core.FourierTransformDisplayCommand(fourierTransformInformation == null ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation)(fourierTransformInformation.TheObject),  (Leadtools.ImageProcessing.Core.FourierTransformDisplayCommandFlags)flags);
 		}
 
 		FourierTransformInformation IFourierTransformDisplayCommand.FourierTransformInformation
@@ -76,12 +76,12 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.FourierTransformDisplayCommandFlags)_theObject.Flags;
 			}
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.FourierTransformDisplayCommandFlags)value;
 			}
 		}
 

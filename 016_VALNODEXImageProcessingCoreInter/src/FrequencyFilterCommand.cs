@@ -47,7 +47,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			// The rectangle is converted by value, so later changes to the COM rectangle do not
 			// reach the command.
-			_theObject = new Leadtools.ImageProcessing.Core.FrequencyFilterCommand(fourierTransformInformation == null ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation)(fourierTransformInformation.TheObject),  rectangle.ToRectangle(),  flags);
+			_theObject = new Leadtools.ImageProcessing.Core.FrequencyFilterCommand(fourierTransformInformation == null ? null : (Leadtools.ImageProcessing.Core.FourierTransformInformation)(fourierTransformInformation.TheObject),  rectangle.ToRectangle(),  (Leadtools.ImageProcessing.Core.FrequencyFilterCommandFlags)flags);
 		}
 
 		FourierTransformInformation IFrequencyFilterCommand.FourierTransformInformation
@@ -85,12 +85,12 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.FrequencyFilterCommandFlags)_theObject.Flags;
 			}
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.FrequencyFilterCommandFlags)value;
 			}
 		}
 

@@ -50,19 +50,19 @@ namespace VALNODEXImageProcessingCoreInterop
 		void IGetLinearVoiLookupTableCommand.Ctor(GetLinearVoiLookupTableCommandFlags flags)
 		{
 			// Replaces the wrapped command, discarding any Width and Center already computed.
-			_theObject = new Leadtools.ImageProcessing.Core.GetLinearVoiLookupTableCommand(flags);
+			_theObject = new Leadtools.ImageProcessing.Core.GetLinearVoiLookupTableCommand((Leadtools.ImageProcessing.Core.GetLinearVoiLookupTableCommandFlags)flags);
 		}
 
 		GetLinearVoiLookupTableCommandFlags IGetLinearVoiLookupTableCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingCoreInterop.GetLinearVoiLookupTableCommandFlags)_theObject.Flags;
 			}
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Core.GetLinearVoiLookupTableCommandFlags)value;
 			}
 		}
 

@@ -49,7 +49,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			// A null user-defined image is passed as null. A non-null image is shared with the
 			// caller's wrapper, not copied.
-			_theObject = new Leadtools.ImageProcessing.Core.HalfToneCommand(type,  angle,  dimension,  userDefinedImage == null ? null : (Leadtools.RasterImage)(userDefinedImage.TheObject));
+			_theObject = new Leadtools.ImageProcessing.Core.HalfToneCommand((Leadtools.ImageProcessing.Core.HalfToneCommandType)type,  angle,  dimension,  userDefinedImage == null ? null : (Leadtools.RasterImage)(userDefinedImage.TheObject));
 		}
 
 		RalteRex.RasterImage IHalfToneCommand.UserDefinedImage
@@ -98,12 +98,12 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingCoreInterop.HalfToneCommandType)_theObject.Type;
 			}
 
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Core.HalfToneCommandType)value;
 			}
 		}
 

@@ -50,19 +50,19 @@ namespace VALNODEXImageProcessingCoreInterop
 		{
 			// Both colors must be non-null. Unlike the image arguments, there is no null check, so
 			// a null color throws NullReferenceException.
-			_theObject = new Leadtools.ImageProcessing.Core.HalfTonePatternCommand(contrast,  ripple,  angleContrast,  angleRipple,  angleOffset,  (Leadtools.RasterColor)(foreGroundColor.TheObject),  (Leadtools.RasterColor)(backGroundColor.TheObject),  type);
+			_theObject = new Leadtools.ImageProcessing.Core.HalfTonePatternCommand(contrast,  ripple,  angleContrast,  angleRipple,  angleOffset,  (Leadtools.RasterColor)(foreGroundColor.TheObject),  (Leadtools.RasterColor)(backGroundColor.TheObject),  (Leadtools.ImageProcessing.Core.HalfTonePatternCommandType)type);
 		}
 
 		HalfTonePatternCommandType IHalfTonePatternCommand.Type
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingCoreInterop.HalfTonePatternCommandType)_theObject.Type;
 			}
 
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Core.HalfTonePatternCommandType)value;
 			}
 		}
 

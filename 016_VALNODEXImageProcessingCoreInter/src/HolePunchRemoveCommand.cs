@@ -55,7 +55,7 @@ namespace VALNODEXImageProcessingCoreInterop
          int minimumHoleCount, int maximumHoleCount, int minimumHoleWidth, int minimumHoleHeight, int maximumHoleWidth,
          int maximumHoleHeight)
       {
-         _theObject = new Leadtools.ImageProcessing.Core.HolePunchRemoveCommand(flags, location, minimumHoleCount, maximumHoleCount,
+         _theObject = new Leadtools.ImageProcessing.Core.HolePunchRemoveCommand((Leadtools.ImageProcessing.Core.HolePunchRemoveCommandFlags)flags, (Leadtools.ImageProcessing.Core.HolePunchRemoveCommandLocation)location, minimumHoleCount, maximumHoleCount,
             minimumHoleWidth, minimumHoleHeight, maximumHoleWidth, maximumHoleHeight);
       }
 
@@ -79,7 +79,7 @@ namespace VALNODEXImageProcessingCoreInterop
       }
 
       /// <summary>
-      /// GetHrgn needs a Graphics, so one is built over a bitmap made from the region image's DIB.
+      /// GetHrgn needs a Graphics, so one is built over a bitmap made from the region image's HBITMAP.
       /// If ImageRegion or Region is null, the resulting exception comes out as ArgumentException.
       /// </summary>
       int IHolePunchRemoveCommand.Region
@@ -92,7 +92,7 @@ namespace VALNODEXImageProcessingCoreInterop
 
             try
             {
-               img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+               img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToHBitmap());
                g = System.Drawing.Graphics.FromImage(img);
                // The region handle is returned to COM as a plain int.
                hrgn = _theObject.Region.GetHrgn(g).ToInt32();
@@ -112,11 +112,11 @@ namespace VALNODEXImageProcessingCoreInterop
       {
          get
          {
-            return _theObject.Location;
+            return (VALNODEXImageProcessingCoreInterop.HolePunchRemoveCommandLocation)_theObject.Location;
          }
          set
          {
-            _theObject.Location = value;
+            _theObject.Location = (Leadtools.ImageProcessing.Core.HolePunchRemoveCommandLocation)value;
          }
       }
 
@@ -195,11 +195,11 @@ namespace VALNODEXImageProcessingCoreInterop
       {
          get
          {
-            return _theObject.Flags;
+            return (VALNODEXImageProcessingCoreInterop.HolePunchRemoveCommandFlags)_theObject.Flags;
          }
          set
          {
-            _theObject.Flags = value;
+            _theObject.Flags = (Leadtools.ImageProcessing.Core.HolePunchRemoveCommandFlags)value;
          }
       }
       string IHolePunchRemoveCommand.ToString()
@@ -264,14 +264,14 @@ namespace VALNODEXImageProcessingCoreInterop
                RemoveStatus status;
                RasterImage image;
 
-               status = e.Status;
-               img = System.Drawing.Image.FromHbitmap(e.Image.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+               status = (VALNODEXImageProcessingCoreInterop.RemoveStatus)e.Status;
+               img = System.Drawing.Image.FromHbitmap(e.Image.ToHBitmap());
                // The Graphics is needed only for converting the region to a handle.
                g = System.Drawing.Graphics.FromImage(img);
                image = new RasterImage(e.Image);
                this.OnHolePunchRemove(ref status, e.BlackCount, e.WhiteCount, e.HoleTotalCount, e.HoleIndex,
                                       Rectangle.FromRectangle(e.BoundingRectangle), e.Region.GetHrgn(g).ToInt32(), image);
-               e.Status = status;
+               e.Status = (Leadtools.ImageProcessing.Core.RemoveStatus)status;
             }
             catch (Exception exc)
             {

@@ -48,7 +48,7 @@ namespace VALNODEXImageProcessingCoreInterop
       void IInvertedTextCommand.Ctor(InvertedTextCommandFlags flags, int minimumInvertWidth, int minimumInvertHeight,
          int minimumBlackPercent, int maximumBlackPercent)
       {
-         _theObject = new Leadtools.ImageProcessing.Core.InvertedTextCommand(flags, minimumInvertWidth, minimumInvertHeight, minimumBlackPercent,
+         _theObject = new Leadtools.ImageProcessing.Core.InvertedTextCommand((Leadtools.ImageProcessing.Core.InvertedTextCommandFlags)flags, minimumInvertWidth, minimumInvertHeight, minimumBlackPercent,
          maximumBlackPercent);
       }
 
@@ -84,7 +84,7 @@ namespace VALNODEXImageProcessingCoreInterop
 
             try
             {
-               img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+               img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToHBitmap());
                g = System.Drawing.Graphics.FromImage(img);
                hrgn = _theObject.Region.GetHrgn(g).ToInt32();
             }
@@ -151,11 +151,11 @@ namespace VALNODEXImageProcessingCoreInterop
       {
          get
          {
-            return _theObject.Flags;
+            return (VALNODEXImageProcessingCoreInterop.InvertedTextCommandFlags)_theObject.Flags;
          }
          set
          {
-            _theObject.Flags = value;
+            _theObject.Flags = (Leadtools.ImageProcessing.Core.InvertedTextCommandFlags)value;
          }
       }
 
@@ -220,13 +220,13 @@ namespace VALNODEXImageProcessingCoreInterop
 
                // The status travels by ref and is written back afterwards, so the client can
                // change what happens to this area.
-               status = e.Status;
-               img = System.Drawing.Image.FromHbitmap(e.Image.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+               status = (VALNODEXImageProcessingCoreInterop.RemoveStatus)e.Status;
+               img = System.Drawing.Image.FromHbitmap(e.Image.ToHBitmap());
                g = System.Drawing.Graphics.FromImage(img);
                image = new RasterImage(e.Image);
                this.OnInvertedText(ref status, e.BlackCount, e.WhiteCount, Rectangle.FromRectangle(e.BoundingRectangle),
                                    e.Region.GetHrgn(g).ToInt32(), image);
-               e.Status = status;
+               e.Status = (Leadtools.ImageProcessing.Core.RemoveStatus)status;
             }
             catch (Exception exc)
             {

@@ -52,7 +52,7 @@ namespace VALNODEXImageProcessingCoreInterop
          RalteRex.Point regionStart, bool removeHoles, RasterRegionCombineMode combineMode)
       {
          _theObject = new Leadtools.ImageProcessing.Core.KaufmannRegionCommand(radius, minimumInput, maximumInput,
-            regionThreshold, regionStart.ToPoint(), removeHoles, combineMode);
+            regionThreshold, regionStart.ToPoint(), removeHoles, (Leadtools.RasterRegionCombineMode)combineMode);
       }
 
       /// <summary>
@@ -78,11 +78,11 @@ namespace VALNODEXImageProcessingCoreInterop
       {
          get
          {
-            return _theObject.CombineMode;
+            return (RalteRex.RasterRegionCombineMode)_theObject.CombineMode;
          }
          set
          {
-            _theObject.CombineMode = value;
+            _theObject.CombineMode = (Leadtools.RasterRegionCombineMode)value;
          }
       }
 

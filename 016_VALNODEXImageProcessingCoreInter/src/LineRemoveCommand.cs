@@ -48,8 +48,8 @@ namespace VALNODEXImageProcessingCoreInterop
       void ILineRemoveCommand.Ctor(LineRemoveCommandFlags flags, int minimumLineLength, int maximumLineWidth, int wall, int maximumWallPercent,
          int gapLength, int variance, LineRemoveCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.Core.LineRemoveCommand(flags, minimumLineLength, maximumLineWidth, wall, maximumWallPercent,
-            gapLength, variance, type);
+         _theObject = new Leadtools.ImageProcessing.Core.LineRemoveCommand((Leadtools.ImageProcessing.Core.LineRemoveCommandFlags)flags, minimumLineLength, maximumLineWidth, wall, maximumWallPercent,
+            gapLength, variance, (Leadtools.ImageProcessing.Core.LineRemoveCommandType)type);
       }
 
       /// <summary>
@@ -84,7 +84,7 @@ namespace VALNODEXImageProcessingCoreInterop
 
             try
             {
-               img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+               img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToHBitmap());
                g = System.Drawing.Graphics.FromImage(img);
                hrgn = _theObject.Region.GetHrgn(g).ToInt32();
             }
@@ -103,11 +103,11 @@ namespace VALNODEXImageProcessingCoreInterop
       {
          get
          {
-            return _theObject.Type;
+            return (VALNODEXImageProcessingCoreInterop.LineRemoveCommandType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.Core.LineRemoveCommandType)value;
          }
       }
 
@@ -187,11 +187,11 @@ namespace VALNODEXImageProcessingCoreInterop
       {
          get
          {
-            return _theObject.Flags;
+            return (VALNODEXImageProcessingCoreInterop.LineRemoveCommandFlags)_theObject.Flags;
          }
          set
          {
-            _theObject.Flags = value;
+            _theObject.Flags = (Leadtools.ImageProcessing.Core.LineRemoveCommandFlags)value;
          }
       }
 
@@ -256,14 +256,14 @@ namespace VALNODEXImageProcessingCoreInterop
 
                // The status goes to the client by ref and is copied back, so the client decides
                // the outcome for each line.
-               status = e.Status;
-               img = System.Drawing.Image.FromHbitmap(e.Image.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+               status = (VALNODEXImageProcessingCoreInterop.RemoveStatus)e.Status;
+               img = System.Drawing.Image.FromHbitmap(e.Image.ToHBitmap());
                // The Graphics exists only so the line's region can become a handle.
                g = System.Drawing.Graphics.FromImage(img);
                image = new RasterImage(e.Image);
                this.OnLineRemove(ref status, e.Length, e.StartColumn, e.StartRow,
                                  e.Region.GetHrgn(g).ToInt32(), image);
-               e.Status = status;
+               e.Status = (Leadtools.ImageProcessing.Core.RemoveStatus)status;
             }
             catch (Exception exc)
             {

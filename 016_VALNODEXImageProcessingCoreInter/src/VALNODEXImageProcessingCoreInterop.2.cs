@@ -54,7 +54,7 @@ namespace VALNODEXImageProcessingCoreInterop
         /// </summary>
         void ISmoothCommand.Ctor(SmoothCommandFlags flags, int length)
         {
-            _theObject = new Leadtools.ImageProcessing.Core.SmoothCommand(flags, length);
+            _theObject = new Leadtools.ImageProcessing.Core.SmoothCommand((Leadtools.ImageProcessing.Core.SmoothCommandFlags)flags, length);
         }
 
         int ISmoothCommand.Region
@@ -64,7 +64,7 @@ namespace VALNODEXImageProcessingCoreInterop
                 try
                 {
                     // Convert the image region into a GDI+ image.
-                    System.Drawing.Image img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToDib(RasterConvertToDibType.BitmapInfoHeader));
+                    System.Drawing.Image img = System.Drawing.Image.FromHbitmap(_theObject.ImageRegion.ToHBitmap());
 
                     // Create a graphics object for the image.
                     System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(img);
@@ -113,11 +113,11 @@ namespace VALNODEXImageProcessingCoreInterop
         {
             get
             {
-                return _theObject.Flags;
+                return (VALNODEXImageProcessingCoreInterop.SmoothCommandFlags)_theObject.Flags;
             }
             set
             {
-                _theObject.Flags = value;
+                _theObject.Flags = (Leadtools.ImageProcessing.Core.SmoothCommandFlags)value;
             }
         }
 
@@ -208,18 +208,18 @@ namespace VALNODEXImageProcessingCoreInterop
         /// </summary>
         void ISubtractBackgroundCommand.Ctor(int rollingBall, SubtractBackgroundCommandType shrinkingSize, int brightnessFactor, SubtractBackgroundCommandFlags flags)
         {
-            _theObject = new Leadtools.ImageProcessing.Core.SubtractBackgroundCommand(rollingBall, shrinkingSize, brightnessFactor, flags);
+            _theObject = new Leadtools.ImageProcessing.Core.SubtractBackgroundCommand(rollingBall, (Leadtools.ImageProcessing.Core.SubtractBackgroundCommandType)shrinkingSize, brightnessFactor, (Leadtools.ImageProcessing.Core.SubtractBackgroundCommandFlags)flags);
         }
 
         SubtractBackgroundCommandFlags ISubtractBackgroundCommand.Flags
         {
             get
             {
-                return _theObject.Flags;
+                return (VALNODEXImageProcessingCoreInterop.SubtractBackgroundCommandFlags)_theObject.Flags;
             }
             set
             {
-                _theObject.Flags = value;
+                _theObject.Flags = (Leadtools.ImageProcessing.Core.SubtractBackgroundCommandFlags)value;
             }
         }
 
@@ -239,11 +239,11 @@ namespace VALNODEXImageProcessingCoreInterop
         {
             get
             {
-                return _theObject.ShrinkingSize;
+                return (VALNODEXImageProcessingCoreInterop.SubtractBackgroundCommandType)_theObject.ShrinkingSize;
             }
             set
             {
-                _theObject.ShrinkingSize = value;
+                _theObject.ShrinkingSize = (Leadtools.ImageProcessing.Core.SubtractBackgroundCommandType)value;
             }
         }
 
@@ -307,18 +307,18 @@ namespace VALNODEXImageProcessingCoreInterop
             // The lookup table is read from the current inner command before it is replaced, so
             // the new command keeps the table sized through LookupTableCount; set that count
             // before calling this when a specific table size is needed.
-            _theObject = new Leadtools.ImageProcessing.Core.WindowLevelCommand(lowBit, highBit, _theObject.LookupTable, order);
+            _theObject = new Leadtools.ImageProcessing.Core.WindowLevelCommand(lowBit, highBit, _theObject.LookupTable, (Leadtools.RasterByteOrder)order);
         }
 
         RalteRex.RasterByteOrder IWindowLevelCommand.Order
         {
             get
             {
-                return _theObject.Order;
+                return (RalteRex.RasterByteOrder)_theObject.Order;
             }
             set
             {
-                _theObject.Order = value;
+                _theObject.Order = (Leadtools.RasterByteOrder)value;
             }
         }
 

@@ -236,12 +236,12 @@ namespace VALNODEXImageProcessingCoreInterop
         /// </summary>
         void IMultiscaleEnhancementCommand.Ctor(int contrast, int edgeLevels, int edgeCoefficient, int latitudeLevels, int latitudeCoefficient, MultiscaleEnhancementCommandType type, MultiscaleEnhancementCommandFlags flags)
         {
-            _theObject = new Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommand(contrast, edgeLevels, edgeCoefficient, latitudeLevels, latitudeCoefficient, type, flags);
+            _theObject = new Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommand(contrast, edgeLevels, edgeCoefficient, latitudeLevels, latitudeCoefficient, (Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommandType)type, (Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommandFlags)flags);
         }
 
         void IMultiscaleEnhancementCommand.Ctor(int contrast, MultiscaleEnhancementCommandType type, MultiscaleEnhancementCommandFlags flags)
         {
-            _theObject = new Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommand(contrast, type, flags);
+            _theObject = new Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommand(contrast, (Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommandType)type, (Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommandFlags)flags);
         }
 
         void IMultiscaleEnhancementCommand.Ctor(int contrast)
@@ -251,14 +251,14 @@ namespace VALNODEXImageProcessingCoreInterop
 
         MultiscaleEnhancementCommandFlags IMultiscaleEnhancementCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingCoreInterop.MultiscaleEnhancementCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommandFlags)value; }
         }
 
         MultiscaleEnhancementCommandType IMultiscaleEnhancementCommand.Type
         {
-            get { return _theObject.Type; }
-            set { _theObject.Type = value; }
+            get { return (VALNODEXImageProcessingCoreInterop.MultiscaleEnhancementCommandType)_theObject.Type; }
+            set { _theObject.Type = (Leadtools.ImageProcessing.Core.MultiscaleEnhancementCommandType)value; }
         }
 
         int IMultiscaleEnhancementCommand.LatitudeCoefficient
@@ -399,7 +399,7 @@ namespace VALNODEXImageProcessingCoreInterop
             // The new data object is built around the current MarkDetectedPoints array, so a
             // buffer sized earlier through MarkDetectedCount carries over into the replacement.
             // All other values set before this call are replaced by the arguments.
-            _theObject = new Leadtools.ImageProcessing.Core.SearchRegistrationMarksCommandData(width, height, minimumScale, maximumScale, rectangle.ToRectangle(), searchMarkCount, _theObject.MarkDetectedPoints, type);
+            _theObject = new Leadtools.ImageProcessing.Core.SearchRegistrationMarksCommandData(width, height, minimumScale, maximumScale, rectangle.ToRectangle(), searchMarkCount, _theObject.MarkDetectedPoints, (Leadtools.ImageProcessing.Core.RegistrationMarkCommandType)type);
         }
 
 
@@ -486,8 +486,8 @@ namespace VALNODEXImageProcessingCoreInterop
 
         RegistrationMarkCommandType ISearchRegistrationMarksCommandData.Type
         {
-            get { return _theObject.Type; }
-            set { _theObject.Type = value; }
+            get { return (VALNODEXImageProcessingCoreInterop.RegistrationMarkCommandType)_theObject.Type; }
+            set { _theObject.Type = (Leadtools.ImageProcessing.Core.RegistrationMarkCommandType)value; }
         }
 
         /// <summary>
@@ -778,7 +778,7 @@ namespace VALNODEXImageProcessingCoreInterop
         void ISliceCommand.Ctor(int maximumDeskewAngle, RalteRex.RasterColor fillColor, SliceCommandFlags flags)
         {
             // The fill color is unwrapped through TheObject. A null color throws here.
-            _theObject = new Leadtools.ImageProcessing.Core.SliceCommand(maximumDeskewAngle, (Leadtools.RasterColor)fillColor.TheObject, flags);
+            _theObject = new Leadtools.ImageProcessing.Core.SliceCommand(maximumDeskewAngle, (Leadtools.RasterColor)fillColor.TheObject, (Leadtools.ImageProcessing.Core.SliceCommandFlags)flags);
         }
 
         /// <summary>
@@ -803,8 +803,8 @@ namespace VALNODEXImageProcessingCoreInterop
 
         SliceCommandFlags ISliceCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingCoreInterop.SliceCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.Core.SliceCommandFlags)value; }
         }
 
         string ISliceCommand.ToString()

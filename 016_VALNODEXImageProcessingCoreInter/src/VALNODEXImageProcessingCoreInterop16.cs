@@ -4,6 +4,7 @@ namespace VALNODEXImageProcessingCoreInterop
     using System.Runtime.InteropServices;
     using FendeNo;
     using RalteRex;
+    using Leadtools.ImageProcessing.Core;
 
     /// <summary>
     /// Dispatch-only interface: COM clients bind late, by dispatch ID. The GUID and every DispId

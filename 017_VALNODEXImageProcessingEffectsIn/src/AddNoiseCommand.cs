@@ -50,18 +50,18 @@ namespace VALNODEXImageProcessingEffectsInterop
         /// </summary>
         void IAddNoiseCommand.Ctor(int range, FendeNo.RasterColorChannel channel)
 		{
-            _theObject = new Leadtools.ImageProcessing.Effects.AddNoiseCommand(range, channel);
+            _theObject = new Leadtools.ImageProcessing.Effects.AddNoiseCommand(range, (Leadtools.ImageProcessing.RasterColorChannel)channel);
 		}
 
         FendeNo.RasterColorChannel IAddNoiseCommand.Channel
         {
             get
             {
-                return  _theObject.Channel ;
+                return  (FendeNo.RasterColorChannel)_theObject.Channel ;
             }
             set
             {
-                _theObject.Channel = value;
+                _theObject.Channel = (Leadtools.ImageProcessing.RasterColorChannel)value;
             }
         }
 

@@ -52,18 +52,18 @@ namespace VALNODEXImageProcessingEffectsInterop
 						int dimension, 
 						AntiAliasingCommandType filter)
 		{
-            _theObject = new Leadtools.ImageProcessing.Effects.AntiAliasingCommand(threshold, dimension, filter);
+            _theObject = new Leadtools.ImageProcessing.Effects.AntiAliasingCommand(threshold, dimension, (Leadtools.ImageProcessing.Effects.AntiAliasingCommandType)filter);
 		}
 
 		AntiAliasingCommandType IAntiAliasingCommand.Filter
 		{
 			get
 			{
-				return _theObject.Filter;
+				return (VALNODEXImageProcessingEffectsInterop.AntiAliasingCommandType)_theObject.Filter;
 			}
 			set
 			{
-				_theObject.Filter = value;
+				_theObject.Filter = (Leadtools.ImageProcessing.Effects.AntiAliasingCommandType)value;
 			}
 		}
 

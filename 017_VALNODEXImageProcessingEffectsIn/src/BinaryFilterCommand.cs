@@ -54,7 +54,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		/// </summary>
 		void IBinaryFilterCommand.Ctor(BinaryFilterCommandPredefined predefined)
 		{
-            _theObject = new Leadtools.ImageProcessing.Effects.BinaryFilterCommand(predefined);
+            _theObject = new Leadtools.ImageProcessing.Effects.BinaryFilterCommand((Leadtools.ImageProcessing.Effects.BinaryFilterCommandPredefined)predefined);
 		}
 
         /// <summary>

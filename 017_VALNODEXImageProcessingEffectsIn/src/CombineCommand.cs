@@ -54,18 +54,18 @@ namespace VALNODEXImageProcessingEffectsInterop
                 sourceImage == null ? null : (Leadtools.RasterImage)sourceImage.TheObject,
                 destinationRectangle.ToRectangle(),
 				sourcePoint.ToPoint(),
-				flags);
+				(Leadtools.ImageProcessing.Effects.CombineCommandFlags)flags);
 		}
 
 		CombineCommandFlags ICombineCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingEffectsInterop.CombineCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Effects.CombineCommandFlags)value;
 			}
 		}
 

@@ -50,18 +50,18 @@ namespace VALNODEXImageProcessingEffectsInterop
 		/// </summary>
 		void IContourFilterCommand.Ctor(int threshold, int deltaDirection, int maximumError, ContourFilterCommandType type)
 		{
-            _theObject = new Leadtools.ImageProcessing.Effects.ContourFilterCommand(threshold, deltaDirection, maximumError, type);
+            _theObject = new Leadtools.ImageProcessing.Effects.ContourFilterCommand(threshold, deltaDirection, maximumError, (Leadtools.ImageProcessing.Effects.ContourFilterCommandType)type);
 		}
 
 		ContourFilterCommandType IContourFilterCommand.Type
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingEffectsInterop.ContourFilterCommandType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Effects.ContourFilterCommandType)value;
 			}
 		}
 

@@ -50,18 +50,18 @@ namespace VALNODEXImageProcessingEffectsInterop
 		/// </summary>
 		void ICubismCommand.Ctor(int space, int length, int brightness, int angle, RalteRex.RasterColor fillColor, CubismCommandFlags flags)
 		{
-            _theObject = new Leadtools.ImageProcessing.Effects.CubismCommand(space, length, brightness, angle, (Leadtools.RasterColor)fillColor.TheObject, flags);
+            _theObject = new Leadtools.ImageProcessing.Effects.CubismCommand(space, length, brightness, angle, (Leadtools.RasterColor)fillColor.TheObject, (Leadtools.ImageProcessing.Effects.CubismCommandFlags)flags);
 		}
 
 		CubismCommandFlags ICubismCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingEffectsInterop.CubismCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Effects.CubismCommandFlags)value;
 			}
 		}
 

@@ -47,18 +47,18 @@ namespace VALNODEXImageProcessingEffectsInterop
 		/// </summary>
 		void IDeinterlaceCommand.Ctor(DeinterlaceCommandFlags flags)
 		{
-            _theObject = new Leadtools.ImageProcessing.Effects.DeinterlaceCommand(flags);
+            _theObject = new Leadtools.ImageProcessing.Effects.DeinterlaceCommand((Leadtools.ImageProcessing.Effects.DeinterlaceCommandFlags)flags);
 		}
 
 		DeinterlaceCommandFlags IDeinterlaceCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingEffectsInterop.DeinterlaceCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Effects.DeinterlaceCommandFlags)value;
 			}
 		}
 

@@ -55,18 +55,18 @@ namespace VALNODEXImageProcessingEffectsInterop
 				horizontalFactor,
 				verticalFactor,
 				(Leadtools.RasterColor)fillColor.TheObject,
-				flags);
+				(Leadtools.ImageProcessing.Effects.DisplacementCommandFlags)flags);
 		}
 
 		DisplacementCommandFlags IDisplacementCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingEffectsInterop.DisplacementCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Effects.DisplacementCommandFlags)value;
 			}
 		}
 

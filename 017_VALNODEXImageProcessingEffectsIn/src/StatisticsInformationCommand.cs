@@ -52,7 +52,7 @@ namespace VALNODEXImageProcessingEffectsInterop
       /// </summary>
       void IStatisticsInformationCommand.Ctor (FendeNo.RasterColorChannel channel, int start, int end)
       {
-		   _theObject= new Leadtools.ImageProcessing.Effects.StatisticsInformationCommand ( (Leadtools.RasterColorChannel)channel, start, end );
+		   _theObject= new Leadtools.ImageProcessing.Effects.StatisticsInformationCommand ( (Leadtools.ImageProcessing.RasterColorChannel)channel, start, end );
 	   }
 
 	   /// <summary>
@@ -95,7 +95,7 @@ namespace VALNODEXImageProcessingEffectsInterop
          }
 		   set
 		   {
-             _theObject.Channel = (Leadtools.RasterColorChannel) value;
+             _theObject.Channel = (Leadtools.ImageProcessing.RasterColorChannel) value;
          }
 	   }
 

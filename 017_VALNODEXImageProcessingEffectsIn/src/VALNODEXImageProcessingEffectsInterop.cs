@@ -50,19 +50,19 @@ namespace VALNODEXImageProcessingEffectsInterop
 		/// </summary>
 		void IEdgeDetectEffectCommand.Ctor(int level, int threshold, EdgeDetectEffectCommandType type)
 		{
-			this._theObject = new Leadtools.ImageProcessing.Effects.EdgeDetectEffectCommand(level  , threshold  , type);
+			this._theObject = new Leadtools.ImageProcessing.Effects.EdgeDetectEffectCommand(level  , threshold  , (Leadtools.ImageProcessing.Effects.EdgeDetectEffectCommandType)type);
 		}
 
 		EdgeDetectEffectCommandType IEdgeDetectEffectCommand.Type
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingEffectsInterop.EdgeDetectEffectCommandType)_theObject.Type;
 			}
 
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Effects.EdgeDetectEffectCommandType)value;
 			}
 		}
 
@@ -143,19 +143,19 @@ namespace VALNODEXImageProcessingEffectsInterop
 
 		void IEdgeDetectorCommand.Ctor(int threshold, EdgeDetectorCommandType filter)
 		{
-			_theObject = new Leadtools.ImageProcessing.Effects.EdgeDetectorCommand(threshold  , filter);
+			_theObject = new Leadtools.ImageProcessing.Effects.EdgeDetectorCommand(threshold  , (Leadtools.ImageProcessing.Effects.EdgeDetectorCommandType)filter);
 		}
 
 		EdgeDetectorCommandType IEdgeDetectorCommand.Filter
 		{
 			get
 			{
-				return _theObject.Filter;
+				return (VALNODEXImageProcessingEffectsInterop.EdgeDetectorCommandType)_theObject.Filter;
 			}
 
 			set
 			{
-				_theObject.Filter = value;
+				_theObject.Filter = (Leadtools.ImageProcessing.Effects.EdgeDetectorCommandType)value;
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		{
 			// Passes _curve and _userPoints exactly as they are. Size them through CurveCount and
 			// UserPointsCount and fill the user points before calling this.
-			return Leadtools.ImageProcessing.Effects.EffectsUtilities.GetCurvePoints(_curve , _userPoints , type);
+			return Leadtools.ImageProcessing.Effects.EffectsUtilities.GetCurvePoints(_curve , _userPoints , (Leadtools.ImageProcessing.Effects.CurvePointsType)type);
 		}
 
 		void IEffectsUtilities.GetFunctionalLookupTable(int start, int end, int factor, FunctionalLookupTableFlags flags)
@@ -350,7 +350,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 			// FunctionalLookupTableCount is kept, and the library fills it in place.
 			if (_functionalLookupTable == null)
 				_functionalLookupTable = new int[256];
-			Leadtools.ImageProcessing.Effects.EffectsUtilities.GetFunctionalLookupTable(_functionalLookupTable  , start  , end   , factor   , flags);
+			Leadtools.ImageProcessing.Effects.EffectsUtilities.GetFunctionalLookupTable(_functionalLookupTable  , start  , end   , factor   , (Leadtools.ImageProcessing.Effects.FunctionalLookupTableFlags)flags);
 		}
 
 		int IEffectsUtilities.GetUserLookupTable()
@@ -547,7 +547,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		void IEmbossCommand.Ctor(EmbossCommandDirection direction, int depth)
 		{
 			// Direction and depth are applied together by replacing the wrapped command.
-			_theObject = new Leadtools.ImageProcessing.Effects.EmbossCommand(direction   , depth);
+			_theObject = new Leadtools.ImageProcessing.Effects.EmbossCommand((Leadtools.ImageProcessing.Effects.EmbossCommandDirection)direction   , depth);
 		}
 
 		int IEmbossCommand.Depth
@@ -567,12 +567,12 @@ namespace VALNODEXImageProcessingEffectsInterop
 		{
 			get
 			{
-				return this._theObject.Direction;
+				return (VALNODEXImageProcessingEffectsInterop.EmbossCommandDirection)this._theObject.Direction;
 			}
 
 			set
 			{
-				this._theObject.Direction = value;
+				this._theObject.Direction = (Leadtools.ImageProcessing.Effects.EmbossCommandDirection)value;
 			}
 		}
 
@@ -724,7 +724,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		void IFadedMaskCommand.Ctor(int length, int fadeRate, int stepSize, int inflate, FadedMaskCommandFlags flags, int maximumGray, RalteRex.RasterColor transparent)
 		{
 			// The transparent colour is unwrapped without a null check and must be supplied.
-			_theObject = new Leadtools.ImageProcessing.Effects.FadedMaskCommand(length  , fadeRate  , stepSize  , inflate  , flags  , maximumGray , (Leadtools.RasterColor)transparent.TheObject);
+			_theObject = new Leadtools.ImageProcessing.Effects.FadedMaskCommand(length  , fadeRate  , stepSize  , inflate  , (Leadtools.ImageProcessing.Effects.FadedMaskCommandFlags)flags  , maximumGray , (Leadtools.RasterColor)transparent.TheObject);
 		}
 
 		RalteRex.RasterColor IFadedMaskCommand.Transparent
@@ -757,12 +757,12 @@ namespace VALNODEXImageProcessingEffectsInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingEffectsInterop.FadedMaskCommandFlags)_theObject.Flags;
 			}
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.Effects.FadedMaskCommandFlags)value;
 			}
 		}
 
@@ -1277,19 +1277,19 @@ namespace VALNODEXImageProcessingEffectsInterop
 		void IMaskConvolutionCommand.Ctor(int angle, int depth, int height, MaskConvolutionCommandType type)
 		{
 			// All four settings go to the library together, and the previous command is discarded.
-			_theObject = new Leadtools.ImageProcessing.Effects.MaskConvolutionCommand(angle   , depth   , height  , type);
+			_theObject = new Leadtools.ImageProcessing.Effects.MaskConvolutionCommand(angle   , depth   , height  , (Leadtools.ImageProcessing.Effects.MaskConvolutionCommandType)type);
 		}
 
 		MaskConvolutionCommandType IMaskConvolutionCommand.Type
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingEffectsInterop.MaskConvolutionCommandType)_theObject.Type;
 			}
 
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.Effects.MaskConvolutionCommandType)value;
 			}
 		}
 

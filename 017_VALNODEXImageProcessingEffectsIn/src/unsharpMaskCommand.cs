@@ -35,16 +35,16 @@ namespace VALNODEXImageProcessingEffectsInterop
         /// Stands in for a parameterized constructor and discards any values set earlier on the
         /// wrapped command.
         /// </summary>
-        void IUnsharpMaskCommand.Ctor(System.Int32 amount, System.Int32 radius, System.Int32 threshold, FendeNo.UnsharpMaskCommandColorType colorType)
+        void IUnsharpMaskCommand.Ctor(System.Int32 amount, System.Int32 radius, System.Int32 threshold, VALNODEXImageProcessingEffectsInterop.UnsharpMaskCommandColorType colorType)
         {
             // The color type is converted by a direct cast, which keeps the numeric value, so both
             // enums must keep matching member values.
             this._theObject = new Leadtools.ImageProcessing.Effects.UnsharpMaskCommand(amount, radius, threshold, (Leadtools.ImageProcessing.Effects.UnsharpMaskCommandColorType)colorType);
         }
 
-        FendeNo.UnsharpMaskCommandColorType IUnsharpMaskCommand.ColorType
+        VALNODEXImageProcessingEffectsInterop.UnsharpMaskCommandColorType IUnsharpMaskCommand.ColorType
         {
-            get { return (FendeNo.UnsharpMaskCommandColorType)this._theObject.ColorType; }
+            get { return (VALNODEXImageProcessingEffectsInterop.UnsharpMaskCommandColorType)this._theObject.ColorType; }
             set { this._theObject.ColorType = (Leadtools.ImageProcessing.Effects.UnsharpMaskCommandColorType)value; }
         }
 

@@ -35,7 +35,7 @@ namespace VALNODEXImageProcessingEffectsInterop
         /// Rebuilds the wrapped command but passes on the current matrix array, so coefficients set
         /// before this call are kept.
         /// </summary>
-        void IUserFilterCommand.Ctor(System.Int32 filterWidth, System.Int32 _filterHeight, RalteRex.Point centerPoint, System.Int32 divisor, System.Int32 offset, FendeNo.UserFilterCommandType type)
+        void IUserFilterCommand.Ctor(System.Int32 filterWidth, System.Int32 _filterHeight, RalteRex.Point centerPoint, System.Int32 divisor, System.Int32 offset, VALNODEXImageProcessingEffectsInterop.UserFilterCommandType type)
         {
             this._theObject = new Leadtools.ImageProcessing.Effects.UserFilterCommand(filterWidth, _filterHeight, centerPoint.ToPoint(), divisor, offset, (Leadtools.ImageProcessing.Effects.UserFilterCommandType)type, this._theObject.Matrix);
         }
@@ -46,9 +46,9 @@ namespace VALNODEXImageProcessingEffectsInterop
         /// </summary>
         RalteRex.IInt32IndexProperty IUserFilterCommand.Matrix { get { return new RalteRex.Int32IndexProperty(this._theObject.Matrix); } }
 
-        FendeNo.UserFilterCommandType IUserFilterCommand.Type
+        VALNODEXImageProcessingEffectsInterop.UserFilterCommandType IUserFilterCommand.Type
         {
-            get { return (FendeNo.UserFilterCommandType)this._theObject.Type; }
+            get { return (VALNODEXImageProcessingEffectsInterop.UserFilterCommandType)this._theObject.Type; }
             set { this._theObject.Type = (Leadtools.ImageProcessing.Effects.UserFilterCommandType)value; }
         }
 

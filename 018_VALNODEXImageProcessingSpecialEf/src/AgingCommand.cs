@@ -48,18 +48,18 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			// Ctor replaces the whole wrapped command, so settings applied before the call are
 			// lost; each color wrapper must be non-null because TheObject is read on it directly.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.AgingCommand(horizontalScratchCount, verticalScratchCount, maximumScratchLength, dustDensity, pitsDensity, maximumPitSize, (Leadtools.RasterColor)scratchColor.TheObject, (Leadtools.RasterColor)dustColor.TheObject, (Leadtools.RasterColor)pitsColor.TheObject, flags);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.AgingCommand(horizontalScratchCount, verticalScratchCount, maximumScratchLength, dustDensity, pitsDensity, maximumPitSize, (Leadtools.RasterColor)scratchColor.TheObject, (Leadtools.RasterColor)dustColor.TheObject, (Leadtools.RasterColor)pitsColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.AgingCommandFlags)flags);
 		}
 		//--------------------------------------------------------------------------
 		AgingCommandFlags IAgingCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.AgingCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.AgingCommandFlags)value;
 			}
 		}
 		//--------------------------------------------------------------------------

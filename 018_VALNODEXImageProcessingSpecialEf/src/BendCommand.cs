@@ -41,18 +41,18 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			// Replaces the wrapped command, dropping earlier settings; centerPoint and fillColor
 			// must be non-null because both are dereferenced.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.BendCommand(value, centerPoint.ToPoint(), (Leadtools.RasterColor)fillColor.TheObject, flags);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.BendCommand(value, centerPoint.ToPoint(), (Leadtools.RasterColor)fillColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.BendCommandFlags)flags);
 		}
 		//--------------------------------------------------------------------------
 		BendCommandFlags IBendCommand.Flags
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.BendCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.BendCommandFlags)value;
 			}
 		}
 		//--------------------------------------------------------------------------

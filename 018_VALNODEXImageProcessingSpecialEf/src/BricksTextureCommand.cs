@@ -43,14 +43,14 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			// The full overload also sets offsets and row difference, and it replaces the wrapped
 			// command so prior settings are discarded; mortarColor must be non-null.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommand(bricksWidth, bricksHeight, edgeWidth, mortarWidth, mortarRoughness, mortarRoughnessEevenness, bricksRoughness, bricksRoughnessEevenness, shadeAngle, (Leadtools.RasterColor)mortarColor.TheObject, flags, offsetX, offsetY, rowDifference);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommand(bricksWidth, bricksHeight, edgeWidth, mortarWidth, mortarRoughness, mortarRoughnessEevenness, bricksRoughness, bricksRoughnessEevenness, shadeAngle, (Leadtools.RasterColor)mortarColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommandFlags)flags, offsetX, offsetY, rowDifference);
 		}
 		//--------------------------------------------------------------------------
 		void IBricksTextureCommand.Ctor(int bricksWidth, int bricksHeight, int edgeWidth, int mortarWidth, int mortarRoughness, int mortarRoughnessEevenness, int bricksRoughness, int bricksRoughnessEevenness, int shadeAngle, RalteRex.RasterColor mortarColor, BricksTextureCommandFlags flags)
 		{
 			// This overload leaves offsets and row difference to the library defaults, and it
 			// still replaces any previously configured command.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommand(bricksWidth, bricksHeight, edgeWidth, mortarWidth, mortarRoughness, mortarRoughnessEevenness, bricksRoughness, bricksRoughnessEevenness, shadeAngle, (Leadtools.RasterColor) mortarColor.TheObject, flags);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommand(bricksWidth, bricksHeight, edgeWidth, mortarWidth, mortarRoughness, mortarRoughnessEevenness, bricksRoughness, bricksRoughnessEevenness, shadeAngle, (Leadtools.RasterColor) mortarColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommandFlags)flags);
 		}
 		//--------------------------------------------------------------------------
 		void IBricksTextureCommand.Ctor(int bricksWidth, int bricksHeight, int edgeWidth, int mortarWidth)
@@ -64,11 +64,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.BricksTextureCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.BricksTextureCommandFlags)value;
 			}
 		}
 		//--------------------------------------------------------------------------

@@ -41,7 +41,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			// Replaces the wrapped command; a null canvasImage is passed on as null rather than
 			// dereferenced.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.CanvasCommand(canvasImage == null ? null : (Leadtools.RasterImage)canvasImage.TheObject, transparency, emboss, xOffset, yOffset, tileOffset, flags);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.CanvasCommand(canvasImage == null ? null : (Leadtools.RasterImage)canvasImage.TheObject, transparency, emboss, xOffset, yOffset, tileOffset, (Leadtools.ImageProcessing.SpecialEffects.CanvasCommandFlags)flags);
 		}
 		//--------------------------------------------------------------------------
 		void ICanvasCommand.Ctor(RalteRex.RasterImage canvasImage, int transparency, int emboss)
@@ -55,11 +55,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.CanvasCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.CanvasCommandFlags)value;
 			}
 		}
 		//--------------------------------------------------------------------------

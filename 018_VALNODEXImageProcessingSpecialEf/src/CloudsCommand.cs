@@ -41,18 +41,18 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			// Replaces the wrapped command, dropping earlier settings; both color wrappers must be
 			// non-null because TheObject is read on each.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.CloudsCommand(seed, frequency, density, opacity, (Leadtools.RasterColor)backColor.TheObject, (Leadtools.RasterColor)cloudsColor.TheObject, type);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.CloudsCommand(seed, frequency, density, opacity, (Leadtools.RasterColor)backColor.TheObject, (Leadtools.RasterColor)cloudsColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.CloudsCommandType)type);
 		}
 		//--------------------------------------------------------------------------
 		CloudsCommandType ICloudsCommand.Type
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.CloudsCommandType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.SpecialEffects.CloudsCommandType)value;
 			}
 		}
 		//--------------------------------------------------------------------------

@@ -41,7 +41,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			// The existing BallColors array is reused, so colors filled in before Ctor are kept;
 			// the three color wrappers must be non-null.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.ColoredBallsCommand(numberOfBalls, size, sizeVariation, highLightAngle, (Leadtools.RasterColor)highLightColor.TheObject, (Leadtools.RasterColor)backGroundColor.TheObject, (Leadtools.RasterColor)shadingColor.TheObject, ripple, _theObject.BallColors, ballColorOpacity, ballColorOpacityVariation, flags);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.ColoredBallsCommand(numberOfBalls, size, sizeVariation, highLightAngle, (Leadtools.RasterColor)highLightColor.TheObject, (Leadtools.RasterColor)backGroundColor.TheObject, (Leadtools.RasterColor)shadingColor.TheObject, ripple, _theObject.BallColors, ballColorOpacity, ballColorOpacityVariation, (Leadtools.ImageProcessing.SpecialEffects.ColoredBallsCommandFlags)flags);
 		}
 		//--------------------------------------------------------------------------
 		RalteRex.IRasterColorIndexProperty IColoredBallsCommand.BallColors
@@ -114,11 +114,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.ColoredBallsCommandFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.ColoredBallsCommandFlags)value;
 			}
 		}
 		//--------------------------------------------------------------------------

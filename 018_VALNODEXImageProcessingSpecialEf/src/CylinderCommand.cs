@@ -42,7 +42,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		void ICylinderCommand.Ctor(int value, CylinderCommandType type)
 		{
 			// Replaces the wrapped command, discarding any earlier Value or Type settings.
-			_theObject = new Leadtools.ImageProcessing.SpecialEffects.CylinderCommand(value, type);
+			_theObject = new Leadtools.ImageProcessing.SpecialEffects.CylinderCommand(value, (Leadtools.ImageProcessing.SpecialEffects.CylinderCommandType)type);
 		}
 		//--------------------------------------------------------------------------
 		int ICylinderCommand.Value
@@ -61,11 +61,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return _theObject.Type;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.CylinderCommandType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ImageProcessing.SpecialEffects.CylinderCommandType)value;
 			}
 		}
 		//--------------------------------------------------------------------------

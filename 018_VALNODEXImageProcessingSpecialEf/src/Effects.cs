@@ -38,13 +38,13 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             // properties, so any property set before this call is discarded. A null borderColor
             // fails when TheObject is read.
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.DiceEffectCommand(
-                xblock, yblock, randomize, flags, 
+                xblock, yblock, randomize, (Leadtools.ImageProcessing.SpecialEffects.DiceEffectCommandFlags)flags, 
                 (Leadtools.RasterColor)borderColor.TheObject);
         }
         DiceEffectCommandFlags IDiceEffectCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.DiceEffectCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.DiceEffectCommandFlags)value; }
         }
         RalteRex.RasterColor IDiceEffectCommand.BorderColor
         {
@@ -177,12 +177,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.DrawStarCommand(
                 centerPoint.ToPoint(), spoke, starWidth, starHeight, holeSize, phase, angle, distanceOpacity,
                 spokeDivision, angleOpacity, borderOpacity, (Leadtools.RasterColor)lowerColorFill.TheObject,
-                (Leadtools.RasterColor)upperColorFill.TheObject, opacity, flags);
+                (Leadtools.RasterColor)upperColorFill.TheObject, opacity, (Leadtools.ImageProcessing.SpecialEffects.DrawStarCommandFlags)flags);
         }
         DrawStarCommandFlags IDrawStarCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.DrawStarCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.DrawStarCommandFlags)value; }
         }
         int IDrawStarCommand.Opacity
         {
@@ -384,12 +384,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             // they are carried over rather than passed in.
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FreeHandShearCommand(
                 _theObject.Amplitudes, scale, (Leadtools.RasterColor)fillColor.TheObject,
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FreeHandShearCommandFlags)flags);
         }
         FreeHandShearCommandFlags IFreeHandShearCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.FreeHandShearCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.FreeHandShearCommandFlags)value; }
         }
         RalteRex.RasterColor IFreeHandShearCommand.FillColor
         {
@@ -488,12 +488,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             // calling Ctor.
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FreeHandWaveCommand(
                 _theObject.Amplitudes, scale, waveLength, angle, (Leadtools.RasterColor)fillColor.TheObject,
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FreeHandWaveCommandFlags)flags);
         }
         FreeHandWaveCommandFlags IFreeHandWaveCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.FreeHandWaveCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.FreeHandWaveCommandFlags)value; }
         }
         RalteRex.RasterColor IFreeHandWaveCommand.FillColor
         {
@@ -594,12 +594,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             // whatever curve the old one held.
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FreePlaneBendCommand(
                 _theObject.Curve, scale, (Leadtools.RasterColor)fillColor.TheObject,
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FreePlaneBendCommandFlags)flags);
         }
         FreePlaneBendCommandFlags IFreePlaneBendCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.FreePlaneBendCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.FreePlaneBendCommandFlags)value; }
         }
         RalteRex.RasterColor IFreePlaneBendCommand.FillColor
         {
@@ -691,12 +691,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FreeRadialBendCommand(
                 _theObject.Curve, scale, 
 				centerPoint.ToPoint(), (Leadtools.RasterColor)fillColor.TheObject,
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FreeRadialBendCommandFlags)flags);
         }
         FreeRadialBendCommandFlags IFreeRadialBendCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.FreeRadialBendCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.FreeRadialBendCommandFlags)value; }
         }
         RalteRex.RasterColor IFreeRadialBendCommand.FillColor
         {
@@ -793,7 +793,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             // calling this overload.
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommand(
                 frequency, redAmplitude, greenAmplitude, blueAmplitude, angle, _theObject.Buffer,
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommandFlags)flags);
         }
         void IFunctionalLightCommand.Ctor(int frequency, int redAmplitude, int greenAmplitude, int blueAmplitude,
             int angle, RalteRex.Point origin, int phaseShift, FunctionalLightCommandFlags flags)
@@ -803,7 +803,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommand(
                 frequency, redAmplitude, greenAmplitude, blueAmplitude, angle, 
 				origin.ToPoint(), phaseShift,
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommandFlags)flags);
         }
         /// <summary>
         /// This overload takes only a red amplitude, an origin and flags, and builds a new command
@@ -815,12 +815,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
             _theObject = new Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommand(
                 redAmplitude, 
 				origin.ToPoint(),
-                flags);
+                (Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommandFlags)flags);
         }
         FunctionalLightCommandFlags IFunctionalLightCommand.Flags
         {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXImageProcessingSpecialEffectsInterop.FunctionalLightCommandFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.ImageProcessing.SpecialEffects.FunctionalLightCommandFlags)value; }
         }
         RalteRex.IInt32IndexProperty IFunctionalLightCommand.Buffer
         {

@@ -49,7 +49,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       /// </summary>
       void ILensFlareCommand.Ctor(RalteRex.Point centerPoint, int brightness, LensFlareCommandType type, RalteRex.RasterColor color)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.LensFlareCommand(centerPoint.ToPoint(), brightness, type, (Leadtools.RasterColor)color.TheObject);
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.LensFlareCommand(centerPoint.ToPoint(), brightness, (Leadtools.ImageProcessing.SpecialEffects.LensFlareCommandType)type, (Leadtools.RasterColor)color.TheObject);
       }
       /// <summary>
       /// Each read returns a new color wrapper, so changing it does not alter this command until it
@@ -70,11 +70,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       {
          get
          {
-            return _theObject.Type;
+            return (VALNODEXImageProcessingSpecialEffectsInterop.LensFlareCommandType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.SpecialEffects.LensFlareCommandType)value;
          }
       }
       int ILensFlareCommand.Brightness

@@ -47,17 +47,17 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       /// </summary>
       void ILightCommandData.Ctor(RalteRex.Point centerPoint, int width, int height, int angle, int brightness, int edge, RalteRex.RasterColor fillColor, int opacity, LightCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.LightCommandData(centerPoint.ToPoint(), width, height, angle, brightness, edge, (Leadtools.RasterColor)fillColor.TheObject, opacity, (LightCommandType)(type));
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.LightCommandData(centerPoint.ToPoint(), width, height, angle, brightness, edge, (Leadtools.RasterColor)fillColor.TheObject, opacity, (Leadtools.ImageProcessing.SpecialEffects.LightCommandType)((LightCommandType)(type)));
       }
       LightCommandType ILightCommandData.Type
       {
          get
          {
-            return _theObject.Type;
+            return (VALNODEXImageProcessingSpecialEffectsInterop.LightCommandType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.SpecialEffects.LightCommandType)value;
          }
       }
       int ILightCommandData.Opacity

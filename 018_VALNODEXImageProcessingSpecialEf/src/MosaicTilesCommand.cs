@@ -44,14 +44,14 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 
       void IMosaicTilesCommand.Ctor(int opacity, int penWidth, RalteRex.Point origin, int width, int height, ShadowCommandAngle shadowAngle, int shadowThreshold, RalteRex.RasterColor borderColor, RalteRex.RasterColor tilesColor, MosaicTilesCommandFlags flags)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommand(opacity, penWidth, origin.ToPoint(), width, height, shadowAngle, shadowThreshold, (Leadtools.RasterColor)borderColor.TheObject, (Leadtools.RasterColor)tilesColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommandFlags)flags);
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommand(opacity, penWidth, origin.ToPoint(), width, height, (Leadtools.ImageProcessing.SpecialEffects.ShadowCommandAngle)shadowAngle, shadowThreshold, (Leadtools.RasterColor)borderColor.TheObject, (Leadtools.RasterColor)tilesColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommandFlags)flags);
       }
       /// <summary>
       /// Same as the other Ctor but without an origin, so the library's default origin applies.
       /// </summary>
       void IMosaicTilesCommand.Ctor(int opacity, int penWidth, int width, int height, ShadowCommandAngle shadowAngle, int shadowThreshold, RalteRex.RasterColor borderColor, RalteRex.RasterColor tilesColor, MosaicTilesCommandFlags flags)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommand(opacity, penWidth, width, height, shadowAngle, shadowThreshold, (Leadtools.RasterColor)borderColor.TheObject, (Leadtools.RasterColor)tilesColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommandFlags)flags);
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommand(opacity, penWidth, width, height, (Leadtools.ImageProcessing.SpecialEffects.ShadowCommandAngle)shadowAngle, shadowThreshold, (Leadtools.RasterColor)borderColor.TheObject, (Leadtools.RasterColor)tilesColor.TheObject, (Leadtools.ImageProcessing.SpecialEffects.MosaicTilesCommandFlags)flags);
       }
 
       /// <summary>
@@ -108,11 +108,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       {
          get
          {
-            return _theObject.ShadowAngle;
+            return (VALNODEXImageProcessingSpecialEffectsInterop.ShadowCommandAngle)_theObject.ShadowAngle;
          }
          set
          {
-            _theObject.ShadowAngle = value;
+            _theObject.ShadowAngle = (Leadtools.ImageProcessing.SpecialEffects.ShadowCommandAngle)value;
          }
       }
       /// <summary>

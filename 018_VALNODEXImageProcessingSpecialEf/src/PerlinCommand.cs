@@ -48,17 +48,17 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       /// </summary>
       void IPerlinCommand.Ctor(int seed, int frequency, int iteration, int opacity, RalteRex.RasterColor backColor, RalteRex.RasterColor perlinColor, int xCircle, int yCircle, int freqLayout, int denLayout, NoiseLayoutType perlinFlags)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.PerlinCommand(seed, frequency, iteration, opacity, (Leadtools.RasterColor)backColor.TheObject, (Leadtools.RasterColor)perlinColor.TheObject, xCircle, yCircle, freqLayout, denLayout, (NoiseLayoutType)perlinFlags);
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.PerlinCommand(seed, frequency, iteration, opacity, (Leadtools.RasterColor)backColor.TheObject, (Leadtools.RasterColor)perlinColor.TheObject, xCircle, yCircle, freqLayout, denLayout, (Leadtools.ImageProcessing.SpecialEffects.NoiseLayoutType)((NoiseLayoutType)perlinFlags));
       }
       NoiseLayoutType IPerlinCommand.PerlinFlags
       {
          get
          {
-            return _theObject.PerlinFlags;
+            return (VALNODEXImageProcessingSpecialEffectsInterop.NoiseLayoutType)_theObject.PerlinFlags;
          }
          set
          {
-            _theObject.PerlinFlags = value;
+            _theObject.PerlinFlags = (Leadtools.ImageProcessing.SpecialEffects.NoiseLayoutType)value;
          }
       }
       int IPerlinCommand.DenLayout

@@ -50,7 +50,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       /// </summary>
       void IPerspectiveCommand.Ctor(RalteRex.RasterColor fillColor, PerspectiveCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.PerspectiveCommand(_theObject.CornerPoints, (Leadtools.RasterColor)(fillColor.TheObject), type);
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.PerspectiveCommand(_theObject.CornerPoints, (Leadtools.RasterColor)(fillColor.TheObject), (Leadtools.ImageProcessing.SpecialEffects.PerspectiveCommandType)type);
       }
       /// <summary>
       /// Wraps the command's own point array, so writes through it change this command.
@@ -97,11 +97,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       {
          get
          {
-            return _theObject.Type;
+            return (VALNODEXImageProcessingSpecialEffectsInterop.PerspectiveCommandType)_theObject.Type;
          }
          set
          {
-            _theObject.Type = value;
+            _theObject.Type = (Leadtools.ImageProcessing.SpecialEffects.PerspectiveCommandType)value;
          }
       }
       RalteRex.RasterColor IPerspectiveCommand.FillColor

@@ -53,7 +53,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 			RalteRex.Point centerPoint, RalteRex.RasterColor fillColor, ZoomWaveCommandType type)
 		{
 			this._theObject = new Leadtools.ImageProcessing.SpecialEffects.ZoomWaveCommand(amplitude, frequency,
-				phase, zoomFactor, centerPoint.ToPoint(), (Leadtools.RasterColor)(fillColor.TheObject), type);
+				phase, zoomFactor, centerPoint.ToPoint(), (Leadtools.RasterColor)(fillColor.TheObject), (Leadtools.ImageProcessing.SpecialEffects.ZoomWaveCommandType)type);
 		}
 
 
@@ -61,11 +61,11 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return this._theObject.Type;
+				return (VALNODEXImageProcessingSpecialEffectsInterop.ZoomWaveCommandType)this._theObject.Type;
 			}
 			set
 			{
-				this._theObject.Type = value;
+				this._theObject.Type = (Leadtools.ImageProcessing.SpecialEffects.ZoomWaveCommandType)value;
 			}
 		}
 		RalteRex.RasterColor IZoomWaveCommand.FillColor
