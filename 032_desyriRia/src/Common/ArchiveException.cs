@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Text;
 using System.Runtime.Serialization;
-using de.syriRia.Core;
 
 namespace de.syriRia.Common
 {

@@ -18,6 +18,10 @@ namespace de.syriRia.Common
 		BreakBeforeFinishJob, 
 		KillProcess,
 		ChangeFilesize,
+		CreateContaineronFS,
+		CreateDictionaryOnFS,
+		AppendDictionary,
+		SealContainer,
 	}
 
 

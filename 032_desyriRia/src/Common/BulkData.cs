@@ -2116,7 +2116,7 @@ namespace de.syriRia.Common
                 int memToRead = 0;
                 while (memread < length)
                 {
-                    memToRead = Math.Min(buffer.Length, length - memread);
+                    memToRead = System.Math.Min(buffer.Length, length - memread);
 
                     wantedReadBytes = inStream.Read(buffer, 0, memToRead);
                     if (wantedReadBytes <= 0)
@@ -2148,7 +2148,7 @@ namespace de.syriRia.Common
             {
                 throw new InvalidDataException(string.Format("BulkData[{0}]: invalid buffer length {1}", Ordinal, bufferLength));
             }
-            using (MemoryStream part = new MemoryStream(Math.Min(bufferLength, HugeBufferSize)))
+            using (MemoryStream part = new MemoryStream(System.Math.Min(bufferLength, HugeBufferSize)))
             {
                 ForwardStream(inStream, part, bufferLength);
                 if (part.Length != bufferLength)

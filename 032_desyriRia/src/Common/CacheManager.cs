@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using de.syriRia.Diagnostics;
-using de.syriRia.Resourcen;
 
 #endregion
 

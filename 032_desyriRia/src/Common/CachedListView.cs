@@ -1716,7 +1716,7 @@ namespace de.syriRia.Common
                                             // to find, hence we just read one more page and remove the first item
                                             // entry which matches the last entry of the current cache items.
                                             ArrayList tmp = this.Getter.GetNextPage(
-                                                list[list.Count - 1], Math.Min(pageSize, this.mLoadPageSize) + 1);
+                                                list[list.Count - 1], System.Math.Min(pageSize, this.mLoadPageSize) + 1);
 
                                             // Getting no row beyond the anchor means the end of
                                             // the query has been reached.
@@ -1746,7 +1746,7 @@ namespace de.syriRia.Common
                                             {
                                                 // Pull data from the future
                                                 ArrayList tmp = this.Getter.GetNextPage(list[list.Count - 1], 
-                                                    Math.Min(pageSize, this.mLoadPageSize) + 1);
+                                                    System.Math.Min(pageSize, this.mLoadPageSize) + 1);
 
                                                 if ((tmp != null) && (tmp.Count > 1))
                                                 {
@@ -1773,7 +1773,7 @@ namespace de.syriRia.Common
                                             {
                                                 // Rewind data into past
                                                 ArrayList tmp =this.Getter.GetPrevPage(list[0], 
-                                                    Math.Min(pageSize, this.mLoadPageSize) + 1);
+                                                    System.Math.Min(pageSize, this.mLoadPageSize) + 1);
 
                                                 if ((tmp != null) && (tmp.Count > 1))
                                                 {
@@ -1919,7 +1919,7 @@ namespace de.syriRia.Common
                     {
                         // A cache that gets no objects is still cleared, so caches after the last
                         // filled one are always empty.
-                        int count = Math.Min(list.Count, this.mPageSize);
+                        int count = System.Math.Min(list.Count, this.mPageSize);
                         this.mCaches[i].AddRange(list.GetRange(0, count));
                         list.RemoveRange(0, count);
                     } // if

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using de.syriRia.Core;
 using de.syriRia.Common.Interfaces;
 
 namespace de.syriRia.Common

@@ -553,11 +553,11 @@ namespace de.syriRia.Common
 
 		public int GetValues(object[] values)
 		{
-			for (int i = 0; i < Math.Min(values.Length, this.Table.Columns.Count); i++)
+			for (int i = 0; i < System.Math.Min(values.Length, this.Table.Columns.Count); i++)
 			{
 				values[i] = this.RowValues[i];
 			}
-			return Math.Min(values.Length, this.Table.Columns.Count);
+			return System.Math.Min(values.Length, this.Table.Columns.Count);
 		}
 
 		public bool IsDBNull(int i)

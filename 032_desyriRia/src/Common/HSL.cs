@@ -14,15 +14,15 @@ namespace de.syriRia.Common {
 
         public float H {
             get { return h; }
-            set { h = Math.Max(0, Math.Min(value, 1)); }
+            set { h = System.Math.Max(0, System.Math.Min(value, 1)); }
         }
         public float S {
             get { return s; }
-            set { s = Math.Max(0, Math.Min(value, 1)); }
+            set { s = System.Math.Max(0, System.Math.Min(value, 1)); }
         }
         public float L {
             get { return l; }
-            set { l = Math.Max(0, Math.Min(value, 1)); }
+            set { l = System.Math.Max(0, System.Math.Min(value, 1)); }
         }
 
         public HSL(float hue, float saturation, float lightness) {

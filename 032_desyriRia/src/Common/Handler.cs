@@ -20,6 +20,15 @@ namespace de.syriRia.Common
 
 	public delegate R Handler<R>();
 
+	/// <summary>
+	/// Generic delegates without a return value.
+	/// </summary>
+	public delegate void VoidHandler<T>(T arg1);
+	public delegate void VoidHandler<T1, T2>(T1 arg1, T2 arg2);
+	public delegate void VoidHandler<T1, T2, T3>(T1 arg1, T2 arg2, T3 arg3);
+
+	public delegate void VoidVoidHandler();
+
 
 
 }

@@ -1,4 +1,3 @@
-using de.syriRia.Resourcen.DicomConstants;
 
 namespace de.syriRia.Common
 {

@@ -1,6 +1,5 @@
 using System;
 
-using de.syriRia.Resourcen.DicomConstants;
 
 namespace de.syriRia.Common
 {

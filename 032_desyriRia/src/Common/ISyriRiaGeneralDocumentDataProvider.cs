@@ -1,6 +1,5 @@
 using System.Net.Mime;
 
-using de.syriRia.Resourcen.DicomConstants;
 
 namespace de.syriRia.Common
 {

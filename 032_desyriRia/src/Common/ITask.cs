@@ -37,6 +37,15 @@ namespace de.syriRia.Common
 		/// <seealso cref="TaskController.Start()" />
 		/// </summary>
 		StartManual      = 0x0010,
+		/// <summary>
+		/// Taskhost bietet den Abbruch an
+		/// </summary>
+		ShowAbort        = 0x0020,
+		/// <summary>
+		/// Taskhost wird als Dialog angezeigt
+		/// </summary>
+		ShowDialog       = 0x0040,
+		None             = 0x0000,
 	}
 
 	/// <summary>

@@ -111,7 +111,7 @@ namespace de.syriRia.Common
 
             StringBuilder sb = new StringBuilder();
             String del = "";
-            for (int i = 0; i < Math.Min(depth, frames.Length); i++)
+            for (int i = 0; i < System.Math.Min(depth, frames.Length); i++)
             {
                 sb.Append(del).AppendFormat("{0}.{1}", frames[i].GetMethod().DeclaringType.Name,frames[i].GetMethod().Name);
                 del = "::";

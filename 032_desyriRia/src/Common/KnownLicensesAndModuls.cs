@@ -240,7 +240,7 @@ namespace de.syriRia.Common {
         public static readonly MdModule DicomWorklistSCU = AddModule(MdLicenseType.DicomDeviceCountingAbsoulte, 220, true, ResourceManager.GetResourceString("str143shDispDWScu"), ResourceManager.GetResourceString("str144DispDWScu"), ResourceManager.GetResourceString("str145SelectDWScu"), KnownLicenses.DicomWorklistSCU, "dicom", 
             new MdOptionDependency(KnownOptions.DicomWorklistSCUCore, KnownLicenses.AnyConnection));
 
-        public static readonly MdModule DicomQueryRetreiveSCU = AddModule(MdLicenseType.DefaultModuleDepended, 230, true, ResourceManager.GetResourceString("str146shDispDQScp"), ResourceManager.GetResourceString("str147DispDQScp"), ResourceManager.GetResourceString("str148SelectDQScp"), null, "syriRia",
+        public static readonly MdModule DicomQueryRetreiveSCU = AddModule(MdLicenseType.DefaultModuleDepended, 230, true, ResourceManager.GetResourceString("str146shDispDQScu"), ResourceManager.GetResourceString("str147DispDQScu"), ResourceManager.GetResourceString("str148SelectDQScu"), null, "syriRia",
             new MdOptionDependency(KnownOptions.DicomQueryRetreiveSCUCore, KnownLicenses.PacsConnection)).AddModule(DicomSend, 0);
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Runtime.Serialization;
-using de.syriRia.Core;
 
 namespace de.syriRia.Common
 {

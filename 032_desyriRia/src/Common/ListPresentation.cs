@@ -133,11 +133,11 @@ namespace de.syriRia.Common
             float absolute = 0;
             float claimed = ClaimedWidth;
             float dynamic = DynamicWidth;
-            float available = Math.Max(providedWidth - claimed, 0);
+            float available = System.Math.Max(providedWidth - claimed, 0);
 
             if (dynamic >= 0.01)
             {
-                absolute = (float)Math.Round((available * relative) / dynamic, 2);
+                absolute = (float)System.Math.Round((available * relative) / dynamic, 2);
             }
             else
             {
@@ -158,7 +158,7 @@ namespace de.syriRia.Common
             float claimed = ClaimedWidth;
             float dynamic = DynamicWidth;
 
-            float available = Math.Max(providedWidth - claimed, 0);
+            float available = System.Math.Max(providedWidth - claimed, 0);
 
             Single oneRelative;
 
@@ -171,7 +171,7 @@ namespace de.syriRia.Common
                 oneRelative = 10f; //0.1mm = 1 - works for other relative anyway
             }
 
-            relative = (float)Math.Round(oneRelative - dynamic, 2);
+            relative = (float)System.Math.Round(oneRelative - dynamic, 2);
 
             return relative;
         }

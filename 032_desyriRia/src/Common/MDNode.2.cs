@@ -272,7 +272,7 @@ namespace de.syriRia.Common {
                     // Example: bounds (0, 0, 200, 16) with a 16 x 20 icon give (16, 0, 184, 20).
                     // The height grows to the icon's height if the icon is taller.
                     paint = new Rectangle(bounds.Left + expandIconSize.Width, bounds.Top, bounds.Width - expandIconSize.Width,
-                                          Math.Max(bounds.Height, expandIconSize.Height));
+                                          System.Math.Max(bounds.Height, expandIconSize.Height));
                 }
             } catch { /* catch-all - should never happen */ }
             return paint;
@@ -315,7 +315,7 @@ namespace de.syriRia.Common {
             // Example: height 15, descent 434 and em height 2048 give ceil(434 * 15 / 2048) =
             // ceil(3.18) = 4, so the height is 19. Rounding up keeps descenders from being
             // clipped.
-            fontHeight += (int) Math.Ceiling(descent * (float) fontHeight / linespacing);
+            fontHeight += (int) System.Math.Ceiling(descent * (float) fontHeight / linespacing);
 
             // The minimum is square, so width equals the padded text height.
             return new Size(fontHeight, fontHeight);

@@ -3,12 +3,10 @@ using System.Net;
 
 using de.syriRia.Common.Interfaces;
 using de.syriRia.Diagnostics;
-using de.syriRia.MdServices;
 using de.syriRia.Net;
-using de.syriRia.RecherConnector;
 using de.syriRia.Settings;
 using System.Reflection;
-using de.syriRia.Common.PlugIn.PluginBase;
+using static de.syriRia.Common.PlugIn.PluginBase;
 
 namespace de.syriRia.Common
 {

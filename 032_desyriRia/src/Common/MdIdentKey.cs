@@ -157,7 +157,7 @@ namespace de.syriRia.Common {
       // Format key in dash (-) separted groups
       String delim = "";
       while (key.Length > 0) {
-        sb.Append(delim).Append(key.Substring(0, Math.Min(groupsize, key.Length)));
+        sb.Append(delim).Append(key.Substring(0, System.Math.Min(groupsize, key.Length)));
         if (key.Length > groupsize) {
           key = key.Substring(groupsize);
         }

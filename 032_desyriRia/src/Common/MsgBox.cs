@@ -395,7 +395,7 @@ public class MsgBox : Form
 	Size msgSize = TextRenderer.MeasureText(graphics, mMessage, mMsgFont, new Size(maxTextW, maxTextH), mTextFlags);
 	// Clips the height to a whole number of lines by integer division. Example: maxTextH 700 and
 	// font height 13 give 53 lines = 689.
-	msgSize = new Size(msgSize.Width, Math.Min(maxTextH / mMsgFont.Height * mMsgFont.Height, msgSize.Height));
+	msgSize = new Size(msgSize.Width, System.Math.Min(maxTextH / mMsgFont.Height * mMsgFont.Height, msgSize.Height));
 	// The minimum width is the caption text plus minCaptionWidth, which leaves room for the
 	// caption buttons.
 	int minTextWidth = TextRenderer.MeasureText(graphics, title, SystemFonts.CaptionFont, new Size(maxCaptionWidth, SystemInformation.CaptionHeight), TextFormatFlags.EndEllipsis | TextFormatFlags.ModifyString | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding).Width + minCaptionWidth;
@@ -415,12 +415,12 @@ public class MsgBox : Form
 	}
 	else
 	{
-	    this.Width = Math.Max(minTextWidth, buttonWidth + mButtonMargins.Left + mButtonMargins.Right) + (this.Width - thisClientRectangle.Width);
+	    this.Width = System.Math.Max(minTextWidth, buttonWidth + mButtonMargins.Left + mButtonMargins.Right) + (this.Width - thisClientRectangle.Width);
 	}
 	int picHeight = picIcon.Image != null ? picIcon.Image.Height : 0;
 	// The text block is as tall as the taller of the icon and the text, so a one-line message is
 	// not cut by a larger icon.
-	this.Height = mTextMargins.Top + Math.Max(picHeight, mTextRectangle.Height) + mTextMargins.Bottom + mButtonMargins.Top + butOK.Height + mButtonMargins.Bottom;
+	this.Height = mTextMargins.Top + System.Math.Max(picHeight, mTextRectangle.Height) + mTextMargins.Bottom + mButtonMargins.Top + butOK.Height + mButtonMargins.Bottom;
 
 	// This must follow the width assignment, because SetButtons positions buttons from
 	// ClientRectangle.Width.
@@ -642,7 +642,7 @@ public class MsgBox : Form
 	    }
 	    default:
 	    {
-		return String.Format("{0}", Resources.strOK);
+		return String.Format("{0}", Resources.strings.strOK);
 	    }
 	}
     }

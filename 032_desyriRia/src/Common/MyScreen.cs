@@ -19,7 +19,7 @@ namespace de.syriRia.Common
     {
       get
       {
-        MyScreen[] screens = new MyScreen[Math.Min(Screen.AllScreens.Length,4)];
+        MyScreen[] screens = new MyScreen[System.Math.Min(Screen.AllScreens.Length,4)];
         for(int i = 0; i < screens.Length; i++)
         {
           screens[i] = new MyScreen(Screen.AllScreens[i]);

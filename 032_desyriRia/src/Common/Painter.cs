@@ -101,7 +101,7 @@ namespace de.syriRia.Common
             p.Y = bounds.Y + bounds.Height / 2;
 
             // The floor of 4 keeps the chevron visible on short buttons.
-            int width = Math.Max(bounds.Height / 3, 4);
+            int width = System.Math.Max(bounds.Height / 3, 4);
             int left = bounds.Left + bounds.Width / 4;
             int right = bounds.Right - bounds.Width / 4;
 
@@ -134,7 +134,7 @@ namespace de.syriRia.Common
             p.X = bounds.X + bounds.Width / 2;
             p.Y = bounds.Y + bounds.Height / 2;
 
-            int width = Math.Max(bounds.Height / 3, 4);
+            int width = System.Math.Max(bounds.Height / 3, 4);
             int left = bounds.Left + bounds.Width / 4;
             int right = bounds.Right - bounds.Width / 4;
 
@@ -165,7 +165,7 @@ namespace de.syriRia.Common
             p.X = bounds.X + bounds.Width / 2;
             p.Y = bounds.Y + bounds.Height / 2;
 
-            int width = Math.Max(bounds.Width / 3, 4);
+            int width = System.Math.Max(bounds.Width / 3, 4);
             int left = p.X - width / 2;
             int right = p.X + width / 2;
 
@@ -192,7 +192,7 @@ namespace de.syriRia.Common
             p.X = bounds.X + bounds.Width / 2;
             p.Y = bounds.Y + bounds.Height / 2;
 
-            int width = Math.Max(bounds.Width / 3, 4);
+            int width = System.Math.Max(bounds.Width / 3, 4);
             int left = p.X - width / 2;
             int right = p.X + width / 2;
 
@@ -265,7 +265,7 @@ namespace de.syriRia.Common
             p.Y = bounds.Y + bounds.Height / 2;
 
             // Bounds shorter than 6 pixels give a zero or negative length.
-            int width = Math.Min(bounds.Width, bounds.Height) - 6;
+            int width = System.Math.Min(bounds.Width, bounds.Height) - 6;
             int left = p.X - width / 2;
             int top = p.Y - width / 2;
 
@@ -304,7 +304,7 @@ namespace de.syriRia.Common
             p.X = bounds.X + bounds.Width / 2;
             p.Y = bounds.Y + bounds.Height / 2;
 
-            int width = Math.Min(bounds.Width, bounds.Height) - 6;
+            int width = System.Math.Min(bounds.Width, bounds.Height) - 6;
             int left = p.X - width / 2;
             int top = p.Y - width / 2;
 

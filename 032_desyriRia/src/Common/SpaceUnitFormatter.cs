@@ -25,12 +25,12 @@ namespace de.syriRia.Common
             if (SizeInMB < mLimitForMB)
             {
                 Unit = ResourceManager.GetResourceString("strUnitMB");
-                SizeString = Math.Round(SizeInMB, mDigitsForMB).ToString();
+                SizeString = System.Math.Round(SizeInMB, mDigitsForMB).ToString();
             }
             else
             {
                 Unit = ResourceManager.GetResourceString("strUnitGB");
-                SizeString = Math.Round(SizeInGB, mDigitsForGB).ToString();
+                SizeString = System.Math.Round(SizeInGB, mDigitsForGB).ToString();
             }
         }
     }

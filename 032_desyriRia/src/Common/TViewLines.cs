@@ -24,7 +24,7 @@ namespace de.syriRia.Common
 				foreach(TViewLine line in this.mLines)
 				{
 					this.AddToTree(line);
-					lmaxZ = Math.Max(lmaxZ, line.Level);
+					lmaxZ = System.Math.Max(lmaxZ, line.Level);
 				}
 				this.mLineStack.Clear();
 
@@ -89,7 +89,7 @@ namespace de.syriRia.Common
 					if (this.mLines[i].Visible)
 					{
 						lHeight += this.mLines[i].TotalSize.Height;
-						lWidth = Math.Max(lWidth, this.mLines[i].OuterLineRect.Width);
+						lWidth = System.Math.Max(lWidth, this.mLines[i].OuterLineRect.Width);
 						line = this.mLines[i];
 					}
 					if ((this.mLines[i].CanExpand &&

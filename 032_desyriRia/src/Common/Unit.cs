@@ -17,7 +17,7 @@ namespace de.syriRia.Common
             switch (unit)
             {
                 case ImageAreaDoseProductUnit.cGy_cm2:
-                    result = ResourceManager.GetResourceString("strImageAreaDoseProduct_cGy_cm2");
+                    result = ResourceManager.GetResourceString("strImageAreaDoseProductUnit_cGy_cm2");
                     break;
                 case ImageAreaDoseProductUnit.dGy_cm2:
                     result = ResourceManager.GetResourceString("strImageAreaDoseProduct_dGy_cm2");

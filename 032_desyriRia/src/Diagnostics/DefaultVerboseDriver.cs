@@ -9,7 +9,6 @@ namespace de.syriRia.Diagnostics
 
     using de.syriRia.Common;
     using de.syriRia.Net;
-    using de.syriRia.Resourcen;
 
     public class DefaultVerboseDriver
         :

@@ -568,7 +568,7 @@ namespace de.syriRia.Diagnostics
 
             switch (type)
             {
-                case LogType.Information:
+                case LogType.Info:
                     // Coded messages are filtered by MessageLevel, not by Verbose, so the -v
                     // argument does not affect them.
                     if (MessageLevel >= TraceLevel.Info)

@@ -205,9 +205,9 @@ namespace de.syriRia.Net
                                               System.IO.Path.Combine(Utility.GetFolderPath(true), "syriRia"),
                                               "Cache");
 
-                // Only the parent directory is tested, but the cache directory itself is created;
-                // reading this property can therefore touch the file system.
-                if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(this.mImageDataCachePath)))
+                // A missing cache directory is created; reading this property can therefore touch
+                // the file system.
+                if (!System.IO.Directory.Exists(this.mImageDataCachePath))
                     System.IO.Directory.CreateDirectory(this.mImageDataCachePath);
 
                 return mImageDataCachePath;

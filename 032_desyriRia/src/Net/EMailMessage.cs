@@ -5,7 +5,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.IO;
 
-using de.syriRia.Exceptions;
 
 namespace de.syriRia.Net
 {

@@ -238,10 +238,10 @@ namespace de.syriRia.Net
                     byte[] packet = new byte[data.Length + header.Length + length.Length + test.Length];
                     // The copy length is that of the length field, which is 4 bytes, the same as
                     // the header.
-                    Buffer.BlockCopy(header, 0, packet, 0, length.Length);
-                    Buffer.BlockCopy(length, 0, packet, header.Length, length.Length);
-                    Buffer.BlockCopy(test, 0, packet, header.Length + length.Length, test.Length);
-                    Buffer.BlockCopy(data, 0, packet, header.Length + length.Length + test.Length, data.Length);
+                    System.Buffer.BlockCopy(header, 0, packet, 0, length.Length);
+                    System.Buffer.BlockCopy(length, 0, packet, header.Length, length.Length);
+                    System.Buffer.BlockCopy(test, 0, packet, header.Length + length.Length, test.Length);
+                    System.Buffer.BlockCopy(data, 0, packet, header.Length + length.Length + test.Length, data.Length);
 
                     Verboser.WriteLineInfo("NET", "UdpDispatcher::Send to " + remoteEP.ToString() + ". Total length = " + packet.Length.ToString());
 
@@ -249,15 +249,14 @@ namespace de.syriRia.Net
                     List<WaitHandle> handles = new List<WaitHandle>();
 
                     // A port of 0 sends the packet to every port from 1024 to 65535, that is 64512
-                    // sends, and waits for all of them. remoteEP is changed in place and keeps
-                    // port 65535 afterwards.
+                    // sends, and waits for all of them. The caller's remoteEP is left unchanged.
                     if (remoteEP.Port == 0)
                     {
                         for (int i = 1024; i <= 65535; i++)
                         {
-                            remoteEP.Port = i;
+                            IPEndPoint sweepEP = new IPEndPoint(remoteEP.Address, i);
 
-                            IAsyncResult result = socket.BeginSendTo(packet, 0, packet.Length, SocketFlags.None, remoteEP, Sending, socket);
+                            IAsyncResult result = socket.BeginSendTo(packet, 0, packet.Length, SocketFlags.None, sweepEP, Sending, socket);
                             handles.Add(result.AsyncWaitHandle);
                         }
 
@@ -362,7 +361,7 @@ namespace de.syriRia.Net
 
                 // Strips "MDOK"; data then starts with the key length.
                 byte[] data = new byte[count - 4];
-                Buffer.BlockCopy(buffer, 4, data, 0, data.Length);
+                System.Buffer.BlockCopy(buffer, 4, data, 0, data.Length);
 
                 OnBeginReceiveHandler d1 = new OnBeginReceiveHandler(OnBeginReceive);
                 // Dispatch runs on a thread-pool thread so that a slow handler does not hold up
@@ -404,7 +403,7 @@ namespace de.syriRia.Net
                 if (handler != null)
                 {
                     byte[] data2 = new byte[data.Length - (4 + len)];
-                    Buffer.BlockCopy(data, 4 + len, data2, 0, data2.Length);
+                    System.Buffer.BlockCopy(data, 4 + len, data2, 0, data2.Length);
 
                     IPEndPoint retEp;
                     // A combined delegate returns only the last handler's reply and endpoint.

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Collections;
-using de.syriRia.Resources;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Text;
@@ -241,7 +240,7 @@ namespace de.syriRia.Common.Controls {
 			// so the column takes all of the remaining width.
 			float factor = (divisor < float.Epsilon) ? 1 : this.mDynamicWidth / divisor;
 
-			return Math.Max ((int)(verfWidth * factor), mStyle.MinWidth);
+			return System.Math.Max ((int)(verfWidth * factor), mStyle.MinWidth);
 		}
 
 		/// <summary>
@@ -607,8 +606,8 @@ namespace de.syriRia.Common.Controls {
 			
 			this.Index = index;
 			this.Visible = visible;
-			title = ResourceManager.GetString(title);
-			longTitle = ResourceManager.GetString(longTitle);
+			title = ResourceManager.GetResourceString(title);
+			longTitle = ResourceManager.GetResourceString(longTitle);
 			this.Column = new MdColumnStyle(title, longTitle, width, minWidth, columnType, alignment, imageAlignement);
 		}
 	}

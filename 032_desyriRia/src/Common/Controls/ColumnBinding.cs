@@ -163,7 +163,7 @@ namespace de.syriRia.Common.Controls
         {
             ImageObject imageObject = null;
             // A null binding value, or a key not present in Images, yields no image.
-            object bindingValue = Common.ReflectionsDataGetter.ResolveSingleBinding(this.ImageBinding, value);
+            object bindingValue = ReflectionsDataGetter.ResolveSingleBinding(this.ImageBinding, value);
             if (bindingValue != null)
             {
                 string bindingValueString = bindingValue.ToString();

@@ -32,7 +32,7 @@ namespace de.syriRia.Common.Controls
         private PartTextBox textBox3;
         private PartTextBox textBox2;
         private PartTextBox textBox1;
-        private Button button1;
+        private syriRia.Common.Controls.Button button1;
         private System.ComponentModel.Container components;
 
         #endregion Fields
@@ -453,13 +453,12 @@ namespace de.syriRia.Common.Controls
                 Point pt = this.PointToScreen(new Point(0, this.Size.Height));
                 MyScreen screen = MyScreen.FromControl(this);
                 // Opens the calendar above the field when there is not enough room below it, and
-                // right-aligns it when it would extend past the right edge. The working area is
-                // compared as a size, not as an edge position.
-                if (pt.Y + cal.Size.Height > screen.WorkingArea.Height)
+                // right-aligns it when it would extend past the right edge of the working area.
+                if (pt.Y + cal.Size.Height > screen.WorkingArea.Bottom)
                 {
                     pt.Y = pt.Y - this.Size.Height - cal.Size.Height;
                 }
-                if (pt.X + cal.Size.Width > screen.WorkingArea.Width)
+                if (pt.X + cal.Size.Width > screen.WorkingArea.Right)
                 {
                     pt.X = pt.X - (cal.Size.Width - this.Width);
                 }

@@ -18,12 +18,12 @@ namespace de.syriRia.Common.Controls
         private ListView lvColumns;
         private ColumnHeader columnHeader1;
         private ImageList imageListTable;
-        private Button btnOK;
-        private Button btnCancel;
-        private Button btnPreview;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnPreview;
         private Panel panel1;
-        private Button btnUp;
-        private Button btnDown;
+        private System.Windows.Forms.Button btnUp;
+        private System.Windows.Forms.Button btnDown;
         private ImageList imageListButtons;
         private Label lblComment;
 
@@ -125,7 +125,7 @@ namespace de.syriRia.Common.Controls
             {
                 // Internal columns are never listed. ApplySettings re-adds them after the listed
                 // ones, so they always end up at the end of the collection.
-                if ((c.ColumnType & ColumnType.Internal) == ColumnType.None)
+                if ((c.ColumnType & ColumnType.Internal) == ColumnType.Default)
                 {
                     ListViewItem lvi = new ListViewItem(c.LongTitle);
                     lvi.Tag = c;
@@ -141,7 +141,7 @@ namespace de.syriRia.Common.Controls
             // Resizes the form so every row fits, with a floor of 50 pixels. For example, a font
             // height of 13 gives 18 per row, so 10 items need 180. If the list is 120 high, the
             // form grows by 60.
-            this.Height += Math.Max((lvColumns.Font.Height + 5) * lvColumns.Items.Count, 50) - lvColumns.Height;
+            this.Height += System.Math.Max((lvColumns.Font.Height + 5) * lvColumns.Items.Count, 50) - lvColumns.Height;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -164,7 +164,7 @@ namespace de.syriRia.Common.Controls
 
             if (column != null)
             {
-                if ((column.ColumnType & ColumnType.Mandatory) != ColumnType.None)
+                if ((column.ColumnType & ColumnType.Mandatory) != ColumnType.Default)
                 {
                     // Mandatory columns can't be unchecked: overriding NewValue cancels the user's
                     // change before it takes effect. Because nothing changed, Preview stays as it

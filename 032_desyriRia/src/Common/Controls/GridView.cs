@@ -524,7 +524,7 @@ namespace de.syriRia.Common.Controls
     {
       // The body excludes the header and, when shown, the panel with the horizontal scrollbar. The
       // result never goes below 0.
-      get { return Math.Max(0, this.Height - this.HeaderHeight - (this.panelPadding.Visible ? panelPadding.Height : 0)); }
+      get { return System.Math.Max(0, this.Height - this.HeaderHeight - (this.panelPadding.Visible ? panelPadding.Height : 0)); }
     }
 
     /// <summary>
@@ -536,7 +536,7 @@ namespace de.syriRia.Common.Controls
     {
       // Two pixels are reserved for the left and right border. A visible scrollbar overlaps the
       // border by one pixel, hence Width − 1.
-      get { return Math.Max(0, this.Width - (this.mScrollBar.Visible ? this.mScrollBar.Width - 1 : 0) - 2); }
+      get { return System.Math.Max(0, this.Width - (this.mScrollBar.Visible ? this.mScrollBar.Width - 1 : 0) - 2); }
     }
 
     internal int RelativeColumnsWidth
@@ -1511,7 +1511,7 @@ namespace de.syriRia.Common.Controls
             width += Columns[i].GetWidth(this.BodyWidth);
             // A resize grip is within 5 pixels of a column's right edge. Fixed-width columns are
             // skipped, but the loop still stops so that their neighbour is not picked.
-            if (Math.Abs(e.X - width + this.mHScrollBar.Value) < 5)
+            if (System.Math.Abs(e.X - width + this.mHScrollBar.Value) < 5)
             {
               if (!Columns[i].HasColumnType(ColumnType.FixedWidth))
               {
@@ -1640,7 +1640,7 @@ namespace de.syriRia.Common.Controls
           else
           {
             // End without Control selects the last fully visible row, capped at the last data row.
-            this.SetSelectedRow(Math.Min((this.mScrollBar.Value + this.BodyHeight - this.mRowSettings.Height) / this.mRowSettings.Height, this.mDataGetter.Count - 1), false);
+            this.SetSelectedRow(System.Math.Min((this.mScrollBar.Value + this.BodyHeight - this.mRowSettings.Height) / this.mRowSettings.Height, this.mDataGetter.Count - 1), false);
           }
           res = true;
         }
@@ -1716,11 +1716,11 @@ namespace de.syriRia.Common.Controls
             int i = this.BodyHeight / this.mRowSettings.Height;
             if (ontop && ((this.mScrollBar.Maximum - this.mScrollBar.Minimum) / this.mRowSettings.Height > i))
             {
-              this.mScrollBar.Value = Math.Max(this.mScrollBar.Minimum, Math.Min(this.mScrollBar.Maximum, row * this.mRowSettings.Height));
+              this.mScrollBar.Value = System.Math.Max(this.mScrollBar.Minimum, System.Math.Min(this.mScrollBar.Maximum, row * this.mRowSettings.Height));
             }
             else
             {
-              this.mScrollBar.Value = Math.Max(this.mScrollBar.Minimum, Math.Min(this.mScrollBar.Maximum, ((row + 1) * this.mRowSettings.Height) - this.BodyHeight));
+              this.mScrollBar.Value = System.Math.Max(this.mScrollBar.Minimum, System.Math.Min(this.mScrollBar.Maximum, ((row + 1) * this.mRowSettings.Height) - this.BodyHeight));
             }
           }
           this.Invalidate();
@@ -1757,7 +1757,7 @@ namespace de.syriRia.Common.Controls
       {
         // When the total width shrinks, the scroll value moves left by the same amount, stopping
         // at 0. Example: Value 150, old max 800, new max 700 gives 50.
-        int newValue = Math.Max(this.mHScrollBar.Value - oldMaximum + all, 0);
+        int newValue = System.Math.Max(this.mHScrollBar.Value - oldMaximum + all, 0);
         this.mHScrollBar.Value = newValue;
       }
       if (this.mHScrollBar.LargeChange < BodyWidth)

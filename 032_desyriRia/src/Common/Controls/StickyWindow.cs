@@ -196,19 +196,19 @@ namespace de.syriRia.Common.Controls
                         // The four checks snap left to right, right to left, left to left and
                         // right to right. For example, left 215 against another window's right 200
                         // gives an offset of -15.
-                        if (Math.Abs(mRect.Left - rect.Right) <= Math.Abs(mFormOffset.X))
+                        if (System.Math.Abs(mRect.Left - rect.Right) <= System.Math.Abs(mFormOffset.X))
                         {
                             mFormOffset.X = rect.Right - mRect.Left;
                         }
-                        if (Math.Abs((mRect.Left + mRect.Width) - rect.Left) <= Math.Abs(mFormOffset.X))
+                        if (System.Math.Abs((mRect.Left + mRect.Width) - rect.Left) <= System.Math.Abs(mFormOffset.X))
                         {
                             mFormOffset.X = rect.Left - mRect.Width - mRect.Left;
                         }
-                        if (Math.Abs(mRect.Left - rect.Left) <= Math.Abs(mFormOffset.X))
+                        if (System.Math.Abs(mRect.Left - rect.Left) <= System.Math.Abs(mFormOffset.X))
                         {
                             mFormOffset.X = rect.Left - mRect.Left;
                         }
-                        if (Math.Abs((mRect.Left + mRect.Width) - rect.Left - rect.Width) <= Math.Abs(mFormOffset.X))
+                        if (System.Math.Abs((mRect.Left + mRect.Width) - rect.Left - rect.Width) <= System.Math.Abs(mFormOffset.X))
                         {
                             mFormOffset.X = (rect.Left + rect.Width) - mRect.Width - mRect.Left;
                         }
@@ -217,19 +217,19 @@ namespace de.syriRia.Common.Controls
                     if (mRect.Right >= rect.Left - StickyWindow.mStickyOffset
                      && mRect.Left <= rect.Right + StickyWindow.mStickyOffset)
                     {
-                        if (Math.Abs(mRect.Top - rect.Bottom) <= Math.Abs(mFormOffset.Y))
+                        if (System.Math.Abs(mRect.Top - rect.Bottom) <= System.Math.Abs(mFormOffset.Y))
                         {
                             mFormOffset.Y = rect.Bottom - mRect.Top;
                         }
-                        if (Math.Abs((mRect.Top + mRect.Height) - rect.Top) <= Math.Abs(mFormOffset.Y))
+                        if (System.Math.Abs((mRect.Top + mRect.Height) - rect.Top) <= System.Math.Abs(mFormOffset.Y))
                         {
                             mFormOffset.Y = rect.Top - mRect.Height - mRect.Top;
                         }
-                        if (Math.Abs(mRect.Top - rect.Top) <= Math.Abs(mFormOffset.Y))
+                        if (System.Math.Abs(mRect.Top - rect.Top) <= System.Math.Abs(mFormOffset.Y))
                         {
                             mFormOffset.Y = rect.Top - mRect.Top;
                         }
-                        if (Math.Abs((mRect.Top + mRect.Height) - rect.Top - rect.Height) <= Math.Abs(mFormOffset.Y))
+                        if (System.Math.Abs((mRect.Top + mRect.Height) - rect.Top - rect.Height) <= System.Math.Abs(mFormOffset.Y))
                         {
                             mFormOffset.Y = (rect.Top + rect.Height) - mRect.Height - mRect.Top;
                         }

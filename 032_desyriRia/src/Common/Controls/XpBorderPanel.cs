@@ -19,8 +19,9 @@ namespace de.syriRia.Common.Controls
 		public XpBorderPanel()
 		{
 			// The constructor opens theme data through the owner's Handle, so the window handle is
-			// created here, and it throws NotSupportedException on an incompatible OS.
-			mTheme = new XpThemes(this, ThemeClasses.TextBox);
+			// created here. On an incompatible OS no theme is opened and the classic border is drawn.
+			if (XpThemes.IsCompatibleOS)
+				mTheme = new XpThemes(this, ThemeClasses.TextBox);
 		}
 
 		#region Vom Komponenten-Designer generierter Code
@@ -37,7 +38,7 @@ namespace de.syriRia.Common.Controls
 		{
 			// Part 0 is passed, so the whole Edit class background is drawn, disabled when the
 			// panel is.
-			if(mTheme.Active)
+			if(mTheme != null && mTheme.Active)
 				mTheme.DrawBackground(e.Graphics, 0, (this.Enabled) ? States.Normal : States.Disabled, this.ClientRectangle);
 			else 
 			{

@@ -44,17 +44,17 @@ namespace de.syriRia.Common.Controls
             switch(alignment) 
             {
 				case System.Drawing.ContentAlignment.BottomCenter:
-                    return FormatValues.HorizontalCenter | FormatValues.Bottom | FormatValues.SingleLine;
+                    return FormatValues.Center | FormatValues.Bottom | FormatValues.SingleLine;
 				case System.Drawing.ContentAlignment.BottomLeft:
                     return FormatValues.Left | FormatValues.Bottom | FormatValues.SingleLine;			
 				case System.Drawing.ContentAlignment.BottomRight:
                     return FormatValues.Right | FormatValues.Bottom | FormatValues.SingleLine;			
 				case System.Drawing.ContentAlignment.MiddleLeft:
-                    return FormatValues.Left | FormatValues.VerticalCenter | FormatValues.SingleLine;			
+                    return FormatValues.Left | FormatValues.VCenter | FormatValues.SingleLine;			
 				case System.Drawing.ContentAlignment.MiddleRight:
-                    return FormatValues.Right | FormatValues.VerticalCenter | FormatValues.SingleLine;			
+                    return FormatValues.Right | FormatValues.VCenter | FormatValues.SingleLine;			
 				case System.Drawing.ContentAlignment.TopCenter:
-                    return FormatValues.HorizontalCenter | FormatValues.Top | FormatValues.SingleLine;
+                    return FormatValues.Center | FormatValues.Top | FormatValues.SingleLine;
 				case System.Drawing.ContentAlignment.TopLeft:
                     // TopLeft returns only SingleLine because left and top alignment are the zero
                     // values of the format flags.
@@ -64,7 +64,7 @@ namespace de.syriRia.Common.Controls
 				// Any alignment not listed, MiddleCenter included, is centred both ways without
 				// SingleLine.
 				default:
-                    return FormatValues.HorizontalCenter | FormatValues.VerticalCenter;		
+                    return FormatValues.Center | FormatValues.VCenter;		
             }
 		}
 
@@ -163,8 +163,8 @@ namespace de.syriRia.Common.Controls
 				{
 					mItemType = value;
 					// A new XpThemes is opened for the new class, and the previous one is not
-					// disposed here.
-					mTheme = new XpThemes(this, mItemType);
+					// disposed here. On an incompatible OS none is opened (see OnPaint).
+					mTheme = XpThemes.IsCompatibleOS ? new XpThemes(this, mItemType) : null;
 					Invalidate();
 				}
 			}

@@ -26,7 +26,7 @@ namespace de.syriRia.Common.Controls
             mTimer = new Timer();
             mTimer.Tick += new EventHandler(mTimer_Tick);
             
-            mDisplayText = Resources.strLblAufnahme;
+            mDisplayText = de.syriRia.Resources.strLblAufnahme;
 
             this.ForeColor = Color.Red;
         }

@@ -623,7 +623,7 @@ namespace de.syriRia.Common.Controls
 			}
 			tlsFonts.SelectedIndex = i;
 
-			((ComboBoxTool) this.ultraToolbarsManager1.Tools["fontSize"]).Value = Convert.ToSingle(Math.Round(f.Size));
+			((ComboBoxTool) this.ultraToolbarsManager1.Tools["fontSize"]).Value = Convert.ToSingle(System.Math.Round(f.Size));
 
 			// Enable toolbar
 			this.ultraToolbarsManager1.ToolClick += new ToolClickEventHandler(this.ultraToolbarsManager1_ToolClick);

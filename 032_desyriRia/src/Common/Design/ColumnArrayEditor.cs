@@ -4,7 +4,6 @@ using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using de.syriRia.Common.Data;
 
 namespace de.syriRia.Common.Design
 {

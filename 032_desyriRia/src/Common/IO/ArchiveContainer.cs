@@ -15,6 +15,7 @@ namespace de.syriRia.Common.IO
 
 		public enum Mode : short
 		{
+			Undefined = 0,
 			Prepared = 1,
 			Sealed
 		}
@@ -219,7 +220,7 @@ namespace de.syriRia.Common.IO
 		}
 		#endregion
 
-		protected Stopwatch mStopWatch = new Stopwatch();
+		protected System.Diagnostics.Stopwatch mStopWatch = new System.Diagnostics.Stopwatch();
 
 
 		protected ArchiveContainer()

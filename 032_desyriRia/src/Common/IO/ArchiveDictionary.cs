@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Security.Cryptography;
 using de.syriRia.Common;
-using de.syriRia.Resourcen;
 using mS = System.Runtime.InteropServices.Marshal;
 using de.syriRia.Diagnostics;
 

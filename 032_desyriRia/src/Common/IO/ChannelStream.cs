@@ -191,14 +191,14 @@ namespace de.syriRia.Common.IO {
 		/// <returns>Remember the actual amount if the expected amount was not transfered</returns>
 		private Int32 TakeOut(byte[] buffer, ref Int32 offset, ref Int32 count) {
 
-			Int32 number = Math.Min(count, this.Content);
+			Int32 number = System.Math.Min(count, this.Content);
 			Int32 outerAmount = 0;
 			Int32 innerAmount = 0;
 			//calc buffer space to the end
 			if(number > 0) {
 				// Bytes readable before wrapping; e.g. capacity 8 and OutPosition 5 give 2 bytes
 				// at indices 6 and 7, the rest from index 0.
-				outerAmount = Math.Min(number, this.Capacity - (this.OutPosition + 1) % this.Capacity);
+				outerAmount = System.Math.Min(number, this.Capacity - (this.OutPosition + 1) % this.Capacity);
 				// calc buffer space from the start
 				innerAmount = number - outerAmount;
 			}
@@ -231,10 +231,10 @@ namespace de.syriRia.Common.IO {
 		/// <returns>Remember the actual amount if the expected amount was not transfered</returns>
 		private Int32 PutIn(byte[] buffer, ref Int32 offset, ref Int32 count) {
 
-			Int32 number = Math.Min(count, this.Capacity - this.Content);
+			Int32 number = System.Math.Min(count, this.Capacity - this.Content);
 			// InPosition is the next free slot, so this is the room before the end of the buffer;
 			// the rest wraps to index 0.
-			Int32 outerAmount = Math.Min(number, this.Capacity - this.InPosition);
+			Int32 outerAmount = System.Math.Min(number, this.Capacity - this.InPosition);
 			Int32 innerAmount = number - outerAmount;
 
 			if(outerAmount > 0) {
@@ -345,7 +345,7 @@ namespace de.syriRia.Common.IO {
 
 			// We should only read enough so that the OutAmount won't exceed the details channel limit
 			if(Limit > 0)
-				count = Math.Min(Limit, OutAmount + count) - OutAmount;
+				count = System.Math.Min(Limit, OutAmount + count) - OutAmount;
 
 			while(count > 0 && ContinueReading()) {
 				// Pull an many bytes from the channel that we can get

@@ -567,7 +567,7 @@ namespace de.syriRia.Common.IO
                 // Reads are cut at the region end. Example: with size 10, Position 7 and count 5,
                 // at most 3 bytes are read.
                 int test = (int)(Position + count < m_Size ? buffer.Length : m_Size - Position);
-                test = m_Stream.Read(buffer, offset, Math.Min(test, count));
+                test = m_Stream.Read(buffer, offset, System.Math.Min(test, count));
                 return test;
             }
             else

@@ -7,12 +7,13 @@ namespace de.syriRia.Common.IO
 	public enum StorageItemStatus : byte
 	{
 		/// <summary>
-		/// Values are stored as a byte. The 3 is skipped, so Deleted is 4; renumbering would change
+		/// Values are stored as a byte. New is 3 and Deleted is 4; renumbering would change
 		/// how stored states are read.
 		/// </summary>
 		Undefined = 0,
 		Valid = 1,
 		Invalid = 2,
+		New = 3,
 		Deleted = 4,
 		Changed = 5,
 		Purged = 6,

@@ -1,5 +1,4 @@
 using System;
-using de.syriRia.Utils;
 
 namespace de.syriRia.Common.Interfaces
 {

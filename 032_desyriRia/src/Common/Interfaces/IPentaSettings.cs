@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using de.syriRia.Utils;
 
 namespace de.syriRia.Common.Interfaces
 {

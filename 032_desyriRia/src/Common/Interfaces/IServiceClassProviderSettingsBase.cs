@@ -3,8 +3,6 @@ namespace de.syriRia.Common.Interfaces
     using System;
     using System.Net;
 
-    using de.syriRia.Security;
-    using de.syriRia.Security.Permissions;
 
     /// <summary>
     /// ServiceClassProviderSettingsBase stellt Settings für <see cref="">Client</see> Instanzen

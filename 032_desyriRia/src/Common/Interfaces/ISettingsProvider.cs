@@ -1,7 +1,6 @@
 using System;
 using de.syriRia.Common.Interfaces;
 using de.syriRia.Settings;
-using de.syriRia.Utils;
 
 namespace de.syriRia.Common.Interfaces
 {

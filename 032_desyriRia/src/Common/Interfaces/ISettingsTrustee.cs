@@ -1,6 +1,5 @@
 using System;
 using de.syriRia.Settings;
-using de.syriRia.Utils;
 
 namespace de.syriRia.Common.Interfaces
 {

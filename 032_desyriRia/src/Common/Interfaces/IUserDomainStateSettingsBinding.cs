@@ -1,4 +1,3 @@
-using de.syriRia.Utils;
 
 namespace de.syriRia.Common.Interfaces
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml.XPath;
 using System.Diagnostics;
 
-using de.syriria;
 using de.syriRia.Common;
 using de.syriRia.Common.Database;
 using de.syriRia.Common.Interfaces;

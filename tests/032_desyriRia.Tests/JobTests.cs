@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using de.syriRia.Common;
+using de.syriRia.Common.Controls;
+using de.syriRia.Common.IO;
+using de.syriRia.Diagnostics;
+using de.syriRia.Net;
+using de.syriRia.Settings;
+using Xunit;
+
+namespace Part032.Tests
+{
+    [Serializable]
+    public class DemoSettings : ICloneable
+    {
+        public string Name;
+        public int Count;
+        public object Clone() { return MemberwiseClone(); }
+    }
+
+    /// <summary>A file-backed provider, as a caller writes one on top of SettingsProvider.</summary>
+    [SettingsProviderUsage(SettingsProviderTargets.Client, AllowedSettingsBindings.WorkstationOnly)]
+    public class FileSettingsProvider : SettingsProvider<DemoSettings>
+    {
+        private readonly string mFile;
+        public FileSettingsProvider(ISettingsSerializer<DemoSettings> serializer, string file) : base(serializer) { mFile = file; }
+        protected override void DoLoad(FinishHandler end) { Settings = DeserializeSettings(File.ReadAllBytes(mFile)); }
+        protected override void DoSave(FinishHandler end) { File.WriteAllBytes(mFile, SerializeSettings(Settings)); }
+        protected override void DoDelete(FinishHandler end) { File.Delete(mFile); }
+    }
+
+    public class JobTests
+    {
+        private static string TempFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h032tests");
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        [Fact]
+        public void VerboserWritesToAFileLog()
+        {
+            FileVerboseLog log = new FileVerboseLog("H032Test");
+            Verboser.RegisterVerboseLog("TST", log);
+            Verboser.Verbose = TraceLevel.Verbose;
+            string marker = "marker-" + Guid.NewGuid();
+            Verboser.WriteLineInfo("TST", marker);
+            string found = null;
+            for (int i = 0; i < 100 && found == null; i++)
+            {
+                Thread.Sleep(100);
+                foreach (string f in Directory.GetFiles(log.Folder, "mdLog*.txt"))
+                    using (var s = new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                        if (new StreamReader(s).ReadToEnd().Contains(marker)) found = f;
+            }
+            Assert.NotNull(found);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void SettingsProviderSavesAndLoads(bool xml)
+        {
+            string file = TempFile(xml ? "settings.xml" : "settings.bin");
+            ISettingsSerializer<DemoSettings> serializer = xml ? (ISettingsSerializer<DemoSettings>)new XmlSettingsSerializer<DemoSettings>() : new BinarySettingsSerializer<DemoSettings>();
+            new FileSettingsProvider(serializer, file).CommitClone(new DemoSettings { Name = "Praxis", Count = 3 });
+            FileSettingsProvider loader = new FileSettingsProvider(serializer, file);
+            DemoSettings loaded = loader.GetClone();
+            Assert.True(loader.DidLoad);
+            Assert.Equal("Praxis", loaded.Name);
+            Assert.Equal(3, loaded.Count);
+        }
+
+        [Fact]
+        public void FileContainerWritesAndReadsBack()
+        {
+            string file = TempFile("container.fc");
+            byte[] a = Encoding.ASCII.GetBytes(string.Concat(Enumerable.Repeat("syriRia archive item ", 200)));
+            byte[] b = new byte[] { 1, 2, 3, 4, 5 };
+            var data = new Dictionary<long, byte[]> { { 1, a }, { 2, b } };
+            FCDataInfoList list = new FCDataInfoList();
+            list.NeedDataItem += (s, e) => e.Data = new MemoryStream(data[e.ID]);
+            // the header offsets are written from the estimated sizes, so the item that is compressed while writing goes last
+            list.Add(new DataInfo(2, b.Length, CompressionTypes.None, false, b.Length), long.MaxValue);
+            list.Add(new DataInfo(1, a.Length, CompressionTypes.Crusher, false, a.Length), long.MaxValue);
+            using (FileContainer writer = new FileContainer(list))
+                Assert.NotNull(writer.SaveDataToFile(file, Guid.NewGuid()));
+
+            FCDataInfoList readList = new FCDataInfoList();
+            using (FileContainer reader = new FileContainer(readList))
+            {
+                List<IFCDataInfo> infos = reader.OpenFile(file);
+                Assert.Equal(2, infos.Count);
+                // items are stored as written (item 1 compressed by the Crusher)
+                Assert.Equal(a, new de.syriRia.Common.Compression.Crusher().Decompress(reader.ReadFileData(readList, 1), (uint)infos.Find(i => i.ID == 1).OriginalSize));
+                Assert.Equal(b, reader.ReadFileData(readList, 2));
+            }
+        }
+
+        [Fact]
+        public void MimeParserReadsAnAttachment()
+        {
+            string mail =
+                "From: a@example.org\r\nTo: b@example.org\r\nSubject: Befund\r\nMIME-Version: 1.0\r\n" +
+                "Content-Type: multipart/mixed; boundary=\"XYZ\"\r\n\r\n" +
+                "--XYZ\r\nContent-Type: text/plain; charset=us-ascii\r\n\r\nSiehe Anhang.\r\n" +
+                "--XYZ\r\nContent-Type: application/octet-stream; name=\"befund.bin\"\r\nContent-Transfer-Encoding: base64\r\n" +
+                "Content-Disposition: attachment; filename=\"befund.bin\"\r\n\r\n" + Convert.ToBase64String(new byte[] { 10, 20, 30 }) + "\r\n--XYZ--\r\n";
+            EMailInMessage msg = new EMailInMessage(mail, EMailParseOptions.MailAndAttachments);
+            Assert.Equal("Befund", msg.Subject);
+            Assert.Single(msg.Attachments);
+            EMailAttachment att = msg.Attachments[0];
+            Assert.Equal("befund.bin", att.Name);
+            MemoryStream ms = new MemoryStream();
+            att.ContentStream.CopyTo(ms);
+            Assert.Equal(new byte[] { 10, 20, 30 }, ms.ToArray());
+        }
+
+        [Fact]
+        public void UdpDispatcherDeliversToARegisteredPort()
+        {
+            byte[] received = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            UdpDispatcherCallbackHandler handler = delegate(byte[] inData, out IPEndPoint remoteEP)
+            {
+                remoteEP = null;
+                received = inData;
+                got.Set();
+                return null;
+            };
+            UdpDispatcher.Register("H032", new IPEndPoint(IPAddress.Loopback, 0), handler);
+            try
+            {
+                int port = UdpDispatcher.LocalEndPoint.Port;
+                Assert.True(UdpDispatcher.Send("H032", new byte[] { 7, 8, 9 }, new IPEndPoint(IPAddress.Loopback, port)));
+                Assert.True(got.WaitOne(10000));
+                Assert.Equal(new byte[] { 7, 8, 9 }, received);
+            }
+            finally
+            {
+                UdpDispatcher.Unregister("H032", handler);
+            }
+        }
+
+        private class MemoryLicenses : ISettingsAccess<MdLicenses>
+        {
+            public MdLicenses Stored;
+            public MdLicenses LoadSettings() { return Stored; }
+            public void SaveSettings(MdLicenses settings) { Stored = settings; }
+        }
+
+        [Fact]
+        public void LicenseManagerRefusesWithoutALicence()
+        {
+            MdLicenseManagerState state = new MdLicenseManagerState(null, new MemoryLicenses { Stored = new MdLicenses() });
+            MdLicenseManager manager = new MdLicenseManager(null);
+            // no licence key is accepted, and without a licence the PACS option stays locked
+            LicenseException refused = Assert.Throws<LicenseException>(() => manager.Activate(state, "ABCDE-FGHIJ-KLMNO-PQRST-UVWXY"));
+            Assert.IsType<LicenseException>(refused.InnerException);
+            Assert.False(manager.ProvidesAccess(state, KnownOptions.PacsCore));
+        }
+
+        private static void RunOnForm(Control control, Action<Form> check)
+        {
+            using (Form form = new Form())
+            {
+                control.Dock = DockStyle.Top;
+                form.Controls.Add(control);
+                form.Shown += (s, e) => { Application.DoEvents(); check(form); form.Close(); };
+                Application.Run(form);
+            }
+        }
+
+        [Fact]
+        public void GridViewAndDateTextBoxShowOnAForm()
+        {
+            bool shown = false;
+            DateTextBox date = new DateTextBox();
+            date.Date = new DateTime(2024, 3, 15);
+            RunOnForm(date, f => { shown = date.Visible && date.Width > 0; });
+            Assert.True(shown);
+            Assert.Equal(new DateTime(2024, 3, 15), date.Date);
+
+            GridView grid = new GridView();
+            RunOnForm(grid, f => { shown = grid.Visible && grid.Height > 0; });
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void MsgBoxShowsAndReturnsTheAnswer()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            string title = null;
+            timer.Tick += (s, e) =>
+            {
+                MsgBox box = Application.OpenForms.OfType<MsgBox>().FirstOrDefault();
+                if (box != null) { title = box.Text; box.DialogResult = DialogResult.Yes; }
+            };
+            timer.Start();
+            DialogResult result = MsgBox.Show("Speichern?", "Frage", MessageBoxButtons.YesNo);
+            timer.Stop();
+            Assert.Equal(DialogResult.Yes, result);
+            Assert.Equal("Frage", title);
+        }
+    }
+}
