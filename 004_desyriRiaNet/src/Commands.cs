@@ -2,8 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 using de.syriRia.Common;
-using de.syriRia.Common.Utility;
-using de.syriRia.Net.XmlConfiguration;
+using static de.syriRia.Common.Utility;
 
 
 

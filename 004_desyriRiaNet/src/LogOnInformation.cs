@@ -7,9 +7,8 @@ using System.Security.Cryptography.X509Certificates;
 using System.Runtime.Serialization;
 
 using de.syriRia.Common;
-using de.syriRia.Common.Utility;
+using static de.syriRia.Common.Utility;
 using de.syriRia.Diagnostics;
-using de.syriRia.Net.XmlConfiguration;
 
 
 namespace de.syriRia.Net

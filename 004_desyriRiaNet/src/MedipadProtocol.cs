@@ -59,6 +59,31 @@ namespace de.syriRia.Net
     /// Dient der Übermittlung von Systeminformation.
     /// </summary>
     SystemResult,
+
+    /// <summary>
+    /// Kennzeichnet eine Nachricht unbekannten Typs (wie Unspecified).
+    /// </summary>
+    Unknown = Unspecified,
+
+    /// <summary>
+    /// Kommandos des Praxis-Dienstes. Sie laufen ohne Anmeldung und gehen deshalb als Systemnachricht.
+    /// </summary>
+    CommandServicePraxis = System,
+
+    /// <summary>
+    /// Einfache Kommandos der Dateiübertragung und Server-Anfragen, ohne Anmeldung (Systemnachricht).
+    /// </summary>
+    SimpleComand = System,
+
+    /// <summary>
+    /// Bidirektionale Textkommandos, ohne Anmeldung (Systemnachricht).
+    /// </summary>
+    CMD_BIDIRECT_STRING = System,
+
+    /// <summary>
+    /// Antwort auf ein bidirektionales Textkommando (Systemantwort).
+    /// </summary>
+    CMD_BIDIRECT_STRING_RESULT = SystemResult,
   }
 
   public delegate void ConnectionTimeoutEventHandler(object sender, de.syriRia.Net.ConnectionTimeoutEventArgs args);
@@ -80,6 +105,16 @@ namespace de.syriRia.Net
     Intercept = 0x0002,
 
     HasBackpack = 0x0004,
+
+    /// <summary>
+    /// The command may be routed through a channel (cleared when it is sent directly).
+    /// </summary>
+    Channelable = 0x0008,
+
+    /// <summary>
+    /// The receiver answers with a result.
+    /// </summary>
+    SendResult = 0x0010,
   }
 
   public delegate void DataReceivedHandler(object sender, DataReceivedEventArgs e);

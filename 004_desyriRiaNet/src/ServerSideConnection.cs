@@ -7,7 +7,6 @@ using System.Security.Policy;
 using System.Diagnostics;
 
 using de.syriRia.Common;
-using de.syriRia.Net.XmlConfiguration;
 using de.syriRia.Common.PlugIn;
 using de.syriRia.Diagnostics;
 

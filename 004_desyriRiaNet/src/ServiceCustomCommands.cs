@@ -3,7 +3,7 @@ using System.ServiceProcess;
 using System.Diagnostics;
 
 using de.syriRia.Common;
-using de.syriRia.Common.Utility;
+using static de.syriRia.Common.Utility;
 using de.syriRia.Diagnostics;
 
 namespace de.syriRia.Net

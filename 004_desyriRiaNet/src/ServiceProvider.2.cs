@@ -533,11 +533,11 @@ namespace de.syriRia.Net
 								IBulkDataValueProvider provider = new NetworkStreamProvider(context.InStream, data.SerializedSize, data.Compressed, data.OriginalSize);
 								data.Extension = provider;
 								
-								if (Cache.FileManager.Manages(data))
+								if (Common.Cache.FileManager.Manages(data))
 								{
 									string path = CacheManager.GetPath(data.CacheInfo, data.FileExtension);
 
-									Cache.FileManager.Store(data, path);
+									Common.Cache.FileManager.Store(data, path);
 									
 									data.Extension = new RawFileProvider(path);
 								}
@@ -794,7 +794,7 @@ namespace de.syriRia.Net
 
 						//Conditions: Uses the cache, the cache manages the type, then try to get the value from the CacheManager.
 						//else the file has to be read from the net and store to the cache when the CacheManager manages the type.
-						if (Cache.FileManager.Manages(data))
+						if (Common.Cache.FileManager.Manages(data))
 						{
 							if (data.CacheInfo != null && CacheManager.Enabled && CacheManager.Manages(data.CacheInfo.Type))
 							{
@@ -804,10 +804,10 @@ namespace de.syriRia.Net
 							}
 							else if (length > -1)
 							{
-								IBulkDataValueProvider provider = new NetworkStreamProvider(context.InStream, length, (data.Compressor != Compressor.None), data.OriginalSize);
+								IBulkDataValueProvider provider = new NetworkStreamProvider(context.InStream, length, (data.Compressor != BulkData.CompressionMethod.None), data.OriginalSize);
 								// Setup from net
 								data.Extension = provider;
-								Cache.FileManager.Store(data, path);
+								Common.Cache.FileManager.Store(data, path);
 							}
 
 						}
@@ -963,7 +963,7 @@ namespace de.syriRia.Net
 					{
 						if (IsAborted)
 						{
-							ThrowAbort(AbortReason.LogOut);
+							ThrowAbort(AbortReason.LogoutRequested);
 						}
 						else
 						{
@@ -975,7 +975,7 @@ namespace de.syriRia.Net
 				} while (number == -1);
 
 
-				AccessStatus = AccessConstants.NotGranted;
+				AccessStatus = AccessConstants.Undefined;
 
 				SymmetricAlgorithm = null;
 
@@ -996,7 +996,7 @@ namespace de.syriRia.Net
 		/// <returns>The result of the authentication attempt.</returns>
 		public AccessConstants LogIn(Byte[] us, Byte[] pw, Boolean wantsAutoLogOn, LogOnInformation logon, String client)
 		{
-			AccessStatus = AccessConstants.NotGranted;
+			AccessStatus = AccessConstants.Undefined;
 			mAccessFailureReason = null;
 
 			if (mForeignRSA != null)
@@ -1030,11 +1030,11 @@ namespace de.syriRia.Net
 				{
 					if (IsAborted)
 					{
-						ThrowAbort(AbortReason.LogIn);
+						ThrowAbort(AbortReason.DisonnectingDuringLogin);
 					}
 					else
 					{
-						AccessStatus = AccessConstants.NotGranted;
+						AccessStatus = AccessConstants.Undefined;
 					}
 				}
 				else if (number == 1)
@@ -1145,11 +1145,11 @@ namespace de.syriRia.Net
 					{
 						if (IsAborted)
 						{
-							ThrowAbort(AbortReason.ServerShutDown);
+							ThrowAbort(AbortReason.ServiceProviderDisconnecting);
 						}
 						else
 						{
-							ThrowAbort(AbortReason.ServerShutDown);
+							ThrowAbort(AbortReason.ServiceProviderDisconnecting);
 						}
 					}
 
@@ -1383,7 +1383,7 @@ namespace de.syriRia.Net
 
 					OnLogoutRequest(new LogoutRequestEventArgs(command));
 
-					AccessStatus = AccessConstants.NotGranted;
+					AccessStatus = AccessConstants.Undefined;
 					SymmetricAlgorithm = null;
 				}
 
@@ -1699,7 +1699,7 @@ namespace de.syriRia.Net
 
 					if (!TryReturnException(context, e))
 					{
-						Abort(AbortReason.SPProtocolError, e);
+						Abort(AbortReason.ExceptionWhenReading, e);
 
 						throw e;
 					}
@@ -1764,7 +1764,7 @@ namespace de.syriRia.Net
 			{
 				Verboser.WriteLineError(VCategory, e);
 
-				Abort(AbortReason.SPWriteError, e);
+				Abort(AbortReason.ExceptionWhenWriting, e);
 
 				throw e;
 			}
@@ -1801,7 +1801,7 @@ namespace de.syriRia.Net
 			catch (Exception e)
 			{
 				Verboser.WriteLineError(VCategory, e);
-				Abort(AbortReason.SPProtocolError, e);
+				Abort(AbortReason.ExceptionWhenReading, e);
 				throw e;
 			}
 			finally
@@ -1837,7 +1837,7 @@ namespace de.syriRia.Net
 			catch (Exception e)
 			{
 				Verboser.WriteLineError(VCategory, e);
-				Abort(AbortReason.SPWriteError, e);
+				Abort(AbortReason.ExceptionWhenForwarding, e);
 				throw e;
 			}
 			finally
@@ -1877,7 +1877,7 @@ namespace de.syriRia.Net
 			{
 				if (IsAborted)
 				{
-					ThrowAbort(AbortReason.APAbortRequestReceived);
+					ThrowAbort(AbortReason.DisonnectedWhenReceiving);
 				}
 				else
 				{
@@ -2085,7 +2085,7 @@ namespace de.syriRia.Net
 					{
 						if (IsAborted)
 						{
-							ThrowAbort(AbortReason.ServerShutDown);
+							ThrowAbort(AbortReason.ServiceProviderDisconnecting);
 						}
 						else
 						{
@@ -2248,7 +2248,7 @@ namespace de.syriRia.Net
 			{
 				if (command is CommandBase)
 				{
-					((command as CommandBase).PDUOptions &= ~PDUOptions.Channelable);
+					(command as CommandBase).PDUOptions &= ~PDUOptions.Channelable;
 				}
 
 				result = SendCommand(command) as CommandResult;
@@ -2288,7 +2288,7 @@ namespace de.syriRia.Net
 			{
 				if (command is CommandBase)
 				{
-					((command as CommandBase).PDUOptions &= ~PDUOptions.Channelable);
+					(command as CommandBase).PDUOptions &= ~PDUOptions.Channelable;
 				}
 
 				ar = BeginSendCommand(command);
@@ -2536,7 +2536,7 @@ namespace de.syriRia.Net
 
 		protected virtual void OnAssociationAborted(AssociationAbortedEventArgs e)
 		{
-			AccessStatus = AccessConstants.NotGranted;
+			AccessStatus = AccessConstants.Undefined;
 
 			if (AssociationAborted != null)
 			{
@@ -2546,7 +2546,7 @@ namespace de.syriRia.Net
 
 		protected virtual void OnAssociationReleased(EventArgs e)
 		{
-			AccessStatus = AccessConstants.NotGranted;
+			AccessStatus = AccessConstants.Undefined;
 
 			if (AssociationReleased != null)
 			{
@@ -2558,7 +2558,7 @@ namespace de.syriRia.Net
 
 		protected override void OnSocketClosed()
 		{
-			AccessStatus = AccessConstants.NotGranted;
+			AccessStatus = AccessConstants.Undefined;
 
 			base.OnSocketClosed();
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using de.syriRia.Common;
-using de.syriRia.Common.Utility;
+using static de.syriRia.Common.Utility;
 
 namespace de.syriRia.Net
 {

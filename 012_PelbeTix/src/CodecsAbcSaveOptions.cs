@@ -51,11 +51,11 @@ namespace PelbeTix
       {
         // The quality factor enum passes straight through to and from the native value without
         // being checked here.
-        return _theObject.QualityFactor;
+        return (CodecsAbcQualityFactor)_theObject.QualityFactor;
       }
       set
       {
-        _theObject.QualityFactor = value;
+        _theObject.QualityFactor = (Leadtools.Codecs.CodecsAbcQualityFactor)value;
       }
     }
   }

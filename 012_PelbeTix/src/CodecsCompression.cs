@@ -30,10 +30,9 @@ namespace PelbeTix
          Jpeg422,
          TifJpeg422,
          /// <summary>
-         /// Resetting to 3 gives TiffCcitt the same value as Jpeg411. The fax entries after it
-         /// become 4, 5 and 6, matching TifJpeg411, Jpeg422 and TifJpeg422.
+         /// TiffCcitt follows TifJpeg422 as 7; the fax entries after it are 8, 9 and 10.
          /// </summary>
-         TiffCcitt = 3,
+         TiffCcitt = 7,
          TiffCcittG3Fax1Dim,
          TiffCcittG3Fax2Dim,
          TiffCcittG4Fax

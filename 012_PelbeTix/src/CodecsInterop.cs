@@ -148,12 +148,12 @@ namespace PelbeTix
         {
             get
             {
-                return _theObject.RegionOfInterest;
+                return (CodecsJpeg2000RegionOfInterest)_theObject.RegionOfInterest;
             }
 
             set
             {
-                _theObject.RegionOfInterest = value;
+                _theObject.RegionOfInterest = (Leadtools.Codecs.CodecsJpeg2000RegionOfInterest)value;
             }
         }
 
@@ -330,12 +330,12 @@ namespace PelbeTix
         {
             get
             {
-                return _theObject.ProgressingOrder;
+                return (CodecsJpeg2000ProgressionsOrder)_theObject.ProgressingOrder;
             }
 
             set
             {
-                _theObject.ProgressingOrder = value;
+                _theObject.ProgressingOrder = (Leadtools.Codecs.CodecsJpeg2000ProgressionsOrder)value;
             }
         }
 
@@ -468,12 +468,12 @@ namespace PelbeTix
         {
             get
             {
-                return _theObject.CompressionControl;
+                return (CodecsJpeg2000CompressionControl)_theObject.CompressionControl;
             }
 
             set
             {
-                _theObject.CompressionControl = value;
+                _theObject.CompressionControl = (Leadtools.Codecs.CodecsJpeg2000CompressionControl)value;
             }
         }
 
@@ -918,12 +918,12 @@ namespace PelbeTix
         {
             get
             {
-                return _theObject.CmpQualityFactorPredefined;
+                return (CodecsCmpQualityFactorPredefined)_theObject.CmpQualityFactorPredefined;
             }
 
             set
             {
-                _theObject.CmpQualityFactorPredefined = value;
+                _theObject.CmpQualityFactorPredefined = (Leadtools.Codecs.CodecsCmpQualityFactorPredefined)value;
             }
         }
 
@@ -1376,12 +1376,12 @@ namespace PelbeTix
         {
             get
             {
-                return _theObject.TextEncoding;
+                return (CodecsPdfTextEncoding)_theObject.TextEncoding;
             }
 
             set
             {
-                _theObject.TextEncoding = value;
+                _theObject.TextEncoding = (Leadtools.Codecs.CodecsPdfTextEncoding)value;
             }
         }
 

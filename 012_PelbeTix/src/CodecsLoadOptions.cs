@@ -269,11 +269,11 @@ namespace PelbeTix
       get
       {
         // The listed formats are checked, if at all, by the native object and not in this wrapper.
-        return _theObject.Format;
+        return (RalteRex.RasterImageFormat)_theObject.Format;
       }
       set
       {
-        _theObject.Format = value;
+        _theObject.Format = (Leadtools.RasterImageFormat)value;
       }
     }
 

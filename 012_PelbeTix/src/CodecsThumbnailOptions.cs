@@ -113,11 +113,11 @@ namespace PelbeTix
     {
       get
       {
-        return _theObject.PaletteFlags;
+        return (FendeNo.ColorResolutionCommandPaletteFlags)_theObject.PaletteFlags;
       }
       set
       {
-        _theObject.PaletteFlags = value;
+        _theObject.PaletteFlags = (Leadtools.ImageProcessing.ColorResolutionCommandPaletteFlags)value;
       }
     }
 
@@ -125,11 +125,11 @@ namespace PelbeTix
     {
       get
       {
-        return _theObject.DitheringMethod;
+        return (RalteRex.RasterDitheringMethod)_theObject.DitheringMethod;
       }
       set
       {
-        _theObject.DitheringMethod = value;
+        _theObject.DitheringMethod = (Leadtools.RasterDitheringMethod)value;
       }
     }
 
@@ -137,11 +137,11 @@ namespace PelbeTix
     {
       get
       {
-        return _theObject.Order;
+        return (RalteRex.RasterByteOrder)_theObject.Order;
       }
       set
       {
-        _theObject.Order = value;
+        _theObject.Order = (Leadtools.RasterByteOrder)value;
       }
     }
 

@@ -1083,7 +1083,7 @@ namespace PelbeTix
                _geoKeyFoundData = new byte[(int)e.DataLength];
                Marshal.Copy(srcPointer, _geoKeyFoundData, 0, (int)e.DataLength);
                bool cancel = e.Cancel;
-               OnGeoKeyFound((int)e.DataLength, e.Count, (Int16)e.MetadataType, e.Id, ref cancel);
+               OnGeoKeyFound(ref cancel, (int)e.DataLength, e.Count, (RalteRex.RasterTagMetadataDataType)e.MetadataType, e.Id);
                e.Cancel = cancel;
             }
             catch (Exception ex)
@@ -1100,7 +1100,7 @@ namespace PelbeTix
             // Cancel goes out by reference. Setting it true in the client stops enumeration after
             // this tag.
             bool cancel = e.Cancel;
-            OnTagFound(e.Count, (Int16)e.MetadataType, e.Id, ref cancel);
+            OnTagFound(ref cancel, e.Count, (RalteRex.RasterTagMetadataDataType)e.MetadataType, e.Id);
             e.Cancel = cancel;
          }
       }
@@ -1138,7 +1138,7 @@ namespace PelbeTix
             // The command round-trips through the COM enum, so the client can change what the
             // codec does with this page.
             CodecsPageEventCommand command = (CodecsPageEventCommand)e.Command;
-            OnSavePage(ref command,(int)e.State, e.FileName, e.PageCount, e.Page, new RasterImage(e.Image));
+            OnSavePage(ref command,(CodecsPageEventState)e.State, e.FileName, e.PageCount, e.Page, new RasterImage(e.Image));
             e.Command = (Leadtools.Codecs.CodecsPageEventCommand)command;
          }
       }
@@ -1156,7 +1156,7 @@ namespace PelbeTix
                _loadImageBuffer = new byte[e.Length];
                Marshal.Copy(srcPointer, _loadImageBuffer, 0, (int)e.Length);
                bool cancel = e.Cancel;
-               OnLoadImage((int)e.Length, e.Lines, e.Row, (Int32)e.Flags, new CodecsImageInfo(e.Info), ref cancel, RalteRex.Rectangle.FromRectangle(e.Tile), e.TileValid, (int)e.OffsetCount, (int)e.Offset, e.OffsetValid, e.Stream, e.FileName, e.PageCount, e.ImagePage, e.Page, new RasterImage(e.Image));
+               OnLoadImage((int)e.Length, e.Lines, e.Row, (CodecsLoadImageFlags)e.Flags, new CodecsImageInfo(e.Info), ref cancel, RalteRex.Rectangle.FromRectangle(e.Tile), e.TileValid, (int)e.OffsetCount, (int)e.Offset, e.OffsetValid, e.Stream, e.FileName, e.PageCount, e.ImagePage, e.Page, new RasterImage(e.Image));
                e.Cancel = cancel;
             }
             catch (Exception ex)
@@ -1171,7 +1171,7 @@ namespace PelbeTix
          if (OnLoadPage != null)
          {
             CodecsPageEventCommand command = (CodecsPageEventCommand)e.Command;
-            OnLoadPage(ref command, e.State, e.FileName,e.PageCount, e.Page, new RasterImage(e.Image));
+            OnLoadPage(ref command, (CodecsPageEventState)e.State, e.FileName,e.PageCount, e.Page, new RasterImage(e.Image));
             e.Command = (Leadtools.Codecs.CodecsPageEventCommand)command;
          }
       }
@@ -1199,11 +1199,11 @@ namespace PelbeTix
                bool reverse= e.Reverse;
                bool leastSignificantBitFirst= e.LeastSignificantBitFirst;
                bool whiteOnBlack= e.WhiteOnBlack;
-               RalteRex.RasterViewPerspective viewPerspective= e.ViewPerspective;
-               RalteRex.RasterByteOrder order= e.Order;
+               RalteRex.RasterViewPerspective viewPerspective= (RalteRex.RasterViewPerspective)e.ViewPerspective;
+               RalteRex.RasterByteOrder order= (RalteRex.RasterByteOrder)e.Order;
                CodecsPlanarConfiguration planarConfiguration= (CodecsPlanarConfiguration)e.PlanarConfiguration;
                CodecsPhotoInterpolation photoInterpolation= (CodecsPhotoInterpolation)e.PhotoInterpolation;
-               RasterImageFormat format= e.Format;
+               RasterImageFormat format= (RasterImageFormat)e.Format;
                // Every field goes out by reference and is written back afterwards. This lets the
                // client correct the raw-data description the codec will use to read the image.
                // Offset is narrowed to int both ways, so offsets above int.MaxValue do not survive
@@ -1221,11 +1221,11 @@ namespace PelbeTix
                e.Reverse = reverse;
                e.LeastSignificantBitFirst = leastSignificantBitFirst;
                e.WhiteOnBlack = whiteOnBlack;
-               e.ViewPerspective = viewPerspective;
-               e.Order = order;
+               e.ViewPerspective = (Leadtools.RasterViewPerspective)viewPerspective;
+               e.Order = (Leadtools.RasterByteOrder)order;
                e.PlanarConfiguration = (Leadtools.Codecs.CodecsPlanarConfiguration)planarConfiguration;
                e.PhotoInterpolation = (Leadtools.Codecs.CodecsPhotoInterpolation)photoInterpolation;
-               e.Format = format;
+               e.Format = (Leadtools.RasterImageFormat)format;
             }
             catch (Exception ex)
             {
@@ -1247,7 +1247,7 @@ namespace PelbeTix
             // Offset is narrowed to int for the client, so seeks past int.MaxValue cannot be
             // passed through.
             int offset = (int)e.Offset;
-            OnRedirectSeek((int)e.Origin, ref offset);
+            OnRedirectSeek((System.IO.SeekOrigin)e.Origin, ref offset);
             e.Offset = offset;
          }
       }

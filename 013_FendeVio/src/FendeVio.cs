@@ -319,8 +319,8 @@ namespace FendeVio
 
 		ConversionMethodFlags IConversionParameters.Method
 		{
-			get { return _theObject.Method;}
-			set { _theObject.Method = value;}  
+			get { return (FendeVio.ConversionMethodFlags)_theObject.Method;}
+			set { _theObject.Method = (Leadtools.ColorConversion.ConversionMethodFlags)value;}  
 		}
 
 		ConversionLabParameters IConversionParameters.LabParameters
@@ -430,8 +430,8 @@ namespace FendeVio
 
 		ConversionMethodFlags IConversionParameters.ActiveMethod
 		{
-			get { return _theObject.ActiveMethod;}
-			set { _theObject.ActiveMethod = value;}
+			get { return (FendeVio.ConversionMethodFlags)_theObject.ActiveMethod;}
+			set { _theObject.ActiveMethod = (Leadtools.ColorConversion.ConversionMethodFlags)value;}
 		}
 
 		string IConversionParameters.ToString()
@@ -511,8 +511,8 @@ namespace FendeVio
 
 		ConversionLabMaskFlags IConversionLabParameters.Mask
 		{
-			get { return _theObject.Mask;}
-			set { _theObject.Mask = value;}
+			get { return (FendeVio.ConversionLabMaskFlags)_theObject.Mask;}
+			set { _theObject.Mask = (Leadtools.ColorConversion.ConversionLabMaskFlags)value;}
 		}
 
 		ConversionLabParameters IConversionLabParameters.Empty
@@ -599,8 +599,8 @@ namespace FendeVio
 
 		ConversionYuvRange IConversionYuvParameters.Range
 		{
-			get { return _theObject.Range;}
-			set { _theObject.Range = value;}
+			get { return (FendeVio.ConversionYuvRange)_theObject.Range;}
+			set { _theObject.Range = (Leadtools.ColorConversion.ConversionYuvRange)value;}
 		}
 
 		int IConversionYuvParameters.MacroPixel 
@@ -665,8 +665,8 @@ namespace FendeVio
 
 		ConversionYuvMaskFlags IConversionYuvParameters.Mask
 		{
-			get { return _theObject.Mask;}
-			set { _theObject.Mask = value;}
+			get { return (FendeVio.ConversionYuvMaskFlags)_theObject.Mask;}
+			set { _theObject.Mask = (Leadtools.ColorConversion.ConversionYuvMaskFlags)value;}
 		}
 
 		ConversionYuvParameters IConversionYuvParameters.Empty
@@ -713,8 +713,8 @@ namespace FendeVio
 
 		ConversionCmykMask IConversionCmykParameters.Mask 
 		{
-			get { return _theObject.Mask;}
-			set { _theObject.Mask = value;}
+			get { return (FendeVio.ConversionCmykMask)_theObject.Mask;}
+			set { _theObject.Mask = (Leadtools.ColorConversion.ConversionCmykMask)value;}
 		}
 
 		int IConversionCmykParameters.GcrLevel 
@@ -779,8 +779,8 @@ namespace FendeVio
 
 		ConversionWhitePointType IConversionWhitePoint.WhitePoint
 		{
-			get { return _theObject.WhitePoint;}
-			set { _theObject.WhitePoint = value;}
+			get { return (FendeVio.ConversionWhitePointType)_theObject.WhitePoint;}
+			set { _theObject.WhitePoint = (Leadtools.ColorConversion.ConversionWhitePointType)value;}
 		}
 
 		ConversionWhitePoint IConversionWhitePoint.Empty

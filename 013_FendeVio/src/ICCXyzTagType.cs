@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using Leadtools;
 using Leadtools.ColorConversion;
-using VALNODEX = RalteRex.Helper;
 
 namespace FendeVio
 {

@@ -108,7 +108,7 @@ namespace FendeVio
       {
          // Only the colorant type is supplied here; the channel entries come from the array
          // already assigned through ChannelsCount and Channels.
-         _theObject = new Leadtools.ColorConversion.IccChromaticity(colorantType, _theObject.Channels);
+         _theObject = new Leadtools.ColorConversion.IccChromaticity((Leadtools.ColorConversion.IccColorantsType)colorantType, _theObject.Channels);
       }
       IIccChannelCoordinatesIndexProperty IIccChromaticity.Channels
       {
@@ -134,11 +134,11 @@ namespace FendeVio
       {
          get
          {
-            return _theObject.ColorantType;
+            return (FendeVio.IccColorantsType)_theObject.ColorantType;
          }
          set
          {
-            _theObject.ColorantType = value;
+            _theObject.ColorantType = (Leadtools.ColorConversion.IccColorantsType)value;
          }
       }
       FendeVio.IccChromaticity IIccChromaticity.Empty

@@ -117,7 +117,7 @@ namespace FendeVio
       /// </summary>
       void IIccCurveStructure.Ctor(FendeVio.IccMeasurementSignatureType measurementSignature)
       {
-         _theObject = new Leadtools.ColorConversion.IccCurveStructure(measurementSignature, _theObject.MeasurementCount, _theObject.MeasurementOfPatch, _theObject.RespArrays);
+         _theObject = new Leadtools.ColorConversion.IccCurveStructure((Leadtools.ColorConversion.IccMeasurementSignatureType)measurementSignature, _theObject.MeasurementCount, _theObject.MeasurementOfPatch, _theObject.RespArrays);
       }
       IIccResponseArraysIndexProperty IIccCurveStructure.RespArrays
       {
@@ -182,11 +182,11 @@ namespace FendeVio
       {
          get
          {
-            return _theObject.MeasurementSignature;
+            return (FendeVio.IccMeasurementSignatureType)_theObject.MeasurementSignature;
          }
          set
          {
-            _theObject.MeasurementSignature = value;
+            _theObject.MeasurementSignature = (Leadtools.ColorConversion.IccMeasurementSignatureType)value;
          }
       }
       FendeVio.IccCurveStructure IIccCurveStructure.Empty

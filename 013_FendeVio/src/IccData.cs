@@ -57,18 +57,18 @@ namespace FendeVio
 		void IIccData.Ctor(IccDataType type)
 		{
 			// Rebuilds the object from its current data array with the given type.
-			_theObject = new Leadtools.ColorConversion.IccData(_theObject.Data, type);
+			_theObject = new Leadtools.ColorConversion.IccData(_theObject.Data, (Leadtools.ColorConversion.IccDataType)type);
 		}
 
 		IccDataType IIccData.Type
 		{
 			get
 			{
-				return _theObject.Type;
+				return (FendeVio.IccDataType)_theObject.Type;
 			}
 			set
 			{
-				_theObject.Type = value;
+				_theObject.Type = (Leadtools.ColorConversion.IccDataType)value;
 			}
 		}
 

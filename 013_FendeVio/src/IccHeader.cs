@@ -112,7 +112,7 @@ namespace FendeVio
 			// bytes across a rebuild and needs an existing wrapped header; on a fresh instance
 			// _theObject is null and this line throws. DateTime and Illuminant must also be
 			// non-null wrappers.
-			_theObject = new global::Leadtools.ColorConversion.IccHeader(Size, CmmID, Version, DeviceClass, ColorSpace, Pcs, (Leadtools.ColorConversion.IccDateTime)DateTime.TheObject, ProfileSignature, Platform, Flags, Manufacturer, Model, Attributes, RenderingIntent, (Leadtools.ColorConversion.IccXyzNumber)Illuminant.TheObject, Creator, _theObject.ProfileId, _theObject.Reserved);
+			_theObject = new global::Leadtools.ColorConversion.IccHeader(Size, CmmID, Version, (Leadtools.ColorConversion.IccProfileClassType)DeviceClass, (Leadtools.ColorConversion.IccColorspaceType)ColorSpace, (Leadtools.ColorConversion.IccColorspaceType)Pcs, (Leadtools.ColorConversion.IccDateTime)DateTime.TheObject, ProfileSignature, (Leadtools.ColorConversion.IccPlatformSignatureType)Platform, (Leadtools.ColorConversion.IccProfileFlags)Flags, Manufacturer, Model, (Leadtools.ColorConversion.IccProfileMediaFlags)Attributes, (Leadtools.ColorConversion.IccRenderingIntentType)RenderingIntent, (Leadtools.ColorConversion.IccXyzNumber)Illuminant.TheObject, Creator, _theObject.ProfileId, _theObject.Reserved);
 		}
 
 		/// <summary>
@@ -234,11 +234,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.RenderingIntent;
+				return (FendeVio.IccRenderingIntentType)_theObject.RenderingIntent;
 			}
 			set
 			{
-				_theObject.RenderingIntent = value;
+				_theObject.RenderingIntent = (Leadtools.ColorConversion.IccRenderingIntentType)value;
 			}
 		}
 		
@@ -249,11 +249,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.Attributes;
+				return (FendeVio.IccProfileMediaFlags)_theObject.Attributes;
 			}
 			set
 			{
-				_theObject.Attributes = value;
+				_theObject.Attributes = (Leadtools.ColorConversion.IccProfileMediaFlags)value;
 			}
 		}
 		
@@ -331,11 +331,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (FendeVio.IccProfileFlags)_theObject.Flags;
 			}
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.ColorConversion.IccProfileFlags)value;
 			}
 		}
 		
@@ -346,11 +346,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.Platform;
+				return (FendeVio.IccPlatformSignatureType)_theObject.Platform;
 			}
 			set
 			{
-				_theObject.Platform = value;
+				_theObject.Platform = (Leadtools.ColorConversion.IccPlatformSignatureType)value;
 			}
 		}
 		
@@ -393,11 +393,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.Pcs;
+				return (FendeVio.IccColorspaceType)_theObject.Pcs;
 			}
 			set
 			{
-				_theObject.Pcs = value;
+				_theObject.Pcs = (Leadtools.ColorConversion.IccColorspaceType)value;
 			}
 		}
 		
@@ -408,11 +408,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.ColorSpace;
+				return (FendeVio.IccColorspaceType)_theObject.ColorSpace;
 			}
 			set
 			{
-				_theObject.ColorSpace = value;
+				_theObject.ColorSpace = (Leadtools.ColorConversion.IccColorspaceType)value;
 			}
 		}
 		
@@ -423,11 +423,11 @@ namespace FendeVio
 		{
 			get
 			{
-				return _theObject.DeviceClass;
+				return (FendeVio.IccProfileClassType)_theObject.DeviceClass;
 			}
 			set
 			{
-				_theObject.DeviceClass = value;
+				_theObject.DeviceClass = (Leadtools.ColorConversion.IccProfileClassType)value;
 			}
 		}
 		/// <summary>

@@ -174,8 +174,8 @@ namespace FendeVio
        {
            get 
            {
-               // Returns null unless _data was filled earlier; no member shown here sets it.
-               if (this._data == null)
+               // Returns null only when the tag has no Data.
+               if (this._theObject.Data == null)
                {
                    return null;
                }
@@ -189,9 +189,9 @@ namespace FendeVio
        {
            get
            {
-               if (this._data != null)
+               if (this._theObject.Data != null)
                {
-                   return _data.Length;
+                   return _theObject.Data.Length;
                }
 
                return 0;
@@ -258,11 +258,10 @@ namespace FendeVio
        {
            get
            {
-               // Counts the staged _pad field, not the tag's Pad, so it can differ from the Pad
-               // indexer.
-               if (this._pad != null)
+               // Counts the tag's Pad, the same bytes the Pad indexer reads.
+               if (this._theObject.Pad != null)
                {
-                   return _pad.Length;
+                   return _theObject.Pad.Length;
                }
 
                return 0;

@@ -175,8 +175,8 @@ namespace FendeVio
        {
            get 
            {
-               // Returns null unless _data was filled earlier; no member shown here sets it.
-               if (this._data == null)
+               // Returns null only when the tag has no Data.
+               if (this._theObject.Data == null)
                {
                    return null;
                }
@@ -190,9 +190,9 @@ namespace FendeVio
        {
            get
            {
-               if (this._data != null)
+               if (this._theObject.Data != null)
                {
-                   return _data.Length;
+                   return _theObject.Data.Length;
                }
 
                return 0;
@@ -243,9 +243,8 @@ namespace FendeVio
        {
            get 
            {
-               // Pad reads through only when _pad was already set, so this getter returns null on
-               // a new object.
-               if (this._pad == null)
+               // Returns null only when the tag has no Pad.
+               if (this._theObject.Pad == null)
                {
                    return null;
                }
@@ -258,10 +257,10 @@ namespace FendeVio
        {
            get
            {
-               // Counts the staged _pad field, not the tag's own Pad.
-               if (this._pad != null)
+               // Counts the tag's own Pad.
+               if (this._theObject.Pad != null)
                {
-                   return _pad.Length;
+                   return _theObject.Pad.Length;
                }
 
                return 0;

@@ -38,7 +38,7 @@ namespace FendeVio
 	  {
 		  // Reads DeviceAttributes from the current object, so TheObject must be set before this
 		  // call.
-		  _theObject = new Leadtools.ColorConversion.IccProfileDescription(deviceManufacturerSignature, deviceModelSignature, _theObject.DeviceAttributes, deviceTechnologyInformation,
+		  _theObject = new Leadtools.ColorConversion.IccProfileDescription(deviceManufacturerSignature, deviceModelSignature, _theObject.DeviceAttributes, (Leadtools.ColorConversion.IccTechnologySignatureType)deviceTechnologyInformation,
 			  deviceManufacturerDescription == null ? null : (Leadtools.ColorConversion.IccMultiLocalizedUnicodeTagType)deviceManufacturerDescription.TheObject, deviceModelDescription == null ? null : (Leadtools.ColorConversion.IccMultiLocalizedUnicodeTagType)deviceModelDescription.TheObject);
 	  }
 
@@ -71,11 +71,11 @@ namespace FendeVio
        {
            get
            {
-               return _theObject.DeviceTechnologyInformation;
+               return (FendeVio.IccTechnologySignatureType)_theObject.DeviceTechnologyInformation;
            }
            set
            {
-               _theObject.DeviceTechnologyInformation = value;
+               _theObject.DeviceTechnologyInformation = (Leadtools.ColorConversion.IccTechnologySignatureType)value;
            }
        }
 

@@ -37,17 +37,17 @@ namespace FendeVio
       {
          // Both XYZ arguments must be wrappers whose TheObject holds a toolkit XYZ number, or the
          // casts fail.
-         _theObject = new Leadtools.ColorConversion.IccViewCondition((Leadtools.ColorConversion.IccXyzNumber)absIlluminant.TheObject, (Leadtools.ColorConversion.IccXyzNumber)absSurround.TheObject, illuminantType);
+         _theObject = new Leadtools.ColorConversion.IccViewCondition((Leadtools.ColorConversion.IccXyzNumber)absIlluminant.TheObject, (Leadtools.ColorConversion.IccXyzNumber)absSurround.TheObject, (Leadtools.ColorConversion.IccStandardIlluminantType)illuminantType);
       }
       FendeVio.IccStandardIlluminantType IIccViewCondition.IlluminantType
       {
          get
          {
-            return _theObject.IlluminantType;
+            return (FendeVio.IccStandardIlluminantType)_theObject.IlluminantType;
          }
          set
          {
-            _theObject.IlluminantType = value;
+            _theObject.IlluminantType = (Leadtools.ColorConversion.IccStandardIlluminantType)value;
          }
       }
       FendeVio.IccXyzNumber IIccViewCondition.AbsSurround

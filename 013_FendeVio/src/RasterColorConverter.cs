@@ -91,8 +91,8 @@ namespace FendeVio
 			int outAlign)
 		{
 			Leadtools.ColorConversion.RasterColorConverter.ConvertDirect(
-				srcFormat,
-				destFormat,
+				(Leadtools.ColorConversion.ConversionColorFormat)srcFormat,
+				(Leadtools.ColorConversion.ConversionColorFormat)destFormat,
 				_srcBuffer,
 				srcBufferOffset,
 				_destBuffer,
@@ -115,8 +115,8 @@ namespace FendeVio
 		{
 			// A null image is passed on as null, and the library decides what happens.
 			Leadtools.ColorConversion.RasterColorConverter.ConvertDirectToImage(
-				srcFormat,
-				destFormat,
+				(Leadtools.ColorConversion.ConversionColorFormat)srcFormat,
+				(Leadtools.ColorConversion.ConversionColorFormat)destFormat,
 				_srcBuffer,
 				srcBufferOffset,
 				image != null ? (Leadtools.RasterImage)image.TheObject : null,
@@ -135,7 +135,7 @@ namespace FendeVio
 			ConversionColorFormat destFormat, 
 			ConversionParameters parameters)
 		{
-			_theObject.Start(srcFormat, destFormat, parameters != null ? (Leadtools.ColorConversion.ConversionParameters)parameters.TheObject : null);
+			_theObject.Start((Leadtools.ColorConversion.ConversionColorFormat)srcFormat, (Leadtools.ColorConversion.ConversionColorFormat)destFormat, parameters != null ? (Leadtools.ColorConversion.ConversionParameters)parameters.TheObject : null);
 		}
 
 		void IRasterColorConverter.Stop()

@@ -66,14 +66,14 @@ namespace VALNODEXSpecialEffectsInterop
 			// widened to IntPtr here before reaching the core.
 			IntPtr hdcPtr = new IntPtr(hdc);
 
-			_theObject.GradientFillRectangle(hdcPtr, destRect.ToRectangle(), gradientStyle, startColor.ToColor(), endColor.ToColor(), steps);
+			_theObject.GradientFillRectangle(hdcPtr, destRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsGradientStyle)gradientStyle, startColor.ToColor(), endColor.ToColor(), steps);
 		}
 
 		void ISpecialEffectsProcessor.GradientPatternFillRectangle(int hdc, Rectangle destRect, SpecialEffectsPatternStyle patternStyle, RasterColor backColor, RasterColor foreColor)
 		{
 			IntPtr hdcPtr = new IntPtr(hdc);
 
-			_theObject.GradientPatternFillRectangle(hdcPtr, destRect.ToRectangle(), patternStyle, backColor.ToColor(), foreColor.ToColor());
+			_theObject.GradientPatternFillRectangle(hdcPtr, destRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsPatternStyle)patternStyle, backColor.ToColor(), foreColor.ToColor());
 		}
 
 		void ISpecialEffectsProcessor.Draw3dText(int hdc, string text, Rectangle destRect, SpecialEffectsTextStyle textStyle, SpecialEffectsTextAlignmentFlags textAlignment, int xDepth, int yDepth, RasterColor textColor, RasterColor shadowColor, RasterColor hiliteColor, int textHfont, int foreImageHdc)
@@ -83,7 +83,7 @@ namespace VALNODEXSpecialEffectsInterop
             IntPtr foreImageHdcPtr = new IntPtr(foreImageHdc);
 			// This overload passes raw font and foreground-image DC handles straight through to
 			// the core without conversion.
-			_theObject.Draw3dText(hdcPtr, text, destRect.ToRectangle(), textStyle, textAlignment, xDepth, yDepth, textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textHFontPtr, foreImageHdcPtr);
+			_theObject.Draw3dText(hdcPtr, text, destRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsTextStyle)textStyle, (Leadtools.SpecialEffects.SpecialEffectsTextAlignmentFlags)textAlignment, xDepth, yDepth, textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textHFontPtr, foreImageHdcPtr);
 		}
 
 		/// <summary>
@@ -94,7 +94,7 @@ namespace VALNODEXSpecialEffectsInterop
 		{
             IntPtr hdcPtr = new IntPtr(hdc);
             Graphics gfx = Graphics.FromHdc(hdcPtr);
-			_theObject.Draw3dText(gfx, text, destRect.ToRectangle(), textStyle, textAlignment, xDepth, yDepth, textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textFont.ToFont(), foreImage.ToImage());
+			_theObject.Draw3dText(gfx, text, destRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsTextStyle)textStyle, (Leadtools.SpecialEffects.SpecialEffectsTextAlignmentFlags)textAlignment, xDepth, yDepth, textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textFont.ToFont(), foreImage.ToImage());
 		}
 
 		void ISpecialEffectsProcessor.DrawRotated3dText(int hdc, string text, Rectangle destRect, int angle, SpecialEffectsTextStyle textStyle, SpecialEffectsTextAlignmentFlags textAlignment, int xDepth, int yDepth, RasterColor textColor, RasterColor shadowColor, RasterColor hiliteColor, int textHfont, int foreImageHdc)
@@ -102,14 +102,14 @@ namespace VALNODEXSpecialEffectsInterop
 			IntPtr hdcPtr = new IntPtr(hdc);
             IntPtr textHFontPtr = new IntPtr(textHfont);
             IntPtr foreImageHdcPtr = new IntPtr(foreImageHdc);
-			_theObject.DrawRotated3dText(hdcPtr, text, destRect.ToRectangle(), angle, textStyle, textAlignment, xDepth, yDepth, textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textHFontPtr, foreImageHdcPtr);
+			_theObject.DrawRotated3dText(hdcPtr, text, destRect.ToRectangle(), angle, (Leadtools.SpecialEffects.SpecialEffectsTextStyle)textStyle, (Leadtools.SpecialEffects.SpecialEffectsTextAlignmentFlags)textAlignment, xDepth, yDepth, textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textHFontPtr, foreImageHdcPtr);
 		}
 
 		void ISpecialEffectsProcessor.DrawRotated3dText(int hdc, string text, Rectangle destRect, int angle, SpecialEffectsTextStyle textStyle, SpecialEffectsTextAlignmentFlags textAlignment, int xDepth, int yDepth, RasterColor textColor, RasterColor shadowColor, RasterColor hiliteColor, RalteRex.Font textFont, RasterImage foreImage)
 		{
             IntPtr hdcPtr = new IntPtr(hdc);
             Graphics gfx = Graphics.FromHdc(hdcPtr);
-			_theObject.DrawRotated3dText(gfx, text, destRect.ToRectangle(), angle, textStyle, textAlignment, xDepth, yDepth,
+			_theObject.DrawRotated3dText(gfx, text, destRect.ToRectangle(), angle, (Leadtools.SpecialEffects.SpecialEffectsTextStyle)textStyle, (Leadtools.SpecialEffects.SpecialEffectsTextAlignmentFlags)textAlignment, xDepth, yDepth,
 										textColor.ToColor(), shadowColor.ToColor(), hiliteColor.ToColor(), textFont.ToFont(), foreImage.ToImage());
 		}
 
@@ -126,8 +126,8 @@ namespace VALNODEXSpecialEffectsInterop
 			IntPtr backImageHdcPtr = new IntPtr(backImageHdc);
 			IntPtr shapeHrgnPtr = new IntPtr(shapeHrgn);
 
-			_theObject.Draw3dShape(hdcPtr, shape, destRect.ToRectangle(), backColor.ToColor(), backImageHdcPtr, backRect.ToRectangle(), backStyle, fillColor.ToColor(), fillStyle, borderColor.ToColor(), borderStyle,
-									borderWidth, innerHiliteColor.ToColor(), innerShadowColor.ToColor(), innerStyle, innerWidth, outerHiliteColor.ToColor(), outerShadowColor.ToColor(), outerStyle, outerWidth,
+			_theObject.Draw3dShape(hdcPtr, (Leadtools.SpecialEffects.SpecialEffectsShape)shape, destRect.ToRectangle(), backColor.ToColor(), backImageHdcPtr, backRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsBackStyle)backStyle, fillColor.ToColor(), (Leadtools.SpecialEffects.SpecialEffectsFillStyle)fillStyle, borderColor.ToColor(), (Leadtools.SpecialEffects.SpecialEffectsBorderStyle)borderStyle,
+									borderWidth, innerHiliteColor.ToColor(), innerShadowColor.ToColor(), (Leadtools.SpecialEffects.SpecialEffectsInnerStyle)innerStyle, innerWidth, outerHiliteColor.ToColor(), outerShadowColor.ToColor(), (Leadtools.SpecialEffects.SpecialEffectsOuterStyle)outerStyle, outerWidth,
 									shadowX, shadowY, shadowColor.ToColor(), shapeHrgnPtr);
 		}
 
@@ -149,24 +149,24 @@ namespace VALNODEXSpecialEffectsInterop
 
             _theObject.Draw3dShape(
                 gfx,
-				shape,  
+				(Leadtools.SpecialEffects.SpecialEffectsShape)shape,  
 				destRect.ToRectangle(),  
 				backColor.ToColor(),  
 				backImage.ToImage(),  
 				backRect.ToRectangle(),  
-				backStyle, 
+				(Leadtools.SpecialEffects.SpecialEffectsBackStyle)backStyle, 
 				fillColor.ToColor(),  
-				fillStyle,  
+				(Leadtools.SpecialEffects.SpecialEffectsFillStyle)fillStyle,  
 				borderColor.ToColor(),  
-				borderStyle,
+				(Leadtools.SpecialEffects.SpecialEffectsBorderStyle)borderStyle,
 				borderWidth,  
 				innerHiliteColor.ToColor(),  
 				innerShadowColor.ToColor(), 
-				innerStyle,  
+				(Leadtools.SpecialEffects.SpecialEffectsInnerStyle)innerStyle,  
 				innerWidth,  
 				outerHiliteColor.ToColor(),  
 				outerShadowColor.ToColor(),  
-				outerStyle,  
+				(Leadtools.SpecialEffects.SpecialEffectsOuterStyle)outerStyle,  
 				outerWidth,
 				shadowX,  
 				shadowY,  
@@ -187,7 +187,7 @@ namespace VALNODEXSpecialEffectsInterop
 			// The core returns a System.Drawing rectangle, which is converted back to the interop
 			// Rectangle for the COM caller.
 			return Rectangle.FromRectangle(
-				_theObject.DrawFrame(hdcPtr, destRect.ToRectangle(), frameStyle, frameWidth, frameColor.ToColor(), innerWidth, innerColor1.ToColor(), innerColor2.ToColor(), outerWidth, outerColor1.ToColor(), outerColor2.ToColor())
+				_theObject.DrawFrame(hdcPtr, destRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsFrameStyleFlags)frameStyle, frameWidth, frameColor.ToColor(), innerWidth, innerColor1.ToColor(), innerColor2.ToColor(), outerWidth, outerColor1.ToColor(), outerColor2.ToColor())
 				);
 		}
 
@@ -203,7 +203,7 @@ namespace VALNODEXSpecialEffectsInterop
 			// Otherwise null is passed, so the core gets no callback and OnProgress never fires
 			// for this operation.
 			_theObject.DrawEffect(srcHdcPtr, srcPoint.ToPoint(), destHdcPtr, destRect.ToRectangle(),
-									effectType, grain, delay, speed, cycles, pass, maxPass, transparency, transparentColor.ToColor(), wandWidth, wandColor.ToColor(), 
+									(Leadtools.SpecialEffects.SpecialEffectsType)effectType, grain, delay, speed, cycles, pass, maxPass, transparency, transparentColor.ToColor(), wandWidth, wandColor.ToColor(), 
 									rasterOperation, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
 		}
 
@@ -211,7 +211,7 @@ namespace VALNODEXSpecialEffectsInterop
 		{
             IntPtr hdcPtr = new IntPtr(hdc);
 
-			_theObject.PaintTransition(hdcPtr, transitionStyle, backColor.ToColor(), foreColor.ToColor(), steps, destRect.ToRectangle(), effectType, grain, delay, speed, cycles, pass,
+			_theObject.PaintTransition(hdcPtr, (Leadtools.SpecialEffects.SpecialEffectsTransitionStyle)transitionStyle, backColor.ToColor(), foreColor.ToColor(), steps, destRect.ToRectangle(), (Leadtools.SpecialEffects.SpecialEffectsType)effectType, grain, delay, speed, cycles, pass,
 										maxPass, transparency, transparentColor.ToColor(), wandWidth, wandColor.ToColor(), rasterOperation, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
 		}
 
@@ -224,7 +224,7 @@ namespace VALNODEXSpecialEffectsInterop
 			// A null image is passed on to the core as null instead of being unwrapped. The paint
 			// properties are always unwrapped through TheObject.
 			_theObject.PaintImage(gfxObject, (image != null ? (Leadtools.RasterImage)image.TheObject : null), src.ToRectangle(), srcClip.ToRectangle(), dest.ToRectangle(), destClip.ToRectangle(), 
-                effectType, grain, delay, speed, cycles, pass, maxPass, transparency, transparentColor.ToColor(), wandWidth, wandColor.ToColor(), (Leadtools.RasterPaintProperties)paintProperties.TheObject, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
+                (Leadtools.SpecialEffects.SpecialEffectsType)effectType, grain, delay, speed, cycles, pass, maxPass, transparency, transparentColor.ToColor(), wandWidth, wandColor.ToColor(), (Leadtools.RasterPaintProperties)paintProperties.TheObject, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
 		}
 
 		void ISpecialEffectsProcessor.PaintImageEffect(int hdc, RasterImage image, Rectangle src, Rectangle srcClip, Rectangle dest, Rectangle destClip, RasterPaintProperties paintProperties, SpecialEffectsType effectType)
@@ -235,7 +235,7 @@ namespace VALNODEXSpecialEffectsInterop
 			// Same image unwrapping as PaintImage, but the raw DC handle is passed instead of a
 			// Graphics.
 			_theObject.PaintImageEffect(hdcPtr, (image != null ? (Leadtools.RasterImage)image.TheObject : null), src.ToRectangle(), srcClip.ToRectangle(), dest.ToRectangle(), destClip.ToRectangle(),
-				(Leadtools.RasterPaintProperties)paintProperties.TheObject, effectType, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
+				(Leadtools.RasterPaintProperties)paintProperties.TheObject, (Leadtools.SpecialEffects.SpecialEffectsType)effectType, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
 		}
 
 		void ISpecialEffectsProcessor.PaintImageRegionEffect(int hdc, RasterImage image, Rectangle src, Rectangle srcClip, Rectangle dest, Rectangle destClip, RasterPaintProperties paintProperties, SpecialEffectsType effectType)
@@ -243,7 +243,7 @@ namespace VALNODEXSpecialEffectsInterop
             IntPtr hdcPtr = new IntPtr(hdc);
 
 			_theObject.PaintImageRegionEffect(hdcPtr, (image != null ? (Leadtools.RasterImage)image.TheObject : null), src.ToRectangle(), srcClip.ToRectangle(), dest.ToRectangle(), destClip.ToRectangle(),
-				(Leadtools.RasterPaintProperties)paintProperties.TheObject, effectType, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
+				(Leadtools.RasterPaintProperties)paintProperties.TheObject, (Leadtools.SpecialEffects.SpecialEffectsType)effectType, _enableSpecialEffectsProgress ? new Leadtools.SpecialEffects.SpecialEffectsProgress(SpecialEffectsProgress) : null);
 		}
 
 		public event SpecialEffectsProgressDelegate OnProgress;

@@ -1,5 +1,5 @@
 using de.syriRia.Common;
-using de.syriRia.Common.BulkData;
+using static de.syriRia.Common.BulkData;
 using de.syriRia.Common.Database;
 using de.syriRia.Common.Interfaces;
 using de.syriRia.Settings;

@@ -24,7 +24,7 @@ namespace de.syriRia.Net.Database
         public const string SettingsName = "productdomainsettings";
 
         [XmlIgnore]
-        public const AllowedSettingsBindings AllowedSettingsBinding = AllowedSettingsBindings.User | AllowedSettingsBindings.Workstation;
+        public const AllowedSettingsBindings AllowedSettingsBinding = AllowedSettingsBindings.UserAndWorkstation;
 
         public ProductDomainSettings(string domainKey, string productKey, int internesProduktId)
         {

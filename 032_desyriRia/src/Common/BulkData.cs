@@ -21,6 +21,12 @@ namespace de.syriRia.Common
             None = 0,
             Storage = 1,
             Archive = 2,
+            // archive states of 004's DomainState.GetAccessor: Filing has its own storage manager, the others go to the legacy archive accessor
+            Filing = 3,
+            ArchiveDeleted = 4,
+            ArchiveReadOnly = 5,
+            ArchiveTransfer = 6,
+            ArchiveVerification = 7,
             // a very few equalent to pre 3.0
             LegacyArchive = 1000 + 18,
             LegacyArchivePacs = 1000 + 19,

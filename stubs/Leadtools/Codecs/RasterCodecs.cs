@@ -2,7 +2,7 @@
 // Real: loading and saving BMP, PNG, JPEG, GIF and TIFF (all pages of a TIFF or animated GIF) through System.Drawing, and
 // reading their true size, bits per pixel, resolution, format and page count. Other formats raise RasterException (FileFormat).
 // Saving several pages into one TIFF works on .NET; under Mono (libgdiplus cannot add frames) only the first page is written.
-// Startup/Shutdown/PreloadCodecs have nothing to prepare; options keep what is set on them.
+// Startup/Shutdown/PreloadCodecs have nothing to prepare; options keep what is set on them. The other members: RasterCodecs.More.cs.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -11,13 +11,12 @@ using System.Linq;
 
 namespace Leadtools.Codecs
 {
-	public class RasterCodecs : IDisposable
+	public partial class RasterCodecs : IDisposable
 	{
 		public static void Startup() { }
 		public static void Shutdown() { }
 		public RasterCodecs() { }
 		public CodecsOptions Options { get; set; } = new CodecsOptions();
-		public void PreloadCodecs(int fixedCount, int dynamicCount, string[] codecs) { }
 		public void Dispose() { }
 
 		public RasterImage Load(string fileName) { using (var s = File.OpenRead(fileName)) return Load(s); }
@@ -155,39 +154,5 @@ namespace Leadtools.Codecs
 				default: throw new RasterException(RasterExceptionCode.FileFormat);
 			}
 		}
-	}
-
-	public class CodecsImageInfo
-	{
-		public string Name { get; internal set; }
-		public int Width { get; internal set; }
-		public int Height { get; internal set; }
-		public int BitsPerPixel { get; internal set; }
-		public int BytesPerLine { get; internal set; }
-		public RasterImageFormat Format { get; internal set; }
-		public int TotalPages { get; internal set; }
-		public int PageNumber { get; internal set; }
-		public int XResolution { get; internal set; }
-		public int YResolution { get; internal set; }
-		public RasterByteOrder Order { get; internal set; }
-		public RasterViewPerspective ViewPerspective { get; internal set; }
-		public bool HasAlpha { get; internal set; }
-		public long SizeDisk { get; internal set; }
-	}
-
-	public class CodecsOptions
-	{
-		public CodecsLoadOptions Load { get; set; } = new CodecsLoadOptions();
-		public CodecsSaveOptions Save { get; set; } = new CodecsSaveOptions();
-	}
-
-	public class CodecsLoadOptions
-	{
-		public bool DiskMemory { get; set; }
-		public bool TiledMemory { get; set; }
-	}
-
-	public class CodecsSaveOptions
-	{
 	}
 }

@@ -15,10 +15,22 @@ namespace Leadtools
 	{
 		public RasterCollection() { }
 		internal event EventHandler ItemsChanged;
-		protected override void InsertItem(int index, T item) { base.InsertItem(index, item); ItemsChanged?.Invoke(this, EventArgs.Empty); }
-		protected override void RemoveItem(int index) { base.RemoveItem(index); ItemsChanged?.Invoke(this, EventArgs.Empty); }
+		protected override void InsertItem(int index, T item) { base.InsertItem(index, item); ItemsChanged?.Invoke(this, EventArgs.Empty); OnItemAdded(new RasterCollectionEventArgs<T>(item)); }
+		protected override void RemoveItem(int index) { T item = this[index]; base.RemoveItem(index); ItemsChanged?.Invoke(this, EventArgs.Empty); OnItemRemoved(new RasterCollectionEventArgs<T>(item)); }
+		// Overridable list operations and the add/remove notifications (medical viewer cell collections); Clear sends no per-item notice.
+		public new virtual bool Remove(T item) { return base.Remove(item); }
+		public new virtual void RemoveAt(int index) { base.RemoveAt(index); }
+		public new virtual void Clear() { base.Clear(); }
+		protected virtual void OnItemAdded(RasterCollectionEventArgs<T> e) { }
+		protected virtual void OnItemRemoved(RasterCollectionEventArgs<T> e) { }
 		protected override void ClearItems() { base.ClearItems(); ItemsChanged?.Invoke(this, EventArgs.Empty); }
 		protected override void SetItem(int index, T item) { base.SetItem(index, item); ItemsChanged?.Invoke(this, EventArgs.Empty); }
+	}
+
+	public class RasterCollectionEventArgs<T> : EventArgs
+	{
+		public RasterCollectionEventArgs(T item) { Item = item; }
+		public T Item { get; private set; }
 	}
 
 	/// <summary>The toolkit's licence check. This stand-in holds no licence: every feature stays locked, and Unlock accepts no key.</summary>

@@ -1,0 +1,113 @@
+// Stand-in for the toolkit's native export class LtSystemExports (Leadtools.Internal): DllImport declarations of the functions the
+// decompiled Module1 forwarders of 007/009 call. The native library is not here, so each call fails at run time
+// (DllNotFoundException), as expected. Pointers are declared void* (every typed pointer converts to it).
+using System;
+using System.Runtime.InteropServices;
+
+namespace Leadtools.Internal
+{
+	public static unsafe class LtSystemExports
+	{
+		private const string Lib = "LtSystem";
+		[DllImport(Lib)] public static extern int L_GetScreenDpiX();
+		[DllImport(Lib)] public static extern int L_GetScreenDpiY();
+		[DllImport(Lib)] public static extern void* L_GlobalAlloc(uint a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_GlobalAllocInit(uint a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern int L_GlobalFree(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_GlobalRealloc(void* a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern int L_LeadThreadCreateAndRun(void* a0);
+		[DllImport(Lib)] public static extern void* L_LocalAlloc(uint a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_LocalAllocInit(uint a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void L_LocalFree(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_LocalRealloc(void* a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_LocalReallocInit(void* a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_MemoryChr(void* a0, int a1, uint a2);
+		[DllImport(Lib)] public static extern int L_MemoryCompare(void* a0, void* a1, uint a2);
+		[DllImport(Lib)] public static extern int L_MemoryCompareI(void* a0, void* a1, uint a2);
+		[DllImport(Lib)] public static extern void* L_MemoryCopy(void* a0, void* a1, uint a2);
+		[DllImport(Lib)] public static extern void L_MemoryMove(void* a0, void* a1, uint a2);
+		[DllImport(Lib)] public static extern void L_MemorySet(void* a0, int a1, uint a2);
+		[DllImport(Lib)] public static extern void* L_OsAllocHandle(uint a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_OsAllocHandleInit(uint a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_OsFreeHandle(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_OsLockHandle(void* a0);
+		[DllImport(Lib)] public static extern void* L_OsReallocHandle(void* a0, uint a1, uint a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern int L_OsUnlockHandle(void* a0);
+		[DllImport(Lib)] public static extern void L_ResourceAdd(RESOURCE_TYPE a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void L_ResourceLeakDetect(int a0);
+		[DllImport(Lib)] public static extern void L_ResourceLeakReport(void* a0);
+		[DllImport(Lib)] public static extern void L_ResourceRemove(RESOURCE_TYPE a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern sbyte* L_Setlocale(int a0, void* a1);
+		[DllImport(Lib)] public static extern void* L_WinCloseEnhMetaFile(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinCloseHandle(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCloseMetaFile(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCopyEnhMetaFileA(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinCopyEnhMetaFileW(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinCopyMetaFileA(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinCopyMetaFileW(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinCreateBitmap(int a0, int a1, uint a2, uint a3, void* a4, int a5, void* a6);
+		[DllImport(Lib)] public static extern void* L_WinCreateBitmapIndirect(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateBrushIndirect(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateCompatibleBitmap(void* a0, int a1, int a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinCreateCompatibleDC(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateDCA(void* a0, void* a1, void* a2, void* a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateDCW(void* a0, void* a1, void* a2, void* a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateDIBPatternBrushPt(void* a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinCreateDIBSection(void* a0, void* a1, uint a2, void* a3, void* a4, uint a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinCreateDIBitmap(void* a0, void* a1, uint a2, void* a3, void* a4, uint a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinCreateEllipticRgn(int a0, int a1, int a2, int a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateEllipticRgnIndirect(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateEnhMetaFileA(void* a0, void* a1, void* a2, void* a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateEnhMetaFileW(void* a0, void* a1, void* a2, void* a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateEventA(void* a0, int a1, int a2, void* a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateEventW(void* a0, int a1, int a2, void* a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateFileA(void* a0, uint a1, uint a2, void* a3, uint a4, uint a5, void* a6, int a7, void* a8);
+		[DllImport(Lib)] public static extern void* L_WinCreateFileMappingA(void* a0, void* a1, uint a2, uint a3, uint a4, void* a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinCreateFileMappingW(void* a0, void* a1, uint a2, uint a3, uint a4, void* a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinCreateFileW(void* a0, uint a1, uint a2, void* a3, uint a4, uint a5, void* a6, int a7, void* a8);
+		[DllImport(Lib)] public static extern void* L_WinCreateFontA(int a0, int a1, int a2, int a3, int a4, uint a5, uint a6, uint a7, uint a8, uint a9, uint a10, uint a11, uint a12, void* a13, int a14, void* a15);
+		[DllImport(Lib)] public static extern void* L_WinCreateFontIndirectA(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateFontIndirectW(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateFontW(int a0, int a1, int a2, int a3, int a4, uint a5, uint a6, uint a7, uint a8, uint a9, uint a10, uint a11, uint a12, void* a13, int a14, void* a15);
+		[DllImport(Lib)] public static extern void* L_WinCreateHatchBrush(int a0, uint a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinCreateMetaFileA(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateMetaFileW(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateMutexA(void* a0, int a1, void* a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinCreateMutexW(void* a0, int a1, void* a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinCreatePalette(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreatePatternBrush(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreatePen(int a0, int a1, uint a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinCreatePenIndirect(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreatePolyPolygonRgn(void* a0, void* a1, int a2, int a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreatePolygonRgn(void* a0, int a1, int a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinCreateRectRgn(int a0, int a1, int a2, int a3, int a4, void* a5);
+		[DllImport(Lib)] public static extern void* L_WinCreateRectRgnIndirect(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateRoundRectRgn(int a0, int a1, int a2, int a3, int a4, int a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinCreateSolidBrush(uint a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinCreateWindowExA(uint a0, void* a1, void* a2, uint a3, int a4, int a5, int a6, int a7, void* a8, void* a9, void* a10, void* a11, int a12, void* a13);
+		[DllImport(Lib)] public static extern void* L_WinCreateWindowExW(uint a0, void* a1, void* a2, uint a3, int a4, int a5, int a6, int a7, void* a8, void* a9, void* a10, void* a11, int a12, void* a13);
+		[DllImport(Lib)] public static extern int L_WinDeleteDC(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinDeleteEnhMetaFile(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinDeleteMetaFile(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinDeleteObject(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinDestroyWindow(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinDuplicateHandle(void* a0, void* a1, void* a2, void* a3, uint a4, int a5, uint a6, int a7, void* a8);
+		[DllImport(Lib)] public static extern void* L_WinExtCreatePen(uint a0, uint a1, void* a2, uint a3, void* a4, int a5, void* a6);
+		[DllImport(Lib)] public static extern void* L_WinExtCreateRegion(void* a0, uint a1, void* a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinGetDC(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinGetDCEx(void* a0, void* a1, uint a2, int a3, void* a4);
+		[DllImport(Lib)] public static extern void* L_WinGetEnhMetaFileA(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinGetEnhMetaFileW(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinGetMetaFileA(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinGetMetaFileW(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinGetWindowDC(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern void* L_WinLoadBitmapA(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinLoadBitmapW(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinLoadImageA(void* a0, void* a1, uint a2, int a3, int a4, uint a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinLoadImageW(void* a0, void* a1, uint a2, int a3, int a4, uint a5, int a6, void* a7);
+		[DllImport(Lib)] public static extern void* L_WinPathToRegion(void* a0, int a1, void* a2);
+		[DllImport(Lib)] public static extern int L_WinReleaseDC(void* a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinSetEnhMetaFileBits(uint a0, void* a1, int a2, void* a3);
+		[DllImport(Lib)] public static extern void* L_WinSetMetaFileBitsEx(uint a0, void* a1, int a2, void* a3);
+	}
+}

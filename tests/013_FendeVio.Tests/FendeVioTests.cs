@@ -1,0 +1,84 @@
+// Tests of 013_FendeVio through its COM-visible classes (colour conversion of a pixel buffer, an ICC profile written to a
+// file and read back) and of the two lookup-table slips mended in it.
+using System;
+using System.IO;
+using FendeVio;
+using Xunit;
+
+public class FendeVioTests
+{
+	private static void Fill(RalteRex.IByteIndexProperty buffer, params byte[] values)
+	{
+		for (int i = 0; i < values.Length; i++) buffer[i] = values[i];
+	}
+
+	[Fact]
+	public void RgbToCmykAndBack()
+	{
+		IRasterColorConverter converter = new FendeVio.RasterColorConverter();
+		converter.Startup();
+		converter.SourceBufferCount = 6;
+		Fill(converter.SourceBuffer, 255, 0, 0, 128, 128, 128);
+		converter.DestinationBufferCount = 8;
+		converter.ConvertDirect(ConversionColorFormat.Rgb, ConversionColorFormat.Cmyk, 0, 0, 2, 1, 0, 0);
+		var cmyk = new byte[8];
+		for (int i = 0; i < 8; i++) cmyk[i] = converter.DestinationBuffer[i];
+		Assert.Equal(new byte[] { 0, 255, 255, 0, 0, 0, 0, 127 }, cmyk);
+
+		IRasterColorConverter back = new FendeVio.RasterColorConverter();
+		back.Start(ConversionColorFormat.Cmyk, ConversionColorFormat.Rgb, null);
+		back.SourceBufferCount = 8;
+		Fill(back.SourceBuffer, cmyk);
+		back.DestinationBufferCount = 6;
+		back.Convert(0, 0, 2, 1, 0, 0);
+		back.Stop();
+		var rgb = new byte[6];
+		for (int i = 0; i < 6; i++) rgb[i] = back.DestinationBuffer[i];
+		Assert.Equal(new byte[] { 255, 0, 0, 128, 128, 128 }, rgb);
+	}
+
+	[Fact]
+	public void IccProfile_WrittenToFile_HeaderAndTagsReadBack()
+	{
+		IIccProfileExtended profile = new FendeVio.IccProfileExtended();
+		var header = (IIccHeader)profile.Header;
+		header.DeviceClass = IccProfileClassType.DisplayClass;
+		header.ColorSpace = IccColorspaceType.RgbData;
+		header.Pcs = IccColorspaceType.XyzData;
+		IIccTextTagType text = new FendeVio.IccTextTagType();
+		text.Text = "Copyright test";
+		IIccTag tags = new FendeVio.IccTag();
+		IIccTagTypeBase types = new FendeVio.IccTagTypeBase();
+		profile.AddTag((FendeVio.IccTagTypeBase)text.IccTagTypeBase, tags.CopyrightTag, types.TextTypeSignature);
+		string path = Path.Combine(Path.GetTempPath(), "fendevio_" + Guid.NewGuid().ToString("N") + ".icc");
+		profile.GenerateIccFile(path);
+
+		IIccProfileExtended read = new FendeVio.IccProfileExtended();
+		read.Ctor(path);
+		var back = (IIccHeader)read.Header;
+		Assert.Equal(IccProfileClassType.DisplayClass, back.DeviceClass);
+		Assert.Equal(IccColorspaceType.RgbData, back.ColorSpace);
+		Assert.Equal(IccColorspaceType.XyzData, back.Pcs);
+		Assert.Equal((int)new FileInfo(path).Length, back.Size);
+		Assert.Equal(1, ((IIccTagList)read.TagList).TagsCount);
+		Assert.Equal(types.TextTypeSignature, read.GetTagTypeSignature(tags.CopyrightTag));
+		var tag = (Leadtools.ColorConversion.IccTextTagType)read.GetTag(tags.CopyrightTag).TheObject;
+		Assert.Equal("Copyright test", tag.Text);
+	}
+
+	[Fact]
+	public void LookupTableBToA_PadAndDataAreRead()
+	{
+		IIccLookupTableBToATagType table = new FendeVio.IccLookupTableBToATagType();
+		Assert.NotNull(table.Pad);
+		Assert.Equal(2, table.PadCount);
+		Assert.NotNull(table.Data);
+	}
+
+	[Fact]
+	public void LookupTableAToB_PadCountMatchesPad()
+	{
+		IIccLookupTableAToBTagType table = new FendeVio.IccLookupTableAToBTagType();
+		Assert.Equal(2, table.PadCount);
+	}
+}
