@@ -67,6 +67,7 @@ namespace Leadtools.Forms.Ocr.Professional
       /// <seealso cref="OcrProgressCallback"/>
       public virtual OcrProgressStatus Status
       {
+         get { return _status; }
          set { _status = value; }
       }
 

@@ -11,7 +11,7 @@ namespace Leadtools.Forms.Ocr.Professional
 	/// Deriving from MarshalByRefObject lets callers in another application domain use the instance
 	/// by reference.
 	/// </summary>
-	public class OcrSettingDescriptor : MarshalByRefObject, IOcrSettingDescriptor
+	public partial class OcrSettingDescriptor : MarshalByRefObject, IOcrSettingDescriptor
    {
       private string _name;
       private OcrSettingValueType _valueType;

@@ -63,7 +63,7 @@ namespace Leadtools.Forms.Ocr.Professional
 		{
 			int result;
 			CheckIfOk();
-			this.CheckSetting(settingName, OcrSettingValueType.Enumeration);
+			this.CheckSetting(settingName, OcrSettingValueType.Enum);
 			result = Convert.ToInt32(this._currentSettings[settingName]);
 			return result;
 		}
@@ -72,14 +72,14 @@ namespace Leadtools.Forms.Ocr.Professional
 		{
 			CheckIfOk();
 			// The stored value is whatever CheckSetting returns for the given text.
-			this._currentSettings[settingName] = this.CheckSetting(settingName, OcrSettingValueType.Enumeration, value);
+			this._currentSettings[settingName] = this.CheckSetting(settingName, OcrSettingValueType.Enum, value);
 			this._settingsModified = true;
 		}
 
 		public unsafe virtual void SetEnumValue(string settingName, int value)
 		{
 			CheckIfOk();
-			this.CheckSetting(settingName, OcrSettingValueType.Enumeration, value);
+			this.CheckSetting(settingName, OcrSettingValueType.Enum, value);
 			this._currentSettings[settingName] = value;
 			this._settingsModified = true;
 		}

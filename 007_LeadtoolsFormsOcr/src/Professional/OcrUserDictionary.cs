@@ -120,7 +120,7 @@ namespace Leadtools.Forms.Ocr.Professional
       /// <summary>
       /// Closes a user dictionary.
       /// </summary>
-      public virtual void Close()
+      public virtual unsafe void Close()
       {
          CheckIfOk();
          // Closing a dictionary that is already closed does nothing, so repeated calls are

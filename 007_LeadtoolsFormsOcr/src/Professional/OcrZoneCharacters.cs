@@ -165,7 +165,7 @@ namespace Leadtools.Forms.Ocr.Professional
                character_index++;
                // The next character is read only while the index is in range, and the flag of the
                // character just consumed decides whether the word goes on.
-               doMoveNext = ((character_index < total_counter) && (((currentCharacter.Position & OcrCharacterPos.LastCharInWord) != OcrCharacterPos.LastCharInWord)));
+               doMoveNext = ((character_index < total_counter) && (((currentCharacter.Position & OcrCharacterPosition.EndOfWord) != OcrCharacterPosition.EndOfWord)));
             }
             // A run made only of spaces gives no word.
             if (start_character_index == character_index)

@@ -12,7 +12,7 @@ namespace Leadtools.Forms.Ocr.Professional
    /// Page zone list kept in step with the native engine. Every change is made in the engine first
    /// and then mirrored in _list, after which every Id is renumbered to match its position.
    /// </summary>
-   public class OcrZoneCollection : MarshalByRefObject, IOcrZoneCollection
+   public unsafe class OcrZoneCollection : MarshalByRefObject, IOcrZoneCollection
    {
       List<OcrZone> _list;
       OcrPage     _owner;

@@ -595,7 +595,13 @@ namespace Leadtools
 		Codecs = 0x0040,
 		Config = 0x0041,
 		ImageForge = 0x0042,
-		Annotations = 0x0043
+		Annotations = 0x0043,
+		// members used by 007 only (not in the wrapper enum)
+		OcrProfessionalRecognition = 0x0044,
+		IcrProfessional = 0x0045,
+		Micr = 0x0046,
+		AutomaticRemoveLines = 0x0047,
+		OcrEngineOmrOnly = 0x0048
 	}
 
 	public enum RasterGdiPlusIncompatibleReason

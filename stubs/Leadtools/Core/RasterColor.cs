@@ -11,6 +11,8 @@ namespace Leadtools
 		public RasterColor(int r, int g, int b) : this(255, r, g, b) { }
 		public RasterColor(int a, int r, int g, int b) { A = (byte)a; R = (byte)r; G = (byte)g; B = (byte)b; }
 		public RasterColor(Color color) : this(color.A, color.R, color.G, color.B) { if (color.IsEmpty) IsEmptyColor = true; }
+		/// <summary>A GDI+ colour may be given wherever a RasterColor is taken (screen capture and viewer colour members).</summary>
+		public static implicit operator RasterColor(Color color) { return new RasterColor(color); }
 
 		public byte R { get; set; }
 		public byte G { get; set; }

@@ -4,7 +4,7 @@ using Leadtools.ImageProcessing;
 
 namespace Leadtools.Forms.Ocr.Professional.Internal
 {
-   internal static class PagesHelper
+   internal static partial class PagesHelper
    {
       /// <summary>
       /// Releases the engine page: recognition data first, then the page itself, then its slot in

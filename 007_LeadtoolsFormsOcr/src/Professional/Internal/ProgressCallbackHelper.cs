@@ -7,7 +7,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
    /// Bridges engine progress callbacks to the managed OcrProgressCallback and tracks the last
    /// reported percentage so duplicates are not reported.
    /// </summary>
-   internal class ProgressCallbackHelper
+   internal partial class ProgressCallbackHelper
    {
       private OcrProgressCallback _callback;
       private OcrProgressData _data;
@@ -214,6 +214,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
       /// </summary>
       static public OcrProgressStatus StaticInstanceStatus
       {
+         get { return _staticInstanceStatus; }
          set { _staticInstanceStatus = value; }
       }
 

@@ -4,7 +4,6 @@ using System.Text;
 
 using Leadtools;
 using Leadtools.Forms;
-using Leadtools.RasterExternals;
 
 namespace Leadtools.Forms.Ocr.Professional.Internal
 {

@@ -78,6 +78,24 @@ namespace Leadtools.MedicalViewer
          return (int)(pos - _position);
       }
 
+      public unsafe uint Read(L_HFILE__* nFd, byte* pBuf, uint uCount, void* pUserData)
+      {
+         ResizeBuffer(uCount);
+         int read = _stream.Read(_buffer, 0, (int)uCount);
+         for (int i = 0; i < read; i++)
+            pBuf[i] = _buffer[i];
+         return (uint)read;
+      }
+
+      public unsafe uint Write(L_HFILE__* nFd, byte* pBuf, uint uCount, void* pUserData)
+      {
+         ResizeBuffer(uCount);
+         for (int i = 0; i < uCount; i++)
+            _buffer[i] = pBuf[i];
+         _stream.Write(_buffer, 0, (int)uCount);
+         return uCount;
+      }
+
       public unsafe int Close(L_HFILE__* nFd, void* pUserData)
       {
          // Reports success without closing the stream, because the stream is not owned by this

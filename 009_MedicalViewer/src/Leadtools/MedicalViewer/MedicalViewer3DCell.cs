@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Leadtools;
-using Leadtools.Annotations;
 using Leadtools.Medical3D;
 
 namespace Leadtools.MedicalViewer

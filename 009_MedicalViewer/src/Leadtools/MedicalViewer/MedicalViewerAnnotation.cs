@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Leadtools.Annotations;
 using System.Windows.Forms;
 
 

@@ -6,9 +6,6 @@ namespace Leadtools.MedicalViewer {
   using Leadtools;
   using Leadtools.ImageProcessing;
   using Leadtools.Medical3D;
-  using Leadtools.Annotations.Engine;
-  using Leadtools.Annotations;
-  using Leadtools.Drawing;
 
   /// <summary>
   /// This class defines a cut plane line object. Through it's properties you can get or set a cut plane line's prroperties

@@ -20,6 +20,12 @@ namespace Leadtools.MedicalViewer
       }
 
 
+      internal MedicalViewerIcon(MedicalViewerTitlebar titlebar, int index)
+      {
+         _titlebar = titlebar;
+         _index = index;
+      }
+
       public bool Visible
       {
          get { return _visible; }
@@ -53,6 +59,7 @@ namespace Leadtools.MedicalViewer
       Color _colorHover;
       Color _colorPressed;
       MedicalViewerTitlebar _titlebar;
+      int _index;
    
       #endregion
    }

@@ -38,13 +38,13 @@ namespace Leadtools.MedicalViewer
          uint mod = 0;
 
          if ((m & Keys.Alt) == Keys.Alt)
-            mod |= (uint)Modifiers.Alt;
+            mod |= (uint)MedicalViewerModifiers.Alt;
 
          if ((m & Keys.Control) == Keys.Control)
-            mod |= (uint)Modifiers.Ctrl;
+            mod |= (uint)MedicalViewerModifiers.Ctrl;
 
          if ((m & Keys.Shift) == Keys.Shift)
-            mod |= (uint)Modifiers.Shift;
+            mod |= (uint)MedicalViewerModifiers.Shift;
 
          return mod;
       }
@@ -53,13 +53,13 @@ namespace Leadtools.MedicalViewer
       {
          Keys m = Keys.None;
 
-         if ((mod & (uint)Modifiers.Alt) == (uint)Modifiers.Alt)
+         if ((mod & (uint)MedicalViewerModifiers.Alt) == (uint)MedicalViewerModifiers.Alt)
             m |= Keys.Alt;
 
-         if ((mod & (uint)Modifiers.Ctrl) == (uint)Modifiers.Ctrl)
+         if ((mod & (uint)MedicalViewerModifiers.Ctrl) == (uint)MedicalViewerModifiers.Ctrl)
             m |= Keys.Control;
 
-         if ((mod & (uint)Modifiers.Shift) == (uint)Modifiers.Shift)
+         if ((mod & (uint)MedicalViewerModifiers.Shift) == (uint)MedicalViewerModifiers.Shift)
             m |= Keys.Shift;
 
          return (Keys)vk | m;

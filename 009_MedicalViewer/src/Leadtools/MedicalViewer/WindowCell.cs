@@ -3,8 +3,6 @@ namespace Leadtools.MedicalViewer {
   using System.Drawing;
   using System.Collections;
   using System.Windows.Forms;
-  using Leadtools.Annotations;
-  using Leadtools.Annotations.Engine;
   using Leadtools;
   using Leadtools.Medical3D;
   /// <summary>
@@ -23,7 +21,8 @@ namespace Leadtools.MedicalViewer {
 
         // The class name check keeps the parent and style from being applied again when the base
         // already reports the custom class.
-        if ( cp.ClassName != "LEADCell32" ) {
+        // The base constructor asks for CreateParams before _parent is set: no parent window yet then.
+        if ( cp.ClassName != "LEADCell32" && _parent != null ) {
           IntPtr hWnd = _parent.Handle;
 
           // The native window is created as a child of the viewer's handle, so the viewer handle
@@ -32,7 +31,7 @@ namespace Leadtools.MedicalViewer {
 
           cp.ClassName = "LEADCell32";
 
-          cp.Style = cp.Style | (int)WindowStyles.WS_CHILD;
+          cp.Style = cp.Style | 0x40000000; // WS_CHILD
         }
 
         return cp;
@@ -72,7 +71,7 @@ namespace Leadtools.MedicalViewer {
           for ( i = 0; i < _parent.Cells.Count; i++ ) {
             if ( _parent.Cells[i].Selected ) {
               MedicalViewerAnnotationAttributes selectType = ( (MedicalViewerCell)_parent.Cells[i] ).GetSelectedAnnotationAttributes(); 
-              if ( selectType.Type == AnnotationType.None ) {
+              if ( selectType.Type == MedicalViewerActionType.None ) {
                 deleteCell.Add( i );
               }
               else {
@@ -103,7 +102,7 @@ namespace Leadtools.MedicalViewer {
               deleteAn = false;
               if ( _parent.Cells[i].Image != null || _parent.Cells[i].VirtualImage != null || _parent.Cells[i].GetType() == typeof( MedicalViewer3DCell ) ) {
                 MedicalViewerAnnotationAttributes selectType = ( (MedicalViewerCell)_parent.Cells[i] ).GetSelectedAnnotationAttributes();
-                if ( selectType.Type == AnnotationType.None ) {
+                if ( selectType.Type == MedicalViewerActionType.None ) {
                   deleteAn = true;
                 }
               }

@@ -1,0 +1,290 @@
+// Stands in for the imaging toolkit's barcode engine (Leadtools.Barcode), written from the wrapper 011 that calls it.
+// Real, through the served ZXing.Net: Write draws the barcode of BarcodeData.Data (its bytes as Latin-1 text) in the symbology
+// of BarcodeData.SearchType into the image at BarcodeData.Location, in the BarcodeColor bar and space colours; Read finds the
+// barcodes of the symbologies asked for inside the search rectangle (all of the image when it is empty) and returns their data,
+// symbology and place, at most multipleMaxCount of them (0: all), marking repeated ones as duplicates. BarcodeSearchTypeFlags
+// values are those of the wrapper's BarcodeTypes: the top byte names the family, the low bits the symbology within it.
+// Symbologies ZXing does not know (Australian Post, Code 11, Standard 2 of 5, Patch, Planet, Postnet, RM4SCC, MicroPDF417,
+// Code One) raise BarcodeException(InvalidType). Startup/Shutdown have nothing to load; the 1D/PDF/QR/Data Matrix option objects
+// keep what is set on them (ECC level and the module size are handed on where ZXing takes them).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Linq;
+using System.Text;
+using ZXing;
+using ZXing.Common;
+using ZXing.QrCode.Internal;
+
+namespace Leadtools.Barcode
+{
+	public enum Barcode1dAdvancedFlags { Barcode1dAustralianCifC = 0x00000000, Barcode1dRss14Linkage = 0x00000001, Barcode1dRss14StackedOmni = 0x00000002, Barcode1dRss14ExpandedStackedRows1 = 0x00000004, Barcode1dRss14ExpandedStackedRows2 = 0x00000008, Barcode1dRss14ExpandedStackedRows3 = 0x0000000C, Barcode1dRss14ExpandedStackedRows4 = 0x00000010, Barcode1dRss14ExpandedStackedRows5 = 0x00000014, Barcode1dRss14ExpandedStackedRows6 = 0x00000018, Barcode1dAustralianCifN = 0x00000040, Barcode1dAustralianCifS = 0x00000080, Barcode1dRss14Truncated = 0x00000100 }
+	public enum Barcode1dStandardFlags { Barcode1dMsiModulo10 = 0x00000000, Barcode1dFast = 0x00000000, Barcode1dCode11C = 0x00000000, Barcode1dMsi2Modulo10 = 0x00000001, Barcode1dMsiModulo11 = 0x00000002, Barcode1dMsiModulo11Modulo10 = 0x00000003, Barcode1dCode11K = 0x00000010, Barcode1dNormal = 0x00000100 }
+	public enum BarcodeDirectionFlags { None = 0x0000, LeftToRight = 0x0001, RightToLeft = 0x0002, TopToBottom = 0x0004, BottomToTop = 0x0008, Skew = 0x0010, Horizontal = 0x0020, Vertical = 0x0040, Diagonal = 0x0080 }
+	public enum BarcodeExceptionCode { DllNotFound = -1382, QrWriteLocked = -1381, QrReadLocked = -1380, DatamatrixWriteLocked = -433, DatamatrixReadLocked = -432, FoundCorrupt = -431, PdfWriteLocked = -430, PdfReadLocked = -429, Barcode2dWriteLocked = -428, Barcode2dReadLocked = -427, Barcode1dLocked = -426, Location = -425, StringLength = -424, LastDuplicated = -423, NotFoundDuplicated = -422, NoData = -421, Group = -420, MultipleMaxCount = -419, Units = -418, NotFound = -417, InvalidBarcodeString = -416, ToSmall = -415, Height = -414, Width = -413, TextOutW = -412, InvalidType = -411, DigitCheck = -410 }
+	public enum BarcodeJustifyFlags { None = 0, Right = 4096, HorizontalCenter = 8192, Bottom = 16384, VerticalCenter = 32768 }
+	public enum BarcodeMajorTypeFlags { None = 0, Barcodes1d = 1, Barcodes2dRead = 2, Barcodes2dWrite = 4, BarcodesPdfRead = 8, BarcodesPdfWrite = 16, BarcodesDatamatrixRead = 32, BarcodesDatamatrixWrite = 64, BarcodesQrRead = 128, BarcodesQrWrite = 256 }
+	public enum BarcodePdf417EccLevelFlags { None = 0, Level0 = 1, Level1 = 2, Level2 = 4, Level3 = 8, Level4 = 16, Level5 = 32, Level6 = 64, Level7 = 128, Level8 = 256, UsePercent = 4095 }
+	public enum BarcodeQrEccLevel { LevelL = 0, LevelM = 1, LevelQ = 2, LevelH = 3 }
+	public enum BarcodeReadFlags { None = 0, PdfReadMode0 = 0, Markers = 0x00000001, BlockSearch = 0x00000002, ReturnCorrupt = 0x00000080, UseColors = 0x00000200, DotmatrixForceInvert = 0x00000800, DotmatrixFastFindDisable = 0x00001000, ReturnCheck = 0x00001000, PdfReadMode1 = 0x00001000, ReturnFourPoints = 0x00002000, PdfReadMode2 = 0x00004000, PdfReadMode3Basic = 0x00005000, PdfReadMode3Extended = 0x00008000, MicroPdfReadModeBasic = 0x00009000, MicroPdfReadModeExtended = 0x0000C000, PdfReadMacroOption0 = 0x00010000, PdfReadMacroOption1 = 0x00020000, PdfReadMacroOption2 = 0x00040000, PdfReadMacroOption3 = 0x00080000, PdfReadMacroOption4 = 0x00100000, PdfReadMacroOption5 = 0x00200000, PdfReadMacroOption6 = 0x00400000, PdfReadMacroOption79Az = 0x00800000, PdfReadReturnPartial = 0x01000000, PdfFastRead = 0x02000000 }
+	public enum BarcodeUnit { ScanlinesPerPixels = 0, Inches = 1, Millimeters = 2 }
+	public enum BarcodeWriteFlags { None = 0, Truncate = 0x0010, JustifyRight = 0x0010, JustifyHorizontalCcenter = 0x0020, MessageAppened = 0x0020, InitializationReader = 0x0040, ColumnRowAsLimits = 0x0080, DisableCompression = 0x0100, UseColors = 0x0200, Transparent = 0x0400, Mode128 = 0x1000, Linked = 0x2000 }
+
+	[Flags]
+	public enum BarcodeSearchTypeFlags : ulong
+	{
+		None = 0,
+		Barcode1dAustralianPost = 0x0100000000000001UL,
+		Barcode1dCodabar = 0x0100000000000002UL,
+		Barcode1dCode11 = 0x0100000000000004UL,
+		Barcode1dCode128 = 0x0100000000000008UL,
+		Barcode1dCode3Of9 = 0x0100000000000010UL,
+		Barcode1dCode93 = 0x0100000000000020UL,
+		Barcode1dCodeInterleaved2Of5 = 0x0100000000000040UL,
+		Barcode1dCodeStandard2Of5 = 0x0100000000000080UL,
+		Barcode1dEan13 = 0x0100000000000100UL,
+		Barcode1dEan8 = 0x0100000000000200UL,
+		Barcode1dEanext2 = 0x0100000000000400UL,
+		Barcode1dEanext5 = 0x0100000000000800UL,
+		Barcode1dMsi = 0x0100000000001000UL,
+		Barcode1dPatchcode = 0x0100000000002000UL,
+		Barcode1dPlanet = 0x0100000000004000UL,
+		Barcode1dPostnet = 0x0100000000008000UL,
+		Barcode1dReadAnyType = 0x0100000003FFFFFFUL,
+		Barcode1dReadAnyTypeNoRss14 = 0x0100000003C1FFFFUL,
+		Barcode1dRm4scc = 0x0100000000010000UL,
+		Barcode1dRss14 = 0x0100000000020000UL,
+		Barcode1dRss14Expanded = 0x0100000000040000UL,
+		Barcode1dRss14ExpandedStacked = 0x0100000000080000UL,
+		Barcode1dRss14Limited = 0x0100000000100000UL,
+		Barcode1dRss14Stacked = 0x0100000000200000UL,
+		Barcode1dUccean128 = 0x0100000000400000UL,
+		Barcode1dUpcVersionA = 0x0100000000800000UL,
+		Barcode1dUpcVersionE = 0x0100000001000000UL,
+		Barcode1dUsps4bc = 0x0100000002000000UL,
+		Pdf417 = 0x0200000000000001UL,
+		MicroPdf417 = 0x0200000000000002UL,
+		DatamatrixReadSquare = 0x0400000000000001UL,
+		DatamatrixReadRectangle = 0x0400000000000002UL,
+		DatamatrixReadSmall = 0x0400000000000004UL,
+		QrCode = 0x0800000000000001UL,
+		ReadCodeOneAtoH = 0x1000000000000001UL,
+		ReadCodeOneT = 0x1000000000000002UL,
+		ReadCodeOneS = 0x1000000000000004UL,
+		ReadCodeOneAnyType = 0x1000000000000007UL,
+		DatamatrixDefault = 0x2000000000000001UL,
+		QrCodeDefault = 0x4000000000000001UL,
+		CodeOneDefault = 0x8000000000000001UL,
+	}
+
+	public class BarcodeException : Exception
+	{
+		private static readonly Dictionary<BarcodeExceptionCode, string> _messages = new Dictionary<BarcodeExceptionCode, string>();
+		public BarcodeException() { }
+		public BarcodeException(BarcodeExceptionCode code) : base(GetCodeMessage(code)) { Code = code; }
+		public BarcodeException(string message) : base(message) { }
+		public BarcodeException(string message, BarcodeExceptionCode code) : base(message) { Code = code; }
+		public BarcodeException(string message, Exception innerException) : base(message, innerException) { }
+		public BarcodeExceptionCode Code { get; set; }
+		public static string GetCodeMessage(BarcodeExceptionCode code) { string m; return _messages.TryGetValue(code, out m) ? m : code.ToString(); }
+		public static void SetCodeMessage(BarcodeExceptionCode code, string message) { _messages[code] = message; }
+	}
+
+	public class Barcode1d
+	{
+		public Barcode1dAdvancedFlags AdvancedFlags { get; set; }
+		public BarcodeDirectionFlags Direction { get; set; } = BarcodeDirectionFlags.LeftToRight;
+		public bool ErrorCheck { get; set; }
+		public int Granularity { get; set; } = 9;
+		public int MaximumLength { get; set; }
+		public int MinimumLength { get; set; }
+		public bool OutShowText { get; set; }
+		public Barcode1dStandardFlags StandardFlags { get; set; }
+		public int WhiteLines { get; set; } = 3;
+	}
+	public class BarcodeReadPdf { public BarcodeDirectionFlags Direction { get; set; } }
+	public class BarcodeColor { public Color BarColor { get; set; } = Color.Black; public Color SpaceColor { get; set; } = Color.White; }
+	public class BarcodeWritePdf
+	{
+		public int AspectHeight { get; set; }
+		public int AspectWidth { get; set; }
+		public int Columns { get; set; }
+		public BarcodePdf417EccLevelFlags EccLevel { get; set; }
+		public int EccPercentage { get; set; }
+		public BarcodeJustifyFlags Justify { get; set; }
+		public int ModAspectRatio { get; set; }
+		public int Module { get; set; }
+		public int Rows { get; set; }
+	}
+	public class BarcodeWriteDatamatrix
+	{
+		public int FileIdHigh { get; set; }
+		public int FileIdLow { get; set; }
+		public int GroupNumber { get; set; }
+		public int GroupTotal { get; set; }
+		public BarcodeJustifyFlags Justify { get; set; }
+		public int XModule { get; set; }
+	}
+	public class BarcodeWriteQr
+	{
+		public BarcodeQrEccLevel EccLevel { get; set; }
+		public int GroupNumber { get; set; }
+		public int GroupTotal { get; set; }
+		public BarcodeJustifyFlags Justify { get; set; }
+		public int XModule { get; set; }
+	}
+
+	public class BarcodeData
+	{
+		internal IList<BarcodeData> Results;
+		public byte[] Data { get; set; }
+		public int DuplicateCount { get; set; }
+		public int DuplicatedIndex { get; set; } = -1;
+		public int Group { get; set; }
+		public int IndexDuplicate { get; set; }
+		public bool IsDuplicated { get; set; }
+		public Rectangle Location { get; set; }
+		public BarcodeSearchTypeFlags SearchType { get; set; }
+		public int TotalCount { get; set; }
+		public BarcodeUnit Unit { get; set; }
+
+		/// <summary>Splits the data at its zero bytes into strings (Latin-1).</summary>
+		public static string[] ConvertToStringArray(byte[] data) { return Latin1.GetString(data ?? new byte[0]).Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries); }
+		/// <summary>Joins the strings into data, each ended by a zero byte.</summary>
+		public static byte[] ConvertFromStringArray(string[] data) { return Latin1.GetBytes(string.Concat((data ?? new string[0]).Select(s => s + "\0"))); }
+		internal static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+
+		/// <summary>Index (in the results of the read that found it) of the first barcode equal to result index.</summary>
+		public int GetFirstDuplicatedIndex(int index) { return Duplicate(index, -1); }
+		/// <summary>Index of the next barcode after index equal to it, -1 when there is none.</summary>
+		public int GetNextDuplicated(int index) { return Duplicate(index, index); }
+		private int Duplicate(int index, int after)
+		{
+			if (Results == null || index < 0 || index >= Results.Count) throw new BarcodeException(BarcodeExceptionCode.NotFoundDuplicated);
+			BarcodeData item = Results[index];
+			for (int i = after + 1; i < Results.Count; i++)
+				if (Results[i].SearchType == item.SearchType && Results[i].Data.SequenceEqual(item.Data)) return i;
+			return -1;
+		}
+	}
+
+	public class BarcodeEngine
+	{
+		private const ulong FamilyMask = 0xFF00000000000000UL, DatamatrixWrite = 1UL << 61, QrWrite = 1UL << 62;
+		private static readonly Dictionary<BarcodeSearchTypeFlags, BarcodeFormat> Formats = new Dictionary<BarcodeSearchTypeFlags, BarcodeFormat>
+		{
+			{ BarcodeSearchTypeFlags.Barcode1dCodabar, BarcodeFormat.CODABAR },
+			{ BarcodeSearchTypeFlags.Barcode1dCode128, BarcodeFormat.CODE_128 },
+			{ BarcodeSearchTypeFlags.Barcode1dCode3Of9, BarcodeFormat.CODE_39 },
+			{ BarcodeSearchTypeFlags.Barcode1dCode93, BarcodeFormat.CODE_93 },
+			{ BarcodeSearchTypeFlags.Barcode1dCodeInterleaved2Of5, BarcodeFormat.ITF },
+			{ BarcodeSearchTypeFlags.Barcode1dEan13, BarcodeFormat.EAN_13 },
+			{ BarcodeSearchTypeFlags.Barcode1dEan8, BarcodeFormat.EAN_8 },
+			{ BarcodeSearchTypeFlags.Barcode1dEanext2, BarcodeFormat.UPC_EAN_EXTENSION },
+			{ BarcodeSearchTypeFlags.Barcode1dEanext5, BarcodeFormat.UPC_EAN_EXTENSION },
+			{ BarcodeSearchTypeFlags.Barcode1dMsi, BarcodeFormat.MSI },
+			{ BarcodeSearchTypeFlags.Barcode1dRss14, BarcodeFormat.RSS_14 },
+			{ BarcodeSearchTypeFlags.Barcode1dRss14Stacked, BarcodeFormat.RSS_14 },
+			{ BarcodeSearchTypeFlags.Barcode1dRss14Limited, BarcodeFormat.RSS_14 },
+			{ BarcodeSearchTypeFlags.Barcode1dRss14Expanded, BarcodeFormat.RSS_EXPANDED },
+			{ BarcodeSearchTypeFlags.Barcode1dRss14ExpandedStacked, BarcodeFormat.RSS_EXPANDED },
+			{ BarcodeSearchTypeFlags.Barcode1dUccean128, BarcodeFormat.CODE_128 },
+			{ BarcodeSearchTypeFlags.Barcode1dUpcVersionA, BarcodeFormat.UPC_A },
+			{ BarcodeSearchTypeFlags.Barcode1dUpcVersionE, BarcodeFormat.UPC_E },
+			{ BarcodeSearchTypeFlags.Barcode1dUsps4bc, BarcodeFormat.IMB },
+			{ BarcodeSearchTypeFlags.Pdf417, BarcodeFormat.PDF_417 },
+			{ BarcodeSearchTypeFlags.DatamatrixReadSquare, BarcodeFormat.DATA_MATRIX },
+			{ BarcodeSearchTypeFlags.DatamatrixReadRectangle, BarcodeFormat.DATA_MATRIX },
+			{ BarcodeSearchTypeFlags.DatamatrixReadSmall, BarcodeFormat.DATA_MATRIX },
+			{ BarcodeSearchTypeFlags.QrCode, BarcodeFormat.QR_CODE },
+		};
+
+		public static void Startup(BarcodeMajorTypeFlags flags) { }
+		public static void Shutdown() { }
+
+		private static BarcodeFormat FormatToWrite(BarcodeSearchTypeFlags type)
+		{
+			ulong t = (ulong)type;
+			if ((t & FamilyMask) == DatamatrixWrite) return BarcodeFormat.DATA_MATRIX;
+			if ((t & FamilyMask) == QrWrite) return BarcodeFormat.QR_CODE;
+			foreach (var f in Formats) if ((t & (ulong)f.Key) == (ulong)f.Key) return f.Value;
+			throw new BarcodeException(BarcodeExceptionCode.InvalidType);
+		}
+
+		public void Write(RasterImage image, BarcodeData data, BarcodeColor color, BarcodeWriteFlags flags, Barcode1d code1d, BarcodeWritePdf codePdf, BarcodeWriteDatamatrix codeDatamatrix, BarcodeWriteQr codeQr, Rectangle sizeRectangle)
+		{
+			if (data == null || data.Data == null || data.Data.Length == 0) throw new BarcodeException(BarcodeExceptionCode.NoData);
+			color = color ?? new BarcodeColor();
+			Rectangle place = data.Location.IsEmpty ? new Rectangle(0, 0, image.Width, image.Height) : data.Location;
+			Size size = sizeRectangle.Width > 0 && sizeRectangle.Height > 0 ? sizeRectangle.Size : place.Size;
+			BarcodeFormat format = FormatToWrite(data.SearchType);
+			var options = new EncodingOptions { Width = size.Width, Height = size.Height, Margin = 0, PureBarcode = code1d == null || !code1d.OutShowText };
+			if (format == BarcodeFormat.QR_CODE && codeQr != null) options.Hints[EncodeHintType.ERROR_CORRECTION] = new[] { ErrorCorrectionLevel.L, ErrorCorrectionLevel.M, ErrorCorrectionLevel.Q, ErrorCorrectionLevel.H }[(int)codeQr.EccLevel & 3];
+			var writer = new BarcodeWriter { Format = format, Options = options, Renderer = new ZXing.Rendering.BitmapRenderer { Foreground = color.BarColor, Background = color.SpaceColor } };
+			using (Bitmap code = writer.Write(data.Data.Length > 0 && data.Data[data.Data.Length - 1] == 0 ? BarcodeData.Latin1.GetString(data.Data, 0, data.Data.Length - 1) : BarcodeData.Latin1.GetString(data.Data)))
+			{
+				if (place.X + code.Width > image.Width || place.Y + code.Height > image.Height) throw new BarcodeException(BarcodeExceptionCode.ToSmall);
+				int bitsPerPixel = image.BitsPerPixel;
+				using (Image source = image.ConvertToGdiPlusImage())
+				using (var page = new Bitmap(image.Width, image.Height, PixelFormat.Format24bppRgb))
+				{
+					using (Graphics g = Graphics.FromImage(page))
+					{
+						g.DrawImageUnscaled(source, 0, 0);
+						g.DrawImageUnscaled(code, place.X, place.Y);
+					}
+					int xres = image.XResolution, yres = image.YResolution;
+					image.ReplaceCurrent(RasterImage.FrameFromGdiPlus(page));
+					image.XResolution = xres; image.YResolution = yres;
+				}
+				if (bitsPerPixel <= 8 && bitsPerPixel != image.BitsPerPixel)
+					new ImageProcessing.ColorResolutionCommand(ImageProcessing.ColorResolutionCommandMode.InPlace, bitsPerPixel, RasterByteOrder.Bgr, RasterDitheringMethod.None, ImageProcessing.ColorResolutionCommandPaletteFlags.Optimized, null).Run(image);
+				image.OnChanged(RasterImageChangedFlags.Data);
+				data.Location = new Rectangle(place.Location, code.Size);
+			}
+		}
+
+		public RasterCollection<BarcodeData> Read(RasterImage image, Rectangle searchRectangle, BarcodeSearchTypeFlags searchType, BarcodeUnit unit, BarcodeReadFlags flags, int multipleMaxCount, Barcode1d code1d, BarcodeReadPdf codePdf, BarcodeColor color)
+		{
+			ulong search = (ulong)searchType;
+			var wanted = Formats.Where(f => (search & (ulong)f.Key & ~FamilyMask) != 0 && (search & (ulong)f.Key & FamilyMask) != 0).ToList();
+			if (wanted.Count == 0) throw new BarcodeException(BarcodeExceptionCode.InvalidType);
+			Rectangle area = searchRectangle.Width > 0 && searchRectangle.Height > 0 ? Rectangle.Intersect(searchRectangle, new Rectangle(0, 0, image.Width, image.Height)) : new Rectangle(0, 0, image.Width, image.Height);
+			var reader = new BarcodeReader { AutoRotate = true, Options = new DecodingOptions { TryHarder = true, PossibleFormats = wanted.Select(f => f.Value).Distinct().ToList() } };
+			Result[] found;
+			using (Image source = image.ConvertToGdiPlusImage())
+			using (var part = new Bitmap(area.Width, area.Height, PixelFormat.Format24bppRgb))
+			{
+				using (Graphics g = Graphics.FromImage(part)) g.DrawImage(source, new Rectangle(0, 0, area.Width, area.Height), area, GraphicsUnit.Pixel);
+				found = multipleMaxCount == 1 ? new[] { reader.Decode(part) } : reader.DecodeMultiple(part);
+			}
+			var results = new RasterCollection<BarcodeData>();
+			foreach (Result r in (found ?? new Result[0]).Where(r => r != null))
+			{
+				if (multipleMaxCount > 0 && results.Count >= multipleMaxCount) break;
+				var points = r.ResultPoints.Where(p => p != null).ToList();
+				int left = points.Count == 0 ? 0 : (int)points.Min(p => p.X), top = points.Count == 0 ? 0 : (int)points.Min(p => p.Y);
+				int right = points.Count == 0 ? area.Width : (int)Math.Ceiling(points.Max(p => p.X)), bottom = points.Count == 0 ? area.Height : (int)Math.Ceiling(points.Max(p => p.Y));
+				results.Add(new BarcodeData
+				{
+					Data = BarcodeData.Latin1.GetBytes(r.Text),
+					SearchType = wanted.First(f => f.Value == r.BarcodeFormat).Key,
+					Location = Rectangle.FromLTRB(area.X + left, area.Y + top, area.X + Math.Max(right, left + 1), area.Y + Math.Max(bottom, top + 1)),
+					Unit = unit,
+				});
+			}
+			for (int i = 0; i < results.Count; i++)
+			{
+				BarcodeData item = results[i];
+				item.Results = results; item.TotalCount = results.Count;
+				int first = item.GetFirstDuplicatedIndex(i);
+				item.DuplicateCount = results.Count(b => b.SearchType == item.SearchType && b.Data.SequenceEqual(item.Data)) - 1;
+				item.IsDuplicated = item.DuplicateCount > 0;
+				item.DuplicatedIndex = item.IsDuplicated ? first : -1;
+				item.IndexDuplicate = results.Take(i).Count(b => b.SearchType == item.SearchType && b.Data.SequenceEqual(item.Data));
+			}
+			return results;
+		}
+	}
+}

@@ -1,0 +1,59 @@
+// 009: a form with the medical viewer holding two cells with images; a cell is selected and removed, an animation is
+// started and stopped, and the window-level values set on a cell are kept (run under Xvfb).
+using System.Drawing;
+using System.Windows.Forms;
+using Leadtools;
+using Leadtools.MedicalViewer;
+using Xunit;
+
+public class MedicalViewerTests
+{
+   internal static RasterImage Frames(int count)
+   {
+      RasterImage image = null;
+      for (int n = 0; n < count; n++)
+         using (var bmp = new Bitmap(64, 64))
+         {
+            using (var g = Graphics.FromImage(bmp))
+               g.FillRectangle(new SolidBrush(Color.FromArgb(40 * n, 255 - 40 * n, 128)), 0, 0, 64, 64);
+            if (image == null) image = new RasterImage(bmp); else image.AddPage(new RasterImage(bmp));
+         }
+      return image;
+   }
+
+   [Fact]
+   public void CellsAreSelectedRemovedAnimatedAndKeepWindowLevel()
+   {
+      using (var form = new Form { ClientSize = new Size(400, 200) })
+      {
+         var viewer = new MedicalViewer(1, 2) { Dock = DockStyle.Fill };
+         form.Controls.Add(viewer);
+         form.Show();
+         var first = new MedicalViewerCell { Image = Frames(3) };
+         var second = new MedicalViewerCell { Image = Frames(1) };
+         viewer.Cells.Add(first);
+         viewer.Cells.Add(second);
+         Application.DoEvents();
+
+         second.SetActionProperties(MedicalViewerActionType.WindowLevel, new MedicalViewerWindowLevel(Color.Black, Color.White, 200, 90, MedicalViewerLookupTableType.Linear));
+         first.Selected = true;
+         Assert.True(first.Selected);
+         Assert.False(second.Selected);
+
+         first.Animation.Animated = true;
+         Assert.True(first.Animation.Animated);
+         for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(60); Application.DoEvents(); }
+         Assert.NotEqual(1, first.Image.Page);
+         first.Animation.Animated = false;
+         Assert.False(first.Animation.Animated);
+
+         viewer.Cells.Remove(first);
+         Assert.Equal(1, viewer.Cells.Count);
+         Assert.Null(first.ParentViewer);
+         Assert.False(second.Selected);
+         var level = (MedicalViewerWindowLevel)second.GetActionProperties(MedicalViewerActionType.WindowLevel);
+         Assert.Equal(200, level.Width);
+         Assert.Equal(90, level.Center);
+      }
+   }
+}
