@@ -1,12 +1,6 @@
 using System;
 using System.Linq;
-using de.syriRia.Compression;
-using de.syriRia.Constants;
 using de.syriRia.Diagnostics;
-using de.syriRia.Helper;
-using de.syriRia.Net.Data_Objects;
-using de.syriRia.Net.Files;
-using de.syriRia.Security;
 using de.syriRia.Settings;
 
 namespace de.syriRia.Net
@@ -234,7 +228,7 @@ namespace de.syriRia.Net
                 resp = ServerResponse.Split(res);
 
                 // Überprüfen der Antwort
-                if (resp.Status != ServerResponseStatus.success)
+                if (resp.Status != ResponseStatus.OK)
                 {
                     // Exception erzeugen
                     ex = new Exception(resp.Error);

@@ -1,7 +1,3 @@
-using de.syriRia.Compression;
-using de.syriRia.Constants;
-using de.syriRia.Net.Data_Objects;
-using de.syriRia.Net.Files;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -140,6 +140,42 @@ namespace de.syriRia.Net
         /// <summary>
         /// Synchronisationsstatusinformationen fürden Laufzettel
         /// </summary>
-        TerMedStatus
+        TerMedStatus,
+        // used by 030 (scheduler server)
+        AfterMergeDB,
+        Aktualisiere_Terminlandtermine_JSON,
+        AusnahmeHinzugefügt,
+        BeforeMergeDB,
+        CONNECTTOMVZ,
+        CloseMeInClientSeconds,
+        DISCONNECTFROMMVZ,
+        EnmSCA_MessageBox,
+        EnmSCA_Refresh,
+        EnmSCA_Restart,
+        EnmSCA_StatusAnzeige,
+        EvtTLOnlineTermineAbgleichenFinished,
+        LaufzettelSpeichern,
+        NEWPRAXISONLINE,
+        OnPraxisDelete,
+        QueryRemainingSMS,
+        RecallAenderung,
+        SENDMESSAGE,
+        SMS_ReportGeändert,
+        STAMMDATENGEAENDERT,
+        ServerToClientAction_TerminListe,
+        ShutdownClients,
+        SingleParameter,
+        TERMINEGEAENDERT,
+        TERMINEGELOESCHT,
+        TLSyncProgressResult,
+        TerminBelegungBekanntgeben,
+        TerminlandTermineWurdenGespeichert,
+        TestTerMedEinstellungenResult,
+        UpdateBackupInfo,
+        WatcherMessage,
+        actUpdateCurrentTermin,
+        enmTestEMailDone,
+        sendTerminSyncEinstellung_aktualisieren,
+        titelbarsettings
     }
 }

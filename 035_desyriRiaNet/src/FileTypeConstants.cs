@@ -14,6 +14,9 @@ namespace de.syriRia.Net
         /// <summary>Datei vom Praxis-Server</summary>
         ClientSetup,
 
-        PraxisLogo
+        PraxisLogo,
+
+        /// <summary>Bild einer MVZ-Praxis (Upload in den Ordner "MVZ Icons" des Servers); used by 030</summary>
+        MVZPictureUpload
     }
 }

@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using VBA;
+using Microsoft.VisualBasic;
 
 namespace de.syriRia.Net
 {
@@ -11,7 +11,7 @@ namespace de.syriRia.Net
     public interface IMoMessageBox
     {
         [DispId(1)]
-        void Show(int owner, string message, string title, VbMsgBoxStyle style);
+        void Show(int owner, string message, string title, MsgBoxStyle style);
 
         [DispId(2)]
         void Closed();

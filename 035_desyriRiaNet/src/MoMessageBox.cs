@@ -1,5 +1,5 @@
 using System;
-using VBA;
+using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using de.syriRia.Diagnostics;
@@ -24,9 +24,9 @@ namespace de.syriRia.Net
         /// <summary>
         /// Returns the result of the dialog
         /// </summary>
-        private VbMsgBoxResult mDialogResult;
+        private MsgBoxResult mDialogResult;
 
-        public VbMsgBoxResult DialogResult
+        public MsgBoxResult DialogResult
         {
             get { return mDialogResult; }
             set { mDialogResult = value; }
@@ -41,7 +41,7 @@ namespace de.syriRia.Net
         /// followed by Closed.
         /// </summary>
         public void DoShow(int owner, string message = "", string title = "",
-            VbMsgBoxStyle style = VbMsgBoxStyle.vbOKOnly)
+            MsgBoxStyle style = MsgBoxStyle.OkOnly)
         {
             try
             {
@@ -57,7 +57,7 @@ namespace de.syriRia.Net
             }
         }
 
-        private void ShowMessageBox(int owner, string msg, string title, VbMsgBoxStyle style)
+        private void ShowMessageBox(int owner, string msg, string title, MsgBoxStyle style)
         {
             var dbtns = MessageBoxButtons.OK;
             var icon = MessageBoxIcon.None;
@@ -99,7 +99,7 @@ namespace de.syriRia.Net
             }
         }
 
-        private delegate void ShowMessageBoxDelegate(int owner, string msg, string title, VbMsgBoxStyle style);
+        private delegate void ShowMessageBoxDelegate(int owner, string msg, string title, MsgBoxStyle style);
        
         private delegate void SetDialogResulDelegate(System.Windows.Forms.DialogResult result);
         
@@ -111,9 +111,9 @@ namespace de.syriRia.Net
                 System.Diagnostics.Trace.WriteLine("MoMessageBox - SetDialogResult: " + result.ToString());
                 #endregion
 
-                // The cast works because the WinForms DialogResult values match VbMsgBoxResult,
+                // The cast works because the WinForms DialogResult values match MsgBoxResult,
                 // e.g. Yes is 6 in both.
-                mDialogResult = (VbMsgBoxResult)result;
+                mDialogResult = (MsgBoxResult)result;
             }
             catch (Exception ex)
             {

@@ -789,7 +789,7 @@ MEDorg - C mProvider_DataReceived - EXCEPTION {ex.Message}");
             bool forceCatchException = false;
             if (!this.IsConnected)
             {
-                throw new IOException(ResourceManager.GetResourceString("Es besteht keine Verbindung zum Server"));
+                throw new IOException("Es besteht keine Verbindung zum Server");
             }
 
 			float progress = 0;
@@ -867,7 +867,8 @@ MEDorg - C mProvider_DataReceived - EXCEPTION {ex.Message}");
 					}
 
 					Trace.WriteLine($"MEDorg - C: 2");
-					IPAddress serverAddress = IPAddress.Parse(serverIP);
+					IPAddress serverAddress;
+					IPAddress.TryParse(serverIP, out serverAddress);
 					mLocalHost = SystemInformation.ComputerName;
 					if (serverAddress == null)
 					{
@@ -1074,6 +1075,12 @@ MEDorg - C  Send EXCEPTION {ex.Message}");
 		{
 			string strErg = "";
 			fehler = "";
+
+			// the next text the server sent (StringCommandRequest), waiting at most timeout ms
+			StringCommandRequest request = GetCommand(timeout) as StringCommandRequest;
+			datenvorhanden = request != null;
+			if (datenvorhanden)
+				strErg = request.Data;
 
 			return strErg;
 		}

@@ -15,7 +15,9 @@ namespace de.syriRia.Settings
     public enum CheckInModus
     {
         AllowETerminal,
-        ForceReception
+        ForceReception,
+        // used by 030 (scheduler server)
+        Touchscreen
     }
 
     public enum EMailReportType
@@ -60,7 +62,12 @@ namespace de.syriRia.Settings
         Restore,
         Auslagern,
         Admin,
-        Undefined
+        Undefined,
+        // used by 030 (scheduler server)
+        None,
+        Msgbox,
+        NoMDPlus,
+        RestartAnstehend
     }
 
     public enum OnlineMatchingStatus
@@ -75,14 +82,23 @@ namespace de.syriRia.Settings
         NichtAktiv,
         Dociit,
         Terminland,
-        TerMed
+        TerMed,
+        // used by 030 (scheduler server)
+        OnlineTerminvergabe,
+        TerMed1_1_0,
+        Terminservice
     }
 
     public enum OnlineTermineClientInfoStatus
     {
         KeineNeuenTermine,
         NeueTermineClientNochNichtZurKenntnisGenommen,
-        NeueTermineClientHatZurKenntnisGenommen
+        NeueTermineClientHatZurKenntnisGenommen,
+        // used by 030 (scheduler server)
+        KeineOnlineTermine,
+        KeineTerminlandTermine,
+        TerminlandTermineAnwendenAlsConfRemind,
+        Vorliegend
     }
 
     /// <summary>
@@ -125,14 +141,19 @@ namespace de.syriRia.Settings
     {
         TLSyncNichtAusgeführt,
         TLSyncErfolgreichGestartet,
-        TLSyncBlockiert
+        TLSyncBlockiert,
+        // used by 030 (scheduler server)
+        Ok,
+        FehlgeschlagenAlldayNichts
     }
 
     public enum TLTerminCommand
     {
         Add,
         Delete,
-        Replace
+        Replace,
+        // used by 030 (scheduler server)
+        None
     }
 
     public enum TLTerminStatus
@@ -142,7 +163,18 @@ namespace de.syriRia.Settings
         Requested,
         ClientCanceled,
         ProviderCanceled,
-        Deleted
+        Deleted,
+        // used by 030 (scheduler server)
+        ACCEPTED,
+        Aktiv,
+        AngefragtNichtNeu,
+        Cancelled,
+        Init,
+        Storniert,
+        Unavailable,
+        Unconfirmed,
+        gueltig,
+        storno_bestaetigt
     }
 
     public enum TerminlandBlockierAktion
@@ -150,7 +182,10 @@ namespace de.syriRia.Settings
         Nicht_Blockiert,
         Unbekannt,
         Benutzer_Nimmt_Einstellungen_Vor,
-        Benutzer_Verwaltet_Online_Termine
+        Benutzer_Verwaltet_Online_Termine,
+        // used by 030 (scheduler server)
+        InfoDialog,
+        MedistarMO
     }
 
     public enum TerminlandCmd
@@ -158,7 +193,9 @@ namespace de.syriRia.Settings
         Unknown,
         Alert,
         Map,
-        Replace
+        Replace,
+        // used by 030 (scheduler server)
+        SesStart
     }
 
     public enum TerminlandTerminStatus
@@ -169,7 +206,24 @@ namespace de.syriRia.Settings
         Gelöscht_In_MO,
         Bestätigt_Bei_TL,
         Storniert_Durch_MO,
-        Abgespeichert_In_MO_Anfrage
+        Abgespeichert_In_MO_Anfrage,
+        // used by 030 (scheduler server)
+        AngefragtVonDoctolib,
+        Beantwortet,
+        ErfolgreichEingetragen,
+        Gebucht,
+        Hinzugefuegt,
+        ImDokMSynchronisiert,
+        Neu,
+        Nichtbestätigt,
+        OnlineTerminZuBestätigen,
+        Storniert,
+        TerminBeiMedPraxisBestätigtOnlineFrnApp,
+        TerminBeiMedPraxisStorniert,
+        ToTerminlandÜbertragen,
+        Verweigert,
+        gelöscht,
+        gueltig
     }
 
     /// <summary>
@@ -194,6 +248,8 @@ namespace de.syriRia.Settings
     public enum extPatientAction
     {
         None,
-        AlternativeSendDirection_Reception
+        AlternativeSendDirection_Reception,
+        // used by 030 (scheduler server)
+        CheckIn
     }
 }

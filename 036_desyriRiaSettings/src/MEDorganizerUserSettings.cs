@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Controls;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;

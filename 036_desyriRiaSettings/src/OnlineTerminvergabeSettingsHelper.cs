@@ -33,7 +33,7 @@ namespace de.syriRia.Settings
         /// Returns null when no settings row exists and createIfNotExist is false; otherwise
         /// returns stored values, with defaults for absent rows or NULL columns.
         /// </summary>
-        public static OnlineTerminOptions ReadOnlineTerminvergabeSettingsOrSetDefault(SqlConnection SQLConn, bool createIfNotExist)
+        public static OnlineTerminOptions ReadOnlineTerminvergabeSettingsOrSetDefault(SqlConnection SQLConn, bool createIfNotExist = true)
         {
             // Default mode is the numeric enum value as a string, so it compares equal to what the
             // column holds.

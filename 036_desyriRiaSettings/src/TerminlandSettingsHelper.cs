@@ -69,8 +69,10 @@ namespace de.syriRia.Settings
                                 ablage = sqlResult.GetString(5);
                             }
 
-                            // SlowSync is always read as false. Column 6 is never read.
-                            slowSync = false;
+                            if (!sqlResult.IsDBNull(6))
+                            {
+                                slowSync = sqlResult.GetBoolean(6);
+                            }
                             if (!sqlResult.IsDBNull(7))
                             {
                                 systemname = sqlResult.GetString(7);

@@ -181,6 +181,7 @@ namespace syriRia.TerminKernelCSharp
                 LadePlanAlleMethoden(false, out fehler);
                 LadeMVZPraxen(false, out fehler, gibMVZConnString,verboseError);
                 LadeMethodenPraxis(false, out fehler);
+                ret = true;
             }
             catch (Exception err)
             {
@@ -1604,7 +1605,7 @@ namespace syriRia.TerminKernelCSharp
             // Fehlermeldung
             fehler = "";
             // hier auf Methode bezogene Infos
-            mdlib = (garviLin.DBFORMAT)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("ED6D3922-5D03-4085-BF15-B590F6B8CA2B")));
+            mdlib = new garviLin.DBFORMAT();
             myProgress = new ProgressEventArgs();
             try
             {
@@ -1741,7 +1742,7 @@ namespace syriRia.TerminKernelCSharp
             // Fehlermeldung
             fehler = "";
             // hier auf Methode bezogene Infos
-            mdlib = (garviLin.DBFORMAT)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("ED6D3922-5D03-4085-BF15-B590F6B8CA2B")));
+            mdlib = new garviLin.DBFORMAT();
             myProgress = new ProgressEventArgs();
             try
             {
@@ -1936,7 +1937,7 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
             Uhrzeiten = new List<string>();
             // A new instance of the COM formatting library is created on every call.
             // GeneriereBelegungNeu calls this once per generated occupancy record.
-            mdlib = (garviLin.DBFORMAT)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("ED6D3922-5D03-4085-BF15-B590F6B8CA2B")));
+            mdlib = new garviLin.DBFORMAT();
 
           int pos = 0;
             int idx = StartPos;

@@ -20,18 +20,17 @@ namespace de.syriRia.TerminService.SelfHost
             TerminService = terminService;
         } // constructor
 
+        private System.IDisposable webApp;
+
         public void StartListen()
         {
-            Task selfhostTask = new Task(() =>
-            {
-                using (WebApp.Start<Startup>(BaseAddress))
-                {
-                    AutoResetEvent waitHandle = new AutoResetEvent(false);
-                    waitHandle.WaitOne();
-                }
-            });
-            selfhostTask.Start();
+            webApp = WebApp.Start<Startup>(BaseAddress);
         } // StartListen()
+
+        public void Stop()
+        {
+            webApp?.Dispose();
+        } // Stop()
 
     } // class TerminServiceSelfHost
 } // namespace

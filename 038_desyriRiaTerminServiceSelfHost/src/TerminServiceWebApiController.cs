@@ -255,6 +255,8 @@ namespace de.syriRia.TerminService.SelfHost
 		[Route("TerminServiceWebApi/infomessage")]
 		public HttpResponseMessage InfoMessage([FromBody]InfoMessageObject msgObject)
 		{
+			if (msgObject == null)
+				return Request.CreateErrorResponse(System.Net.HttpStatusCode.BadRequest, "InfoMessageObject fehlt");
 			return Instance.InfoMessage(msgObject.appointmentid, msgObject.messageidentifier, msgObject.message);
 		}
 

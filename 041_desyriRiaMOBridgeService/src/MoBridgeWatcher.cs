@@ -4,13 +4,11 @@ namespace de.syriRia.MOBridgeService
     using de.syriRia.Diagnostics;
     using de.syriRia.MOBridgeService.Settings;
     using de.syriRia.Net;
-    using de.syriRia.Properties;
     using de.syriRia.ServiceProviderCore;
     using de.syriRia.ServiceProviderCore.Controls;
     using de.syriRia.ServiceProviderCore.Delegates;
     using de.syriRia.ServiceProviderCore.Interfaces;
     using de.syriRia.ServiceProviderCore.Utilitys;
-    using de.syriRia.ServiceProviderWrapper;
     using de.syriRia.Settings;
     using System;
     using System.Collections.Generic;
@@ -155,7 +153,7 @@ namespace de.syriRia.MOBridgeService
             if (conn != null)
             {
                 StringCommandRequest commReq = new StringCommandRequest(msg);
-                conn.ServiceProvider.BeginSendCommand(commReq);
+                conn.mServiceProvider.BeginSendCommand(commReq);
             }
         }
 
@@ -307,7 +305,7 @@ namespace de.syriRia.MOBridgeService
         private void service_OnFileTransferProgress(object sender, FileTransferProgressEventArgs args)
         {
             mLastDownloadState = args;
-            if (args.Status == FileTransferProgressEventArgs.StatusConstants.Completed || args.Status == FileTransferProgressEventArgs.StatusConstants.Failed)
+            if (args.Status == FileTransferProgressEventArgs.StatusConstants.Success || args.Status == FileTransferProgressEventArgs.StatusConstants.Failed)
             {
                 this.mUpdateMutex.Set();
             }
@@ -466,7 +464,8 @@ namespace de.syriRia.MOBridgeService
                     mListener.StopListen();
                 }
 
-                this.mListener.StartListen(this.RemoteIpAddress, Convert.ToInt32(this.RemotePort));
+                if (!this.mListener.StartListen(this.RemoteIpAddress, Convert.ToInt32(this.RemotePort)))
+                    throw new InvalidOperationException("Cannot listen on " + this.mIPAddress.ToString() + ":" + this.mPort.ToString());
 
                 this.WatcherInfoOut("Server started: " + this.mIPAddress.ToString() + ":" + this.mPort.ToString());
                 result = true;
@@ -611,7 +610,7 @@ namespace de.syriRia.MOBridgeService
             conn.ConChanged += new StateChangeddelagate(conn_ConChanged);
             this.mConnections.Add(conn);
 
-            string res = DBFormatUtility.Jetzt() + "/Service/neue Verbindung mit" + conn.ServiceProvider.RemoteEndPoint.ToString() + "/";
+            string res = DBFormatUtility.Jetzt() + "/Service/neue Verbindung mit" + conn.mServiceProvider.RemoteEndPoint.ToString() + "/";
             this.WatcherInfoOut(res);
         }
 
@@ -656,11 +655,11 @@ namespace de.syriRia.MOBridgeService
 
                     switch (e.State.Status)
                     {
-                        case StateChangedEnum.Befehlausfuehren:
+                        case StateChangedEnum.EOF:
                             string aufgabe = e.State.ToDo[1].ToString();
                             this.PerformRequest(aufgabe, e, conn, e.State, port, connNr);
                             break;
-                        case StateChangedEnum.SonstigeAnfragenBeantworten:
+                        case StateChangedEnum.OtherCommandRequest:
                             this.PerformOtherRequest(e, e.State.CommandRequest, conn);
                             break;
                         default:
@@ -691,7 +690,7 @@ namespace de.syriRia.MOBridgeService
                     try
                     {
                         ServerToClientRequest request = new ServerToClientRequest(action, data, serverKennung);
-                        conn.ServiceProvider.BeginSendCommand(request);
+                        conn.mServiceProvider.BeginSendCommand(request);
                     }
                     catch (Exception ex)
                     {
@@ -761,7 +760,7 @@ namespace de.syriRia.MOBridgeService
                 StringCommandResult commResult = new StringCommandResult((StringCommandRequest)state.CommandRequest);
                 Trace.WriteLine("MEDORG: SendBundleResult " + result.ToString());
                 commResult.Answer = result.ToString();
-                conn.ServiceProvider.SendCommand(commResult);
+                conn.mServiceProvider.SendCommand(commResult);
             }
             Trace.WriteLine("M&O: End SendBundledResult");
         }
@@ -789,7 +788,7 @@ namespace de.syriRia.MOBridgeService
 
             this.SendBundledResult(conn, e.State, port, connNr, data);
             difference = this.GetTimerDifferenz();
-            WriteLogEntry(string.Format("  Count {0} ({1})", count, difference, suppressOnForm));
+            WriteLogEntry(string.Format("  Count {0} ({1})", count, difference), suppressOnForm);
         }
 
         /// <summary>
@@ -846,6 +845,11 @@ namespace de.syriRia.MOBridgeService
         }
 
         private UpdateInformation UpdateInformation { get; set; }
+
+        /// <summary>
+        /// How long DoDownloadUpdate waits for one file before it gives up
+        /// </summary>
+        public TimeSpan DownloadTimeout { get; set; } = TimeSpan.FromMinutes(10);
         #endregion
 
         private void InitMember()
@@ -962,10 +966,9 @@ namespace de.syriRia.MOBridgeService
                     foreach (string fileName in UpdateInformation.RequiredFiles.Split('"'))
                     {
                         WatcherInfoOut("Download File: "+fileName);
-                        mMasterService.DownloadFile(FileTypeConstants.Source, fileName, saveFolder, "", 1048576);
                         mUpdateMutex.Reset();
-                        mUpdateMutex.WaitOne();
-                        if (mLastDownloadState != null && mLastDownloadState.Status == FileTransferProgressEventArgs.StatusConstants.Failed)
+                        mMasterService.DownloadFile(FileTypeConstants.ClientSetup, fileName, saveFolder, "", 1048576);
+                        if (!mUpdateMutex.WaitOne(DownloadTimeout) || (mLastDownloadState != null && mLastDownloadState.Status == FileTransferProgressEventArgs.StatusConstants.Failed))
                         {
                             break;
                         }
@@ -973,7 +976,7 @@ namespace de.syriRia.MOBridgeService
 
                     if (mLastDownloadState != null)
                     {
-                        if (mLastDownloadState.Status == FileTransferProgressEventArgs.StatusConstants.Completed)
+                        if (mLastDownloadState.Status == FileTransferProgressEventArgs.StatusConstants.Success)
                         {
                             retList[0] = "OK";
                         }

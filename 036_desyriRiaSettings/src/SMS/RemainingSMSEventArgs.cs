@@ -1,10 +1,8 @@
 using System;
-using System.Windows.Controls;
 using System.Security.Cryptography;
 using System.Net.Http;
 using de.syriRia.Settings.Esendex.JsonObjects;
 using de.syriRia.Settings.Esendex;
-using de.syriRia.Core;
 
 namespace de.syriRia.Settings.SMS
 {

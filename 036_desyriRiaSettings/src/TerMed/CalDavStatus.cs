@@ -14,6 +14,15 @@ namespace de.syriRia.Settings.TerMed
         Missed,
         Redirected,
         Inactive,
-        CanceledByDoctor
+        CanceledByDoctor,
+        // used by 030 (scheduler server)
+        Angefragt,
+        AngefragtGesehen,
+        Bestaetigt,
+        CancelInProgress,
+        Cancelled,
+        Frei,
+        New,
+        TransparentAuf_FreieZeit
     }
 }

@@ -23,20 +23,18 @@ namespace de.syriRia.Settings.TerMed
 
     /// <summary>
     /// Reads five entries from startIndex; throws if fewer exist or one is not a string. The order
-    /// is user ID, password, client ID, client password, token.
+    /// is that of GetParametersList: user ID, password, access token, refresh token, timeout.
     /// </summary>
     public static TerMedAccountSettings FromOrderedArray(ArrayList array, int startIndex)
     {
       int index = 0;
       var userName = (string)array[startIndex + index++];
       var userPwd = (string)array[startIndex + index++];
-      var clientID = (string)array[startIndex + index++];
-      var clientPwd = (string)array[startIndex + index++];
-      var token = (string)array[startIndex + index++];
+      var accessToken = (string)array[startIndex + index++];
+      var refreshToken = (string)array[startIndex + index++];
+      var timeout = (string)array[startIndex + index++];
 
-      // Positions differ: here the third entry is taken as access token and the fourth as refresh
-      // token, so the client values read from the ArrayList end up as tokens.
-      return TerMedAccountSettings.FromOrderedStringArray(new string[] { userName, userPwd, clientID, clientPwd, token });
+      return TerMedAccountSettings.FromOrderedStringArray(new string[] { userName, userPwd, accessToken, refreshToken, timeout });
     }
 
     public static TerMedAccountSettings Empty
@@ -87,9 +85,8 @@ namespace de.syriRia.Settings.TerMed
     }
 
     /// <summary>
-    /// Layout differs from what FromOrderedStringArray reads: slots three and four are empty and
-    /// the tokens are not written, so reading the result back treats the empty slots as tokens and
-    /// drops the timeout.
+    /// Same layout as FromOrderedStringArray reads: user ID, password, access token, refresh token,
+    /// timeout, so a save and load round trip keeps the tokens.
     /// </summary>
     public string[] GetParametersList()
     {
@@ -97,8 +94,8 @@ namespace de.syriRia.Settings.TerMed
       { 
         UserIdEncrypted,
         PasswordEncrypted,
-        "",                         // Encrypted ClientID    
-        "",                         // Encrypted Client Secret
+        AccessTokenEncrypted ?? "",
+        RefreshTokenEncrypted ?? "",
         TimeoutInSekunden.ToString(),
       };
       return parameters.ToArray();
