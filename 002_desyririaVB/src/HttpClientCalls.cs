@@ -64,7 +64,7 @@ namespace de.syriria.VB
     /// <returns>Das neue Wartezimmer</returns>
     public static Wartezimmer CreateWartezimmer(WebServiceSettings webSettings, string name, string description)
         {
-            string commandWithParams = "CreateWartezimmer?name=" + name + "&description=" + description;
+            string commandWithParams = "CreateWartezimmer?name=" + WebUtility.UrlEncode(name) + "&description=" + WebUtility.UrlEncode(description);
             var json = PerformCommand(webSettings, commandWithParams, "POST");
 
             return JsonConvert.DeserializeObject<Wartezimmer>(json);
@@ -80,7 +80,7 @@ namespace de.syriria.VB
         /// <returns>Das aktualisierte Wartezimmer</returns>
         public static Wartezimmer UpdateWartezimmer(WebServiceSettings webSettings, int id, string name, string description)
         {
-            string commandWithParams = string.Format("UpdateWartezimmer?id={0}&name={1}&description={2}", id, name, description);
+            string commandWithParams = string.Format("UpdateWartezimmer?id={0}&name={1}&description={2}", id, WebUtility.UrlEncode(name), WebUtility.UrlEncode(description));
             var json = PerformCommand(webSettings, commandWithParams, "PUT");
 
             return JsonConvert.DeserializeObject<Wartezimmer>(json);
@@ -113,7 +113,7 @@ namespace de.syriria.VB
         public static RaumWartezimmer CreateRaumWartezimmer(WebServiceSettings webSettings, int raumId, int wartezimmerId, string raumWartezimmerBeschreibung)
         {
             string commandWithParams = string.Format("CreateRaumWartezimmer?raumId={0}&wartezimmerId={1}&description={2}",
-                raumId, wartezimmerId, raumWartezimmerBeschreibung);
+                raumId, wartezimmerId, WebUtility.UrlEncode(raumWartezimmerBeschreibung));
             var json = PerformCommand(webSettings, commandWithParams, "POST");
 
             return JsonConvert.DeserializeObject<RaumWartezimmer>(json);
@@ -129,7 +129,7 @@ namespace de.syriria.VB
         {
             // Sends id, raumId, wartezimmerId and beschreibung from rwz, so rwz must not be null.
             string commandWithParams = string.Format("UpdateRaumWartezimmer?id={0}&raumId={1}&wartezimmerId={2}&description={3}",
-                rwz.id, rwz.raumId, rwz.wartezimmerId, rwz.beschreibung);
+                rwz.id, rwz.raumId, rwz.wartezimmerId, WebUtility.UrlEncode(rwz.beschreibung));
             var json = PerformCommand(webSettings, commandWithParams, "PUT");
 
             return JsonConvert.DeserializeObject<RaumWartezimmer>(json);
@@ -252,7 +252,7 @@ namespace de.syriria.VB
         /// </summary>
         /// <param name="webSettings">Konfiguration des Web-Service</param>
         /// <param name="belegteTermineId">ID des belegten Termins</param>
-        public static void AnkunftBestätigen(WebServiceSettings webSettings, int belegteTermineId, AufrufModus modus = AufrufModus.Normal)
+        public static void AnkunftBestätigen(WebServiceSettings webSettings, int belegteTermineId, AufrufModus modus = AufrufModus.SmartTV)
         {
             string baseUri = GetBaseUri(webSettings);
             // Path-style route, unlike the Patientenaufruf and Examination calls, which pass the

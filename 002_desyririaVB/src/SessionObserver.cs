@@ -97,7 +97,10 @@ namespace de.syriria.VB
         {
             // Reason is passed on as the enum name, so subscribers compare strings, not enum
             // values.
-            OnSessionEnding(sender, new MOSessionEndingEventArgs(e.Reason.ToString()));
+            var args = new MOSessionEndingEventArgs(e.Reason.ToString());
+            OnSessionEnding(sender, args);
+            // The host's veto goes back to the system.
+            e.Cancel = args.Cancel;
         }
 
         private void SystemEvents_SessionEnded(object sender, SessionEndedEventArgs e)

@@ -132,11 +132,18 @@ namespace de.syriria.VB
 
                     mFrmWartebereicheWpf = new frmWartebereiche();
 
-                    RegisterEvents();
+                    mFrmWartebereicheWpf.WartezimmerOnClosed += MFrmWartebereiche_WartezimmerOnClosed;
+                    mFrmWartebereicheWpf.EditAppointmentNote += MFrmWartebereiche_EditAppointmentNote;
+                    mFrmWartebereicheWpf.AdditionalAppointmentForPatient += MFrmWartebereiche_AdditionalAppointmentForPatient;
+                    mFrmWartebereicheWpf.AppointmentDoubleClick += MFrmWartebereiche_AppointmentDoubleClick;
+                    mFrmWartebereicheWpf.PrintWartezimmerList += MFrmWartebereiche_PrintWartezimmerList;
+                    mFrmWartebereicheWpf.RaumWechsel += MFrmWartebereiche_RaumWechsel;
+                    mFrmWartebereicheWpf.LaWellHitPanelAufruf += MFrmWartebereiche_LaWellHitPanelAufruf;
+                    mFrmWartebereicheWpf.HiTPANELDirektAufruf += MFrmWartebereiche_HiTPANELDirektAufruf;
 
-                    mFrmWartebereiche.Init(kernelWb, webSettings, wartezimmerSettings, sessionSettings, availableLicences, UserDir);
+                    mFrmWartebereicheWpf.Init(kernelWb, webSettings, wartezimmerSettings, sessionSettings, availableLicences, UserDir);
 
-                    mFrmWartebereiche.Show();
+                    mFrmWartebereicheWpf.Show();
                 }
                 else
                 {
@@ -251,7 +258,7 @@ namespace de.syriria.VB
         public void AnkunftBestätigen(WebServiceSettings webSettings,
                                       int belegteTermineId)
         {
-            HttpClientCalls.AnkunftBestätigen(webSettings, belegteTermineId, AufrufModus.eModusNichtWarten);
+            HttpClientCalls.AnkunftBestätigen(webSettings, belegteTermineId, AufrufModus.SmartTV);
         }
 
         public void Patientenaufruf(WebServiceSettings webSettings,
@@ -307,7 +314,7 @@ namespace de.syriria.VB
             IKernelWartebereich kernelWb = new KernelWbMock();
             ShowWartezimmer(kernelWb, webServiceSettings,
                                   wartezimmerSettings, sessionSettigns,
-                                  ETerminalLicenceType.AlleLizenzen);
+                                  ETerminalLicenceType.ETerminal | ETerminalLicenceType.ETerminalSmartTVAufruf | ETerminalLicenceType.ETerminalSMSAufruf | ETerminalLicenceType.Wartebereich);
         }
 
         /// <summary>
@@ -405,6 +412,9 @@ namespace de.syriria.VB
     /// </summary>
     public static class WPFUtil
     {
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public static System.Windows.Media.ImageSource CreateImageSource(System.Drawing.Bitmap bmp)
         {
             System.Windows.Media.ImageSource imageSource = null;
@@ -417,6 +427,7 @@ namespace de.syriria.VB
                                 IntPtr.Zero,
                                 System.Windows.Int32Rect.Empty,
                                 System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                DeleteObject(ptr);
             }
             return imageSource;
         }

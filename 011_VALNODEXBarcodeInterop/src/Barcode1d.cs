@@ -125,11 +125,11 @@ namespace VALNODEXBarcodeInterop
 		{
 			get
 			{
-				return _theObject.Direction;
+				return (VALNODEXBarcodeInterop.BarcodeDirectionFlags)_theObject.Direction;
 			}
 			set
 			{
-				_theObject.Direction = value;
+				_theObject.Direction = (Leadtools.Barcode.BarcodeDirectionFlags)value;
 			}
 		}
 

@@ -189,11 +189,11 @@ namespace VALNODEXBarcodeInterop
       {
          set
          {
-            _theObject.Unit = value;
+            _theObject.Unit = (Leadtools.Barcode.BarcodeUnit)value;
          }
          get
          {
-            return _theObject.Unit;
+            return (VALNODEXBarcodeInterop.BarcodeUnit)_theObject.Unit;
          }
       }//IBarcodeData.Unit
 

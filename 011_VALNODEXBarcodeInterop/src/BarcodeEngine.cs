@@ -49,7 +49,7 @@ namespace VALNODEXBarcodeInterop
             /// </summary>
             void IBarcodeEngine.Startup(BarcodeMajorTypeFlags flags)
 {
-	Leadtools.Barcode.BarcodeEngine.Startup(flags);
+	Leadtools.Barcode.BarcodeEngine.Startup((Leadtools.Barcode.BarcodeMajorTypeFlags)flags);
 }
 
 	void IBarcodeEngine.Shutdown()
@@ -80,7 +80,7 @@ int _Arg5=multipleMaxCount;
 Leadtools.Barcode.Barcode1d _Arg6=(code1d==null?null:((Leadtools.Barcode.Barcode1d)code1d.TheObject));
 Leadtools.Barcode.BarcodeReadPdf _Arg7=(codePdf==null?null:((Leadtools.Barcode.BarcodeReadPdf)codePdf.TheObject));
 Leadtools.Barcode.BarcodeColor _Arg8=(codeColor==null?null:((Leadtools.Barcode.BarcodeColor)codeColor.TheObject));
-Leadtools.RasterCollection<Leadtools.Barcode.BarcodeData> retVal=engineObject.Read(_Arg0,_Arg1,_Arg2,_Arg3,_Arg4,_Arg5,_Arg6,_Arg7,_Arg8);
+Leadtools.RasterCollection<Leadtools.Barcode.BarcodeData> retVal=engineObject.Read(_Arg0,_Arg1,_Arg2,(Leadtools.Barcode.BarcodeUnit)_Arg3,(Leadtools.Barcode.BarcodeReadFlags)_Arg4,_Arg5,_Arg6,_Arg7,_Arg8);
  Leadtools.RasterCollection<Leadtools.Barcode.BarcodeData> list=retVal;
 	// A null result list leaves _barcodeData null, so BarcodeData returns null and
 	// BarcodeDataCount returns 0.
@@ -114,7 +114,7 @@ Leadtools.Barcode.BarcodeWritePdf _Arg5=(codePdf==null?null:((Leadtools.Barcode.
 Leadtools.Barcode.BarcodeWriteDatamatrix _Arg6=(codeDatamatrix==null?null:((Leadtools.Barcode.BarcodeWriteDatamatrix)codeDatamatrix.TheObject));
 Leadtools.Barcode.BarcodeWriteQr _Arg7=(codeQr==null?null:((Leadtools.Barcode.BarcodeWriteQr)codeQr.TheObject));
 System.Drawing.Rectangle _Arg8=sizeRectangle.ToRectangle();
-engineObject.Write(_Arg0,_Arg1,_Arg2,_Arg3,_Arg4,_Arg5,_Arg6,_Arg7,_Arg8);
+engineObject.Write(_Arg0,_Arg1,_Arg2,(Leadtools.Barcode.BarcodeWriteFlags)_Arg3,_Arg4,_Arg5,_Arg6,_Arg7,_Arg8);
 }
 
 /// <summary>

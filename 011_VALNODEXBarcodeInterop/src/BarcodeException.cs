@@ -41,12 +41,12 @@ namespace VALNODEXBarcodeInterop
             /// </summary>
             void IBarcodeException.Ctor(BarcodeExceptionCode code)
 {
-_theObject=new Leadtools.Barcode.BarcodeException(code);
+_theObject=new Leadtools.Barcode.BarcodeException((Leadtools.Barcode.BarcodeExceptionCode)code);
 }
 
 	void IBarcodeException.Ctor(string message,BarcodeExceptionCode code)
 {
-_theObject=new Leadtools.Barcode.BarcodeException(message,code);
+_theObject=new Leadtools.Barcode.BarcodeException(message,(Leadtools.Barcode.BarcodeExceptionCode)code);
 }
 
 	void IBarcodeException.Ctor(string message,System.Exception inner)
@@ -74,12 +74,12 @@ BarcodeExceptionCode IBarcodeException.Code
 {
 	get
 {
-return _theObject.Code;
+return (VALNODEXBarcodeInterop.BarcodeExceptionCode)_theObject.Code;
 }
 
 	set
 {
-            _theObject.Code = value;
+            _theObject.Code = (Leadtools.Barcode.BarcodeExceptionCode)value;
 }
 
 }
@@ -90,12 +90,12 @@ return _theObject.Code;
 	/// </summary>
 	string IBarcodeException.GetCodeMessage(BarcodeExceptionCode code)
 {
-return Leadtools.Barcode.BarcodeException.GetCodeMessage(code);
+return Leadtools.Barcode.BarcodeException.GetCodeMessage((Leadtools.Barcode.BarcodeExceptionCode)code);
 }
 
 	void IBarcodeException.SetCodeMessage(BarcodeExceptionCode code,string message)
 {
-Leadtools.Barcode.BarcodeException.SetCodeMessage(code,message);
+Leadtools.Barcode.BarcodeException.SetCodeMessage((Leadtools.Barcode.BarcodeExceptionCode)code,message);
 }
 
         #endregion

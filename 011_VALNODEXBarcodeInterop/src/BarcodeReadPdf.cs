@@ -42,12 +42,12 @@ namespace VALNODEXBarcodeInterop
 {
 	get
 {
-return _theObject.Direction;
+return (VALNODEXBarcodeInterop.BarcodeDirectionFlags)_theObject.Direction;
 }
 
 	set
 {
-            _theObject.Direction = value;
+            _theObject.Direction = (Leadtools.Barcode.BarcodeDirectionFlags)value;
 }
 
 }

@@ -103,12 +103,12 @@ return _theObject.GroupNumber;
 {
 	get
 {
-return _theObject.Justify;
+return (VALNODEXBarcodeInterop.BarcodeJustifyFlags)_theObject.Justify;
 }
 
 	set
 {
-            _theObject.Justify = value;
+            _theObject.Justify = (Leadtools.Barcode.BarcodeJustifyFlags)value;
 }
 
 }

@@ -39,12 +39,12 @@ namespace VALNODEXBarcodeInterop
 {
 	get
 {
-return _theObject.Justify;
+return (VALNODEXBarcodeInterop.BarcodeJustifyFlags)_theObject.Justify;
 }
 
 	set
 {
-            _theObject.Justify = value;
+            _theObject.Justify = (Leadtools.Barcode.BarcodeJustifyFlags)value;
 }
 
 }    int IBarcodeWritePdf.Module
@@ -123,12 +123,12 @@ return _theObject.AspectHeight;
 {
 	get
 {
-return _theObject.EccLevel;
+return (VALNODEXBarcodeInterop.BarcodePdf417EccLevelFlags)_theObject.EccLevel;
 }
 
 	set
 {
-            _theObject.EccLevel = value;
+            _theObject.EccLevel = (Leadtools.Barcode.BarcodePdf417EccLevelFlags)value;
 }
 
 }    int IBarcodeWritePdf.EccPercentage

@@ -54,12 +54,12 @@ return _theObject.XModule;
 {
 	get
 {
-return _theObject.EccLevel;
+return (VALNODEXBarcodeInterop.BarcodeQrEccLevel)_theObject.EccLevel;
 }
 
 	set
 {
-            _theObject.EccLevel = value;
+            _theObject.EccLevel = (Leadtools.Barcode.BarcodeQrEccLevel)value;
 }
 
 }    int IBarcodeWriteQr.GroupTotal
@@ -90,12 +90,12 @@ return _theObject.GroupNumber;
 {
 	get
 {
-return _theObject.Justify;
+return (VALNODEXBarcodeInterop.BarcodeJustifyFlags)_theObject.Justify;
 }
 
 	set
 {
-            _theObject.Justify = value;
+            _theObject.Justify = (Leadtools.Barcode.BarcodeJustifyFlags)value;
 }
 
 }

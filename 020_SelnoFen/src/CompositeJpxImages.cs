@@ -33,7 +33,7 @@ namespace SelnoFen
          set { _theObject = (Leadtools.Jpeg2000.CompositeJpxImages)value; }
       }
 
-      CompositeJpxImageFormat ICompositeJpxImages.PreOpacityFormat { get { return _theObject.PreOpacityFormat; } set { _theObject.PreOpacityFormat = value; } }
+      CompositeJpxImageFormat ICompositeJpxImages.PreOpacityFormat { get { return (SelnoFen.CompositeJpxImageFormat)_theObject.PreOpacityFormat; } set { _theObject.PreOpacityFormat = (Leadtools.Jpeg2000.CompositeJpxImageFormat)value; } }
       
       /// <summary>
       /// A null library image comes back to COM as null rather than as an empty wrapper.
@@ -52,7 +52,7 @@ namespace SelnoFen
          }
       }
 
-      CompositeJpxImageFormat ICompositeJpxImages.OpacityFormat { get { return _theObject.OpacityFormat; } set { _theObject.OpacityFormat = value; } }
+      CompositeJpxImageFormat ICompositeJpxImages.OpacityFormat { get { return (SelnoFen.CompositeJpxImageFormat)_theObject.OpacityFormat; } set { _theObject.OpacityFormat = (Leadtools.Jpeg2000.CompositeJpxImageFormat)value; } }
 
       /// <summary>
       /// Each read wraps the library image in a new RasterImage, so two reads give different
@@ -70,7 +70,7 @@ namespace SelnoFen
          }
       }
 
-      CompositeJpxImageFormat ICompositeJpxImages.ColorFormat { get { return _theObject.ColorFormat; } set { _theObject.ColorFormat = value; } }
+      CompositeJpxImageFormat ICompositeJpxImages.ColorFormat { get { return (SelnoFen.CompositeJpxImageFormat)_theObject.ColorFormat; } set { _theObject.ColorFormat = (Leadtools.Jpeg2000.CompositeJpxImageFormat)value; } }
 
       /// <summary>
       /// Both directions share the underlying Leadtools.RasterImage with the caller.

@@ -1271,7 +1271,7 @@ namespace SelnoFen
 					bool cancel1719 = e.Cancel;
 					// The tile rectangle is converted to the interop Rectangle type. OffsetCount
 					// and Offset are narrowed to Int32 in the same way as Length.
-					LoadImageDelegateEvent((Int32)(e.Length),e.Lines,e.Row,e.Flags,new PelbeTix.CodecsImageInfo((Leadtools.Codecs.CodecsImageInfo)e.Info),ref cancel1719,(RalteRex.Rectangle)RalteRex.Rectangle.FromRectangle(e.Tile),e.TileValid,(Int32)(e.OffsetCount),(Int32)(e.Offset),e.OffsetValid,e.Stream,e.FileName,e.PageCount,e.ImagePage,e.Page,new RalteRex.RasterImage((Leadtools.RasterImage)e.Image));
+					LoadImageDelegateEvent((Int32)(e.Length),e.Lines,e.Row,(PelbeTix.CodecsLoadImageFlags)e.Flags,new PelbeTix.CodecsImageInfo((Leadtools.Codecs.CodecsImageInfo)e.Info),ref cancel1719,(RalteRex.Rectangle)RalteRex.Rectangle.FromRectangle(e.Tile),e.TileValid,(Int32)(e.OffsetCount),(Int32)(e.Offset),e.OffsetValid,e.Stream,e.FileName,e.PageCount,e.ImagePage,e.Page,new RalteRex.RasterImage((Leadtools.RasterImage)e.Image));
 					e.Cancel = cancel1719;
 				}
 				catch (Exception ex) { throw new ArgumentException(ex.Message); }

@@ -1326,7 +1326,7 @@ namespace SelnoFen
       {
          get
          {
-            return _theObject.Format;
+            return (SelnoFen.Jpeg2000FileFormat)_theObject.Format;
          }
       }
 

@@ -214,11 +214,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.Zoom);
+            return (FensaNia.ScreenCaptureAreaZoom)(_theObject.Zoom);
          }
          set
          {
-            _theObject.Zoom = value;
+            _theObject.Zoom = (Leadtools.ScreenCapture.ScreenCaptureAreaZoom)value;
          }
       }
 
@@ -226,11 +226,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.Flags);
+            return (FensaNia.ScreenCaptureAreaFlags)(_theObject.Flags);
          }
          set
          {
-            _theObject.Flags = value;
+            _theObject.Flags = (Leadtools.ScreenCapture.ScreenCaptureAreaFlags)value;
          }
       }
 
@@ -281,11 +281,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.DrawLineStyle);
+            return (FensaNia.ScreenCaptureAreaLineStyle)(_theObject.DrawLineStyle);
          }
          set
          {
-            _theObject.DrawLineStyle = value;
+            _theObject.DrawLineStyle = (Leadtools.ScreenCapture.ScreenCaptureAreaLineStyle)value;
          }
       }
 
@@ -328,11 +328,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.FillPattern);
+            return (FensaNia.ScreenCaptureAreaFillPattern)(_theObject.FillPattern);
          }
          set
          {
-            _theObject.FillPattern = value;
+            _theObject.FillPattern = (Leadtools.ScreenCapture.ScreenCaptureAreaFillPattern)value;
          }
       }
 
@@ -340,11 +340,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.AreaType);
+            return (FensaNia.ScreenCaptureAreaType)(_theObject.AreaType);
          }
          set
          {
-            _theObject.AreaType = value;
+            _theObject.AreaType = (Leadtools.ScreenCapture.ScreenCaptureAreaType)value;
          }
       }
 

@@ -132,7 +132,7 @@ namespace FensaNia
          // Window handles come from COM as Int32 and are widened into an IntPtr here.
          System.IntPtr nv = new System.IntPtr(windowHandle);
          // A null captureInformation is passed on to the library as null.
-         return (new RalteRex.RasterImage(_theObject.CaptureWindow(nv, captureType, ((Leadtools.ScreenCapture.ScreenCaptureInformation)((captureInformation != null) ? captureInformation.TheObject : null)))));
+         return (new RalteRex.RasterImage(_theObject.CaptureWindow(nv, (Leadtools.ScreenCapture.ScreenCaptureWindowType)captureType, ((Leadtools.ScreenCapture.ScreenCaptureInformation)((captureInformation != null) ? captureInformation.TheObject : null)))));
       }
 
       /// <summary>
@@ -230,7 +230,7 @@ namespace FensaNia
          MyWin32Window win32window = new MyWin32Window(nv);
          // A help callback is passed only if OnScreenCaptureHelp was enabled before this call.
          // Enabling it later does not affect a dialog that is already open.
-         return (new ScreenCaptureOptions(_theObject.ShowCaptureOptionsDialog(win32window, flags, ((Leadtools.ScreenCapture.ScreenCaptureOptions)(captureOptions.TheObject)), (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
+         return (new ScreenCaptureOptions(_theObject.ShowCaptureOptionsDialog(win32window, (Leadtools.ScreenCapture.ScreenCaptureDialogFlags)flags, ((Leadtools.ScreenCapture.ScreenCaptureOptions)(captureOptions.TheObject)), (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
       }
 
 
@@ -241,7 +241,7 @@ namespace FensaNia
       {
          System.IntPtr nv = new System.IntPtr(owner);
          MyWin32Window win32window = new MyWin32Window(nv);
-         return (new ScreenCaptureAreaOptions(_theObject.ShowCaptureAreaOptionsDialog(win32window, flags, ((Leadtools.ScreenCapture.ScreenCaptureAreaOptions)(captureAreaOptions.TheObject)), useDefault, (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
+         return (new ScreenCaptureAreaOptions(_theObject.ShowCaptureAreaOptionsDialog(win32window, (Leadtools.ScreenCapture.ScreenCaptureDialogFlags)flags, ((Leadtools.ScreenCapture.ScreenCaptureAreaOptions)(captureAreaOptions.TheObject)), useDefault, (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
       }
 
       /// <summary>
@@ -251,7 +251,7 @@ namespace FensaNia
       {
          System.IntPtr nv = new System.IntPtr(owner);
          MyWin32Window win32window = new MyWin32Window(nv);
-         return (new ScreenCaptureObjectOptions(_theObject.ShowCaptureObjectOptionsDialog(win32window, flags, ((Leadtools.ScreenCapture.ScreenCaptureObjectOptions)(captureObjectOptions.TheObject)), useDefault, (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
+         return (new ScreenCaptureObjectOptions(_theObject.ShowCaptureObjectOptionsDialog(win32window, (Leadtools.ScreenCapture.ScreenCaptureDialogFlags)flags, ((Leadtools.ScreenCapture.ScreenCaptureObjectOptions)(captureObjectOptions.TheObject)), useDefault, (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
       }
 
       /// <summary>
@@ -261,7 +261,7 @@ namespace FensaNia
       {
          System.Drawing.Color color = default(System.Drawing.Color);
          color = transparentColor.ToColor();
-         return (new RalteRex.RasterImage(_theObject.ShowCaptureFromExeDialog(fileName, color, resourceType, dialogType, flags, ((Leadtools.ScreenCapture.ScreenCaptureInformation)((captureInformation != null) ? captureInformation.TheObject : null)), (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
+         return (new RalteRex.RasterImage(_theObject.ShowCaptureFromExeDialog(fileName, color, (Leadtools.ScreenCapture.ScreenCaptureResourceType)resourceType, (Leadtools.ScreenCapture.ScreenCaptureFromExeDialogType)dialogType, (Leadtools.ScreenCapture.ScreenCaptureDialogFlags)flags, ((Leadtools.ScreenCapture.ScreenCaptureInformation)((captureInformation != null) ? captureInformation.TheObject : null)), (this._enableScreenCaptureHelp) ? new Leadtools.ScreenCapture.ScreenCaptureHelpCallback(ScreenCaptureHelpCallback) : null)));
       }
 
       /// <summary>
@@ -271,7 +271,7 @@ namespace FensaNia
       {
          System.Drawing.Color color = default(System.Drawing.Color);
          color = backgroundColor.ToColor();
-         return (new RalteRex.RasterImage(_theObject.CaptureFromExe(fileName, resourceType, resourceId, captureByIndex, color)));
+         return (new RalteRex.RasterImage(_theObject.CaptureFromExe(fileName, (Leadtools.ScreenCapture.ScreenCaptureResourceType)resourceType, resourceId, captureByIndex, color)));
       }
 
       /// <summary>
@@ -279,7 +279,7 @@ namespace FensaNia
       /// </summary>
       System.Int32 IScreenCaptureEngine.GetResourcesCount(System.String fileName, ScreenCaptureResourceType resourceType)
       {
-         return (_theObject.GetResourcesCount(fileName, resourceType));
+         return (_theObject.GetResourcesCount(fileName, (Leadtools.ScreenCapture.ScreenCaptureResourceType)resourceType));
       }
 
       /// <summary>
@@ -393,7 +393,7 @@ namespace FensaNia
          // help events from reaching the client.
          if (this._enableScreenCaptureHelp && this.OnScreenCaptureHelp != null)
          {
-            OnScreenCaptureHelp(helpType, controlId);
+            OnScreenCaptureHelp((FensaNia.ScreenCaptureHelpType)helpType, (FensaNia.ScreenCaptureControlId)controlId);
          }
       }
 

@@ -57,12 +57,12 @@ namespace FensaNia
       /// </summary>
       void IScreenCaptureException.Ctor(ScreenCaptureExceptionCode code)
       {
-         _theObject = new Leadtools.ScreenCapture.ScreenCaptureException(code);
+         _theObject = new Leadtools.ScreenCapture.ScreenCaptureException((Leadtools.ScreenCapture.ScreenCaptureExceptionCode)code);
       }
 
       void IScreenCaptureException.Ctor(System.String message, ScreenCaptureExceptionCode code)
       {
-         _theObject = new Leadtools.ScreenCapture.ScreenCaptureException(message, code);
+         _theObject = new Leadtools.ScreenCapture.ScreenCaptureException(message, (Leadtools.ScreenCapture.ScreenCaptureExceptionCode)code);
       }
 
       void IScreenCaptureException.Ctor(System.String message, System.Exception inner)
@@ -94,11 +94,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.Code);
+            return (FensaNia.ScreenCaptureExceptionCode)(_theObject.Code);
          }
          set
          {
-            _theObject.Code = value;
+            _theObject.Code = (Leadtools.ScreenCapture.ScreenCaptureExceptionCode)value;
          }
       }
 

@@ -92,11 +92,11 @@ namespace FensaNia
       {
          get
          {
-            return (_theObject.ResourceType);
+            return (FensaNia.ScreenCaptureResourceType)(_theObject.ResourceType);
          }
          set
          {
-            _theObject.ResourceType = value;
+            _theObject.ResourceType = (Leadtools.ScreenCapture.ScreenCaptureResourceType)value;
          }
       }
 

@@ -51,12 +51,12 @@ public class TwainInformation : RalteRex.ObjectSafety, ITwainInformation
 		{
 			get
 			{
-				return _theObject.ConditionCode;
+				return (VALNODEXTwainInterop.TwainConditionCode)_theObject.ConditionCode;
 			} //get
 
 			set
 			{
-				_theObject.ConditionCode = value;
+				_theObject.ConditionCode = (Leadtools.Twain.TwainConditionCode)value;
 			} //set
 		} //ConditionCode
 
@@ -77,12 +77,12 @@ public class TwainInformation : RalteRex.ObjectSafety, ITwainInformation
 		{
 			get
 			{
-				return _theObject.ItemType;
+				return (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType;
 			} //get
 
 			set
 			{
-				_theObject.ItemType = value;
+				_theObject.ItemType = (Leadtools.Twain.TwainItemType)value;
 			} //set
 		} //ItemType
 
@@ -90,12 +90,12 @@ public class TwainInformation : RalteRex.ObjectSafety, ITwainInformation
 		{
 			get
 			{
-				return _theObject.InfoId;
+				return (VALNODEXTwainInterop.TwainExtendedImage)_theObject.InfoId;
 			} //get
 
 			set
 			{
-				_theObject.InfoId = value;
+				_theObject.InfoId = (Leadtools.Twain.TwainExtendedImage)value;
 			} //set
 
 		} //InfoId

@@ -93,12 +93,12 @@ public class TwainJpegCompression : RalteRex.ObjectSafety, ITwainJpegCompression
 		{
 			get
 			{
-				return _theObject.ColorScheme;
+				return (VALNODEXTwainInterop.TwainColorScheme)_theObject.ColorScheme;
 			} //get
 
 			set
 			{
-				_theObject.ColorScheme = value;
+				_theObject.ColorScheme = (Leadtools.Twain.TwainColorScheme)value;
 			} //set
 		} //ColorScheme
 

@@ -51,7 +51,7 @@ public class TwainMemoryData : RalteRex.ObjectSafety, ITwainMemoryData
 				{
 					// The byte view is limited to Length. Changing Length later does not resize a
 					// view already returned.
-					return new ByteIndexProperty(_theObject.Data, _theObject.Length);
+					return new ByteIndexProperty((System.IntPtr)_theObject.Data, _theObject.Length);
 				}
 				catch (ArgumentException Exception)
 				{
@@ -77,12 +77,12 @@ public class TwainMemoryData : RalteRex.ObjectSafety, ITwainMemoryData
 		{
 			get
 			{
-				return _theObject.Flags;
+				return (VALNODEXTwainInterop.TwainMemoryDataFlags)_theObject.Flags;
 			} //get
 
 			set
 			{
-				_theObject.Flags = value;
+				_theObject.Flags = (Leadtools.Twain.TwainMemoryDataFlags)value;
 			} //set
 		} //Flags
 

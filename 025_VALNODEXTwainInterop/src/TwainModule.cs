@@ -43,14 +43,14 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainItemType ITwainArrayCapability.ItemType {
-            get { return _theObject.ItemType; }
-            set { _theObject.ItemType = value; }
+            get { return (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType; }
+            set { _theObject.ItemType = (Leadtools.Twain.TwainItemType)value; }
         }
 
         ITwainItemValue ITwainArrayCapability.GetValue(int index) {
             // The value is wrapped together with the capability's current ItemType. Changing
             // ItemType after reading does not alter values already returned.
-            return new TwainItemValue(_theObject.GetValue(index), _theObject.ItemType);
+            return new TwainItemValue(_theObject.GetValue(index), (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace VALNODEXTwainInterop {
         /// attempted. The toolkit array therefore only ever holds items of its declared ItemType.
         /// </summary>
         void ITwainArrayCapability.SetValue(int index, ITwainItemValue value) {
-            if (value.ItemType != _theObject.ItemType) {
+            if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType) {
                 throw new System.ArgumentException("Invalid item type.");
             }
 
@@ -162,8 +162,8 @@ namespace VALNODEXTwainInterop {
         #region ITwainCapabilityBase Members
 
         TwainContainerType ITwainCapabilityBase.ContainerType {
-            get { return _theObject.ContainerType; }
-            set { _theObject.ContainerType = value; }
+            get { return (VALNODEXTwainInterop.TwainContainerType)_theObject.ContainerType; }
+            set { _theObject.ContainerType = (Leadtools.Twain.TwainContainerType)value; }
         }
 
         TwainCapabilityType ITwainCapabilityBase.Type {
@@ -230,23 +230,23 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainFileFormat ITwainDataTransferProperties.ScanFileFormat {
-            get { return _theObject.ScanFileFormat; }
-            set { _theObject.ScanFileFormat = value; }
+            get { return (VALNODEXTwainInterop.TwainFileFormat)_theObject.ScanFileFormat; }
+            set { _theObject.ScanFileFormat = (Leadtools.Twain.TwainFileFormat)value; }
         }
 
         TwainTransferMechanism ITwainDataTransferProperties.TransferMechanism {
-            get { return _theObject.TransferMechanism; }
-            set { _theObject.TransferMechanism = value; }
+            get { return (VALNODEXTwainInterop.TwainTransferMechanism)_theObject.TransferMechanism; }
+            set { _theObject.TransferMechanism = (Leadtools.Twain.TwainTransferMechanism)value; }
         }
 
         TwainCompressionMode ITwainDataTransferProperties.BufferedMemoryCompression {
-            get { return _theObject.BufferedMemoryCompression; }
-            set { _theObject.BufferedMemoryCompression = value; }
+            get { return (VALNODEXTwainInterop.TwainCompressionMode)_theObject.BufferedMemoryCompression; }
+            set { _theObject.BufferedMemoryCompression = (Leadtools.Twain.TwainCompressionMode)value; }
         }
 
         TwainDataTransferFillOrder ITwainDataTransferProperties.FillOrder {
-            get { return _theObject.FillOrder; }
-            set { _theObject.FillOrder = value; }
+            get { return (VALNODEXTwainInterop.TwainDataTransferFillOrder)_theObject.FillOrder; }
+            set { _theObject.FillOrder = (Leadtools.Twain.TwainDataTransferFillOrder)value; }
         }
 
         /// <summary>
@@ -301,14 +301,14 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainItemType ITwainEnumerationCapability.ItemType {
-            get { return _theObject.ItemType; }
-            set { _theObject.ItemType = value; }
+            get { return (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType; }
+            set { _theObject.ItemType = (Leadtools.Twain.TwainItemType)value; }
         }
 
         ITwainItemValue ITwainEnumerationCapability.GetValue(int index) {
             // The value is tagged with the enumeration's current ItemType so callers can read it
             // with the right type.
-            return new TwainItemValue(_theObject.GetValue(index), _theObject.ItemType);
+            return new TwainItemValue(_theObject.GetValue(index), (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace VALNODEXTwainInterop {
         /// value is touched.
         /// </summary>
         void ITwainEnumerationCapability.SetValue(int index, ITwainItemValue value) {
-            if (value.ItemType != _theObject.ItemType) {
+            if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType) {
                 throw new System.ArgumentException("Invalid item type.");
             }
 
@@ -362,11 +362,11 @@ namespace VALNODEXTwainInterop {
         /// arguments. Each one replaces the wrapped exception, so Code set earlier is lost.
         /// </summary>
         void ITwainException.Ctor(TwainExceptionCode code) {
-            _theObject = new Leadtools.Twain.TwainException(code);
+            _theObject = new Leadtools.Twain.TwainException((Leadtools.Twain.TwainExceptionCode)code);
         }
 
         void ITwainException.Ctor(string message, TwainExceptionCode code) {
-            _theObject = new Leadtools.Twain.TwainException(message, code);
+            _theObject = new Leadtools.Twain.TwainException(message, (Leadtools.Twain.TwainExceptionCode)code);
         }
 
         void ITwainException.Ctor(string message, Exception inner) {
@@ -382,8 +382,8 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainExceptionCode ITwainException.Code {
-            get { return _theObject.Code; }
-            set { _theObject.Code = value; }
+            get { return (VALNODEXTwainInterop.TwainExceptionCode)_theObject.Code; }
+            set { _theObject.Code = (Leadtools.Twain.TwainExceptionCode)value; }
         }
 
         void ITwainException.GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -394,7 +394,7 @@ namespace VALNODEXTwainInterop {
         /// Static lookup on the toolkit type; the result does not depend on this instance.
         /// </summary>
         string ITwainException.GetCodeMessage(TwainExceptionCode code) {
-            return Leadtools.Twain.TwainException.GetCodeMessage(code);
+            return Leadtools.Twain.TwainException.GetCodeMessage((Leadtools.Twain.TwainExceptionCode)code);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace VALNODEXTwainInterop {
         /// table, not to this instance.
         /// </summary>
         void ITwainException.SetCodeMessage(TwainExceptionCode code, string message) {
-            Leadtools.Twain.TwainException.SetCodeMessage(code, message);
+            Leadtools.Twain.TwainException.SetCodeMessage((Leadtools.Twain.TwainExceptionCode)code, message);
         }
 
         #endregion
@@ -513,13 +513,13 @@ namespace VALNODEXTwainInterop {
         }
 
         RasterImageFormat ITwainFastConfiguration.ImageFormat {
-            get { return _theObject.ImageFormat; }
-            set { _theObject.ImageFormat = value; }
+            get { return (RalteRex.RasterImageFormat)_theObject.ImageFormat; }
+            set { _theObject.ImageFormat = (Leadtools.RasterImageFormat)value; }
         }
 
         TwainTransferMode ITwainFastConfiguration.TransferMechanism {
-            get { return _theObject.TransferMechanism; }
-            set { _theObject.TransferMechanism = value; }
+            get { return (VALNODEXTwainInterop.TwainTransferMode)_theObject.TransferMechanism; }
+            set { _theObject.TransferMechanism = (Leadtools.Twain.TwainTransferMode)value; }
         }
 
         /// <summary>
@@ -603,8 +603,8 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainFileFormat ITwainFileSystem.FileFormat {
-            get { return _theObject.FileFormat; }
-            set { _theObject.FileFormat = value; }
+            get { return (VALNODEXTwainInterop.TwainFileFormat)_theObject.FileFormat; }
+            set { _theObject.FileFormat = (Leadtools.Twain.TwainFileFormat)value; }
         }
 
         bool ITwainFileSystem.Recursive {
@@ -778,8 +778,8 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainImageEffectsFlags ITwainImageEffects.Flags {
-            get { return _theObject.Flags; }
-            set { _theObject.Flags = value; }
+            get { return (VALNODEXTwainInterop.TwainImageEffectsFlags)_theObject.Flags; }
+            set { _theObject.Flags = (Leadtools.Twain.TwainImageEffectsFlags)value; }
         }
 
         /// <summary>
@@ -868,8 +868,8 @@ namespace VALNODEXTwainInterop {
         }
 
         TwainImageUnit ITwainImageResolutionProperties.UnitOfResolution {
-            get { return _theObject.UnitOfResolution; }
-            set { _theObject.UnitOfResolution = value; }
+            get { return (VALNODEXTwainInterop.TwainImageUnit)_theObject.UnitOfResolution; }
+            set { _theObject.UnitOfResolution = (Leadtools.Twain.TwainImageUnit)value; }
         }
 
         /// <summary>

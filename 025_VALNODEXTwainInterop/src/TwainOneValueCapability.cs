@@ -45,14 +45,14 @@ public class TwainOneValueCapability : RalteRex.ObjectSafety, ITwainOneValueCapa
 			{
 				// Pairs the raw value with the current item type so the client can read it as the
 				// right kind.
-				return new TwainItemValue(_theObject.Value, _theObject.ItemType);
+				return new TwainItemValue(_theObject.Value, (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
 			} //get
 
 			set
 			{
 				// The value's item type must match the current one. Change ItemType first to store
 				// a different kind.
-				if (value.ItemType != _theObject.ItemType)
+				if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType)
 					throw new System.ArgumentException("Invalid item type.");
 
 				// Converts the client value into the toolkit representation for that item type.
@@ -64,12 +64,12 @@ public class TwainOneValueCapability : RalteRex.ObjectSafety, ITwainOneValueCapa
 		{
 			get
 			{
-				return _theObject.ItemType;
+				return (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType;
 			} //get
 
 			set
 			{
-				_theObject.ItemType = value;
+				_theObject.ItemType = (Leadtools.Twain.TwainItemType)value;
 			} //set
 		} //ItemType
 

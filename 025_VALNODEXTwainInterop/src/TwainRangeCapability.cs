@@ -46,14 +46,14 @@ public class TwainRangeCapability : RalteRex.ObjectSafety ,ITwainRangeCapability
 			{
 				// Every getter tags its value with the current ItemType. After ItemType changes,
 				// old values are read under the new type.
-				return new TwainItemValue(_theObject.StepSize, _theObject.ItemType);
+				return new TwainItemValue(_theObject.StepSize, (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
 			} //get
 
 			set
 			{
 				// Each setter rejects values whose item type differs from the setting's own.
 				// Nothing is converted across types.
-				if (value.ItemType != _theObject.ItemType)
+				if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType)
 					throw new System.ArgumentException("Invalid item type.");
 
 				_theObject.StepSize = Tools.GetTwainItemValue(value.ItemType, value);
@@ -64,12 +64,12 @@ public class TwainRangeCapability : RalteRex.ObjectSafety ,ITwainRangeCapability
 		{
 			get
 			{
-				return new TwainItemValue(_theObject.MaximumValue, _theObject.ItemType);
+				return new TwainItemValue(_theObject.MaximumValue, (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
 			} //get
 
 			set
 			{
-				if (value.ItemType != _theObject.ItemType)
+				if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType)
 					throw new System.ArgumentException("Invalid item type.");
 
 				_theObject.MaximumValue = Tools.GetTwainItemValue(value.ItemType, value);
@@ -80,12 +80,12 @@ public class TwainRangeCapability : RalteRex.ObjectSafety ,ITwainRangeCapability
 		{
 			get
 			{
-				return new TwainItemValue(_theObject.MinimumValue, _theObject.ItemType);
+				return new TwainItemValue(_theObject.MinimumValue, (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
 			} //get
 
 			set
 			{
-				if (value.ItemType != _theObject.ItemType)
+				if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType)
 					throw new System.ArgumentException("Invalid item type.");
 
 				_theObject.MinimumValue = Tools.GetTwainItemValue(value.ItemType, value);
@@ -96,12 +96,12 @@ public class TwainRangeCapability : RalteRex.ObjectSafety ,ITwainRangeCapability
 		{
 			get
 			{
-				return new TwainItemValue(_theObject.DefaultValue, _theObject.ItemType);
+				return new TwainItemValue(_theObject.DefaultValue, (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
 			} //get
 
 			set
 			{
-				if (value.ItemType != _theObject.ItemType)
+				if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType)
 					throw new System.ArgumentException("Invalid item type.");
 
 				_theObject.DefaultValue = Tools.GetTwainItemValue(value.ItemType, value);
@@ -112,12 +112,12 @@ public class TwainRangeCapability : RalteRex.ObjectSafety ,ITwainRangeCapability
 		{
 			get
 			{
-				return new TwainItemValue(_theObject.CurrentValue, _theObject.ItemType);
+				return new TwainItemValue(_theObject.CurrentValue, (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType);
 			} //get
 
 			set
 			{
-				if (value.ItemType != _theObject.ItemType)
+				if (value.ItemType != (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType)
 					throw new System.ArgumentException("Invalid item type.");
 
                 _theObject.CurrentValue = Tools.GetTwainItemValue(value.ItemType, value);
@@ -128,14 +128,14 @@ public class TwainRangeCapability : RalteRex.ObjectSafety ,ITwainRangeCapability
 		{
 			get
 			{
-				return _theObject.ItemType;
+				return (VALNODEXTwainInterop.TwainItemType)_theObject.ItemType;
 			} //get
 
 			// Changing this does not convert stored values, and later setters must use the new
 			// type.
 			set
 			{
-				_theObject.ItemType = value;
+				_theObject.ItemType = (Leadtools.Twain.TwainItemType)value;
 			} //set
 		} //ItemType
 

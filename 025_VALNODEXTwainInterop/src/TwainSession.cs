@@ -92,7 +92,7 @@ namespace VALNODEXTwainInterop
 			if (OnSetProperty != null)
 			{
 				System.Boolean stop = e.Stop;
-				OnSetProperty(e.Status, e.Capability, ref stop);
+				OnSetProperty((VALNODEXTwainInterop.TwainExceptionCode)e.Status, (VALNODEXTwainInterop.TwainCapabilityType)e.Capability, ref stop);
 				e.Stop = stop;
 			}
 		}

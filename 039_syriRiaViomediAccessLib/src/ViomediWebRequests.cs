@@ -187,7 +187,8 @@ namespace syriRia.ViomediAccessLib
 
         private static String GetEndpoint(String cmd)
         {
-            return String.Format("{0}/{1}", BaseUri, cmd);
+            // The environment variable VIOMEDI_API_URI points the client at another service (e.g. a stand-in on 127.0.0.1).
+            return String.Format("{0}/{1}", Environment.GetEnvironmentVariable("VIOMEDI_API_URI") ?? BaseUri, cmd);
         }
 
         private static String GetEndPoint(String cmd, String subElement)

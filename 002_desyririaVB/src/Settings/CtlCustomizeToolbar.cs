@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using de.syriRia.Diagnostics;
-using de.syriRia.Drawing;
 
 namespace de.syriria.VB.Settings
 {

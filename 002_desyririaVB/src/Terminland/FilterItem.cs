@@ -37,16 +37,16 @@ namespace de.syriria.VB.Terminland
 
 			switch (status)
 			{
-				case TLTerminStatus.Buchung:
+				case TLTerminStatus.Booked:
 					result = "Buchung";
 					break;
-				case TLTerminStatus.StorniertDurchKunden:
+				case TLTerminStatus.ClientCanceled:
 					result = "Storniert durch Kunden";
 					break;
-				case TLTerminStatus.StorniertDurchDrPraxis:
+				case TLTerminStatus.ProviderCanceled:
 					result = "Storniert durch MEDorganizer";
 					break;
-				case TLTerminStatus.Anfrage:
+				case TLTerminStatus.Requested:
 					result = "Anfrage";
 					break;
 			}

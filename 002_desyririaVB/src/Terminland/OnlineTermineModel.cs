@@ -84,10 +84,10 @@ namespace de.syriria.VB.Terminland
 
         public void OnlineTermineClientInfoAktualisieren(int anzahlTermine)
         {
-            OnlineTermineClientInfoStatus status = OnlineTermineClientInfoStatus.KeineTermineVorhanden;
+            OnlineTermineClientInfoStatus status = OnlineTermineClientInfoStatus.KeineNeuenTermine;
             if (anzahlTermine > 0)
             {
-                status = OnlineTermineClientInfoStatus.TermineVorhanden;
+                status = OnlineTermineClientInfoStatus.NeueTermineClientHatZurKenntnisGenommen;
             }
 
             ServerResponse result = mCommunicator.SendAndReceive(out Exception ex, "UPDATEONLINETERMINECLIENTINFO", status.ToString());
@@ -219,7 +219,7 @@ namespace de.syriria.VB.Terminland
 
         private void Communicator_ServerRequest(object sender, ServerToClientEventArgs args)
         {
-            if (args.Action == EnmServerToClientAction.UPDATETERMINLANDSYNCDONE)
+            if (args.Action == EnmServerToClientAction.TLSyncCompleted)
             {
                 // SyncDone is raised before the block is lifted. The wrapper only posts the
                 // refresh, so the button update follows.

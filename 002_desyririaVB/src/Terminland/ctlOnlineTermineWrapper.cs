@@ -155,7 +155,7 @@ namespace de.syriria.VB.Terminland
                 string message = ex.Message;
                 // The service reports a running backend job as an error whose message is the enum
                 // name. It is shown as readable text instead.
-                if (string.Compare(ex.Message, TLSyncErgebnis.BackendbearbeitungLäuft.ToString()) == 0)
+                if (string.Compare(ex.Message, TLSyncErgebnis.TLSyncBlockiert.ToString()) == 0)
                 {
                     message = "Daten konnten nicht erneut abgerufen werden. Evtl. nicht aktueller Stand.";
                 }

@@ -23,7 +23,7 @@ namespace de.syriria.VB.Viomedi
                 // process.
                 if (string.IsNullOrEmpty(mFolder))
                 {
-                    mFolder = Path.Combine(Utility.GetFolderPath(), "Viomedi");
+                    mFolder = Path.Combine(de.syriRia.Common.Utility.GetFolderPath(), "Viomedi");
 
                     if (!Directory.Exists(mFolder))
                     {

@@ -1,4 +1,3 @@
-using de.syriRia.Settings.MVVM.Model;
 using de.syriRia.Settings.Wartezimmer_Models;
 
 namespace de.syriria.VB.WartebereicheAnlegen

@@ -808,6 +808,21 @@ namespace de.syriria.VB.WartezimmerClasses
     /// </summary>
     public class colVbBelTerminePersonalModel : SettingsModelClasses.IcolBelTerminePersonalModel
     {
+        public colVbBelTerminePersonalModel()
+        {
+        }
+        /// <summary>
+        /// Copies every entry of the kernel's personnel collection (a VB collection, indexed from 1).
+        /// </summary>
+        public colVbBelTerminePersonalModel(syvaVikKernelV310S._colBelTerminePersonal belNewPersonal)
+        {
+            BelNewPersonal = new List<SettingsModelClasses.IclBelTerminePersonalModel>();
+            for (int i = 1; i <= belNewPersonal.Count; i++)
+            {
+                object index = i;
+                BelNewPersonal.Add(new clVbBelTerminePersonalModel(belNewPersonal.get_Item(ref index)));
+            }
+        }
         public List<SettingsModelClasses.IclBelTerminePersonalModel> BelNewPersonal { get; set; }
     }
     /// <summary>

@@ -1,7 +1,6 @@
 using de.syriria.VB.WartezimmerClasses;
 using de.syriRia.Settings;
 using de.syriRia.Settings.ModelClasses;
-using de.syriRia.Settings.Trace;
 using System;
 using System.Collections.Generic;
 using System.Windows;

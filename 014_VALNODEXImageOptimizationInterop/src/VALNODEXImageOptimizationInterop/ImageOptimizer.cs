@@ -97,9 +97,8 @@ namespace VALNODEXImageOptimizationInterop
 		[DispId(2)]
 		void IImageOptimizer.OptimizeDirectory(PelbeTix.RasterCodecs codecs, string inputDirectory, string outputDirectory, VALNODEXImageOptimizationInterop.ImageOptimizerOptions options, string fileExtensions, bool includeSubDirectories)
 		{
-			// The directory callback is passed only when _enableImageOptimizerDirectory is true.
-			// EnableEvent never sets that flag, so as shown no per-file callback reaches
-			// OnImageOptimizerDirectory.
+			// The directory callback is passed only when _enableImageOptimizerDirectory is true
+			// (EnableEvent(OnImageOptimizerDirectory) sets it).
 			_theObject.OptimizeDirectory((codecs == null ? null : (Leadtools.Codecs.RasterCodecs) (codecs.TheObject)), inputDirectory, outputDirectory, (Leadtools.ImageOptimization.ImageOptimizerOptions) (options.TheObject), fileExtensions, includeSubDirectories, (_enableImageOptimizerDirectory == true) ? new Leadtools.ImageOptimization.ImageOptimizerDirectory(ImageOptimizerDirectory) : null);
 		}
 		
@@ -184,11 +183,14 @@ namespace VALNODEXImageOptimizationInterop
 		[DispId(7)]
 		void IImageOptimizer.EnableEvent(VALNODEXImageOptimizationInterop.ImageOptimizerEventsIDs EventNameStringId)
 		{
-			// Only OnProgress is handled. Any other id is ignored without error.
+			// Any other id is ignored without error.
 			switch (EventNameStringId)
 			{
 				case ImageOptimizerEventsIDs.OnProgress:
 					_enableImageOptimizerProgress = true;
+					break;
+				case ImageOptimizerEventsIDs.OnImageOptimizerDirectory:
+					_enableImageOptimizerDirectory = true;
 					break;
 					
 				default:
@@ -212,6 +214,9 @@ namespace VALNODEXImageOptimizationInterop
 				// library for the remaining callbacks.
 				case ImageOptimizerEventsIDs.OnProgress:
 					_enableImageOptimizerProgress = false;
+					break;
+				case ImageOptimizerEventsIDs.OnImageOptimizerDirectory:
+					_enableImageOptimizerDirectory = false;
 					break;
 					
 				default:

@@ -150,18 +150,18 @@ namespace VALNODEXMrcInterop
 
         void IMrcCompressionOptions.Ctor(MrcMaskCompression maskCoder, MrcPictureCompression pictureCoder, int pictureQFactor, MrcGrayscaleCompression2BitCoder grayscale2BitCoder, MrcGrayscaleCompression8BitCoder grayscale8BitCoder, int grayscale8BitFactor, MrcTextCompression2BitCoder text2BitCoder)
         {
-            _theObject = new Leadtools.Mrc.MrcCompressionOptions(maskCoder, pictureCoder, pictureQFactor, grayscale2BitCoder, grayscale8BitCoder, grayscale8BitFactor, text2BitCoder);
+            _theObject = new Leadtools.Mrc.MrcCompressionOptions((Leadtools.Mrc.MrcMaskCompression)maskCoder, (Leadtools.Mrc.MrcPictureCompression)pictureCoder, pictureQFactor, (Leadtools.Mrc.MrcGrayscaleCompression2BitCoder)grayscale2BitCoder, (Leadtools.Mrc.MrcGrayscaleCompression8BitCoder)grayscale8BitCoder, grayscale8BitFactor, (Leadtools.Mrc.MrcTextCompression2BitCoder)text2BitCoder);
         }
 
         MrcTextCompression2BitCoder IMrcCompressionOptions.Text2BitCoder
         {
             get
             {
-                return _theObject.Text2BitCoder;
+                return (VALNODEXMrcInterop.MrcTextCompression2BitCoder)_theObject.Text2BitCoder;
             }
             set
             {
-                _theObject.Text2BitCoder = (MrcTextCompression2BitCoder)value;
+                _theObject.Text2BitCoder = (Leadtools.Mrc.MrcTextCompression2BitCoder)value;
             }
         }
         int IMrcCompressionOptions.Grayscale8BitFactor
@@ -179,22 +179,22 @@ namespace VALNODEXMrcInterop
         {
             get
             {
-                return _theObject.Grayscale8BitCoder;
+                return (VALNODEXMrcInterop.MrcGrayscaleCompression8BitCoder)_theObject.Grayscale8BitCoder;
             }
             set
             {
-                _theObject.Grayscale8BitCoder = (MrcGrayscaleCompression8BitCoder)value;
+                _theObject.Grayscale8BitCoder = (Leadtools.Mrc.MrcGrayscaleCompression8BitCoder)value;
             }
         }
         MrcGrayscaleCompression2BitCoder IMrcCompressionOptions.Grayscale2BitCoder
         {
             get
             {
-                return _theObject.Grayscale2BitCoder;
+                return (VALNODEXMrcInterop.MrcGrayscaleCompression2BitCoder)_theObject.Grayscale2BitCoder;
             }
             set
             {
-                _theObject.Grayscale2BitCoder = (MrcGrayscaleCompression2BitCoder)value;
+                _theObject.Grayscale2BitCoder = (Leadtools.Mrc.MrcGrayscaleCompression2BitCoder)value;
             }
         }
         int IMrcCompressionOptions.PictureQualityFactor
@@ -212,22 +212,22 @@ namespace VALNODEXMrcInterop
         {
             get
             {
-                return _theObject.PictureCoder;
+                return (VALNODEXMrcInterop.MrcPictureCompression)_theObject.PictureCoder;
             }
             set
             {
-                _theObject.PictureCoder = (MrcPictureCompression)value;
+                _theObject.PictureCoder = (Leadtools.Mrc.MrcPictureCompression)value;
             }
         }
         MrcMaskCompression IMrcCompressionOptions.MaskCoder
         {
             get
             {
-                return _theObject.MaskCoder;
+                return (VALNODEXMrcInterop.MrcMaskCompression)_theObject.MaskCoder;
             }
             set
             {
-                _theObject.MaskCoder = (MrcMaskCompression)value;
+                _theObject.MaskCoder = (Leadtools.Mrc.MrcMaskCompression)value;
             }
         }
         MrcCompressionOptions IMrcCompressionOptions.Empty
@@ -280,17 +280,17 @@ namespace VALNODEXMrcInterop
         {
             // The COM rectangle is converted to a library rectangle here. Changes made to it
             // afterwards do not affect this segment.
-            _theObject = new Leadtools.Mrc.MrcSegmentData(imageSegment.ToRectangle(), segmentType);
+            _theObject = new Leadtools.Mrc.MrcSegmentData(imageSegment.ToRectangle(), (Leadtools.Mrc.MrcSegmentType)segmentType);
         }
         MrcSegmentType IMrcSegmentData.SegmentType
         {
             get
             {
-                return _theObject.SegmentType;
+                return (VALNODEXMrcInterop.MrcSegmentType)_theObject.SegmentType;
             }
             set
             {
-                _theObject.SegmentType = (MrcSegmentType)value;
+                _theObject.SegmentType = (Leadtools.Mrc.MrcSegmentType)value;
             }
         }
         RalteRex.Rectangle IMrcSegmentData.ImageSegment
@@ -393,7 +393,7 @@ namespace VALNODEXMrcInterop
         }
         void IMrcSegmenter.CombineSegments(int id1, int id2, MrcCombineSegmentFlags flags, int factor)
         {
-            _theObject.CombineSegments(id1, id2, flags, factor);
+            _theObject.CombineSegments(id1, id2, (Leadtools.Mrc.MrcCombineSegmentFlags)flags, factor);
         }
         MrcSegmenter IMrcSegmenter.Clone()
         {
@@ -405,13 +405,13 @@ namespace VALNODEXMrcInterop
         {
             // Image and codecs may be null, but options must be set, because its TheObject is read
             // directly.
-            _theObject.SaveImage(image == null ? null : (Leadtools.RasterImage)image.TheObject, fileName, format, (Leadtools.Mrc.MrcCompressionOptions)options.TheObject, codecs == null ? null : (Leadtools.Codecs.RasterCodecs)codecs.TheObject);
+            _theObject.SaveImage(image == null ? null : (Leadtools.RasterImage)image.TheObject, fileName, (Leadtools.Mrc.MrcImageFormat)format, (Leadtools.Mrc.MrcCompressionOptions)options.TheObject, codecs == null ? null : (Leadtools.Codecs.RasterCodecs)codecs.TheObject);
         }
         void IMrcSegmenter.SaveImageT44(RalteRex.RasterImage image, string fileName, MrcT44ImageFormat format, MrcCompressionOptions options, PelbeTix.RasterCodecs codecs)
         {
             // Image and codecs may be null, but options must be set, because its TheObject is read
             // directly.
-            _theObject.SaveImageT44(image == null ? null : (Leadtools.RasterImage)image.TheObject, fileName, format, (Leadtools.Mrc.MrcCompressionOptions)options.TheObject, codecs == null ? null : (Leadtools.Codecs.RasterCodecs)codecs.TheObject);
+            _theObject.SaveImageT44(image == null ? null : (Leadtools.RasterImage)image.TheObject, fileName, (Leadtools.Mrc.MrcT44ImageFormat)format, (Leadtools.Mrc.MrcCompressionOptions)options.TheObject, codecs == null ? null : (Leadtools.Codecs.RasterCodecs)codecs.TheObject);
         }
         /// <summary>
         /// This is a static library call and does not use this object's segmenter, so it works
@@ -451,7 +451,7 @@ namespace VALNODEXMrcInterop
             {
                 images.Add(_images[i]);
             }
-            Leadtools.Mrc.MrcSegmenter.SaveBitmapList(segmenters, images, fileName, format, (Leadtools.Mrc.MrcCompressionOptions)options.TheObject);
+            Leadtools.Mrc.MrcSegmenter.SaveBitmapList(segmenters, images, fileName, (Leadtools.Mrc.MrcImageListFormat)format, (Leadtools.Mrc.MrcCompressionOptions)options.TheObject);
          }
         void IMrcSegmenter.Dispose()
         {
@@ -596,18 +596,18 @@ namespace VALNODEXMrcInterop
 
         void IMrcSegmentImageOptions.Ctor(int cleanSize, int segmentQuality, int colorThreshold, int backgroundThreshold, int combineThreshold, MrcSegmentImageFlags flags)
         {
-            _theObject = new Leadtools.Mrc.MrcSegmentImageOptions(cleanSize, segmentQuality, colorThreshold, backgroundThreshold, combineThreshold, flags);
+            _theObject = new Leadtools.Mrc.MrcSegmentImageOptions(cleanSize, segmentQuality, colorThreshold, backgroundThreshold, combineThreshold, (Leadtools.Mrc.MrcSegmentImageFlags)flags);
         }
 
         MrcSegmentImageFlags IMrcSegmentImageOptions.Flags
         {
             get
             {
-                return _theObject.Flags;
+                return (VALNODEXMrcInterop.MrcSegmentImageFlags)_theObject.Flags;
             }
             set
             {
-                _theObject.Flags = (MrcSegmentImageFlags)value;
+                _theObject.Flags = (Leadtools.Mrc.MrcSegmentImageFlags)value;
             }
         }
         int IMrcSegmentImageOptions.CombineThreshold

@@ -292,11 +292,11 @@ namespace RensaRel
         {
             get
             {
-                return _theObject.Flags;
+                return (RensaRel.EnabledCompressionsFlags)_theObject.Flags;
             }
             set
             {
-			    _theObject.Flags = value;
+			    _theObject.Flags = (Leadtools.Pdf.EnabledCompressionsFlags)value;
             }
         }
         int IPdfCompressorCompressionTypes.QFactor
@@ -314,33 +314,33 @@ namespace RensaRel
         {
             get
             {
-                return _theObject.CompPicture;
+                return (RensaRel.PdfCompressorPictureCompression)_theObject.CompPicture;
             }
             set
             {
-			    _theObject.CompPicture = value;
+			    _theObject.CompPicture = (Leadtools.Pdf.PdfCompressorPictureCompression)value;
             }
         }
         PdfCompressor2BitCompression IPdfCompressorCompressionTypes.Comp2Bit
         {
             get
             {
-                return _theObject.Comp2Bit;
+                return (RensaRel.PdfCompressor2BitCompression)_theObject.Comp2Bit;
             }
             set
             {
-			    _theObject.Comp2Bit = value;
+			    _theObject.Comp2Bit = (Leadtools.Pdf.PdfCompressor2BitCompression)value;
             }
         }
         PdfCompressor1BitCompression IPdfCompressorCompressionTypes.Comp1Bit
         {
             get
             {
-                return _theObject.Comp1Bit;
+                return (RensaRel.PdfCompressor1BitCompression)_theObject.Comp1Bit;
             }
             set
             {
-			    _theObject.Comp1Bit = value;
+			    _theObject.Comp1Bit = (Leadtools.Pdf.PdfCompressor1BitCompression)value;
             }
         }
 
@@ -393,11 +393,11 @@ namespace RensaRel
         {
             get
             {
-                return _theObject.Flags;
+                return (RensaRel.SegmentationOptionsFlags)_theObject.Flags;
             }
             set
             {
-			    _theObject.Flags = value;
+			    _theObject.Flags = (Leadtools.Pdf.SegmentationOptionsFlags)value;
             }
         }
         int IPdfCompressorOptions.CombineThreshold
@@ -459,22 +459,22 @@ namespace RensaRel
         {
             get
             {
-                return _theObject.OutputQuality;
+                return (RensaRel.PdfCompressorOutputQuality)_theObject.OutputQuality;
             }
             set
             {
-			    _theObject.OutputQuality = value;
+			    _theObject.OutputQuality = (Leadtools.Pdf.PdfCompressorOutputQuality)value;
             }
         }
         PdfCompressorImageQuality IPdfCompressorOptions.ImageQuality
         {
             get
             {
-                return _theObject.ImageQuality;
+                return (RensaRel.PdfCompressorImageQuality)_theObject.ImageQuality;
             }
             set
             {
-			    _theObject.ImageQuality = value;
+			    _theObject.ImageQuality = (Leadtools.Pdf.PdfCompressorImageQuality)value;
             }
         }
 
@@ -547,11 +547,11 @@ namespace RensaRel
         {
             get
             {
-                return _theObject.Type;
+                return (RensaRel.SegmentTypeFlags)_theObject.Type;
             }
             set
             {
-			    _theObject.Type = value;
+			    _theObject.Type = (Leadtools.Pdf.SegmentTypeFlags)value;
             }
         }
         Rectangle IPdfCompressorSegmentsInfo.Rectangle

@@ -64,7 +64,7 @@ namespace Leadtools.ImageOptimization
 			if (codecs == null) codecs = new RasterCodecs();
 			var extensions = (fileExtensions ?? "").Split(new[] { '|', ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(e => e.Trim().TrimStart('*').TrimStart('.').ToLowerInvariant()).ToList();
 			var files = Directory.GetFiles(inputDirectory, "*", includeSubDirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
-				.Where(f => extensions.Count == 0 || extensions.Contains(Path.GetExtension(f).TrimStart('.').ToLowerInvariant())).ToList();
+				.Where(f => extensions.Count == 0 || extensions.Contains(Path.GetExtension(f).TrimStart('.').ToLowerInvariant())).OrderBy(f => f, StringComparer.Ordinal).ToList();
 			for (int i = 0; i < files.Count; i++)
 			{
 				string input = files[i];

@@ -88,7 +88,7 @@ namespace de.syriria.VB.Viomedi.View
                 
                 VM.VCHasBeenStarted = true;
 
-                var appData = Utility.GetFolderPath(); 
+                var appData = de.syriRia.Common.Utility.GetFolderPath(); 
 
                 var vcData = new ViomediVCData(AccountSettings.EMail, PasswordPlain, Settings.DoctorsName, Settings.DoctorsFirstName, Settings.Description, mStart, Settings.PatientName, Settings.PatientEMail, Settings.PatientPhone);
                 this.viomediPanel1.StartVC(vcData, SecurityProtocolType.Tls12, appData);
@@ -183,16 +183,16 @@ namespace de.syriria.VB.Viomedi.View
 
             // With a 15-minute appointment, from 14 elapsed minutes the text is orange "Geplantes
             // Ende in 1 min.", and from 15 minutes it is red.
-            if(elapsed.Minutes >= Settings.AppointmentLengthMinutes - timeDiffMinutes)
+            if((int)elapsed.TotalMinutes >= Settings.AppointmentLengthMinutes - timeDiffMinutes)
             {
-                if(elapsed.Minutes >= Settings.AppointmentLengthMinutes)
+                if((int)elapsed.TotalMinutes >= Settings.AppointmentLengthMinutes)
                 {
                     this.Dispatcher.BeginInvoke(new Action(() => VM.WarningElapsedTime = "Dauer länger als vorgesehen."));
                     this.Dispatcher.BeginInvoke(new Action(() => VM.ColorWarningElapsedTime = Brushes.Red));
                 }
                 else
                 {
-                    this.Dispatcher.BeginInvoke(new Action(() => VM.WarningElapsedTime = string.Format("Geplantes Ende in {0} min.", Settings.AppointmentLengthMinutes - elapsed.Minutes)));
+                    this.Dispatcher.BeginInvoke(new Action(() => VM.WarningElapsedTime = string.Format("Geplantes Ende in {0} min.", Settings.AppointmentLengthMinutes - (int)elapsed.TotalMinutes)));
                     this.Dispatcher.BeginInvoke(new Action(() => VM.ColorWarningElapsedTime = Brushes.Orange));
                 }
             }

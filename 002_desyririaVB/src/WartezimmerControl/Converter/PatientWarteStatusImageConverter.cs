@@ -21,10 +21,10 @@ namespace de.syriria.VB.WartezimmerControl.Converter
             // Unbekannt, and any status not listed here, leave img null.
             switch (warteStatus)
             {
-                case PatientWarteStatus.Angekommen:
+                case PatientWarteStatus.AnkunftBestätigt:
                     img = Properties.Resources.WZ_Ankunft;
                     break;
-                case PatientWarteStatus.WartetAufSmsAufruf:
+                case PatientWarteStatus.AnkunftBestätigtWeiterMitSMSAufruf:
                     img = Properties.Resources.WZ_AnkunftWeiterMitSMSAufruf;
                     break;
                 case PatientWarteStatus.InBehandlung:
@@ -36,7 +36,7 @@ namespace de.syriria.VB.WartezimmerControl.Converter
                 case PatientWarteStatus.BehandlungAbgebrochen:
                     img = Properties.Resources.WZ_Abgebrochen;
                     break;
-                case PatientWarteStatus.Versaeumt:
+                case PatientWarteStatus.Versäumt:
                     img = Properties.Resources.WZ_Versaeumt;
                     break;
             }

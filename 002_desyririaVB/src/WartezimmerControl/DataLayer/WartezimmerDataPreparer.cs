@@ -152,8 +152,8 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
         private static void SetPatientWarteStatusAndWartezeit(IclBelegteTermineModel termin, WartezimmerItemViewModel itemVM, IcolBelegteTermineModel model,
             WartezimmerSettings settings)
         {
-            CheckInModus checkInModus = CheckInModus.Automatisch;
-            PatientWarteStatus warteStatus = PatientWarteStatus.Unbekannt;
+            CheckInModus checkInModus = CheckInModus.AllowETerminal;
+            PatientWarteStatus warteStatus = PatientWarteStatus.Ausstehend;
             string warteString = "";
             // Current time in the same integer form as the stored times, so the two can be
             // compared and subtracted.
@@ -171,13 +171,13 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
                 {
                     // noch nicht da
                     if (now > termin.PatVon)
-                        warteStatus = PatientWarteStatus.Versaeumt;
+                        warteStatus = PatientWarteStatus.Versäumt;
 
                     // A patient who has not arrived is Versaeumt only once now is past PatVon;
                     // before that the status stays Unbekannt. Only these patients can report
                     // Manuell check-in; all others keep Automatisch.
                     warteString = "ohne";
-                    if (termin.BelNewTerminMaster.CheckInModus == 1) checkInModus = CheckInModus.Manuell;
+                    if (termin.BelNewTerminMaster.CheckInModus == 1) checkInModus = CheckInModus.ForceReception;
                 }
                 else
                 {
@@ -196,9 +196,9 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
                         // kommt gleich :-D
 
                         if (termin.BelNewTerminMaster.AufrufModus == 0)
-                            warteStatus = PatientWarteStatus.Angekommen;
+                            warteStatus = PatientWarteStatus.AnkunftBestätigt;
                         else if (termin.BelNewTerminMaster.AufrufModus == 1)
-                            warteStatus = PatientWarteStatus.WartetAufSmsAufruf;
+                            warteStatus = PatientWarteStatus.AnkunftBestätigtWeiterMitSMSAufruf;
 
                         // An AufrufModus other than 0 or 1 leaves the status Unbekannt, but the
                         // wait is still computed.

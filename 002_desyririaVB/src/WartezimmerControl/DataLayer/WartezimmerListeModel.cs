@@ -91,7 +91,7 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
 			HttpClientCalls.UnmarkForceReceptionCall(WebSettings, belegteTermineIds);
 		}
 
-		public void AnkunftBestätigen(int belegteTermineId, AufrufModus modus = AufrufModus.Nein)
+		public void AnkunftBestätigen(int belegteTermineId, AufrufModus modus = AufrufModus.SmartTV)
 		{
 			HttpClientCalls.AnkunftBestätigen(WebSettings, belegteTermineId, modus);
 			// This is recorded only after the call returns; if the call throws, the previous undo

@@ -9,7 +9,6 @@ using de.syriRia.Settings;
 using de.syriria.VB.WartezimmerControl.ViewModel;
 using System.Timers;
 using de.syriria.VB.WartezimmerControl.DataLayer;
-using de.syriRia.Settings.Trace;
 
 namespace de.syriria.VB.WartezimmerControl.View
 {

@@ -729,30 +729,30 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
 
                 if (Filter == WartezimmerFilter.Alle)
                     tmpResult = true;
-                if (Filter == WartezimmerFilter.InDarbehandlung)
+                if (Filter == WartezimmerFilter.AnwesendeWBundLäufer)
                     tmpResult = (item.AnkunftBestätigt || item.BehandlungBegonnen) && !item.Beendet;
-                if (Filter == WartezimmerFilter.ImWartezimmer)
-                    tmpResult = item.AnkunftBestätigt && !item.BehandlungBegonnen && !item.Beendet && item.AufrufModus == AufrufModus.SmartTv;
-                if (Filter == WartezimmerFilter.OhneTV)
+                if (Filter == WartezimmerFilter.AnwesendeWB)
+                    tmpResult = item.AnkunftBestätigt && !item.BehandlungBegonnen && !item.Beendet && item.AufrufModus == AufrufModus.SmartTV;
+                if (Filter == WartezimmerFilter.AnwesendeLäufer)
                     tmpResult = item.AnkunftBestätigt && !item.BehandlungBegonnen && !item.Beendet && item.AufrufModus == AufrufModus.SMS;
-                // Abgeschlossen and Abgebrochen both require BehandlungAbgeschlossen and differ
+                // Behandelte and Abgebrochene both require BehandlungAbgeschlossen and differ
                 // only in the Abgebrochen flag.
-                if (Filter == WartezimmerFilter.Abgeschlossen)
+                if (Filter == WartezimmerFilter.Behandelte)
                     tmpResult = !item.Abgebrochen && item.BehandlungAbgeschlossen;
-                // NochNichtAngekommen and KommtNoch divide the not-yet-arrived patients at the
+                // Versäumte and Ausstehende divide the not-yet-arrived patients at the
                 // appointment time. An appointment exactly at the current time counts as
-                // KommtNoch, and one minute later it counts as NochNichtAngekommen.
-                if (Filter == WartezimmerFilter.NochNichtAngekommen)
+                // Ausstehende, and one minute later it counts as Versäumte.
+                if (Filter == WartezimmerFilter.Versäumte)
                     tmpResult = !item.AnkunftBestätigt && nowInDBUhrzeit > item.GesamtVon;
-                if (Filter == WartezimmerFilter.KommtNoch)
+                if (Filter == WartezimmerFilter.Ausstehende)
                     tmpResult = !item.AnkunftBestätigt && nowInDBUhrzeit <= item.GesamtVon;
-                if (Filter == WartezimmerFilter.Abgebrochen)
+                if (Filter == WartezimmerFilter.Abgebrochene)
                     tmpResult = item.Abgebrochen && item.BehandlungAbgeschlossen;
-                if (Filter == WartezimmerFilter.NochZuTun)
+                if (Filter == WartezimmerFilter.InBehandlung)
                     tmpResult = item.BehandlungBegonnen && !item.Beendet;
-                if (Filter == WartezimmerFilter.Offen)
+                if (Filter == WartezimmerFilter.NochZuBehandelnde)
                     tmpResult = !item.Abgebrochen && !item.BehandlungAbgeschlossen && !item.BehandlungBegonnen;
-                if (Filter == WartezimmerFilter.ImLabor)
+                if (Filter == WartezimmerFilter.NichtAbgeschlossene)
                     tmpResult = !item.Beendet;                
 
                 if (tmpResult)
@@ -770,13 +770,13 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
         {
             // All bits of the flag must be set. Combined license values work because of the
             // bitwise comparison.
-            get { return (Model.AvailableLicenses & License.CallBySMS) == License.CallBySMS; }
+            get { return (Model.AvailableLicenses & ETerminalLicenceType.ETerminalSMSAufruf) == ETerminalLicenceType.ETerminalSMSAufruf; }
         }
         #region MarkForceReceptionCall
 
         /// <summary>
         /// Enabled only if every selected appointment has not arrived and uses
-        /// CheckInModus.ohneSMS. One non-matching item disables the command for all of them. An
+        /// CheckInModus.AllowETerminal. One non-matching item disables the command for all of them. An
         /// empty or null selection gives false.
         /// </summary>
         private bool CanMarkForceReceptionCall(object parameter)
@@ -787,7 +787,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
                 foreach (var selectedItem in SelectedItems)
                 {
                     var item = (WartezimmerItemViewModel)selectedItem;
-                    can &= !item.Model.AnkunftBestätigt && item.CheckInModus == CheckInModus.ohneSMS;
+                    can &= !item.Model.AnkunftBestätigt && item.CheckInModus == CheckInModus.AllowETerminal;
                 }
             }
             else
@@ -827,7 +827,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
                 foreach (var selectedItem in SelectedItems)
                 {
                     var item = (WartezimmerItemViewModel)selectedItem;
-                    can &= !item.Model.AnkunftBestätigt && item.CheckInModus == CheckInModus.mitSMS;
+                    can &= !item.Model.AnkunftBestätigt && item.CheckInModus == CheckInModus.ForceReception;
                 }
             }
             else
@@ -880,7 +880,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
 
                 ClearError();
                 var itemVM = (WartezimmerItemViewModel)SelectedItem;
-                Model.AnkunftBestätigen(itemVM.Model.BelegteTermineID, AufrufModus.SmartTv); // Patient kommt im Wartezimmer an
+                Model.AnkunftBestätigen(itemVM.Model.BelegteTermineID, AufrufModus.SmartTV); // Patient kommt im Wartezimmer an
                 // The title is set directly to the mode just chosen, instead of being derived from
                 // the item.
                 PatientAufrufenTitle = "Aufruf per Smart-TV";
@@ -1004,7 +1004,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
             PatientAufrufenTitle = "Patienten aufrufen";
             var itemVM = (WartezimmerItemViewModel)SelectedItem;
             if (itemVM != null && itemVM.Model.AnkunftBestätigt && !itemVM.Model.BehandlungBegonnen && !itemVM.Model.Beendet)
-                PatientAufrufenTitle = itemVM.Model.AufrufModus == AufrufModus.SmartTv ? "Aufruf per Smart-TV" : "Aufruf per SMS";
+                PatientAufrufenTitle = itemVM.Model.AufrufModus == AufrufModus.SmartTV ? "Aufruf per Smart-TV" : "Aufruf per SMS";
         }
 
         /// <summary>
@@ -1014,7 +1014,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
         {
             var itemVM = (WartezimmerItemViewModel)SelectedItem;
             if (itemVM != null && itemVM.Model.AnkunftBestätigt && !itemVM.Model.BehandlungBegonnen && !itemVM.Model.Beendet)
-                SwitchArrivalStateText = itemVM.PatientWarteStatus == PatientWarteStatus.ImWartezimmer ? "Zum Läufer machen" : "Patient ist im Wartezimmer";
+                SwitchArrivalStateText = itemVM.PatientWarteStatus == PatientWarteStatus.AnkunftBestätigt ? "Zum Läufer machen" : "Patient ist im Wartezimmer";
         }
 
         #endregion
@@ -1031,12 +1031,12 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
             var itemVM = (WartezimmerItemViewModel)SelectedItem;
             if (itemVM != null && itemVM.Model.AnkunftBestätigt && !itemVM.Model.BehandlungBegonnen && !itemVM.Model.Beendet)
             {
-                // The call channel follows the item's AufrufModus. Smart-TV needs the SmartTv
+                // The call channel follows the item's AufrufModus. Smart-TV needs the ETerminalSmartTVAufruf
                 // license. Any other mode is treated as SMS and needs the SMS license and a mobile
                 // number.
-                if (itemVM.Model.AufrufModus == AufrufModus.SmartTv)
+                if (itemVM.Model.AufrufModus == AufrufModus.SmartTV)
                 {
-                    bool hasSmartTvLicense = (Model.AvailableLicenses & License.SmartTv) == License.SmartTv;
+                    bool hasSmartTvLicense = (Model.AvailableLicenses & ETerminalLicenceType.ETerminalSmartTVAufruf) == ETerminalLicenceType.ETerminalSmartTVAufruf;
                     if (hasSmartTvLicense)
                         canCall = true;
                 }
@@ -1058,7 +1058,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
 
                 ClearError();
                 var itemVM = (WartezimmerItemViewModel)SelectedItem;
-                if (itemVM.Model.AufrufModus == AufrufModus.SmartTv)
+                if (itemVM.Model.AufrufModus == AufrufModus.SmartTV)
                     Model.Patientenaufruf(itemVM.Model.BelegteTermineID);
                 else
                     Model.PatientenaufrufSMS(itemVM.Model.BelegteTermineID);
@@ -1271,7 +1271,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
 
         #region Raumwechsel
         /// <summary>
-        /// A room change is possible only for patients whose status is ImWartezimmer, and only if
+        /// A room change is possible only for patients whose status is AnkunftBestätigt, and only if
         /// the settings allow room changes.
         /// </summary>
         private bool CanRaumWechseln(WartezimmerItemViewModel item)
@@ -1280,7 +1280,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
 
             if (item != null)
             {
-                bool isImWartezimmer = item.PatientWarteStatus == PatientWarteStatus.ImWartezimmer;
+                bool isImWartezimmer = item.PatientWarteStatus == PatientWarteStatus.AnkunftBestätigt;
                 bool darfWechseln = Model.Settings.DarfRaumWechseln;
                 r = isImWartezimmer && darfWechseln;
             }
