@@ -80,10 +80,12 @@ namespace MVZAdministration
 
             int iPraxisnummer = 0;
             // If the reply cannot be parsed as a number, iPraxisnummer stays 0.
-            int.TryParse(mCW.SendAndReceive(out oError, new string[] { "GIBPRAXISNUMMER" }).Items[0], out iPraxisnummer);
+            ServerResponse oNummer = mCW.SendAndReceive(out oError, new string[] { "GIBPRAXISNUMMER" });
+            if (oError == null) int.TryParse(oNummer.Items[0], out iPraxisnummer);
             ServerResponse oAntwort = mCW.SendAndReceive(out oError, new string[] { "PraxisName", "", "-1" });
-            
+            if (oError != null) return; // no practices: the list stays empty
             ServerResponse oMVZ = mCW.SendAndReceive(out oError, new string[] { "GibMVZPraxen" });
+            if (oError != null) return;
 
             ixdaLor.claaTerminvergabe objtermin = new ixdaLor.claaTerminvergabe();
 
@@ -125,9 +127,9 @@ namespace MVZAdministration
 
         void cw_ServerRequest(object sender, ServerToClientEventArgs args)
         {
-            // Only Info and MVZPraxisUpdate notifications reload the practices; all other actions
-            // are ignored.
-            if (args.Action == EnmServerToClientAction.Info || args.Action == EnmServerToClientAction.MVZPraxisUpdate)
+            // Only the online list and MVZ practice refresh notifications reload the practices; all
+            // other actions are ignored.
+            if (args.Action == EnmServerToClientAction.RefreshMvzPraxenOnline || args.Action == EnmServerToClientAction.RefreshMvzPraxen)
             {
                 InitMVZSplash();
                 mMvzSplash.RefreshPraxen();

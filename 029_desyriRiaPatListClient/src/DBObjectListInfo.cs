@@ -182,7 +182,7 @@ namespace de.syriRia.PatListClient
   #region Orte
   public class DBOrteListInfo : DBObjectListInfo
   {
-    Regex DbIdRegex = new Regex("^{0,1}\\d+$");
+    Regex DbIdRegex = new Regex("^[+-]{0,1}\\d+$");
 
     public DBOrteListInfo()
     {

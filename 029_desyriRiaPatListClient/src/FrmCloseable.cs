@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using de.syriRia.Net;
 
 namespace de.syriRia.PatListClient
 {

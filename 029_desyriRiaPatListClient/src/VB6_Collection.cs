@@ -51,9 +51,9 @@ namespace de.syriRia.PatListClient
 
         public IEnumerator GetEnumerator()
         {
-            // Enumerates key/value pairs in key comparison order. With string keys "10" comes
+            // Enumerates the items in key comparison order. With string keys "10" comes
             // before "2".
-            return Entries.GetEnumerator();
+            return Entries.Values.GetEnumerator();
         }
 
         public object Item(ref object Index)

@@ -166,7 +166,7 @@ namespace de.syriRia.PatListClient
 		{
 			int ret = -1;
 
-			if (column >= 0 && column < this.ColumnWidths.Count)
+			if (this.ColumnWidths != null && column >= 0 && column < this.ColumnWidths.Count)
 			{
 				ret = ColumnWidths[column];
 			}
@@ -302,7 +302,7 @@ namespace de.syriRia.PatListClient
 				this.ColumnWidths.Add(ctlDBObjectList1.GetColumnWidth(i));
 			}
 
-			OnClosed(new FormClosedEventArgs(CloseReason.UserClosing));
+			base.OnFormClosed(e);
 		}
 
 		#endregion

@@ -43,7 +43,8 @@ namespace de.syriRia.MVZAdministrationClasses
                 if (this.mCommunicationWrapper.Connect(MVZServer, MVZIP, MVZPort))
                 {
                     // The server answers GIBBACKUPPATH with the backup path in Items[1] and the
-                    // days to keep in Items[2]; Items[0] is not read here.
+                    // master password in Items[2], which is not handed out as the days to keep (the
+                    // server sends no such number, so AnztageZuLoeschen stays ""); Items[0] is not read here.
                     serverResponse = this.mCommunicationWrapper.SendAndReceive(out Exc, "GIBBACKUPPATH");
 
                     // A send exception or a non-OK status leaves errorText empty and returns "",
@@ -53,7 +54,6 @@ namespace de.syriRia.MVZAdministrationClasses
                         if (serverResponse.Status == ResponseStatus.OK)
                         {
                             result = serverResponse.Items[1];
-                            AnztageZuLoeschen = serverResponse.Items[2];
                         }
                     }
                 }

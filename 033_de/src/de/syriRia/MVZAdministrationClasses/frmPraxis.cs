@@ -449,7 +449,7 @@ namespace de.syriRia.MVZAdministrationClasses
             AppendStatus(string.Format("Status: {0}", response.Status.ToString()));
             AppendStatus(string.Format("Type: {0}", response.Type.ToString()));
 
-            if (response.Type == de.syriRia.Net.ResponseType.Text)
+            if (response.Type == de.syriRia.Net.ResponseType.Single)
             {
                 AppendStatus(string.Format("Text: {0}", response.Items[0]));
             }
@@ -504,7 +504,7 @@ namespace de.syriRia.MVZAdministrationClasses
         /// <param name="ort"></param>
         /// <param name="msg"></param>
         /// <returns></returns>
-        private Boolean SavePraxis(ixdaLor.clPraxisNeu praxis, ixdaLor.clOrt ort, string msg)
+        private Boolean SavePraxis(ixdaLor.clPraxisNeu praxis, ixdaLor.clOrt ort, ref string msg)
         {
             System.Exception myException = null;
             Boolean result = false;
@@ -654,7 +654,7 @@ namespace de.syriRia.MVZAdministrationClasses
             {
                 // Only a received logo is handled; it sets PraxisAction to SaveLogo for the caller
                 // to read.
-                case de.syriRia.Net.FileTransferProgressEventArgs.StatusConstants.LogoEmpfangen:
+                case de.syriRia.Net.FileTransferProgressEventArgs.StatusConstants.Success:
                     this.mPraxisAction = EnumPraxisAction.SaveLogo;
                     break;
             }
@@ -756,7 +756,7 @@ namespace de.syriRia.MVZAdministrationClasses
             {
                 if (EditPraxis)
                 {
-                    this.SavePraxis(this.mMVZPraxis, this.MVZOrt, myError);
+                    this.SavePraxis(this.mMVZPraxis, this.MVZOrt, ref myError);
                 }
                 else
                 {
