@@ -1,4 +1,4 @@
-using syriRia.Settings;
+using de.syriRia.Settings;
 using System;
 using System.Text;
 

@@ -346,7 +346,7 @@ namespace de.syriRia.Terminplaner
                 // The folder is resolved and created once, on first use.
                 if (string.IsNullOrEmpty(mLogFolder))
                 {
-                    mLogFolder = Path.Combine(Utility.GetFolderPath(), "DoppeltePatienten");
+                    mLogFolder = Path.Combine(Common.Utility.GetFolderPath(), "DoppeltePatienten");
                     if (!Directory.Exists(mLogFolder))
                     {
                         Directory.CreateDirectory(mLogFolder);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using de.syriRia.Common;
-using syriRia.Settings;
+using de.syriRia.Settings;
 using de.syriRia.Diagnostics;
 using System.IO;
 
@@ -125,11 +125,11 @@ namespace de.syriRia.Terminplaner
       EMailVorlage defaultVorlage = GetOrCreateDefaultEMailVorlage();
       // A stored template whose Text is null counts as missing; it is replaced by the default and
       // saved so later loads find it.
-      EMailVorlage vorlage = Utility.LoadSettings<EMailVorlage>(false);
+      EMailVorlage vorlage = Common.Utility.LoadSettings<EMailVorlage>(false);
       if(vorlage.Text == null)
       {
         vorlage = defaultVorlage;
-        Utility.SaveSettings(vorlage);
+        Common.Utility.SaveSettings(vorlage);
       }
       return vorlage;
     }
@@ -143,10 +143,10 @@ namespace de.syriRia.Terminplaner
       EMailVorlage vorlage = EMailVorlage.Default;
       try
       {
-        string path = Path.Combine(Utility.GetFolderPath(), "EMailVorlageDefault.xml");
+        string path = Path.Combine(Common.Utility.GetFolderPath(), "EMailVorlageDefault.xml");
         if (!File.Exists(path))
         {
-          Utility.SaveSettings<EMailVorlage>(path, vorlage);
+          Common.Utility.SaveSettings<EMailVorlage>(path, vorlage);
         }
       }
       catch (Exception e)

@@ -1,4 +1,5 @@
 using System.Threading;
+using de.syriRia.Settings;
 
 namespace de.syriRia.Terminplaner
 {

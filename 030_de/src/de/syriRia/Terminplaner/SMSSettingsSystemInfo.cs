@@ -33,13 +33,13 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static void Blockieren(SqlConnection conn, BenutzerUndRechner benutzerUndRechner, SendToClientHandler sendToClient)
         {
-            Speichere(conn, benutzerUndRechner, SettingsAktion.blockiert);
+            Speichere(conn, benutzerUndRechner, SettingsAktion.In_Bearbeitung);
             sendToClient(EnmServerToClientAction.titelbarsettings, new string[] { "blockiert", benutzerUndRechner.Benutzer, benutzerUndRechner.Rechner }, null);
         }
 
         public static void Freigeben(SqlConnection conn, SendToClientHandler sendToClient)
         {
-            Speichere(conn, new BenutzerUndRechner(), SettingsAktion.frei);
+            Speichere(conn, new BenutzerUndRechner(), SettingsAktion.Keine);
             sendToClient(EnmServerToClientAction.titelbarsettings, new string[] { "frei", "", "" }, null);
         }
 
@@ -71,7 +71,7 @@ namespace de.syriRia.Terminplaner
                 }
             }
             // A missing row, a null value or an unknown state all count as "frei".
-            SettingsAktion aktion = SettingsAktion.frei;
+            SettingsAktion aktion = SettingsAktion.Keine;
             if (!String.IsNullOrEmpty(StrSettingsAktion))
             {
                 try
@@ -81,7 +81,7 @@ namespace de.syriRia.Terminplaner
                 catch { }
             }
             // A free lock never reports a user or computer.
-            if (aktion == SettingsAktion.frei)
+            if (aktion == SettingsAktion.Keine)
             {
                 Username = "";
                 RechnerName = "";

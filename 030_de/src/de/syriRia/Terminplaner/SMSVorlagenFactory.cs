@@ -30,15 +30,15 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         private static SMSVorlage GetOrCreateSMSVorlage(SMSVorlage vorlageDefault, string fileName)
         {
-            string strFolder = Utility.GetFolderPath();
+            string strFolder = Common.Utility.GetFolderPath();
 
-            SMSVorlage vorlage = Utility.LoadSettings<SMSVorlage>(strFolder, fileName, false);
+            SMSVorlage vorlage = Common.Utility.LoadSettings<SMSVorlage>(strFolder, fileName, false);
 
             if (vorlage.Text == null)
             {
                 vorlage = vorlageDefault;
 
-                Utility.SaveSettings<SMSVorlage>(strFolder, fileName, vorlage, true);
+                Common.Utility.SaveSettings<SMSVorlage>(strFolder, fileName, vorlage, true);
             }
 
             return vorlage;
@@ -62,11 +62,11 @@ namespace de.syriRia.Terminplaner
         {
             try
             {
-                string strFolder = Utility.GetFolderPath();
+                string strFolder = Common.Utility.GetFolderPath();
 
                 if (!File.Exists(Path.Combine(strFolder, defaultFile)))
                 {
-                    Utility.SaveSettings<SMSVorlage>(strFolder, defaultFile, vorlageDefault, true);
+                    Common.Utility.SaveSettings<SMSVorlage>(strFolder, defaultFile, vorlageDefault, true);
                 }
             }
             catch (System.Exception ex)

@@ -15,9 +15,6 @@ using de.syriRia.Diagnostics;
 using Field = ADODB.Field;
 using Fields = ADODB.Fields;
 using de.syriRia.TerminService.SelfHost;
-using de.syriRia.Terminplaner.TerMed.Praxisplaner;
-using de.syriRia.Exceptions;
-using de.syriRia.TerminKernelCSharp;
 using syriRia.TerminKernelCSharp;
 
 namespace de.syriRia.Terminplaner
@@ -833,7 +830,7 @@ namespace de.syriRia.Terminplaner
 
                 // The setting is true only if a marker file with this name exists in the program
                 // folder. Its contents are not read.
-                bool bIgnorePatExtIDSuffix = File.Exists(Path.Combine(Utility.GetFolderPath(), "Ignore_PatExtID_Suffix.yes"));
+                bool bIgnorePatExtIDSuffix = File.Exists(Path.Combine(Common.Utility.GetFolderPath(), "Ignore_PatExtID_Suffix.yes"));
                 tmpData.Add(GetBoolString(bIgnorePatExtIDSuffix));
             }
             catch (Exception ex)

@@ -5,13 +5,10 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using de.syriRia.Configuration;
 using de.syriRia.Diagnostics;
-using de.syriRia.IO;
 using de.syriRia.Net;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
-using de.syriRia.TvService;
 using dalvoTo;
 using Newtonsoft.Json;
 
@@ -736,10 +733,10 @@ namespace de.syriRia.Terminplaner
                                            new DoCallFunctionDelegate(LoescheAlteDatensicherungenVorBereitung));
                     return;
                 case "MERGEDB":
-                    SendToClient(EnmServerToClientAction.MergeDBStart, new string[] { "" });
+                    SendToClient(EnmServerToClientAction.MergeDB, new string[] { "" });
                     DoCallFunction(e, conn, m_Port, m_ConnNr,
                                    new DoCallFunctionDelegate(DoMergeDB));
-                    SendToClient(EnmServerToClientAction.MergeDBEnd, new string[] { "" });
+                    SendToClient(EnmServerToClientAction.MergeDBEnded, new string[] { "" });
                     return;
                 case "RECONNECTUSER":
                     DoCallFunction(e, conn, m_Port, m_ConnNr,

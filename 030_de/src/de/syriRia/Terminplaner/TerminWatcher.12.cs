@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
-using com.esendex.sdk;
 using VBA;
 using de.syriRia.Net;
 using System.Timers;
@@ -13,7 +12,6 @@ using System.Net.Http;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using System.IO;
-using de.syriRia.ServiceProviderWrapperCSharp;
 using de.syriRia.Diagnostics;
 using de.syriRia.Common;
 
@@ -240,7 +238,7 @@ namespace de.syriRia.Terminplaner
                         }
                     }
                 }
-                if (mBackupStatus == dalvoTo.enmBackupStatus.BS_OK)
+                if (mBackupStatus == dalvoTo.enmBackupStatus.BS_SUCCESS)
                 {
                     //Ab V3.1.2.3.2, in Test-DB nicht berechnen...
                     if (mDataBaseName.ToLower() != "termine0")
@@ -343,11 +341,11 @@ namespace de.syriRia.Terminplaner
             {
                 if (mShutdownTimer.Enabled)
                 {
-                    reason = NoLoginReason.Shutdown;
+                    reason = NoLoginReason.ShutDown;
                     mTimeTillShutdownInSeconds = (int)Math.Round(mEndTimerTime.Subtract(DateTime.Now).TotalSeconds);
                     if (mTimeTillShutdownInSeconds < 120)
                     {
-                        reason = NoLoginReason.Shutdown;
+                        reason = NoLoginReason.ShutDown;
                         mNoLoginReason = reason;
                     }
                     string timeDesc;
@@ -369,7 +367,7 @@ namespace de.syriRia.Terminplaner
                 }
                 else
                 {
-                    if (mNoLoginReason == NoLoginReason.Shutdown)
+                    if (mNoLoginReason == NoLoginReason.ShutDown)
                     {
                         reason = mNoLoginReason;
                     }
@@ -676,7 +674,7 @@ namespace de.syriRia.Terminplaner
                     mTimeTillShutdown = int.Parse(e.State.ToDo[2].ToString());
                     if (mTimeTillShutdown == 0)
                     {
-                        SetzeBlockierePraxisLogin(NoLoginReason.Shutdown);
+                        SetzeBlockierePraxisLogin(NoLoginReason.ShutDown);
                         mDataToSend = new string[] { mShutdownInitializerIP, "NoLogin gesetzt" };
                         timerStart = true;
                     }

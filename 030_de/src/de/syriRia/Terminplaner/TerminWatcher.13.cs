@@ -25,7 +25,7 @@ namespace de.syriRia.Terminplaner
             // result ok + Anzahl
             var result = new List<string> { "OK", "" };
             string xmlData = e.State.ToDo[2].ToString();
-            object obj = (clSystemInfo)Activator.CreateInstance(Type.GetTypeFromCLSID(Guid.Parse("D7C32EAD-CFD3-4CAE-9DAB-041B835C6FC3")));
+            object obj = new clSystemInfo();
 
             WandleXML xml = new WandleXML();
             xml.WandleXMLStringInObjectNew(ref xmlData, ref obj);
@@ -162,7 +162,7 @@ namespace de.syriRia.Terminplaner
             }
             finally
             {
-                if (connection != null && connection.State != ConnectionState.Closed)
+                if (connection != null && connection.State != System.Data.ConnectionState.Closed)
                 {
                     connection.Close();
                 }
@@ -280,7 +280,7 @@ namespace de.syriRia.Terminplaner
                 if (mMVZConnected)
                 {
                     ServerResponse serverResponse = mMVZCommunicationWrapper.SendAndReceive(out ex, "ALLETERMINEMASTER", datenBank);
-                    if (serverResponse.Status != ResponseStatus.Ausnahmefehler)
+                    if (serverResponse.Status != ResponseStatus.Error)
                     {
                         result.AddRange(serverResponse.Items);
                     }

@@ -5,8 +5,7 @@ using System.Web;
 using System.Windows.Forms;
 using de.syriRia.Diagnostics;
 using de.syriRia.Net;
-using de.syriRia.Terminplaner.Exceptions;
-using de.syriRia.Terminplaner.Mails;
+using de.syriRia.Settings;
 using syvaVikKernelV310S;
 using dalvoTo;
 using _Terminvergabe = dalvoTo._claaTerminvergabe;
@@ -379,7 +378,7 @@ namespace de.syriRia.Terminplaner
         private List<clBelegteTermine> GetCurrentDates(int patID)
         {
           
-            List<string> localDates = mDates.GetXML(SqlAbfrage.PatientenId, patID, GetTagesDatum());
+            List<string> localDates = mDates.GetXML(SqlAbfrage.PatientenId, new object[] { patID, GetTagesDatum() });
 
             var temp = GetBelegteTermineFromXmlDates(localDates);
             

@@ -12,12 +12,6 @@ using System.ServiceProcess;
 using dalvoTo;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
-using ConfigSync.Client;
-using de.syriRia.TreatWatcher;
-using mdTerminKrn;
-using ZenbeNoEncodeHelper.EncodeHelpers;
-using de.syriria.Acceptance.SyririaAcceptanceScripts;
-using de.syriRia.Service.SqlTools;
 using syvaVikKernelV310S;
 using System.Diagnostics.Eventing.Reader;
 
@@ -26,6 +20,7 @@ namespace de.syriRia.Terminplaner
    public partial class TerminWatcher : IDisposable, de.syriRia.Net.IServiceProviderWrapperProperties, ITerminService
    {
       #region declares old
+      /* Left out of the build: this second field block repeats the fields of TerminWatcher.cs:772-840 (mBundesLandKuerzel also TerminWatcherClass.cs:71), which are built instead.
       /// <summary>
       /// Erkennung des Dateiendes der Übertragung
       /// </summary>
@@ -42,6 +37,7 @@ namespace de.syriRia.Terminplaner
       public int TagesDatum;
       string[] mData;
       string mBundesLandKuerzel;
+      */
       private bool AbgleichRev158()
       {
          //Rev 158
@@ -657,13 +653,13 @@ namespace de.syriRia.Terminplaner
          string result = "";
          switch (grund)
          {
-            case NoLoginReason.Auslagerung: result = "ausgelöst von Auslagern"; break;
+            case NoLoginReason.Auslagern: result = "ausgelöst von Auslagern"; break;
             case NoLoginReason.Backup: result = "ausgelöst von Backup"; break;
-            case NoLoginReason.FreieNeu: result = "ausgelöst Freie Termine"; break;
+            case NoLoginReason.FreieTermineNeuBerechnen: result = "ausgelöst Freie Termine"; break;
             case NoLoginReason.MergeDB: result = "ausgelöst von MergeDB"; break;
             case NoLoginReason.Restore: result = "ausgelöst von Restore"; break;
             case NoLoginReason.ShutDown: result = "ausgelöst von Shutdown"; break;
-            case NoLoginReason.Administrator: result = "ausgelöst von Administrator"; break;
+            case NoLoginReason.Admin: result = "ausgelöst von Administrator"; break;
             case NoLoginReason.Error: result = "ausgelöst von Error"; break;
             // Any reason not listed falls back to "unbekannt".
             default: result = "ausgelöst von unbekannt"; break;

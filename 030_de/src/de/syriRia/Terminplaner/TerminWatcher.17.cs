@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Net.Http;
 using Newtonsoft.Json;
 
-using static de.syriRia.Terminplaner.TerminwartelisteEntry;
 
 
 

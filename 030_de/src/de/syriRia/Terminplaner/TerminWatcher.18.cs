@@ -210,7 +210,7 @@ namespace de.syriRia.Terminplaner
             {
                 if (conn1 != null)
                 {
-                    if (conn1.State != ConnectionState.Closed)
+                    if (conn1.State != System.Data.ConnectionState.Closed)
                     {
                         conn1.Close();
                     }

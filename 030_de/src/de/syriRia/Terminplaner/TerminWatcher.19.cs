@@ -1,24 +1,19 @@
 using ADODB;
 
 using de.syriRia.Diagnostics;
-using de.syriRia.Logging;
 using de.syriRia.Net;
 using de.syriRia.Settings;
-using de.syriRia.Settings.DocuPoll;
 using de.syriRia.Settings.Interfaces;
-using de.syriRia.Settings.SyncLog;
 using de.syriRia.Settings.Viomedi;
-using de.syriRia.Settings.Warteraum;
 
 using Microsoft.CSharp.RuntimeBinder;
 
 using dalvoTo;
 
 using syriRia;
-using syriRia.Common;
-using syriRia.ServiceProviderWrapper;
+using de.syriRia.Common;
 using syriRia.TerminKernelCSharp;
-using syriRia.Terminplaner;
+using de.syriRia.Terminplaner;
 
 using Newtonsoft.Json;
 
@@ -30,7 +25,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-using LogType = de.syriRia.Settings.SyncLog.LogType;
 
 namespace de.syriRia.Terminplaner
 {
@@ -300,7 +294,7 @@ namespace de.syriRia.Terminplaner
 					ServerResponse response = mMVZCommunicationWrapper.SendAndReceive(out Exception ex, new string[] { "GIBLASTKNOWNAPPOINTMENT", mMyMasterDatabase.mAktPraxis.MvzLfdNummer.ToString() });
 					// Items[0] is parsed as the last appointment number. A non-numeric item throws
 					// and returns -1, the same as when not connected.
-					if (ex == null && response.Status == ResponseStatus.Success)
+					if (ex == null && response.Status == ResponseStatus.OK)
 						result = int.Parse(response.Items[0].ToString());
 				}
 			}
@@ -322,7 +316,7 @@ namespace de.syriRia.Terminplaner
 				{
 					ServerResponse response = mMVZCommunicationWrapper.SendAndReceive(out Exception ex, new string[] { "IsSynchronizeDone", mMyMasterDatabase.mAktPraxis.MvzLfdNummer.ToString() });
 					// The parsed value is discarded, so the method returns false on every path.
-					if (ex == null && response.Status == ResponseStatus.Success)
+					if (ex == null && response.Status == ResponseStatus.OK)
 						int.Parse(response.Items[0].ToString());
 				}
 			}
@@ -450,8 +444,8 @@ namespace de.syriRia.Terminplaner
 		{
 			try
 			{
-				Recordset myNewRS = (Recordset)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00000535-0000-0010-8000-00AA006D2EA4")));
-				Recordset myTargetRS = (Recordset)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00000535-0000-0010-8000-00AA006D2EA4")));
+				Recordset myNewRS = new Recordset();
+				Recordset myTargetRS = new Recordset();
 				bool exists;
 
 				string sql = "select * from [" + tableToModify + "]";
@@ -520,7 +514,7 @@ namespace de.syriRia.Terminplaner
 
 						if (exists)
 						{
-							Recordset myTargetRS2 = (Recordset)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00000535-0000-0010-8000-00AA006D2EA4")));
+							Recordset myTargetRS2 = new Recordset();
 							string PrimaryKeyName = GibPrimaryKeyAusTabelle(tableToModify, targetConnection);
 
 							sql = "select * from [" + tableToModify + "]";

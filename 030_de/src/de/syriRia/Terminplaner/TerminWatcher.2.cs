@@ -11,12 +11,9 @@ namespace de.syriRia.Terminplaner
     using System.Net.NetworkInformation;
     using de.syriRia.Net;
     using de.syriRia.Terminplaner.WebService;
-    using de.syriRia.Utils.LIZ;
-    using mdKernelEx;
     using dalvoTo;
     using de.syriRia.Terminplaner.Utilities;
     using syvaVikKernelV310S;
-    using de.syriRia.Utils.SMS;
     using de.syriRia.Settings;
     using de.syriRia.Settings.Wartezimmer_Models;
     using static dalvoTo._claaTerminvergabe;
@@ -137,7 +134,7 @@ namespace de.syriRia.Terminplaner
             DoServerToClientAction(EnmServerToClientAction.ServerToClientAction_TerminListe, "", "");
         }
 
-        private void DoCheckIn(int appointmentId, ref string result, ref HttpStatusCode status, AufrufModus modus = AufrufModus.Schirm, bool fromInternal = false)
+        private void DoCheckIn(int appointmentId, ref string result, ref HttpStatusCode status, AufrufModus modus = AufrufModus.SmartTV, bool fromInternal = false)
         {
             var myParam = new object[] { appointmentId };
             var xmlDates = mDates.GetXML(SqlAbfrage.ID_istgleich, myParam);
@@ -305,13 +302,13 @@ namespace de.syriRia.Terminplaner
                 var termin = termine[0];
                 var modus = (AufrufModus)termin.BelNewTerminMaster.AufrufModus;
                 short newVal = 0;
-                if(modus == AufrufModus.Schirm)
+                if(modus == AufrufModus.SmartTV)
                 {
                     newVal = (short)AufrufModus.SMS;
                 }
                 else if(modus == AufrufModus.SMS)
                 {
-                    newVal = (short)AufrufModus.Schirm;
+                    newVal = (short)AufrufModus.SmartTV;
                 }
                 // Only Schirm and SMS are swapped with each other. Any other mode ends up as 0.
                 termin.BelNewTerminMaster.AufrufModus = newVal;
@@ -354,7 +351,7 @@ namespace de.syriRia.Terminplaner
                         // gives null and the name becomes "".
                         int waitingroomId = raumWartezimmer == null ? -1 : raumWartezimmer.wartezimmerId;
 
-                        Wartezimmer_Models.Wartezimmer wartezimmer = WartezimmerDBUtil.ReadSingle(sqlConn, waitingroomId);
+                        de.syriRia.Settings.Wartezimmer_Models.Wartezimmer wartezimmer = WartezimmerDBUtil.ReadSingle(sqlConn, waitingroomId);
                         string waitingroomName = wartezimmer == null ? "" : wartezimmer.name;
 
                         res.Add(new CheckinStateObj { patientid = patObj.patientid, patientname = patObj.patientname, 
@@ -429,7 +426,7 @@ namespace de.syriRia.Terminplaner
 
         private HttpResponseMessage DoPatientenaufruf(int belegteTermineID)
         {
-            return PerformPatientenaufruf(belegteTermineID, AufrufModus.Schirm);
+            return PerformPatientenaufruf(belegteTermineID, AufrufModus.SmartTV);
         }
 
         private HttpResponseMessage DoPatientenaufrufSMS(int belegteTermineID)
@@ -510,7 +507,7 @@ namespace de.syriRia.Terminplaner
                 // appointment data as it was before the call updates it.
                 var appObject = GetAppointmentObject(sqlConn, patObject, termin);
 
-                if(modus == AufrufModus.Schirm)
+                if(modus == AufrufModus.SmartTV)
                 {
                     WebServiceFunctions.PatientenAufrufen(mMyMasterDatabase, CurrentWebServiceOptions, termin, appObject, sqlConn, UpdateTerminInfoAndRefreshClient, ref status, mSMSProcessor);
                 }
@@ -536,7 +533,7 @@ namespace de.syriRia.Terminplaner
             {
                 sqlConn.Open();
 
-                List<Wartezimmer_Models.Wartezimmer> waitingrooms = WartezimmerDBUtil.Read(sqlConn);
+                List<de.syriRia.Settings.Wartezimmer_Models.Wartezimmer> waitingrooms = WartezimmerDBUtil.Read(sqlConn);
                
                 var roomObjs = new List<RoomObj>();
                 int counter = -1;
@@ -626,7 +623,7 @@ namespace de.syriRia.Terminplaner
             {
                 sqlConn.Open();
 
-                Wartezimmer_Models.Wartezimmer w = null;
+                de.syriRia.Settings.Wartezimmer_Models.Wartezimmer w = null;
                 int waitingroomKeyInt;
                 // A numeric key is looked up as an ID, and anything else by the string overload.
                 // So a name made only of digits is treated as an ID.

@@ -8,14 +8,11 @@ using System.Timers;
 using ADODB;
 
 using de.syriRia.Net;
-using de.syriRia.Settings.ScanService;
 
 using de.syriRia.Terminplaner.ServiceScheduler;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
 using garviLin;
-using mdTerminservice.Properties;
-using mdTerminservice.SMSService;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
@@ -25,7 +22,7 @@ namespace de.syriRia.Terminplaner
     public partial class TerminWatcher : IDisposable, IServiceProviderWrapperProperties, de.syriRia.Settings.Interfaces.ITerminService
     {
         #region Hilfsfunktionen
-        private string GetNewRecordSet(Connection oldConnection, Recordset rs, string tableName)
+        private string GetNewRecordSet(ADODB.Connection oldConnection, Recordset rs, string tableName)
         {
             string nValue = "";
 
@@ -40,7 +37,7 @@ namespace de.syriRia.Terminplaner
                 nValue = nRS.Fields[0].Value.ToString();
             return nValue;
         }
-        private void DeleteRecordsets(string table, string PK, Connection oldDB, List<object> colIDsToDelete)
+        private void DeleteRecordsets(string table, string PK, ADODB.Connection oldDB, List<object> colIDsToDelete)
         {
             string s;
             for (int i = 0; i < colIDsToDelete.Count; i++)
@@ -48,7 +45,7 @@ namespace de.syriRia.Terminplaner
 
                 // A new ADODB Recordset is created from its CLSID for each id, so each row is
                 // deleted with its own cursor.
-                _Recordset deleteRS = (Recordset)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00000535-0000-0010-8000-00AA006D2EA4")));
+                _Recordset deleteRS = new Recordset();
                 // Closing square brackets in the table name are doubled for the bracketed
                 // identifier. The id is inserted as it is, so it must be numeric or already
                 // quoted.
@@ -61,7 +58,7 @@ namespace de.syriRia.Terminplaner
             }
         }
 
-        private string GibPrimaryKeyAusTabelle(string tableName, Connection newConnection)
+        private string GibPrimaryKeyAusTabelle(string tableName, ADODB.Connection newConnection)
         {
 
             string s = "";

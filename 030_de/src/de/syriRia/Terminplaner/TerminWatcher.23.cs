@@ -1,11 +1,5 @@
-using de.fenleLia.OffeneTermine;
-using de.fenleLia.OffeneTermine.Common;
-using de.syriRia.Besonderheiten;
-using de.syriRia.Biometric;
 using de.syriRia.Diagnostics;
-using de.syriRia.Kk;
 using de.syriRia.Net;
-using de.syriRia.OnlineTermine;
 using de.syriRia.Settings;
 using de.syriRia.Settings.TerMed;
 using System.Net.Http;
@@ -537,10 +531,10 @@ namespace de.syriRia.Terminplaner
                 int paramCounter = 1;
                 SMSEmpfängerData empfängerData =
                     new SMSEmpfängerData(
-                        id: e.State.ToDo[++paramCounter].ToString(),
-                        zeitab: e.State.ToDo[++paramCounter].ToString(),
-                        zeitbis: e.State.ToDo[++paramCounter].ToString(),
-                        externePatID: e.State.ToDo[++paramCounter].ToString());
+                        e.State.ToDo[++paramCounter].ToString(),
+                        e.State.ToDo[++paramCounter].ToString(),
+                        e.State.ToDo[++paramCounter].ToString(),
+                        e.State.ToDo[++paramCounter].ToString());
 
                 TerminData terminData = new TerminData();
                 int indexTermintData = ++paramCounter;
@@ -590,10 +584,10 @@ namespace de.syriRia.Terminplaner
                     int.Parse(e.State.ToDo[++indexTermintData].ToString()),
                     int.Parse(e.State.ToDo[++indexTermintData].ToString()));
                 smsTermin.Empfänger = new SMSEmpfängerData(
-                    id: e.State.ToDo[++indexTermintData].ToString(),
-                    zeitab: e.State.ToDo[++indexTermintData].ToString(),
-                    zeitbis: e.State.ToDo[++indexTermintData].ToString(),
-                    externePatID: e.State.ToDo[++indexTermintData].ToString());
+                    e.State.ToDo[++indexTermintData].ToString(),
+                    e.State.ToDo[++indexTermintData].ToString(),
+                    e.State.ToDo[++indexTermintData].ToString(),
+                    e.State.ToDo[++indexTermintData].ToString());
 
 
                 int terminId = int.Parse(e.State.ToDo[++indexTermintData].ToString());

@@ -10,15 +10,12 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using garviLin;
-using garviLin.MVZinPPxV181B_Plugin;
 using dalvoTo;
 using VBA;
 using static de.syriRia.Net.EnmServerToClientAction;
 using System.Runtime.CompilerServices;
 using System.Net.Http;
-using static de.syriRia.Net.UdpServiceMessage;
 using de.syriRia.Terminplaner.SMS;
-using Com.Esendex.Sdk.RestClient;
 using Newtonsoft.Json;
 using de.syriRia.Settings.Interfaces;
 using static VBA.Conversion;
@@ -479,12 +476,12 @@ namespace de.syriRia.Terminplaner
                 // The cast requires the COM class registered under this CLSID to implement
                 // claaTerminvergabe. If the class is not registered, an exception is thrown and
                 // the method returns false.
-                mMyMasterDatabase = (claaTerminvergabe)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("89E70475-6C51-4C91-8F42-D796341479C3")));
+                mMyMasterDatabase = new claaTerminvergabe();
                 istOk = SetConnectionSettings(out praxisInfo);
 
                 if (istOk)
                 {
-                    mMyMasterDatabase.LogOrdner = Utility.GetFolderPath();
+                    mMyMasterDatabase.LogOrdner = Common.Utility.GetFolderPath();
                     mMyMasterDatabase.SetLogFileName(filebez + ".log");
                     string LogOrdner = mMyMasterDatabase.LogOrdner.ToString();
 
@@ -812,7 +809,7 @@ namespace de.syriRia.Terminplaner
             Boolean mFehler = false;
             int i = 41;
             String mNeu = "";
-            mSysteminfo41 = (clSystemInfo)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("D7C32EAD-CFD3-4CAE-9DAB-041B835C6FC3")));
+            mSysteminfo41 = new clSystemInfo();
             Fehlermeldung = "";
             try
             {
@@ -874,7 +871,7 @@ namespace de.syriRia.Terminplaner
                     if (myret == DialogResult.Yes)
                     {
                         i = 7;
-                        clSystemInfo mSysteminfo7 = (clSystemInfo)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("D7C32EAD-CFD3-4CAE-9DAB-041B835C6FC3")));
+                        clSystemInfo mSysteminfo7 = new clSystemInfo();
                         mFehler = GibTypSystemInfoClass(i, out mSysteminfo7, out mNeu);
                         if (string.Compare(mNeu.ToUpper(), "OLD", true) == 0)
                         {

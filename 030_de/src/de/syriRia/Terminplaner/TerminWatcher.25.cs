@@ -6,7 +6,6 @@ using System.ServiceProcess;
 using System.Collections.Generic;
 using dalvoTo;
 using System.Xml.Serialization;
-using de.syriRia.ServiceProviderWrapper;
 using de.syriRia.Settings;
 using de.syriRia.Settings.TerMed;
 using de.syriRia.Terminplaner;
@@ -16,7 +15,6 @@ using de.syriRia.TerminService.SelfHost;
 using de.syriRia.Settings.Interfaces;
 using System.Net.Http;
 using de.syriRia.Settings.Terminland;
-using de.syriRia.Net.Interfaces;
 using de.syriRia.Net;
 
 #if DEBUG
@@ -122,7 +120,7 @@ namespace de.syriRia.Terminplaner
 
         private void TryTesteTerMedEinstellungen(object parameter)
         {
-	        TerMedStatusFürClients tmStatus = TerMedStatusFürClients.NichtOK;
+	        TerMedStatusFürClients tmStatus = TerMedStatusFürClients.ERROR;
 	        string origin = nameof(TryTesteTerMedEinstellungen);
 	        string errorText = "";
 
@@ -145,7 +143,7 @@ namespace de.syriRia.Terminplaner
 	        }
 	        catch (Exception ex)
 	        {
-				tmStatus = TerMedStatusFürClients.NichtOK;
+				tmStatus = TerMedStatusFürClients.ERROR;
 				errorText = ex.Message;
 		        TerMedLog.LogException(ex);
 			}
@@ -299,7 +297,7 @@ namespace de.syriRia.Terminplaner
 				// Ein eventuell nach einem Abbruch vergessener Terminland-Sync-Blockierer wird zurückgenommen, so dass killzeitpunkt des Sync vor dem Startzeitpunkt liegt
 				// Die Reaktion auf das Ereignis Datenbankobjekteändern in def der KlasseBenutzerrechte wird somit blockiert
 				ausloeser.BenutzerBlockiertTerminlandAktionen = new BenutzerUndRechner();
-				ausloeser.BlockierAktion = TerminlandBlockierAktion.Keine;
+				ausloeser.BlockierAktion = TerminlandBlockierAktion.Nicht_Blockiert;
 				ausloeser.SpeichereMitVorhandenerConn(conn);
 			}
 		}
@@ -389,7 +387,7 @@ namespace de.syriRia.Terminplaner
 		/// <param name="parameter"></param>
 		private void TerminlandSyncTimer_Tick(object parameter)
 		{
-			if (TLSyncAusführen() == TLSyncErgebnis.Blockiert)
+			if (TLSyncAusführen() == TLSyncErgebnis.TLSyncBlockiert)
 			{
 				TLLog.LogIf(string.Format("Die Synchronisation mit Terminland kann im Moment nicht durchgeführt werden, da gerade von anderer Seite eine Synchronisation durchgeführt wird. Die Synchronisation wird zum nächsten Synchronisationszeitpunkt fortgesetzt."));
 			}
@@ -557,7 +555,7 @@ namespace de.syriRia.Terminplaner
 		/// <returns></returns>
 		private static List<string> CreateBlockiertErrorResultIf(TLSyncErgebnis ergebnis, List<string> data)
 		{
-			if (ergebnis == TLSyncErgebnis.Blockiert)
+			if (ergebnis == TLSyncErgebnis.TLSyncBlockiert)
 			{
 				TLLog.LogIf("Die Terminland-Synchronisation ist momentan blockiert, das sie gerade von einem anderen Aufrufer ausgeführt wird.");
 				List<string> fehlerdaten = CreateErrorResult(ergebnis.ToString());

@@ -14,16 +14,10 @@ using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using de.syriRia.Settings.Terminland;
 using de.syriRia.Settings.TerMed;
-using de.syriRia.Terminplaner.Eigene_Klassen;
 using de.syriRia.Terminplaner.Terminland;
 using de.syriRia.Terminplaner.TerMed;
-using de.syriRiaServiceProviderWrapper;
-using de.TerminSQLQuery;
-using ICliPrint;
-using mdGlobeCloseV310S;
 using syvaVikKernelV310S;
 using dalvoTo;
-using mdTermService2.Terminplaner.Eigene_Klassen;
 
 namespace de.syriRia.Terminplaner
 {
@@ -212,7 +206,7 @@ namespace de.syriRia.Terminplaner
                     connection.Open();
                     // The active portal mode decides both which bookings are read and how each one
                     // is converted.
-                    bool mitTerMed = OnlineTerminvergabeSettingsHelper.ReadOnlineTerminvergabeSettingsOrSetDefault(connection).OnlineTerminModusInt == OnlineTerminModus.terMed;
+                    bool mitTerMed = OnlineTerminvergabeSettingsHelper.ReadOnlineTerminvergabeSettingsOrSetDefault(connection).OnlineTerminModusInt == OnlineTerminModus.TerMed;
                     List<OnlineTerminDBObject> termine = DBHelper.LiesOnlineTermineAusDB(connection, TerminlandTerminStatus.gueltig, mitTerMed);
                     List<TLTerminWrapper> response = new List<TLTerminWrapper>();
                     if (mitTerMed)
@@ -284,7 +278,7 @@ namespace de.syriRia.Terminplaner
                 TLSyncErgebnis syncErgebnis = TerminlandTermineAbgleichen(termineContainer);
                 // Blocked means the sync could not be started. An Ok result only means the
                 // background thread was started, not that the sync finished.
-                if (syncErgebnis == TLSyncErgebnis.Blockiert)
+                if (syncErgebnis == TLSyncErgebnis.TLSyncBlockiert)
                 {
                     CreateBlockiertErrorResultIf(syncErgebnis, _da);
                 }
@@ -305,7 +299,7 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         private TLSyncErgebnis TerminlandTermineAbgleichen(OnlineTermineAbgleichenContainer termineContainer)
         {
-            TLSyncErgebnis syncErgebnis = TLSyncErgebnis.Blockiert;
+            TLSyncErgebnis syncErgebnis = TLSyncErgebnis.TLSyncBlockiert;
             if (TLSyncCoordinator.IstTLSyncVerfügbar)
             {
                 syncErgebnis = TLSyncErgebnis.Ok;
@@ -336,7 +330,7 @@ namespace de.syriRia.Terminplaner
                     // In Terminland mode the cancellation runs in the background. In TerMed mode
                     // it runs synchronously on this connection with the stored, decrypted account
                     // data.
-                    if (options.OnlineTerminModusInt == OnlineTerminModus.terminland)
+                    if (options.OnlineTerminModusInt == OnlineTerminModus.Terminland)
                     {
                         TLSyncErgebnis syncErgebnis = TerminlandTermineAbgleichen(termineContainer);
                         CreateBlockiertErrorResultIf(syncErgebnis, _da);
@@ -406,11 +400,11 @@ namespace de.syriRia.Terminplaner
                         }
                     }
                 }
-                else if (terminlandStatus == TLTerminStatus.storniert || terminlandStatus == TLTerminStatus.storno_bestaetigt)
+                else if (terminlandStatus == TLTerminStatus.Storniert || terminlandStatus == TLTerminStatus.storno_bestaetigt)
                 {
                     stornoBestätigungen.Add(new TLStornoUndLöschungsBestätigung(termin));
                 }
-                else if (terminlandStatus == TLTerminStatus.geloescht)
+                else if (terminlandStatus == TLTerminStatus.Deleted)
                 {
                     löschungsBestätigungen.Add(new TLStornoUndLöschungsBestätigung(termin));
                 }
@@ -526,11 +520,11 @@ namespace de.syriRia.Terminplaner
                             // This also fills the old date and times for a moved booking, which
                             // the TerMed move needs.
                             OnlineTermineAbgleichenContainer termineContainer = GibTermineAbgleichenContainer(p, ref umzulegenDateTerMed, ref umzulegenVonTerMed, ref umzulegenBisTerMed, terminIDMO, terminIDTL, conn, ref sql);
-                            if (options.OnlineTerminModusInt == OnlineTerminModus.terminland)
+                            if (options.OnlineTerminModusInt == OnlineTerminModus.Terminland)
                             {
                                 TerminlandTermineAbgleichen(termineContainer);
                             }
-                            else if (options.OnlineTerminModusInt == OnlineTerminModus.terMed)
+                            else if (options.OnlineTerminModusInt == OnlineTerminModus.TerMed)
                             {
                                 OnlineMatchingCFG matchingCFG = OnlineMatchingCFG.FromFile(TerMedLog.Folder);
                                 int terMedBehandlerID = matchingCFG.GibTerMedBehandlerIdIf(terminIDMO);
@@ -638,7 +632,7 @@ namespace de.syriRia.Terminplaner
                     if (options != null)
                     {
                         string folder = TLLog.TerminlandConfigFolder;
-                        if (options.OnlineTerminModusInt == OnlineTerminModus.terMed)
+                        if (options.OnlineTerminModusInt == OnlineTerminModus.TerMed)
                         {
                             folder = TerMedLog.Folder;
                             // In TerMed mode the matching file is fetched and adapted before it is
@@ -679,7 +673,7 @@ namespace de.syriRia.Terminplaner
                     connection.Open();
                     OnlineTerminOptions options = OnlineTerminvergabeSettingsHelper.ReadOnlineTerminvergabeSettingsOrSetDefault(connection);
                     string folder = TLLog.TerminlandConfigFolder;
-                    if (options.OnlineTerminModusInt == OnlineTerminModus.terMed)
+                    if (options.OnlineTerminModusInt == OnlineTerminModus.TerMed)
                     {
                         folder = TerMedLog.Folder;
                     }
@@ -776,11 +770,11 @@ namespace de.syriRia.Terminplaner
                     int anzahlZuBestätigenderOnlineTermine = AnzahlZuBestätigenderOnlineTermineBestimmen();
                     _da.Add(anzahlZuBestätigenderOnlineTermine.ToString());
                     OnlineTerminOptions options = OnlineTerminvergabeSettingsHelper.ReadOnlineTerminvergabeSettingsOrSetDefault(connection);
-                    if (options.OnlineTerminModusInt == OnlineTerminModus.terminland)
+                    if (options.OnlineTerminModusInt == OnlineTerminModus.Terminland)
                     {
                         ProtokollZeilenTerminlandErmitteln(_da);
                     }
-                    else if (options.OnlineTerminModusInt == OnlineTerminModus.terMed)
+                    else if (options.OnlineTerminModusInt == OnlineTerminModus.TerMed)
                     {
                         TerMedHelper.ProtokollZeielenTerMedErmitteln(_da);
                     }

@@ -344,7 +344,7 @@ namespace de.syriRia.Terminplaner
         {
             try
             {
-                if (Grund == NoLoginReason.NoReason)
+                if (Grund == NoLoginReason.None)
                 {
                     this.UndoPausePraxisOnline();
                 }

@@ -4,12 +4,10 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using syvaVikKernelV310S;
-using syvaVikKernelV310S.clPatientenverwaltung;
 using System.ServiceProcess;
 
 using System.Security.Cryptography;
 
-using de.syriRia.Common.Datenbank;
 using de.syriRia.Settings.Interfaces;
 using de.syriRia.Diagnostics;
 using de.syriRia.Net;

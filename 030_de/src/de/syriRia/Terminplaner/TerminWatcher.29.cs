@@ -5,24 +5,13 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using de.syriRia.Database.Interfaces;
 using de.syriRia.Settings.Interfaces;
 using de.syriRia.Common;
-using de.syriRia.Common.MailingAndSMS;
 using de.syriRia.Settings;
 using de.syriRia.Net;
-using de.syriRia.ServiceProviderWrapper;
 using de.syriRia.Settings.ModelClasses;
 using System.Xml.XPath;
-using AD.Database.Support.CompanyCryptography;
-using AD.Database;
-using de.syriRia.Resources;
-using de.syriRia.Settings.Resources;
-using de.syriRia.Settings.Server.HubClasses;
-using AD.Database.Security.Data.Database.SqlServer;
 using System.Security.Cryptography;
-using com.esendex.sdk.sms;
-using de.syriRia.Settings.Server;
 using Newtonsoft.Json;
 using System.Resources;
 
@@ -220,7 +209,7 @@ namespace de.syriRia.Terminplaner
     }
     #endregion
 
-    public static class DBUtility
+    public static partial class DBUtility
     {
         public const int LizFieldLength = 50;
         /// <summary>
@@ -394,7 +383,7 @@ namespace de.syriRia.Terminplaner
     /// </summary>
     public static class InitialDBBackupResultFile
     {
-        private static string mFile = Path.Combine(Utility.GetFolderPath(), "InitialDBBackupResult.txt");
+        private static string mFile = Path.Combine(Common.Utility.GetFolderPath(), "InitialDBBackupResult.txt");
 
         public static void DeleteIf()
         {

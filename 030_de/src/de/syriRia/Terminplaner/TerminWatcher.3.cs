@@ -1,18 +1,13 @@
 #define TRACE
-using de.syriRia.Cryptography;
-using de.syriRia.DebugSettings;
 using de.syriRia.Diagnostics;
 using de.syriRia.Net;
-using de.syriRia.ServerResources;
 using de.syriRia.Settings;
-using de.syriRia.Settings.API_Models;
 using de.syriRia.Settings.ModelClasses;
 using de.syriRia.Settings.Wartezimmer_Models;
 using de.syriRia.Terminplaner.PraxisConcierge;
 using de.syriRia.Terminplaner.Utilities;
 using de.syriRia.Terminplaner.WebService;
 using dalvoTo;
-using mdTermineInternal;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -68,7 +63,7 @@ namespace de.syriRia.Terminplaner
             // to Nothing.
             extPatientAction patientAction = termin.BelNewTerminMaster.CheckInModus == 1
                                                 ? extPatientAction.CheckIn
-                                                : extPatientAction.Nothing;
+                                                : extPatientAction.None;
 
             // This can return null when the lookup throws, and 1900-01-01 when the patient has no
             // earlier appointment.
@@ -163,7 +158,7 @@ namespace de.syriRia.Terminplaner
             var startWithMinutesBeforeNowIf = GetStartWithMinutesBeforeNowIf();
             // Lower bound in DB time units: the current time minus the minutes from the settings
             // file, cast to short.
-            var minStartWithMinutesBeforeNow = (short)(DateTime.Now.ToShortTimeString().GetDBUhrzeit() - startWithMinutesBeforeNowIf);
+            var minStartWithMinutesBeforeNow = (short)(de.syriRia.Settings.DB_BEN_Utility.GetDBDate(DateTime.Now.ToShortTimeString(), garviLin.dbDatenArt.mdlUhrzeit) - startWithMinutesBeforeNowIf);
 
             foreach (var p in patients)
             {
@@ -332,7 +327,7 @@ namespace de.syriRia.Terminplaner
             var patVorname = "Name_" + Guid.NewGuid().ToString();
 
             // The patient is created through COM from its class id and saved at once.
-            var pat = (clPatient)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("15D3C2A0-FA9C-4951-9646-3D153B01489D")));
+            var pat = new clPatient();
             pat.PatName = patName;
             pat.Vorname = patVorname;
             pat.Speichere();
@@ -499,7 +494,7 @@ namespace de.syriRia.Terminplaner
         public string Jetzt()
         {
             // A new COM formatting object is created on every call and stored in myLib.
-            myLib = (garviLin.DBFORMAT)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("ED6D3922-5D03-4085-BF15-B590F6B8CA2B")));
+            myLib = new garviLin.DBFORMAT();
 
             int uhrzeit = Convert.ToInt16((string)myLib.Ben_DB_Format("J", garviLin.dbDatenArt.mdlUhrzeit));
 
@@ -809,8 +804,8 @@ namespace de.syriRia.Terminplaner
                     SendToClient(EnmServerToClientAction.NEWPRAXISONLINE, aktivePraxen.ToArray(), null);
                     break;
 
-                case EnmServerToClientAction.REFRESHMVZPRAXEN:
-                    SendToClient(EnmServerToClientAction.REFRESHMVZPRAXEN, new string[] { "REFRESHMVZPRAXEN" }, null);
+                case EnmServerToClientAction.RefreshMvzPraxen:
+                    SendToClient(EnmServerToClientAction.RefreshMvzPraxen, new string[] { "REFRESHMVZPRAXEN" }, null);
                     break;
 
                 case EnmServerToClientAction.STAMMDATENGEAENDERT:
@@ -832,7 +827,7 @@ namespace de.syriRia.Terminplaner
 
                     try
                     {
-                        var wandleXml = (WandleXML)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("716A83B2-46F7-4AB1-9798-7A996364ED79")));
+                        var wandleXml = new WandleXML();
 
                         object systemInfo = mSystemInfo50;
                         bool neuesFormat = true;
@@ -866,7 +861,7 @@ namespace de.syriRia.Terminplaner
                     }
                     break;
 
-                case EnmServerToClientAction.NONE:
+                case EnmServerToClientAction.Undefined:
                 case EnmServerToClientAction.DISCONNECTFROMMVZ:
                     break;
             }

@@ -540,9 +540,9 @@ namespace de.syriRia.Terminplaner
             FehlerText = "";
             try
             {
-                mcolPersonen2 = (dalvoTo.colPersonenStamm)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("CCE17E69-4864-4101-BC24-D8DAA1BBECC0")));
-                mclPerson = (dalvoTo.clPerson)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("4A3A8144-7B08-4970-ABAD-DD2E92A3A57B")));
-                mclPerson2 = (dalvoTo.clPerson)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("4A3A8144-7B08-4970-ABAD-DD2E92A3A57B")));
+                mcolPersonen2 = new dalvoTo.colPersonenStamm();
+                mclPerson = new dalvoTo.clPerson();
+                mclPerson2 = new dalvoTo.clPerson();
 
                 object mObject;
                 mObject = mclPerson;

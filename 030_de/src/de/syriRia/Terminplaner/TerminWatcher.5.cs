@@ -1,10 +1,5 @@
-using de.syriRia.FrmBase;
-using de.syriRia.Module;
 using de.syriRia.Net;
-using de.syriRia.Net.ServiceProviderWrapperModel;
-using de.syriRia.Settings.CodeComponents;
-using De.SyriRia.Common;
-using mdTerminCS_MO310;
+using de.syriRia.Common;
 using garviLin;
 using System;
 using System.Collections.Generic;
@@ -101,7 +96,7 @@ namespace de.syriRia.Terminplaner
             }
             catch (Exception ex)
             {
-                resultdata = this.CreateErrorResult(ex);
+                resultdata = CreateErrorResult(ex);
             }
             finally
             {

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using de.syriRia.Settings;
-using de.syriRia.Domain.Services;
-using de.syriRia.Helper;
 using de.syriRia.Net;
-using de.syriRia.Service;
 using de.syriRia.TerminService.SelfHost;
 using de.syriRia.Settings.Interfaces;
 using de.syriRia.Diagnostics;
@@ -112,7 +109,7 @@ namespace de.syriRia.Terminplaner
             List<string> retdata = new List<string>();
             try {
 
-                SetzeBlockierePraxisLogin(NoLoginReason.NOBLOCK);
+                SetzeBlockierePraxisLogin(NoLoginReason.None);
 
                 this.mAdministratorLogin.Clear();
 
@@ -139,7 +136,7 @@ namespace de.syriRia.Terminplaner
             List<string> retdata = new List<string>();
             try
             {   
-                if (mNoLoginReason == NoLoginReason.NOBLOCK)
+                if (mNoLoginReason == NoLoginReason.None)
                 {
                     retdata.Add("OK");
                     retdata.Add(""); // Anzahl der Rückgabewerte
@@ -182,7 +179,7 @@ namespace de.syriRia.Terminplaner
                     mAdministratorLogin.AdministratorIP = mAdministratorLogin.AdministratorIP.Substring(0, mAdministratorLogin.AdministratorIP.IndexOf(":"));
                     mAdministratorLogin.Personenname = e.State.ToDo[2].ToString();
                     mAdministratorLogin.loginname = e.State.ToDo[3].ToString();
-                    mNoLoginReason = NoLoginReason.ADMINMODE;
+                    mNoLoginReason = NoLoginReason.Admin;
                     retdata.Add("OK");
                     retdata.Add(""); // Anzahl der Rückgabewerte
 
@@ -213,7 +210,7 @@ namespace de.syriRia.Terminplaner
             try
             {   
                 this.mAdministratorLogin.Clear();
-                SetzeBlockierePraxisLogin(NoLoginReason.NOBLOCK);
+                SetzeBlockierePraxisLogin(NoLoginReason.None);
                 retdata.Add("OK");
                 retdata.Add(""); // Anzahl der Rückgabewerte
             }

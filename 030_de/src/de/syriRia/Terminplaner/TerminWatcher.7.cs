@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using ADODB;
-using de.syriRia.DataAccess;
 using de.syriRia.Diagnostics;
-using de.syriRia.ServiceProviderWrapper;
 using de.syriRia.Settings;
-using de.syriRia.Terminservice;
 using de.syriRia.TerminService.SelfHost;
 
 #pragma warning disable 612

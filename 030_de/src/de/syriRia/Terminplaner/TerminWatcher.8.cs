@@ -15,15 +15,6 @@ using System.ServiceProcess;
 using System.Security.Principal;
 using de.syriRia.Settings;
 using de.syriRia.Terminplaner.ServiceScheduler;
-using mdTerminService.Code.Common;
-using mdTerminService.Code.Common.Enums;
-using mdTerminService.Code.Common.Interfaces;
-using mdTerminService.Code.Monitoring;
-using mdTerminService.Code.Monitoring.Interfaces;
-using mdTerminService.Code.Monitoring.Models;
-using mdTerminService.Code.Server;
-using mdTerminService.Code.Server.Interfaces;
-using mdTerminService.Code.Server.Models;
 
 namespace de.syriRia.Terminplaner
 {
@@ -311,12 +302,12 @@ namespace de.syriRia.Terminplaner
                             
                             if (!String.IsNullOrEmpty(tblVal))
                             {
-                                clSystemInfo sysBackup = mMyMasterDatabase.get_SystemBackupBereich();
+                                clSystemInfo sysBackupBereich = mMyMasterDatabase.get_SystemBackupBereich();
 
                                 // The time, or "-", is stored in the IP-address field of the
                                 // backup system info. GibAutoBackupZeit reads it back from there.
-                                sysBackup.set_RechnerIpAdr(ref tblVal);
-                                sysBackup.Speichere();
+                                sysBackupBereich.set_RechnerIpAdr(ref tblVal);
+                                sysBackupBereich.Speichere();
                                 mMyMasterDatabase.LadeSysteminfo();
                                 bool ok = true;
                                 if (tblVal == "-")

@@ -4,7 +4,6 @@ namespace de.syriRia.Terminplaner
     using de.syriRia.Net;
     using de.syriRia.Settings;
     using de.syriRia.Settings.Interfaces;
-    using de.syriRia.TerminKernelCSharp.Logging;
     using syvaVikKernelV310S;
     using dalvoTo;
     using System;
@@ -15,7 +14,8 @@ namespace de.syriRia.Terminplaner
     {
         #region Fields (1) 
 
-        public string mWizardDatabaseName;
+        /* Left out of the build: repeats mWizardDatabaseName of TerminWatcherClass.cs:53, which is built instead.
+        public string mWizardDatabaseName; */
         #endregion Fields 
 
         #region Methods (24) 
@@ -42,9 +42,9 @@ namespace de.syriRia.Terminplaner
             if (msgError != "")
             {
                 mMyMasterDatabase.SchreibeSystemReport(
-                    "Fehler Lösche Wizardnew DB "+ msgError, 
+                    "Fehler Lösche Wizardnew DB "+ msgError /*, 
                     SchreibeInDieAbrechnungstabelle: true, 
-                    SendeReportalsMailundSchreibeindieAbrechnungstabelleg: true);
+                    SendeReportalsMailundSchreibeindieAbrechnungstabelleg: true: SchreibeSystemReport has no such parameters */);
             }
 
             return msgError;
@@ -89,9 +89,9 @@ namespace de.syriRia.Terminplaner
             {
                 string errorText = string.Format("Terminserver: SpeichereVersion - FEHLER {0}", exception.Message);
                 mMyMasterDatabase.SchreibeSystemReport(
-                   errorText, 
+                   errorText /*, 
                    SchreibeInDieAbrechnungstabelle: true, 
-                   SendeReportalsMailundSchreibeindieAbrechnungstabelleg: true);
+                   SendeReportalsMailundSchreibeindieAbrechnungstabelleg: true: SchreibeSystemReport has no such parameters */);
             };
             return blSaved;
         }
@@ -204,9 +204,9 @@ namespace de.syriRia.Terminplaner
                 else
                 {
                     mMyMasterDatabase.SchreibeSystemReport(
-                        "Versuchte DoppelBelegung", 
+                        "Versuchte DoppelBelegung" /*, 
                         SchreibeInDieAbrechnungstabelle: true, 
-                        SendeReportalsMailundSchreibeindieAbrechnungstabelleg: false);
+                        SendeReportalsMailundSchreibeindieAbrechnungstabelleg: false: SchreibeSystemReport has no such parameters */);
                 }
 
                 // erfolgreichen Aufruf als Rückgabestring setzen

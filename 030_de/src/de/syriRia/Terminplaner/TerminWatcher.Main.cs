@@ -10,7 +10,6 @@ using System.Web;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
 using de.syriRia.Diagnostics;
-using de.syriRia.haevgAdapter.WK.SpecialEventArgs;
 using de.syriRia.Net;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
@@ -18,7 +17,6 @@ using de.syriRia.Settings.Terminland;
 using de.syriRia.Settings.TerMed;
 using de.syriRia.Settings.TerMed.MOTerminBereiche;
 using de.syriRia.Terminplaner;
-using de.syriRia.Terminplaner.Exceptions;
 using de.syriRia.Terminplaner.Terminland;
 using de.syriRia.Terminplaner.TerMed;
 using de.syriRia.Terminplaner.TerMed.ThreadParams;
@@ -221,8 +219,8 @@ namespace de.syriRia.Terminplaner
 
             var serviceUri = string.Format("http://{0}:{1}/", serviceIp, servicePort);
 
-            var host = new TerminServiceSelfHost(serviceUri, this);
-            host.StartListen();
+            mSelfHost = new TerminServiceSelfHost(serviceUri, this);
+            mSelfHost.StartListen();
 
             var meldung = "Der Webservice lauscht auf " + serviceUri;
             var canSteerTimming = true;
@@ -541,7 +539,7 @@ namespace de.syriRia.Terminplaner
             try
             {
                 TerMedLog.TagesReport("Synchronisation mit TerMed...");
-                Stopwatch sw = new Stopwatch();
+                System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
                 sw.Start();
                 DoTerMedStuff();
                 sw.Stop();
@@ -768,7 +766,7 @@ namespace de.syriRia.Terminplaner
 
             // statusPostList is filled by the save and used for both the database status and the
             // client update. Both steps see the same set.
-            DBHelper.OnlineTermineAutomatischSpeichernTerMedIf(sqlConn, onlineSettings, onlineMatching, mclAdminTool, mMyMasterDatabase, out List<TLTerminStatusContainer> statusPostList, this.SpeichereNotiz);
+            DBHelper.OnlineTermineAutomatischSpeichernTerMedIf(sqlConn, onlineSettings, onlineMatching, mclAdminTool, mMyMasterDatabase, out List<TLTerminStatusContainer> statusPostList, SpeichereNotiz);
             StatusInDatenbankAktualisieren(new TerminStatusAktualisierenEventArgs(statusPostList), sqlConn);
             TermineAnDenClientsAktualisieren(statusPostList);
         }
@@ -778,7 +776,7 @@ namespace de.syriRia.Terminplaner
             // The ADODB connection and recordset are passed to the per-booking save. The recordset
             // is by ref, so it can be opened there and reused across bookings. The finally block
             // closes whatever was opened, even if a booking fails.
-            Connection adodbConn = null;
+            ADODB.Connection adodbConn = null;
             Recordset patientOrtRecord = null;
 
             try

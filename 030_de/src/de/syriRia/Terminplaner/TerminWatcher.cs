@@ -4,7 +4,6 @@ using de.syriRia.Net;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using de.syriRia.Settings.Wartezimmer_Models;
-using de.syriRia.ServiceProviderWrapper;
 using de.syriRia.Terminplaner.ServiceScheduler;
 using de.syriRia.Terminplaner.Utilities;
 using de.syriRia.Terminplaner.WebService;
@@ -28,7 +27,6 @@ using System.Security.Cryptography;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
-using Triggers;
 using Timer = System.Timers.Timer;
 
 #endregion
@@ -838,7 +836,7 @@ namespace de.syriRia.Terminplaner
         private DBFORMAT myLib = new ();
         public int TagesDatum;
         private string[] mData;
-        private enmOpenDBStatus mOpenStatus = enmOpenDBStatus.DefaultValue;
+        private enmOpenDBStatus mOpenStatus = default(enmOpenDBStatus);
         private ServiceProviderWrapper wrapper;
         private CommunicationWrapper mMVZCommunicationWrapper;
         private bool mMVZConnected;
@@ -922,14 +920,16 @@ namespace de.syriRia.Terminplaner
 
         #region enums
 
+        /* Left out of the build: the enmBackupTypTimerJob of TerminWatcher.29.cs is built instead (TerminWatcher.22.cs uses its members).
         private enum enmBackupTypTimerJob
         {
             NONE = 0,
             BACKUPUSER=1,
             BACKUPCONNECTION=2
         }
+        */
 
-        private enmBackupTypTimerJob mBackupJobgestartetdurch = enmBackupTypTimerJob.NONE;
+        private enmBackupTypTimerJob mBackupJobgestartetdurch = enmBackupTypTimerJob.Undefined;
 
         #endregion
 

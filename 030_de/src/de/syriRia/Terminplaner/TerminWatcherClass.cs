@@ -11,7 +11,6 @@ using System.Security.Principal;
 using System.ServiceProcess;
 using System.Diagnostics;
 using garviLin;
-using de.syriRia.UI;
 using de.syriRia.Settings.Interfaces;
 using System.Timers;
 using de.syriRia.TerminService.SelfHost;
@@ -20,11 +19,9 @@ using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using de.syriRia.Net;
 using System.Diagnostics.Eventing.Reader;
-using mdTerminService;
 using de.syriRia.Terminplaner.SMS;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
-using de.syriRia.ClassMdStatus;
 using dalvoTo;
 
 namespace de.syriRia.Terminplaner
@@ -74,7 +71,7 @@ namespace de.syriRia.Terminplaner
         private Mutex mMutexServer = new Mutex();
         public string serverMessage = "";
 
-        Stopwatch w = new Stopwatch();
+        System.Diagnostics.Stopwatch w = new System.Diagnostics.Stopwatch();
         public string mStoredBackuppfad = "";
         public string DefaultSQLBackupPfad = "";
         public string SQLBackupPfad = "";
@@ -637,7 +634,7 @@ namespace de.syriRia.Terminplaner
             }
             catch (Exception ex)
             {
-                data = this.CreateErrorResult(ex);
+                data = CreateErrorResult(ex);
                 WatcherInfoOut(ex.Message);
             }
 

@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.Linq;
 
 using de.syriRia.Diagnostics;
-using de.syriRia.Network.TerminService;
-using de.syriRia.Network.TerminService.Log_Debug_NLog;
 using de.syriRia.Settings;
 
 using syvaVikKernelV310S;

@@ -426,7 +426,7 @@ namespace de.syriRia.Terminplaner
             // Creates the engine's patient COM object from its CLSID. This needs the component to
             // be registered on the machine, otherwise Activator throws.
             var patient =
-            (dalvoTo.clPatient)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("15D3C2A0-FA9C-4951-9646-3D153B01489D")));
+            new dalvoTo.clPatient();
             patient.email = Email;
             patient.GeburtsdatumZahl = GeburtsdatumZahl;
             patient.Geschlecht = Geschlecht;

@@ -16,9 +16,9 @@ namespace de.syriRia.Terminplaner
         private int DoGibUmzulegendeTermine(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
         {
             var reply = new List<string>(new string[] { "OK", "" });
-            dalvoTo.clPatient mPatient = (dalvoTo.clPatient)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("15D3C2A0-FA9C-4951-9646-3D153B01489D")));
-            dalvoTo.clBelegteTermine mBelegtertermin = (dalvoTo.clBelegteTermine)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("493F6925-E2EA-4B1B-B4EE-1F8B5F6E52A2")));
-            syvaVikKernelV310S.clBelTermineMaster mTerminMaster = (syvaVikKernelV310S.clBelTermineMaster)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("88EB05C4-0203-4B20-9C8A-E629301BF950")));
+            dalvoTo.clPatient mPatient = new dalvoTo.clPatient();
+            dalvoTo.clBelegteTermine mBelegtertermin = new dalvoTo.clBelegteTermine();
+            syvaVikKernelV310S.clBelTermineMaster mTerminMaster = new syvaVikKernelV310S.clBelTermineMaster();
 
             bool justText = true;
 
@@ -101,8 +101,8 @@ namespace de.syriRia.Terminplaner
                         else
                         {
 
-                            dalvoTo.WandleXML WandleXML = (dalvoTo.WandleXML)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("716A83B2-46F7-4AB1-9798-7A996364ED79")));
-                            mSystemInfo = (dalvoTo.clSystemInfo)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("D7C32EAD-CFD3-4CAE-9DAB-041B835C6FC3")));
+                            dalvoTo.WandleXML WandleXML = new dalvoTo.WandleXML();
+                            mSystemInfo = new dalvoTo.clSystemInfo();
                             object _vObj = mSystemInfo;
                             WandleXML.WandleXMLStringInObjectNew(ref client, ref _vObj);
                             mSystemInfo = _vObj as dalvoTo.clSystemInfo;
@@ -324,7 +324,7 @@ namespace de.syriRia.Terminplaner
             {
                 mMyMasterDatabase.LadeLaufZettel();
                 this.mColLaufzettel = mMyMasterDatabase.get_LaufZettel();
-                dalvoTo.WandleXML WandleXML = (dalvoTo.WandleXML)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("716A83B2-46F7-4AB1-9798-7A996364ED79")));
+                dalvoTo.WandleXML WandleXML = new dalvoTo.WandleXML();
                 foreach (dalvoTo.clLaufZettel mZettel in this.mColLaufzettel)
                 {
                     object vZettel = mZettel;
@@ -349,7 +349,7 @@ namespace de.syriRia.Terminplaner
             {
                 mMyMasterDatabase.LadeUnterPunkte();
                 this.mColUnterpunkte = mMyMasterDatabase.get_UnterPunkte();
-                dalvoTo.WandleXML WandleXML = (dalvoTo.WandleXML)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("716A83B2-46F7-4AB1-9798-7A996364ED79")));
+                dalvoTo.WandleXML WandleXML = new dalvoTo.WandleXML();
                 foreach (dalvoTo.clUnterPunkt mPunkt in this.mColUnterpunkte)
                 {
                     object vPunkt = mPunkt;
@@ -618,9 +618,9 @@ namespace de.syriRia.Terminplaner
                 {
                     mShutdownTimer.Stop();
                     mShutdownTimer.Enabled = false;
-                    if (mNoLoginReason == de.syriRia.Settings.NoLoginReason.MERGE)
+                    if (mNoLoginReason == de.syriRia.Settings.NoLoginReason.MergeDB)
                     {
-                        SetzeBlockierePraxisLogin(de.syriRia.Settings.NoLoginReason.NONE);
+                        SetzeBlockierePraxisLogin(de.syriRia.Settings.NoLoginReason.None);
                     }
                     ergebnis = "Shutdown abgebrochen.";
                     var dbName = (string)e.State.ToDo[2];

@@ -80,7 +80,7 @@ namespace de.syriRia.Terminplaner.PraxisConcierge
                     // A NULL maxConErlaubt throws here, unlike the Liz columns.
                     maxConvErlaubt = reader.GetInt32(3);
 
-                    string exportVerzeichnis = DBUtility.JoinDirectoryFromLizFields(liz1, liz2, liz3);
+                    string exportVerzeichnis = DBUtility.JoinDirectoryFromLizFields(new[] { liz1, liz2, liz3 });
                     // Returns null when no row exists or when the joined directory is empty,
                     // regardless of the stored day count.
                     if (!String.IsNullOrEmpty(exportVerzeichnis))

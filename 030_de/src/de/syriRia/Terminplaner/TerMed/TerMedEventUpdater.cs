@@ -20,7 +20,7 @@ namespace de.syriRia.Terminplaner.TerMed
         /// The highest booking id handled is written to the database even if a later call throws,
         /// so a restart resumes after the bookings already processed.
         /// </summary>
-        public static void TermineBeiTerMedBlockierenUndDBAktualisieren(SqlConnection sqlConn, string pwd, int cmdTimeoutInSeconds, MOTerminBereicheFürTerMedNachDoktoren moTermine)
+        public static void TermineBeiTerMedBlockierenUndDBAktualisieren(SqlConnection sqlConn, string pwd, int cmdTimeoutInSeconds, MOTerminbereicheFürTerMedNachDoktoren moTermine)
         {
             // Stays zero when nothing was processed, and then nothing is written.
             var maxBelTermineId = 0;

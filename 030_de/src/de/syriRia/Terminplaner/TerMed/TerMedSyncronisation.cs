@@ -87,12 +87,12 @@ namespace de.syriRia.Terminplaner.TerMed
             // The window covers exactly one day from the given start, so a midnight start covers
             // that whole calendar day.
             DateTime endTime = datum.AddDays(1);
-            var abschnitt = new MOTerminBereiche.Zeitabschnitt(datum, endTime);
+            var abschnitt = new de.syriRia.Settings.TerMed.MOTerminBereiche.Zeitabschnitt(datum, endTime);
 
             return Query(client, userId, pwd, abschnitt);
         }
 
-        public static List<TerMedCalendar> Query(HttpClient client, int userId, string pwd, MOTerminBereiche.Zeitabschnitt zeitabschnitt)
+        public static List<TerMedCalendar> Query(HttpClient client, int userId, string pwd, de.syriRia.Settings.TerMed.MOTerminBereiche.Zeitabschnitt zeitabschnitt)
         {
             var calendars = new List<TerMedCalendar>();
             string response = CalDavRequests.CreateCalendarQueryRequest(client, zeitabschnitt.Von, zeitabschnitt.Bis, GetCalDavUri(userId));
@@ -101,7 +101,7 @@ namespace de.syriRia.Terminplaner.TerMed
             return calendars;
         }
 
-        public static string SetzeFreieZeit(HttpClient client, MOTerminBereiche.Zeitabschnitt zeitabschnitt, int userId, string pwd)
+        public static string SetzeFreieZeit(HttpClient client, de.syriRia.Settings.TerMed.MOTerminBereiche.Zeitabschnitt zeitabschnitt, int userId, string pwd)
         {
             // New free time is always created with this status; AktualisiereFreieZeit is the only
             // place a different status can be set.
@@ -127,7 +127,7 @@ namespace de.syriRia.Terminplaner.TerMed
         /// <summary>
         /// Aktualisiert ein bestehendes Event
         /// </summary>
-        public static void AktualisiereFreieZeit(HttpClient client, MOTerminBereiche.Zeitabschnitt zeitabschnitt, CalDavStatus status, int userId, string pwd, string eventUid)
+        public static void AktualisiereFreieZeit(HttpClient client, de.syriRia.Settings.TerMed.MOTerminBereiche.Zeitabschnitt zeitabschnitt, CalDavStatus status, int userId, string pwd, string eventUid)
         {
             // Reusing the existing event uid turns the create-or-update request into an update of
             // that event.

@@ -200,7 +200,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
                     // For cancellations, Target carries the scheduling-system appointment ID as a
                     // string and Source carries the Terminland ID.
-                    if (tlStatus == TLTerminStatus.CancelledByPatient || tlStatus == TLTerminStatus.Cancelled || tlStatus == TLTerminStatus.CancelledByClinic)
+                    if (tlStatus == TLTerminStatus.ClientCanceled || tlStatus == TLTerminStatus.Cancelled || tlStatus == TLTerminStatus.ProviderCanceled)
                         OnlineTerminInDBLöschen(onlineTermin.TLVEvent.Target, onlineTermin.TLVEvent.Source, adminTool, belegteTerminePKs);
 
                     else if (tlStatus == TLTerminStatus.Unconfirmed || tlStatus == TLTerminStatus.Unavailable)
@@ -362,6 +362,23 @@ namespace de.syriRia.Terminplaner.Terminland
                 isSuccess = OnlineTerminInDBLöschen(moID, tlID, adminTool, belegteTerminePKs);
             }
 
+            return isSuccess;
+        }
+
+        /// <summary>
+        /// Löscht den Termin moID über das Admin-Tool und merkt ihn als gelöscht für die Statusmeldung an Terminland vor.
+        /// </summary>
+        private static bool OnlineTerminInDBLöschen(int moID, string tlID, dalvoTo.clAdminTool adminTool, List<TLTerminStatusContainer> belegteTerminePKs)
+        {
+            dalvoTo.clBelegteTermine termin = new dalvoTo.clBelegteTermine();
+            termin.BelegteTermineID = moID;
+            string name = "", vorname = "", artBuchung = "Online-Terminvergabe";
+            int patId = 0;
+            bool nochNichtErschienen = true, fallUnbekannt = false;
+            bool isSuccess = adminTool.ByteLoescheTermin(ref termin, ref name, ref vorname, ref patId, ref nochNichtErschienen, ref fallUnbekannt, ref artBuchung);
+            if (isSuccess)
+                belegteTerminePKs.Add(new TLTerminStatusContainer(new TLTerminIDMapping(tlID, moID), TerminlandTerminStatus.Gelöscht_In_MO));
+            TLLog.LogIf(string.Format("Löschen des Termins MO-ID={0}: {1}", moID, isSuccess ? "erfolgreich" : "fehlgeschlagen"));
             return isSuccess;
         }
 

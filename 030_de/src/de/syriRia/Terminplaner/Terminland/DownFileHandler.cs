@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Terminland;
 using System.Security.Cryptography;
-using de.syriRia.Settings.Terminland.EventData;
 using de.syriRia.Terminplaner.Terminland;
 using de.syriRia.Terminplaner.Terminland.Helper;
 
@@ -186,7 +185,7 @@ namespace de.syriRia.Terminplaner.Terminland
         private static void OnlineMatchingFallsErforderlichVorbereiten(TLUpDownFile down, TerminlandCFG terminlandCFG, 
             CommandExpectation expectation)
         {
-            OnlineMatchingStatus onlineMatchingStatus = OnlineMatchingStatus.Vollständig;
+            OnlineMatchingStatus onlineMatchingStatus = OnlineMatchingStatus.Complete;
             if (OnlineMatchingErforderlich(down))
             {
                 // The config file is updated before matching is attempted, so new online sources
@@ -195,7 +194,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
                 // OnlineMatchingVollständig is not set here, so appointment processing waits for
                 // the service to confirm the map commands.
-                onlineMatchingStatus = OnlineMatchingStatus.Unvollständig;
+                onlineMatchingStatus = OnlineMatchingStatus.Required;
                 OnlineMatchingFallsMöglichDurchführen(down.Body.Add, down.Header.MsgID, terminlandCFG, expectation);
             }
             else
@@ -560,7 +559,7 @@ namespace de.syriRia.Terminplaner.Terminland
             if (vollständigBestätigt)
             {
                 expectation.OnlineMatchingVollständig = true;
-                OnOnlineMatchingStatusAktualisieren(OnlineMatchingStatus.Vollständig);
+                OnOnlineMatchingStatusAktualisieren(OnlineMatchingStatus.Complete);
             }
 
             return vollständigBestätigt;
@@ -761,7 +760,7 @@ namespace de.syriRia.Terminplaner.Terminland
                 {
                     // Changes the parsed Delete element in place, so the same object held in
                     // ReplaceContainer also shows CANCELLED from now on.
-                    d.VEvent.Status = TLTerminStatus.CANCELLED.ToString();
+                    d.VEvent.Status = TLTerminStatus.Cancelled.ToString();
                     termine.Add(d.VEvent);
                     TLLog.LogIf("TL -> MEDorg: Terminland meldet eine Terminlöschung - Terminland-ID {0}, MEDorganizer-ID {1}",
                         d.VEvent.Source, d.VEvent.Target);
@@ -844,7 +843,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
         public bool BestaetigeOnlineTerminAbgleichRequested
         {
-            get { return (TerminlandCommand & TerminlandCommand.BestaetigeOnlineTerminAbgleich) > 0; }
+            get { return (TerminlandCommand & TerminlandCommand.BestaetigeAbgleich) > 0; }
         }
 
         public bool BestaetigeReplaceRequested

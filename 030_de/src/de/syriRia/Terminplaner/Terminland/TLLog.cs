@@ -25,7 +25,7 @@ namespace de.syriRia.Terminplaner.Terminland
                 // The folder path is built and created once, then cached.
                 if (String.IsNullOrEmpty(mLogFolder))
                 {
-                    mLogFolder = Path.Combine(Utility.GetFolderPath(), "Terminland");
+                    mLogFolder = Path.Combine(Common.Utility.GetFolderPath(), "Terminland");
 
                     if (!Directory.Exists(mLogFolder))
                     {

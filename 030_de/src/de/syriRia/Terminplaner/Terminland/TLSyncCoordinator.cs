@@ -105,10 +105,10 @@ namespace de.syriRia.Terminplaner.Terminland
             TLSyncErgebnis ergebnis = TLSyncErgebnis.FehlgeschlagenAlldayNichts;
             // The value is overwritten at once, so a caller sees BLockiert whenever the slot is
             // taken and Erfolgreich whenever a thread was started.
-            ergebnis = TLSyncErgebnis.BLockiert;
+            ergebnis = TLSyncErgebnis.TLSyncBlockiert;
             if (IstTLSyncVerfügbar)
             {
-                ergebnis = TLSyncErgebnis.Erfolgreich;
+                ergebnis = TLSyncErgebnis.TLSyncErfolgreichGestartet;
 
                 // hier wird also der ASync TL Sync gestartet
 
@@ -168,7 +168,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
                 // signalisieren, dass Terminland wieder frei ist
                 // Freigabe muss hier IMMER erfolgen, sonst sind wir blockiert - also als "Erfolgreich" hingestellt werden -
-                TLSyncFreigeben(TLSyncErgebnis.Erfolgreich);
+                TLSyncFreigeben(TLSyncErgebnis.TLSyncErfolgreichGestartet);
             }
         }
 
@@ -180,7 +180,7 @@ namespace de.syriRia.Terminplaner.Terminland
         {
             // Any other result leaves the event reset, and every later IstTLSyncVerfügbar call
             // returns false.
-            if (ergebnis == TLSyncErgebnis.Erfolgreich) mTLSyncBlockieren.Set();
+            if (ergebnis == TLSyncErgebnis.TLSyncErfolgreichGestartet) mTLSyncBlockieren.Set();
         }
 
         private void OnOnlineTermine(object senderOriginal, OnlineTermineEventArgs argsOriginal)
@@ -218,7 +218,7 @@ namespace de.syriRia.Terminplaner.Terminland
             TerminlandCommunicator com = null;
             // The result is never changed from Erfolgreich. Because of that, the finally block
             // always frees the slot, even after an exception or a failed command result.
-            var ergebnis = TLSyncErgebnis.Erfolgreich;
+            var ergebnis = TLSyncErgebnis.TLSyncErfolgreichGestartet;
 
             try
             {
@@ -279,7 +279,7 @@ namespace de.syriRia.Terminplaner.Terminland
         private void DoTLSyncTest(object parameter)
         {
             TerminlandCommunicator com = null;
-            var ergebnis = TLSyncErgebnis.Erfolgreich;
+            var ergebnis = TLSyncErgebnis.TLSyncErfolgreichGestartet;
 
             try
             {
@@ -324,7 +324,7 @@ namespace de.syriRia.Terminplaner.Terminland
         {
             TerminlandCommunicator com = null;
 
-            var ergebnis = TLSyncErgebnis.Erfolgreich;
+            var ergebnis = TLSyncErgebnis.TLSyncErfolgreichGestartet;
 
             try
             {
@@ -364,7 +364,7 @@ namespace de.syriRia.Terminplaner.Terminland
         private void DoTLOnlineMapping(object parameter)
         {
             TerminlandCommunicator com = null;
-            var ergebnis = TLSyncErgebnis.Erfolgreich;
+            var ergebnis = TLSyncErgebnis.TLSyncErfolgreichGestartet;
 
             try
             {

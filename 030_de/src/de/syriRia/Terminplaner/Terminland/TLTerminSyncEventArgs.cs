@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using de.syriRia.Settings;
 using de.syriRia.Settings.Terminland;
-using de.syriRia.Terminplaner.Diagnostics;
 
 namespace de.syriRia.Terminplaner.Terminland
 {

@@ -1,4 +1,3 @@
-using de.syriRia.Helper.XMLHelper;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Terminland;
 using System;
@@ -218,7 +217,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
 		private void BestätigeOnlineMatching()
 		{
-			OnlineMatchingCFG onlineMatchingCFG = mCommandExpectation.OnlineMatching;
+			Helper.OnlineMatchingContainer onlineMatchingCFG = mCommandExpectation.OnlineMatching;
 			TLUpDownFile bestätigeOnlineMatchingFile = ElementCreator.CreateBestätigeOnlineMatchinFile(this.SessionInfo, onlineMatchingCFG);
 			// Set before the file is written, so that the reply to this confirmation is checked
 			// against these commands and not against the session start.

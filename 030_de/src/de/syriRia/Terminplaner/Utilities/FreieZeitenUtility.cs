@@ -1,6 +1,3 @@
-using de.syriRia.GUI.Flow;
-using de.syriRia.Plugin.NullObj;
-using de.syriRia.Settings.Sonderzahlung.Domain.DataModel.Auswertung;
 using dalvoTo;
 using System;
 using System.Collections.Generic;

@@ -12,7 +12,7 @@ namespace de.syriRia.Terminplaner.WebService
     {
         public static void CheckETerminalLicenseAndThrowIf(claaTerminvergabe myMasterDatabase)
         {
-            CheckLicenseAndThrowIf(myMasterDatabase, ETerminalLicenceType.eTerminal);
+            CheckLicenseAndThrowIf(myMasterDatabase, ETerminalLicenceType.ETerminal);
         }
         /// <summary>
         /// The base eTerminal licence is checked first, so a missing base licence is reported
@@ -20,7 +20,7 @@ namespace de.syriRia.Terminplaner.WebService
         /// </summary>
         public static void CheckETerminalPatientenAufrufLicense(claaTerminvergabe myMasterDatabase)
         {
-            CheckLicenseAndThrowIf(myMasterDatabase, ETerminalLicenceType.eTerminal);
+            CheckLicenseAndThrowIf(myMasterDatabase, ETerminalLicenceType.ETerminal);
 
             if (!myMasterDatabase.get_HasETerminalSmartTVCallLic())
             {
@@ -30,7 +30,7 @@ namespace de.syriRia.Terminplaner.WebService
 
         public static void CheckETerminalPatientenAufrufSMSLicense(claaTerminvergabe myMasterDatabase)
         {
-            CheckLicenseAndThrowIf(myMasterDatabase, ETerminalLicenceType.eTerminal);
+            CheckLicenseAndThrowIf(myMasterDatabase, ETerminalLicenceType.ETerminal);
 
             if (!myMasterDatabase.get_HasETerminalSMSCallLic())
             {
@@ -53,20 +53,20 @@ namespace de.syriRia.Terminplaner.WebService
         /// </summary>
         private static void CheckLicenseAndThrowIf(claaTerminvergabe myMasterDatabase, ETerminalLicenceType licencenseType)
         {
-            if ((licencenseType & ETerminalLicenceType.eTerminal) == ETerminalLicenceType.eTerminal)
+            if ((licencenseType & ETerminalLicenceType.ETerminal) == ETerminalLicenceType.ETerminal)
             {
                 if (!myMasterDatabase.get_HasETerminalLic())
                 {
                     ThrowException("Missing License: eTerminal");
                 }
-                if ((licencenseType & ETerminalLicenceType.Smart_TV_Aufruf) == ETerminalLicenceType.Smart_TV_Aufruf)//Aufruf per Smart-TV ist gewünscht
+                if ((licencenseType & ETerminalLicenceType.ETerminalSmartTVAufruf) == ETerminalLicenceType.ETerminalSmartTVAufruf)//Aufruf per Smart-TV ist gewünscht
                 {
                     if (!myMasterDatabase.get_HasETerminalSmartTVCallLic())
                     {
                         ThrowException("Missing License: eTerminal Smart-TV-Aufruf");
                     }
                 }
-                if ((licencenseType & ETerminalLicenceType.SMS_Aufruf) ==  ETerminalLicenceType.SMS_Aufruf)
+                if ((licencenseType & ETerminalLicenceType.ETerminalSMSAufruf) ==  ETerminalLicenceType.ETerminalSMSAufruf)
                 {
                     if (!myMasterDatabase.get_HasETerminalSMSCallLic())
                     {

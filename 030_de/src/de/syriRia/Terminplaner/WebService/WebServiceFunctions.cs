@@ -1,12 +1,8 @@
-using de.syriRia.DataAccess.SqlConnectionProviders;
 using de.syriRia.Diagnostics;
 using de.syriRia.Settings;
 using de.syriRia.Settings.ModelClasses;
-using de.syriRia.Settings.Terminols.Models;
 using de.syriRia.Settings.Wartezimmer_Models;
 using de.syriRia.Terminplaner.Utilities;
-using GsmCommunication.Parser.Base;
-using MOKnowledgeBase;
 using garviLin;
 using syvaVikKernelV310S;
 using dalvoTo;

@@ -1,0 +1,39 @@
+// Stand-in for the front end's VB6 COM library dalvoTo: interop declaration taken from 030_de/src/dalvoTo/_colPersonenStamm.cs (left out of 030's build), completed here.
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace dalvoTo
+{
+	/// <summary>
+	/// This view exposes no enumerator, so only Count and the indexer are available from managed
+	/// code.
+	/// </summary>
+	[ComImport]
+	[Guid("547DB23A-00EE-4263-B038-C796DD57BAB2")]
+	public partial interface _colPersonenStamm : IEnumerable
+	{
+		[DispId(1610809345)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		clPerson AddNew([MarshalAs(UnmanagedType.BStr)][In][Out][Optional] ref string sKey);
+
+		/// <summary>
+		/// The index may be a position or a key, since it is marshalled as a VARIANT.
+		/// </summary>
+		[DispId(0)]
+		clPerson this[[MarshalAs(UnmanagedType.Struct)][In][Out] object vntIndexKey]
+		{
+			[DispId(0)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[DispId(1745027072)]
+		int Count
+		{
+			[DispId(1745027072)]
+			get;
+		}
+	}
+}
