@@ -349,7 +349,7 @@ namespace LorraVan
 
       void IAnnLength.Ctor(float value, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnLength(value,unit);
+         _theObject = new LeadtoolsAnnotations.AnnLength(value,(Leadtools.Annotations.AnnUnit)unit);
       }
 
       bool IAnnLength.IsEmpty
@@ -364,11 +364,11 @@ namespace LorraVan
       {
          get
          {
-            return _theObject.Unit;
+            return (LorraVan.AnnUnit)_theObject.Unit;
          }
          set 
          {
-            _theObject.Unit = value;
+            _theObject.Unit = (Leadtools.Annotations.AnnUnit)value;
          }
       }
 
@@ -390,7 +390,7 @@ namespace LorraVan
       /// </summary>
       float IAnnLength.Converted(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.Converted((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null: converter.TheObject), unit);
+         return _theObject.Converted((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null: converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       String IAnnLength.ToString()
@@ -439,7 +439,7 @@ namespace LorraVan
       /// </summary>
       void IAnnLength.Convert(AnnUnitConverter converter, AnnUnit unit)
       {
-         _theObject.Convert( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit); 
+         _theObject.Convert( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit); 
       }
       #endregion
    }
@@ -500,7 +500,7 @@ namespace LorraVan
 
       void IAnnPoint.Ctor(float x, float y, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnPoint( x,  y,  unit);
+         _theObject = new LeadtoolsAnnotations.AnnPoint( x,  y,  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       void IAnnPoint.Ctor(RalteRex.PointF pt)
@@ -510,7 +510,7 @@ namespace LorraVan
 
       void IAnnPoint.Ctor(RalteRex.PointF pt, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnPoint( pt.ToPoint(),  unit);
+         _theObject = new LeadtoolsAnnotations.AnnPoint( pt.ToPoint(),  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       bool IAnnPoint.IsEmpty
@@ -535,18 +535,18 @@ namespace LorraVan
 
       AnnUnit IAnnPoint.Unit
       {
-         get {return _theObject.Unit;}
-         set {_theObject.Unit = value;}
+         get {return (LorraVan.AnnUnit)_theObject.Unit;}
+         set {_theObject.Unit = (Leadtools.Annotations.AnnUnit)value;}
       }
 
       float IAnnPoint.ConvertedX(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedX( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit);
+         return _theObject.ConvertedX( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnPoint.ConvertedY(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedY( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit);
+         return _theObject.ConvertedY( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       String IAnnPoint.ToString()
@@ -590,12 +590,12 @@ namespace LorraVan
 
       void IAnnPoint.Convert(AnnUnitConverter converter, AnnUnit unit)
       {
-         _theObject.Convert((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         _theObject.Convert((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       AnnPoint IAnnPoint.ConvertTo(AnnUnitConverter converter, AnnUnit unit)
       {
-         return new AnnPoint( _theObject.ConvertTo((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit));
+         return new AnnPoint( _theObject.ConvertTo((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit));
       }
       #endregion
    }
@@ -656,7 +656,7 @@ namespace LorraVan
 
       void IAnnRectangle.Ctor(float x, float y, float width, float height, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnRectangle( x,  y,  width,  height,  unit);
+         _theObject = new LeadtoolsAnnotations.AnnRectangle( x,  y,  width,  height,  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       /// <summary>
@@ -670,7 +670,7 @@ namespace LorraVan
 
       void IAnnRectangle.Ctor(RalteRex.RectangleF rect, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnRectangle( rect == null ? System.Drawing.RectangleF.Empty : rect.ToRectangleF(),  unit);
+         _theObject = new LeadtoolsAnnotations.AnnRectangle( rect == null ? System.Drawing.RectangleF.Empty : rect.ToRectangleF(),  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       void IAnnRectangle.Ctor(AnnPoint location, AnnSize size)
@@ -680,8 +680,8 @@ namespace LorraVan
 
       AnnUnit IAnnRectangle.Unit
       {
-         get {return _theObject.Unit;}
-         set {_theObject.Unit = value;}
+         get {return (LorraVan.AnnUnit)_theObject.Unit;}
+         set {_theObject.Unit = (Leadtools.Annotations.AnnUnit)value;}
       }
 
       public float X
@@ -761,7 +761,7 @@ namespace LorraVan
 
       bool IAnnRectangle.Contains(float x, float y, AnnUnit unit)
       {
-         return _theObject.Contains( x,  y,  unit);
+         return _theObject.Contains( x,  y,  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       bool IAnnRectangle.Contains(AnnRectangle rect)
@@ -776,32 +776,32 @@ namespace LorraVan
 
       float IAnnRectangle.ConvertedLeft(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedLeft( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         return _theObject.ConvertedLeft( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnRectangle.ConvertedTop(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedTop( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         return _theObject.ConvertedTop( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnRectangle.ConvertedRight(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedRight( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         return _theObject.ConvertedRight( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnRectangle.ConvertedBottom(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedBottom( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         return _theObject.ConvertedBottom( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnRectangle.ConvertedWidth(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedWidth( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         return _theObject.ConvertedWidth( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnRectangle.ConvertedHeight(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedHeight( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         return _theObject.ConvertedHeight( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       /// <summary>
@@ -810,7 +810,7 @@ namespace LorraVan
       /// </summary>
       AnnRectangle IAnnRectangle.FromLTRB(float left, float top, float right, float bottom, AnnUnit unit)
       {
-         return new AnnRectangle(LeadtoolsAnnotations.AnnRectangle.FromLTRB(left, top, right, bottom, unit));
+         return new AnnRectangle(LeadtoolsAnnotations.AnnRectangle.FromLTRB(left, top, right, bottom, (Leadtools.Annotations.AnnUnit)unit));
       }
 
       AnnRectangle IAnnRectangle.FromLTRB(float left, float top, float right, float bottom)
@@ -840,12 +840,12 @@ namespace LorraVan
 
       void IAnnRectangle.Convert(AnnUnitConverter converter, AnnUnit unit)
       {
-         _theObject.Convert((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         _theObject.Convert((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       AnnRectangle IAnnRectangle.ConvertTo(AnnUnitConverter converter, AnnUnit unit)
       {
-         return new AnnRectangle( _theObject.ConvertTo((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit));
+         return new AnnRectangle( _theObject.ConvertTo((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit));
       }
 
       void IAnnRectangle.Inflate(float dx, float dy)
@@ -956,7 +956,7 @@ namespace LorraVan
 
       void IAnnSize.Ctor(float width, float height, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnSize( width,  height,  unit);
+         _theObject = new LeadtoolsAnnotations.AnnSize( width,  height,  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       void IAnnSize.Ctor(System.Drawing.SizeF sz)
@@ -966,7 +966,7 @@ namespace LorraVan
 
       void IAnnSize.Ctor(System.Drawing.SizeF sz, AnnUnit unit)
       {
-         _theObject = new LeadtoolsAnnotations.AnnSize( sz,  unit);
+         _theObject = new LeadtoolsAnnotations.AnnSize( sz,  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       /// <summary>
@@ -999,18 +999,18 @@ namespace LorraVan
 
       AnnUnit IAnnSize.Unit
       {
-         get {return _theObject.Unit;}
-         set {_theObject.Unit = value;}
+         get {return (LorraVan.AnnUnit)_theObject.Unit;}
+         set {_theObject.Unit = (Leadtools.Annotations.AnnUnit)value;}
       }
 
       float IAnnSize.ConvertedWidth(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedWidth( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit);
+         return _theObject.ConvertedWidth( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       float IAnnSize.ConvertedHeight(AnnUnitConverter converter, AnnUnit unit)
       {
-         return _theObject.ConvertedHeight( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit);
+         return _theObject.ConvertedHeight( (LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit);
       }
 
       String IAnnSize.ToString()
@@ -1055,12 +1055,12 @@ namespace LorraVan
 
       void IAnnSize.Convert(AnnUnitConverter converter, AnnUnit unit)
       {
-         _theObject.Convert((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), unit);
+         _theObject.Convert((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject), (Leadtools.Annotations.AnnUnit)unit);
       }
 
       AnnSize IAnnSize.ConvertTo(AnnUnitConverter converter, AnnUnit unit)
       {
-         return new AnnSize( _theObject.ConvertTo((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  unit));
+         return new AnnSize( _theObject.ConvertTo((LeadtoolsAnnotations.AnnUnitConverter) (converter == null ? null : converter.TheObject),  (Leadtools.Annotations.AnnUnit)unit));
       }
       #endregion
    }
@@ -1135,12 +1135,12 @@ namespace LorraVan
       /// </summary>
       String IAnnUnitConverter.GetUnitAbbreviation(AnnUnit unit)
       {
-         return LeadtoolsAnnotations.AnnUnitConverter.GetUnitAbbreviation(unit);
+         return LeadtoolsAnnotations.AnnUnitConverter.GetUnitAbbreviation((Leadtools.Annotations.AnnUnit)unit);
       }
 
       String IAnnUnitConverter.GetAngularUnitAbbreviation(AnnAngularUnit unit)
       {
-         return LeadtoolsAnnotations.AnnUnitConverter.GetAngularUnitAbbreviation(unit);
+         return LeadtoolsAnnotations.AnnUnitConverter.GetAngularUnitAbbreviation((Leadtools.Annotations.AnnAngularUnit)unit);
       }
 
       /// <summary>
@@ -1149,12 +1149,12 @@ namespace LorraVan
       /// </summary>
       float IAnnUnitConverter.Convert(float value, AnnUnit srcUnit, AnnUnit destUnit)
       {
-         return LeadtoolsAnnotations.AnnUnitConverter.Convert( value,  srcUnit,  destUnit);
+         return LeadtoolsAnnotations.AnnUnitConverter.Convert( value,  (Leadtools.Annotations.AnnUnit)srcUnit,  (Leadtools.Annotations.AnnUnit)destUnit);
       }
 
       float IAnnUnitConverter.Convert(float value, AnnAngularUnit srcUnit, AnnAngularUnit destUnit)
       {
-         return LeadtoolsAnnotations.AnnUnitConverter.Convert( value,  srcUnit,  destUnit);
+         return LeadtoolsAnnotations.AnnUnitConverter.Convert( value,  (Leadtools.Annotations.AnnUnit)srcUnit,  (Leadtools.Annotations.AnnUnit)destUnit);
       }
 
       /// <summary>
@@ -1163,12 +1163,12 @@ namespace LorraVan
       /// </summary>
       float IAnnUnitConverter.ConvertHorizontal(float value, AnnUnit srcUnit, AnnUnit destUnit)
       {
-         return _theObject.ConvertHorizontal( value,  srcUnit,  destUnit);
+         return _theObject.ConvertHorizontal( value,  (Leadtools.Annotations.AnnUnit)srcUnit,  (Leadtools.Annotations.AnnUnit)destUnit);
       }
 
       float IAnnUnitConverter.ConvertVertical(float value, AnnUnit srcUnit, AnnUnit destUnit)
       {
-         return _theObject.ConvertVertical( value,  srcUnit,  destUnit);
+         return _theObject.ConvertVertical( value,  (Leadtools.Annotations.AnnUnit)srcUnit,  (Leadtools.Annotations.AnnUnit)destUnit);
       }
       #endregion
    }

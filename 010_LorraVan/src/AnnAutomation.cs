@@ -355,7 +355,7 @@ namespace LorraVan
 				// AnnObject and AnnObjectCount show the objects of the most recent forwarded
 				// change, not the current selection.
 				_objects = e.Objects;
-				_OnBeforeObjectChangedEvent(e.ChangeType, new AnnDesigner(e.Designer), ref bCancel);
+				_OnBeforeObjectChangedEvent((LorraVan.AnnObjectChangedType)e.ChangeType, new AnnDesigner(e.Designer), ref bCancel);
 				e.Cancel = bCancel;
 			}
 		}
@@ -367,7 +367,7 @@ namespace LorraVan
 				// Overwrites the set kept from the Before notification, so after a completed
 				// change the indexer shows the objects reported by the After event.
 				_objects = e.Objects;
-				_OnAfterObjectChangedEvent(e.ChangeType, new AnnDesigner(e.Designer));
+				_OnAfterObjectChangedEvent((LorraVan.AnnObjectChangedType)e.ChangeType, new AnnDesigner(e.Designer));
 			}
 		}
 

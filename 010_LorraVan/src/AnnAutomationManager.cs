@@ -285,14 +285,14 @@ namespace LorraVan
 
 		AnnRubberStampType IAnnAutomationManager.CurrentRubberStampType
 		{
-			get { return _theObject.CurrentRubberStampType; }
-			set { _theObject.CurrentRubberStampType = value; }
+			get { return (LorraVan.AnnRubberStampType)_theObject.CurrentRubberStampType; }
+			set { _theObject.CurrentRubberStampType = (Leadtools.Annotations.AnnRubberStampType)value; }
 		}
 
 		AnnUserMode IAnnAutomationManager.UserMode
 		{
-			get { return _theObject.UserMode; }
-			set { _theObject.UserMode = value; }
+			get { return (LorraVan.AnnUserMode)_theObject.UserMode; }
+			set { _theObject.UserMode = (Leadtools.Annotations.AnnUserMode)value; }
 		}
 
 		int IAnnAutomationManager.EditHitTestBuffer

@@ -54,12 +54,12 @@ namespace LorraVan
 
 		void IAnnCodecs.Save(string fileName, AnnContainer container, AnnCodecsFormat format, int page, AnnCodecsSavePageMode pageMode)
 		{
-			_theObject.Save(fileName, container == null ? null : (Leadtools.Annotations.AnnContainer)container.TheObject, format, page, pageMode);
+			_theObject.Save(fileName, container == null ? null : (Leadtools.Annotations.AnnContainer)container.TheObject, (Leadtools.Annotations.AnnCodecsFormat)format, page, (Leadtools.Annotations.AnnCodecsSavePageMode)pageMode);
 		}
 
 		void IAnnCodecs.Save(System.IO.Stream stream, AnnContainer container, AnnCodecsFormat format, int page, AnnCodecsSavePageMode pageMode)
 		{
-			_theObject.Save(stream, container == null ? null : (Leadtools.Annotations.AnnContainer)container.TheObject, format, page, pageMode);
+			_theObject.Save(stream, container == null ? null : (Leadtools.Annotations.AnnContainer)container.TheObject, (Leadtools.Annotations.AnnCodecsFormat)format, page, (Leadtools.Annotations.AnnCodecsSavePageMode)pageMode);
 		}
 
 		void IAnnCodecs.Load(string fileName, AnnContainer container, int page)
@@ -77,7 +77,7 @@ namespace LorraVan
 		/// </summary>
 		RalteRex.RasterTagMetadata IAnnCodecs.SaveToTag(AnnContainer container, AnnCodecsTagFormat format)
 		{
-			Leadtools.RasterTagMetadata theTag = _theObject.SaveToTag(container == null ? null : (Leadtools.Annotations.AnnContainer)container.TheObject, format);
+			Leadtools.RasterTagMetadata theTag = _theObject.SaveToTag(container == null ? null : (Leadtools.Annotations.AnnContainer)container.TheObject, (Leadtools.Annotations.AnnCodecsTagFormat)format);
 
 			if (theTag == null)
 				return null;

@@ -46,11 +46,11 @@ namespace LorraVan
 		{
 			get
 			{
-				return _theObject.Format;
+				return (LorraVan.AnnCodecsFormat)_theObject.Format;
 			}
 			set
 			{
-				_theObject.Format = value;
+				_theObject.Format = (Leadtools.Annotations.AnnCodecsFormat)value;
 			}
 		}
 

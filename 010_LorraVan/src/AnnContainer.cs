@@ -143,11 +143,11 @@ namespace LorraVan
 		{
 			get
 			{
-				return _theObject.UserMode;
+				return (LorraVan.AnnUserMode)_theObject.UserMode;
 			}
 			set
 			{
-				_theObject.UserMode = value;
+				_theObject.UserMode = (Leadtools.Annotations.AnnUserMode)value;
 			}
 		}
 

@@ -81,11 +81,11 @@ namespace LorraVan
       {
          get
          {
-            return _theObject.MeasurementUnit;
+            return (LorraVan.AnnUnit)_theObject.MeasurementUnit;
          }
          set
          {
-            _theObject.MeasurementUnit = value;
+            _theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)value;
          }
       }
 
@@ -276,7 +276,7 @@ namespace LorraVan
       {
          get
          {
-            return _theObject.TransformObjectMode;
+            return (LorraVan.AnnTransformObjectMode)_theObject.TransformObjectMode;
          }
       }
 

@@ -137,7 +137,7 @@ namespace LorraVan
 
       AnnEditDesignerOperation IAnnEditDesigner.Operation
       {
-         get { return _theObject.Operation; }
+         get { return (LorraVan.AnnEditDesignerOperation)_theObject.Operation; }
       }
 
       string IAnnEditDesigner.HitTestObject
@@ -256,7 +256,7 @@ namespace LorraVan
             bool cancel = e.Cancel;
 
             OnEdit(
-            new AnnObject(e.Object), e.Operation, e.MoveControlPointIndex, e.OperationStatus, e.HitTestObject.ToString(), ref cancel);
+            new AnnObject(e.Object), (AnnEditDesignerOperation)e.Operation, e.MoveControlPointIndex, (AnnDesignerOperationStatus)e.OperationStatus, e.HitTestObject.ToString(), ref cancel);
 
             // Written back only when a COM client is subscribed; otherwise the toolkit's own
             // Cancel value stays as it was.

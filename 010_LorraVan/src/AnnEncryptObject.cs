@@ -153,7 +153,7 @@ namespace LorraVan
       {
          get
          {
-            return _theObject.TransformObjectMode;
+            return (LorraVan.AnnTransformObjectMode)_theObject.TransformObjectMode;
          }
       }
 

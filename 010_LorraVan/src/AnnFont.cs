@@ -61,15 +61,15 @@ namespace LorraVan
         {
             // The size wrapper is unwrapped through TheObject, so a null size throws before the
             // library is called.
-            _theObject = new Leadtools.Annotations.AnnFont(familyName, (Leadtools.Annotations.AnnLength)size.TheObject, style);
+            _theObject = new Leadtools.Annotations.AnnFont(familyName, (Leadtools.Annotations.AnnLength)size.TheObject, (System.Drawing.FontStyle)style);
         }
 
       ///<summary> Gets or sets the style of the font.</summary> 
         ///<remarks>A value in the <see cref="RalteRex.FontStyle">FontStyle</see> enumeration. You can combine one or more values into a single constant if you used the bitwise OR operation.</remarks>
         RalteRex.FontStyle IAnnFont.Style
         {
-            get { return _theObject.Style; }
-            set { _theObject.Style = value; }
+            get { return (RalteRex.FontStyle)_theObject.Style; }
+            set { _theObject.Style = (System.Drawing.FontStyle)value; }
         }
 
         ///<summary> Gets or sets the font name.</summary> 
@@ -107,7 +107,7 @@ namespace LorraVan
 
       ///<summary> Creates a Microsoft .NET Graphics Object Font.</summary> 
         ///<returns>Returns a reference to a .NET Font.</returns>
-        Font IAnnFont.Create(Int32 hdc,AnnUnitConverter converter)
+        System.Drawing.Font IAnnFont.Create(Int32 hdc,AnnUnitConverter converter)
         {
             // The handle arrives as a 32-bit integer because that is how the COM interface
             // declares it.
@@ -116,7 +116,7 @@ namespace LorraVan
             System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHdc(GdiHdc);
 
             // A null converter is passed on to the library as null and is not replaced here.
-            Font font=_theObject.Create(graphics,(converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject);
+            System.Drawing.Font font=_theObject.Create(graphics,(converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject);
             return font;
         }
 

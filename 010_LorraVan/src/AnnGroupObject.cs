@@ -177,15 +177,15 @@ namespace LorraVan
       RalteRex.StringAlignment IAnnGroupObject.Alignment
       {
          // AnnGroupObject::Alignment - Property
-         get { return _theObject.Alignment; }
-         set { _theObject.Alignment = value; }
+         get { return (RalteRex.StringAlignment)_theObject.Alignment; }
+         set { _theObject.Alignment = (System.Drawing.StringAlignment)value; }
       }
 
       RalteRex.StringAlignment IAnnGroupObject.LineAlignment
       {
          // AnnGroupObject::LineAlignment - Property
-         get { return _theObject.LineAlignment; }
-         set { _theObject.LineAlignment = value; }
+         get { return (RalteRex.StringAlignment)_theObject.LineAlignment; }
+         set { _theObject.LineAlignment = (System.Drawing.StringAlignment)value; }
       }
       AnnLength IAnnGroupObject.EdgeMargin
       {
@@ -198,8 +198,8 @@ namespace LorraVan
       AnnTextRotate IAnnGroupObject.TextRotate
       {
          // AnnGroupObject::TextRotate - Property
-         get { return _theObject.TextRotate; }
-         set { _theObject.TextRotate = value; }
+         get { return (LorraVan.AnnTextRotate)_theObject.TextRotate; }
+         set { _theObject.TextRotate = (Leadtools.Annotations.AnnTextRotate)value; }
       }
       #endregion
 
@@ -213,8 +213,8 @@ namespace LorraVan
       AnnUnit IAnnGroupObject.MeasurementUnit
       {
          // AnnGroupObject::MeasurementUnit - Property
-         get { return _theObject.MeasurementUnit; }
-         set { _theObject.MeasurementUnit = value; }
+         get { return (LorraVan.AnnUnit)_theObject.MeasurementUnit; }
+         set { _theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)value; }
       }
 
       string IAnnGroupObject.UnitAbbreviation
@@ -298,8 +298,8 @@ namespace LorraVan
       AnnAngularUnit IAnnGroupObject.AngularUnit
       {
          // AnnGroupObject::AngularUnit - Property
-         get { return _theObject.AngularUnit; }
-         set { _theObject.AngularUnit = value; }
+         get { return (LorraVan.AnnAngularUnit)_theObject.AngularUnit; }
+         set { _theObject.AngularUnit = (Leadtools.Annotations.AnnAngularUnit)value; }
       }
 
       string IAnnGroupObject.AngularUnitAbbreviation

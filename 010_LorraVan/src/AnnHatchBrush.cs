@@ -56,7 +56,7 @@ namespace LorraVan
             // the library brush expects.
             foreColorTemp = foreColor.ToColor();
             backColorTemp = backColor.ToColor();
-            _theObject = new Leadtools.Annotations.AnnHatchBrush(style, foreColorTemp, backColorTemp);
+            _theObject = new Leadtools.Annotations.AnnHatchBrush((System.Drawing.Drawing2D.HatchStyle)style, foreColorTemp, backColorTemp);
           }
 
 
@@ -91,8 +91,8 @@ namespace LorraVan
         ///<remarks>The hatch <see cref="RalteRex.HatchStyle">HatchStyle</see> enumeration member that represents the pattern drawn by this brush.</remarks>
         RalteRex.HatchStyle IAnnHatchBrush.HatchStyle
         {
-            get { return _theObject.HatchStyle; }
-            set { _theObject.HatchStyle = value; }
+            get { return (RalteRex.HatchStyle)_theObject.HatchStyle; }
+            set { _theObject.HatchStyle = (System.Drawing.Drawing2D.HatchStyle)value; }
         }
 
         ///<summary> Copy contructor, returns a deep copy of this object.</summary>

@@ -53,7 +53,7 @@ namespace LorraVan
             tmpColor1= color1.ToColor();
             tmpColor2=color2.ToColor();
 
-            _theObject = new Leadtools.Annotations.AnnLinearGradientBrush(tmpColor1, tmpColor2, mode);
+            _theObject = new Leadtools.Annotations.AnnLinearGradientBrush(tmpColor1, tmpColor2, (System.Drawing.Drawing2D.LinearGradientMode)mode);
         }
 
         ///<summary>The <see cref="RalteRex.RasterColor">RasterColor</see> object that represents the color to use for the starting gradient color.</summary>
@@ -85,8 +85,8 @@ namespace LorraVan
       ///<summary>One of the <see cref="LinearGradientMode">LinearGradientModes</see> enumeration values.</summary>
         RalteRex.LinearGradientMode IAnnLinearGradientBrush.LinearGradientMode
         {
-            get { return _theObject.LinearGradientMode; }
-            set { _theObject.LinearGradientMode = value; }
+            get { return (RalteRex.LinearGradientMode)_theObject.LinearGradientMode; }
+            set { _theObject.LinearGradientMode = (System.Drawing.Drawing2D.LinearGradientMode)value; }
         }
 
         ///<summary> Copy contructor, returns a deep copy of this object.</summary>

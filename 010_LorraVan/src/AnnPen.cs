@@ -73,9 +73,9 @@ namespace LorraVan
         {
             get 
             { 
-                return _theObject.Alignment; 
+                return (RalteRex.PenAlignment)_theObject.Alignment; 
             }
-            set { _theObject.Alignment = value; }
+            set { _theObject.Alignment = (System.Drawing.Drawing2D.PenAlignment)value; }
         }
 
 
@@ -95,8 +95,8 @@ namespace LorraVan
         ///<summary> Gets or sets a value specifying the <see cref="RalteRex.DashCap">DashCap</see> style used at the beginning and end of dashes in a dashed line created using this AnnPen.</summary>
         RalteRex.DashCap IAnnPen.DashCap
         {
-            get { return _theObject.DashCap; }
-            set { _theObject.DashCap = value; }
+            get { return (RalteRex.DashCap)_theObject.DashCap; }
+            set { _theObject.DashCap = (System.Drawing.Drawing2D.DashCap)value; }
         }
 
         ///<summary> Gets or sets the distance from the start of the line to the start of the dash pattern.</summary>
@@ -109,22 +109,22 @@ namespace LorraVan
         ///<summary> Gets or sets a value specifying the <see cref="RalteRex.DashStyle">DashStyle</see> of this pen.</summary>
         RalteRex.DashStyle IAnnPen.DashStyle
         {
-            get { return _theObject.DashStyle; }
-            set { _theObject.DashStyle = value; }
+            get { return (RalteRex.DashStyle)_theObject.DashStyle; }
+            set { _theObject.DashStyle = (System.Drawing.Drawing2D.DashStyle)value; }
         }
 
         ///<summary> Gets or sets the cap style used at the end of the line drawn with this AnnPen .</summary>
         RalteRex.LineCap IAnnPen.EndCap
         {
-            get { return _theObject.EndCap; }
-            set { _theObject.EndCap = value; }
+            get { return (RalteRex.LineCap)_theObject.EndCap; }
+            set { _theObject.EndCap = (System.Drawing.Drawing2D.LineCap)value; }
         }
 
         ///<summary> Gets or sets the <see cref="RalteRex.LineJoin">LineJoin</see> style used at the intersection points of this pen.</summary>
         RalteRex.LineJoin IAnnPen.LineJoin
         {
-            get { return _theObject.LineJoin; }
-            set { _theObject.LineJoin = value; }
+            get { return (RalteRex.LineJoin)_theObject.LineJoin; }
+            set { _theObject.LineJoin = (System.Drawing.Drawing2D.LineJoin)value; }
         }
 
         ///<summary>Gets or sets the miter limit of this AnnPen.</summary>
@@ -137,8 +137,8 @@ namespace LorraVan
         ///<summary>Gets or sets a value indicating the cap style used at the beginning of a line drawn by this AnnPen.</summary>
         RalteRex.LineCap IAnnPen.StartCap
         {
-            get { return _theObject.StartCap; }
-            set { _theObject.StartCap = value; }
+            get { return (RalteRex.LineCap)_theObject.StartCap; }
+            set { _theObject.StartCap = (System.Drawing.Drawing2D.LineCap)value; }
         }
 
         ///<summary> Copy contructor, returns a deep copy of this object.</summary>
@@ -152,7 +152,7 @@ namespace LorraVan
         ///<remarks>When using pen to draw on a context, the width only is affected by transform returned by create method. The width of this pen is used only for hit tests.</remarks>
         ///<param name="converter">The <see cref="AnnUnitConverter">AnnUnitConverter</see> object being used.</param>
         ///<return>A Microsoft .NET <see cref="Pen">Pen</see> object with the attributes specified by this object.</return>
-        Pen IAnnPen.Create(AnnUnitConverter converter)
+        System.Drawing.Pen IAnnPen.Create(AnnUnitConverter converter)
         {
             // A null converter is passed to the library unchanged.
             return _theObject.Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject);

@@ -76,9 +76,9 @@ namespace LorraVan
         {
             get 
             { 
-                return _theObject.TransparentMode; 
+                return (LorraVan.AnnPictureTransparentMode)_theObject.TransparentMode; 
             }
-            set { _theObject.TransparentMode = value; }
+            set { _theObject.TransparentMode = (Leadtools.Annotations.AnnPictureTransparentMode)value; }
         }
 
         RalteRex.RasterColor IAnnPicture.TransparentColor

@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 namespace LorraVan
@@ -14,7 +14,7 @@ namespace LorraVan
 	/// <summary>
 	/// Represents a <see cref="AnnPolylineObject"/> with measurement properties and automatic rotation.
 	/// </summary>
-	[ComVisible(true), Guid(AnnGuids.AnnPolyRulerObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnPolyRulerObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnPolyRulerObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnPolyRulerObj")]
 	public class AnnPolyRulerObject : ObjectSafety, IAnnPolyRulerObject
 	{
 		/// <summary>
@@ -59,8 +59,8 @@ namespace LorraVan
 		// AnnRuler
 		AnnUnit IAnnPolyRulerObject.MeasurementUnit
 		{
-			get{ return this._theObject.MeasurementUnit; }
-			set{ this._theObject.MeasurementUnit = (AnnUnit)value; }
+			get{ return (LorraVan.AnnUnit)this._theObject.MeasurementUnit; }
+			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)(AnnUnit)value; }
 		}
 
 		string IAnnPolyRulerObject.UnitAbbreviation
@@ -124,7 +124,7 @@ namespace LorraVan
 		// AnnObject
 		AnnTransformObjectMode IAnnPolyRulerObject.TransformObjectMode
 		{
-			get{ return this._theObject.TransformObjectMode; }
+			get{ return (LorraVan.AnnTransformObjectMode)this._theObject.TransformObjectMode; }
 		}
 
 		AnnRectangle IAnnPolyRulerObject.BoundingRectangle

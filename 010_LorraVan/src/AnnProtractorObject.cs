@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 namespace LorraVan
@@ -15,7 +15,7 @@ namespace LorraVan
 	/// Represents an <see cref="AnnObject" /> drawn as a protractor or angle-measuring tool.
 	/// </summary>
 	/// <seealso cref="IAnnProtractorObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnProtractorObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnProtractorObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnProtractorObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnProtractorObj")]
 	public class AnnProtractorObject : ObjectSafety, IAnnProtractorObject
 	{
 		/// <summary>
@@ -54,8 +54,8 @@ namespace LorraVan
 
 		AnnUnit IAnnProtractorObject.MeasurementUnit
 		{
-			get{ return this._theObject.MeasurementUnit; }
-			set{ this._theObject.MeasurementUnit = (AnnUnit)value; }
+			get{ return (LorraVan.AnnUnit)this._theObject.MeasurementUnit; }
+			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)(AnnUnit)value; }
 		}
 
 		string IAnnProtractorObject.UnitAbbreviation
@@ -148,8 +148,8 @@ namespace LorraVan
 
 		AnnAngularUnit IAnnProtractorObject.AngularUnit
 		{
-			get{ return this._theObject.AngularUnit; }
-			set{ this._theObject.AngularUnit = (AnnAngularUnit)value; }
+			get{ return (LorraVan.AnnAngularUnit)this._theObject.AngularUnit; }
+			set{ this._theObject.AngularUnit = (Leadtools.Annotations.AnnAngularUnit)(AnnAngularUnit)value; }
 		}
 
 		string IAnnProtractorObject.AngularUnitAbbreviation
@@ -180,7 +180,7 @@ namespace LorraVan
 		//AnnObject
 		AnnTransformObjectMode IAnnProtractorObject.TransformObjectMode
 		{
-			get{ return this._theObject.TransformObjectMode; }
+			get{ return (LorraVan.AnnTransformObjectMode)this._theObject.TransformObjectMode; }
 		}
 
 		AnnRectangle IAnnProtractorObject.BoundingRectangle

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using Leadtools;
 using Leadtools.Annotations;
 
@@ -15,7 +15,7 @@ namespace LorraVan
 	/// </list>
 	/// </summary>
 	/// <seealso cref="IAnnRectangleObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnRectangleObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRectObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnRectangleObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRectObj")]
 	public class AnnRectangleObject : ObjectSafety, IAnnRectangleObject
 	{
 		/// <summary>

@@ -2,12 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 
@@ -17,7 +17,7 @@ namespace LorraVan
 	/// Represents an <see cref="AnnObject"/> that displays as a white-filled box in output.
 	/// </summary>
 	/// <seealso cref="IAnnRedactionObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnRedactionObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRedactionObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnRedactionObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRedactionObj")]
 	public class AnnRedactionObject : ObjectSafety, IAnnRedactionObject
 	{
 		/// <summary>

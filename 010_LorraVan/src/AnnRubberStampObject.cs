@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 
@@ -16,7 +16,7 @@ namespace LorraVan
 	/// Represents an <see cref="AnnObject" /> that contains multiple predefined rubber stamp pictures controlled by the <see cref="IAnnRubberStampObject.Type" /> property.
 	/// </summary>
 	/// <seealso cref="IAnnRubberStampObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnRubberStampObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRubberStampObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnRubberStampObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRubberStampObj")]
 	public class AnnRubberStampObject : ObjectSafety, IAnnRubberStampObject
 	{
 		/// <summary>
@@ -49,8 +49,8 @@ namespace LorraVan
 		//AnnRubberStampObject
 		AnnRubberStampType IAnnRubberStampObject.Type
 		{
-			get{ return this._theObject.Type; }
-			set{ this._theObject.Type = (AnnRubberStampType)value; }
+			get{ return (LorraVan.AnnRubberStampType)this._theObject.Type; }
+			set{ this._theObject.Type = (Leadtools.Annotations.AnnRubberStampType)(AnnRubberStampType)value; }
 		}
 
 		AnnRubberStampObject IAnnRubberStampObject.Clone()
@@ -63,7 +63,7 @@ namespace LorraVan
 		/// </summary>
 		AnnPicture IAnnRubberStampObject.GetDefaultPicture(AnnRubberStampType type)
 		{
-			Leadtools.Annotations.AnnPicture pic = Leadtools.Annotations.AnnRubberStampObject.GetDefaultPicture(type);
+			Leadtools.Annotations.AnnPicture pic = Leadtools.Annotations.AnnRubberStampObject.GetDefaultPicture((Leadtools.Annotations.AnnRubberStampType)type);
 			// The toolkit may return no default picture; a null is passed on as null instead of
 			// being wrapped.
 			if (pic == null)
@@ -76,30 +76,30 @@ namespace LorraVan
 		{
 			// Changes the default for every stamp of this type, not only this one; passing null
 			// passes null to the toolkit.
-			Leadtools.Annotations.AnnRubberStampObject.SetDefaultPicture(type, (picture != null) ? (Leadtools.Annotations.AnnPicture)picture.TheObject : null);
+			Leadtools.Annotations.AnnRubberStampObject.SetDefaultPicture((Leadtools.Annotations.AnnRubberStampType)type, (picture != null) ? (Leadtools.Annotations.AnnPicture)picture.TheObject : null);
 		}
 
 		void IAnnRubberStampObject.SetUseOriginalPicture(AnnRubberStampType type, bool value)
 		{
 			// A static toolkit setting keyed by stamp type, so it affects all instances in the
 			// process.
-			Leadtools.Annotations.AnnRubberStampObject.SetUseOriginalPicture(type, value);
+			Leadtools.Annotations.AnnRubberStampObject.SetUseOriginalPicture((Leadtools.Annotations.AnnRubberStampType)type, value);
 		}
 
 		bool IAnnRubberStampObject.GetUseOriginalPicture(AnnRubberStampType type)
 		{
-			return Leadtools.Annotations.AnnRubberStampObject.GetUseOriginalPicture(type);
+			return Leadtools.Annotations.AnnRubberStampObject.GetUseOriginalPicture((Leadtools.Annotations.AnnRubberStampType)type);
 		}
 
 		void IAnnRubberStampObject.SetUseNewPicture(AnnRubberStampType type, bool value)
 		{
 			// A static toolkit setting keyed by stamp type, like SetUseOriginalPicture.
-			Leadtools.Annotations.AnnRubberStampObject.SetUseNewPicture(type,value);
+			Leadtools.Annotations.AnnRubberStampObject.SetUseNewPicture((Leadtools.Annotations.AnnRubberStampType)type,value);
 		}
 
 		bool IAnnRubberStampObject.GetUseNewPicture(AnnRubberStampType type)
 		{
-			return Leadtools.Annotations.AnnRubberStampObject.GetUseNewPicture(type);
+			return Leadtools.Annotations.AnnRubberStampObject.GetUseNewPicture((Leadtools.Annotations.AnnRubberStampType)type);
 		}
 
 		/// <summary>

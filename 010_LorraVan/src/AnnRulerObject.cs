@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 namespace LorraVan
@@ -14,7 +14,7 @@ namespace LorraVan
 	/// <summary>
 	/// Represents a <see cref="AnnLineObject"/> with measurement properties and automatic rotation.
 	/// </summary>
-	[ComVisible(true), Guid(AnnGuids.AnnRulerObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRulerObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnRulerObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnRulerObj")]
 	public class AnnRulerObject : ObjectSafety, IAnnRulerObject
 	{
 		/// <summary>
@@ -52,8 +52,8 @@ namespace LorraVan
 
 		AnnUnit IAnnRulerObject.MeasurementUnit
 		{
-			get{ return this._theObject.MeasurementUnit; }
-			set{ this._theObject.MeasurementUnit = (AnnUnit)value; }
+			get{ return (LorraVan.AnnUnit)this._theObject.MeasurementUnit; }
+			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)(AnnUnit)value; }
 		}
 
 		string IAnnRulerObject.UnitAbbreviation
@@ -115,7 +115,7 @@ namespace LorraVan
 		// AnnObject
 		AnnTransformObjectMode IAnnRulerObject.TransformObjectMode
 		{
-			get{ return this._theObject.TransformObjectMode; }
+			get{ return (LorraVan.AnnTransformObjectMode)this._theObject.TransformObjectMode; }
 		}
 
 		AnnRectangle IAnnRulerObject.BoundingRectangle
@@ -142,7 +142,7 @@ namespace LorraVan
 		{
 			// A null converter is passed on as null, but a null startPoint or endPoint throws
 			// NullReferenceException while unwrapping.
-			return new AnnLength(Leadtools.Annotations.AnnRulerObject.GetRulerLength((Leadtools.Annotations.AnnPoint)startPoint.TheObject, (Leadtools.Annotations.AnnPoint)endPoint.TheObject, (AnnUnit)measurementUnit, (converter != null) ? (Leadtools.Annotations.AnnUnitConverter)converter.TheObject : null));			
+			return new AnnLength(Leadtools.Annotations.AnnRulerObject.GetRulerLength((Leadtools.Annotations.AnnPoint)startPoint.TheObject, (Leadtools.Annotations.AnnPoint)endPoint.TheObject, (Leadtools.Annotations.AnnUnit)(AnnUnit)measurementUnit, (converter != null) ? (Leadtools.Annotations.AnnUnitConverter)converter.TheObject : null));			
 		}
 
 		/// <summary>

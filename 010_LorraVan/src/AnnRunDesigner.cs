@@ -181,7 +181,7 @@ namespace LorraVan
 
             OnRun(
                new AnnObject(e.Object),
-               e.OperationStatus,
+               (AnnDesignerOperationStatus)e.OperationStatus,
                ref b);
             e.Cancel = b;
          }

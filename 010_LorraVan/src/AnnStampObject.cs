@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 namespace LorraVan
@@ -15,7 +15,7 @@ namespace LorraVan
 	/// Represents an <see cref="AnnObject"/> that stores and draws a <see cref="AnnPicture" /> at a given scale factor.
 	/// </summary>
 	/// <seealso cref="IAnnStampObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnStampObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnStampObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnStampObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnStampObj")]
 	public class AnnStampObject : ObjectSafety, IAnnStampObject
 	{
 		/// <summary>
@@ -68,7 +68,7 @@ namespace LorraVan
 		GraphicsPath IAnnStampObject.GetGraphicsPath(AnnGetGraphicsPathMode mode)
 		{
 			// Wraps the path built by the toolkit for the given mode.
-			return new GraphicsPath(this._theObject.GetGraphicsPath(mode));
+			return new GraphicsPath(this._theObject.GetGraphicsPath((Leadtools.Annotations.AnnGetGraphicsPathMode)mode));
 		}
 
 		/// <summary>

@@ -2,13 +2,13 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using System.Drawing;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 
@@ -19,7 +19,7 @@ namespace LorraVan
 	/// Represents an <see cref="AnnRectangleObject" /> with multi-line text support.
 	/// </summary>
 	/// <seealso cref="IAnnTextObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnTextObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnTxtObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnTextObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnTxtObj")]
 	public class AnnTextObject : ObjectSafety, IAnnTextObject
 	{
 		/// <summary>
@@ -62,14 +62,14 @@ namespace LorraVan
 		/// </summary>
 		RalteRex.StringAlignment IAnnTextObject.Alignment
 		{
-			get{ return this._theObject.Alignment; }
-			set{ this._theObject.Alignment = (RalteRex.StringAlignment)value; }
+			get{ return (RalteRex.StringAlignment)this._theObject.Alignment; }
+			set{ this._theObject.Alignment = (System.Drawing.StringAlignment)(RalteRex.StringAlignment)value; }
 		}
 
 		RalteRex.StringAlignment IAnnTextObject.LineAlignment
 		{
-			get{ return this._theObject.LineAlignment; }
-			set{ this._theObject.LineAlignment = (RalteRex.StringAlignment)value; }
+			get{ return (RalteRex.StringAlignment)this._theObject.LineAlignment; }
+			set{ this._theObject.LineAlignment = (System.Drawing.StringAlignment)(RalteRex.StringAlignment)value; }
 		}
 
 		string IAnnTextObject.Text
@@ -88,8 +88,8 @@ namespace LorraVan
 
 		AnnTextRotate IAnnTextObject.TextRotate
 		{
-			get{ return this._theObject.TextRotate; }
-			set{ this._theObject.TextRotate = (AnnTextRotate)value; }
+			get{ return (LorraVan.AnnTextRotate)this._theObject.TextRotate; }
+			set{ this._theObject.TextRotate = (Leadtools.Annotations.AnnTextRotate)(AnnTextRotate)value; }
 		}
 
 		//AnnObject

@@ -1,12 +1,12 @@
 using System;
 using System.Runtime.InteropServices;
 using RalteRex;
-using VALNODEXCsInterop;
+using RalteRex; // VALNODEXCsInterop: the core wrapper (019)
 using System.Windows.Forms;
 using Leadtools;
 using Leadtools.WinForms;
 using SytaRio;
-using VALNODEXRasterCodecsInterop;
+using PelbeTix; // VALNODEXRasterCodecsInterop: the codecs wrapper (012)
 using Leadtools.Annotations;
 using Leadtools.Codecs;
 
@@ -16,7 +16,7 @@ namespace LorraVan
 	/// Represents an <see cref="AnnObject"/> that displays an icon pointer with a built-in <see cref="AnnTextObject" />.
 	/// </summary>
 	/// <seealso cref="IAnnTextPointerObject"/>
-	[ComVisible(true), Guid(AnnGuids.AnnTextPointerObject), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnTxtPtrObj")]
+	[ComVisible(true), Guid(ClassesGuids.AnnTextPointerObjectGuid), ClassInterface(ClassInterfaceType.None), ProgId("JalraVia.AnnTxtPtrObj")]
 	public class AnnTextPointerObject : ObjectSafety, IAnnTextPointerObject
 	{
 		/// <summary>
@@ -65,7 +65,7 @@ namespace LorraVan
 		//AnnObject
 		AnnTransformObjectMode IAnnTextPointerObject.TransformObjectMode
 		{
-			get{ return this._theObject.TransformObjectMode; }
+			get{ return (LorraVan.AnnTransformObjectMode)this._theObject.TransformObjectMode; }
 		}
 
 		AnnRectangle IAnnTextPointerObject.BoundingRectangle

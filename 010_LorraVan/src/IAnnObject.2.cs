@@ -136,7 +136,7 @@ namespace LorraVan
 		void Dispose();
 
 		[DispId(34)]
-		GraphicsPath GetGraphicsPath(AnnGetGraphicsPathMode mode);
+		System.Drawing.Drawing2D.GraphicsPath GetGraphicsPath(AnnGetGraphicsPathMode mode);
 
 		[DispId(35)]
 		void RestrictName();

@@ -511,6 +511,7 @@ namespace LorraVan
     #endregion IAnnCrossProductDrawDesigner
 
     #region IAnnDrawDesigner
+#if EVENTS_REPEAT // IAnnDrawDesignerEvents is built from LorraVan.cs (the fuller copy)
     /// <summary>
     /// There are no methods to implement in the interface IAnnDrawDesignerEvents
     /// The class is just used to be implemented by the IAnnDrawDesigner interface
@@ -522,6 +523,7 @@ namespace LorraVan
     {
     }
 
+#endif
     /// <summary>
     /// The delegate of the OnDraw event
     /// </summary>

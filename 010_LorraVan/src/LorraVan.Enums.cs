@@ -169,6 +169,7 @@ namespace LorraVan
 	[ComVisible(true), Guid("0165225F-B1BA-11CE-ABC6-F5B2E79D9E3F")]
 	public enum AnnRunDesignersTypes
 	{
+		AnnNoneRunDesigner = 0,
 		AnnAudioRunDesigner = 1,
 		AnnButtonRunDesigner = 2,
 		AnnTextRollupRunDesigner = 3,
@@ -262,7 +263,9 @@ namespace LorraVan
 	/// </summary>
 	public delegate void BeforeDrawingObjectsDelegate(int hdc);
 
+#if DRAW_DELEGATE_REPEAT // DrawDelegate is built from LorraVan.Designers.cs, whose AnnDrawDesigner raises it
 	public delegate void DrawDelegate(AnnObject obj, AnnDesignerOperationStatus operationStatus, ref bool cancel);
+#endif
 	/// <summary>
 	/// moveControlPointIndex identifies the control point being dragged for a move operation.
 	/// </summary>

@@ -16,12 +16,16 @@ using System.Windows.Forms;
 //      Revision
 [assembly: AssemblyVersion(LT_VersionNumber.L_VER_PRODUCTVERSION_DOT_STR)]
 
+#if STRONG_NAME // the signing key file is not in the tree; the assembly is built unsigned
 [assembly: AssemblyKeyFile(@"../../LTDynamicAssemblyMAIN.snk")]
 [assembly: AssemblyKeyName("")]
+#endif
 
 [assembly: TypeLibVersion(2, 3)]
 [assembly: ImportedFromTypeLib(@"..\bin\classic.tlb")]
+#if TYPELIB_IDL // IDLProperties is a type-library tool's attribute declared nowhere in the tree; left out of the build
 [assembly: IDLProperties(IDLProperty.LCID)]
+#endif
 
 namespace VelviBex
 {

@@ -28,6 +28,7 @@ namespace VelviBex
    /// Each SubTypesIndex enum gives the positions of one format's subtypes, starting at 0 in
    /// declaration order.
    /// </summary>
+#if SUBTYPE_REPEATS // RasterDialogBmpSubTypesIndex is built from RasterDialogBmpSubTypesIndex.cs
    [Guid("016521A9-B1BA-11CE-ABC6-F5B2E79D9E3F"),
    ComVisible(true)]
    public enum RasterDialogBmpSubTypesIndex
@@ -35,6 +36,7 @@ namespace VelviBex
       Uncompressed,
       RleCompressed
    }
+#endif
 
    [Guid("0165218E-B1BA-11CE-ABC6-F5B2E79D9E3F"),
    ComVisible(true)]
@@ -64,6 +66,7 @@ namespace VelviBex
       Lead1Bit
    }
 
+#if SUBTYPE_REPEATS // RasterDialogCmpSubTypesIndex is built from RasterDialogCmpSubTypesIndex.cs
    [Guid("0165218A-B1BA-11CE-ABC6-F5B2E79D9E3F"),
    ComVisible(true)]
    public enum RasterDialogCmpSubTypesIndex
@@ -72,6 +75,7 @@ namespace VelviBex
       Progressive
    }
 
+#endif
    [Guid("01652192-B1BA-11CE-ABC6-F5B2E79D9E3F"),
    ComVisible(true)]
    public enum RasterDialogDicomColor24SubTypesIndex

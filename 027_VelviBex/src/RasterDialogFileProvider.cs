@@ -140,6 +140,7 @@ namespace VelviBex
         JpegSpecifyQFactor = 3
     }
 
+#if SUBTYPE_REPEATS // RasterDialogGifSubTypesIndex is built from RasterDialogGifSubTypesIndex.cs
     [ComVisible(true)]
     [Guid("0165219D-B1BA-11CE-ABC6-F5B2E79D9E3F")]
     public enum RasterDialogGifSubTypesIndex
@@ -148,6 +149,7 @@ namespace VelviBex
         NonInterlaced89a = 1
     }
 
+#endif
     /// <summary>
     /// Members below run in display order from 0. Swapping two members changes which choice an
     /// existing caller's number selects.
@@ -378,6 +380,7 @@ namespace VelviBex
         Uncompressed = 4
     }
 
+#if SUBTYPE_REPEATS // RasterDialogSgiSubTypesIndex is built from RasterDialogSgiSubTypesIndex.cs
     [ComVisible(true)]
     [Guid("016521B2-B1BA-11CE-ABC6-F5B2E79D9E3F")]
     public enum RasterDialogSgiSubTypesIndex
@@ -389,6 +392,7 @@ namespace VelviBex
         /// </summary>
         RleCompressede = 1
     }
+#endif
 
     [ComVisible(true)]
     [Guid("0165219A-B1BA-11CE-ABC6-F5B2E79D9E3F")]

@@ -356,7 +356,7 @@ namespace VelviBex
             if (this.OnHelp != null)
             {
                 // e.Dialog is passed as received.
-                this.OnHelp(e.Dialog);
+                this.OnHelp((VelviBex.RasterDialogHelpName)e.Dialog);
             }
         }
 

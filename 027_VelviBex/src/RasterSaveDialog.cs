@@ -8,7 +8,9 @@ namespace VelviBex
    /// Signature of the help event seen by COM clients; it receives the dialog object reported by
    /// the library.
    /// </summary>
+#if HELP_DELEGATE_REPEAT // RasterSaveDialogHelpDelegate is built from RasterSaveDialogHelpDelegate.cs (RasterDialogHelpName, as IRasterSaveDialogEvents.OnHelp takes it)
    public delegate void RasterSaveDialogHelpDelegate(object Dialog);
+#endif
    #endregion
 
    /// <summary>
@@ -562,7 +564,7 @@ namespace VelviBex
       {
          // OnHelp is null while no COM sink is connected.
          if (OnHelp != null)
-            OnHelp(e.Dialog);
+            OnHelp((VelviBex.RasterDialogHelpName)e.Dialog);
       }
       #endregion
    }

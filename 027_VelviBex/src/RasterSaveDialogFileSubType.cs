@@ -48,7 +48,7 @@ namespace VelviBex
       /// </summary>
       void IRasterSaveDialogFileSubType.Ctor(RasterDialogFileTypesIndex fileTypeIndex, int bitsPerPixel, int subTypeIndex)
       {
-         _theObject = new Leadtools.WinForms.CommonDialogs.File.RasterSaveDialogFileSubType(fileTypeIndex, bitsPerPixel, subTypeIndex);
+         _theObject = new Leadtools.WinForms.CommonDialogs.File.RasterSaveDialogFileSubType((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex)fileTypeIndex, bitsPerPixel, subTypeIndex);
       }
       /// <summary>
       /// This and every member below read or write _theObject directly, so each one throws if Ctor
@@ -58,7 +58,7 @@ namespace VelviBex
       {
          get
          {
-            return _theObject.FormatFlags;
+            return (VelviBex.RasterSaveDialogFormatFlags)_theObject.FormatFlags;
          }
       }
       /// <summary>
@@ -80,7 +80,7 @@ namespace VelviBex
       {
          get
          {
-            return _theObject.Format;
+            return (RalteRex.RasterImageFormat)_theObject.Format;
          }
       }
       /// <summary>
@@ -108,7 +108,7 @@ namespace VelviBex
       {
          get
          {
-            return _theObject.FileTypeIndex;
+            return (VelviBex.RasterDialogFileTypesIndex)_theObject.FileTypeIndex;
          }
       }
    }

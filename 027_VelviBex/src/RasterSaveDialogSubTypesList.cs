@@ -54,7 +54,7 @@ namespace VelviBex
       /// </summary>
       void IRasterSaveDialogSubTypesList.Ctor(RasterDialogFileTypesIndex fileTypeIndex, int bitsPerPixel, RasterDialogFileSubTypeDataContent flags)
       {
-         _theObject = new Leadtools.WinForms.CommonDialogs.File.RasterSaveDialogSubTypesList(fileTypeIndex, bitsPerPixel, flags);
+         _theObject = new Leadtools.WinForms.CommonDialogs.File.RasterSaveDialogSubTypesList((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex)fileTypeIndex, bitsPerPixel, (Leadtools.WinForms.CommonDialogs.File.RasterDialogFileSubTypeDataContent)flags);
       }
       int IRasterSaveDialogSubTypesList.Count
       {
@@ -81,7 +81,7 @@ namespace VelviBex
 		/// </summary>
 		void IRasterSaveDialogSubTypesList.Add(RasterDialogFileTypesIndex fileTypeIndex, int bitsPerPixel, int subTypeIndex)
 		{
-			 _theObject.Add(fileTypeIndex, bitsPerPixel, subTypeIndex);
+			 _theObject.Add((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex)fileTypeIndex, bitsPerPixel, subTypeIndex);
 		}
    }
 }

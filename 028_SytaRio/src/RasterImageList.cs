@@ -242,8 +242,8 @@ namespace SytaRio
       }
       RasterImageListSelectionMode IRasterImageList.SelectionMode
       {
-         get { return base.SelectionMode; }
-         set { base.SelectionMode = value; }
+         get { return (SytaRio.RasterImageListSelectionMode)base.SelectionMode; }
+         set { base.SelectionMode = (Leadtools.WinForms.RasterImageListSelectionMode)value; }
       }
 
       bool IRasterImageList.EnableRubberBandSelection
@@ -258,8 +258,8 @@ namespace SytaRio
       }
       RasterImageListViewStyle IRasterImageList.ViewStyle
       {
-         get { return base.ViewStyle; }
-         set { base.ViewStyle = value; }
+         get { return (SytaRio.RasterImageListViewStyle)base.ViewStyle; }
+         set { base.ViewStyle = (Leadtools.WinForms.RasterImageListViewStyle)value; }
       }
       bool IRasterImageList.ShowItemText
       {
@@ -268,8 +268,8 @@ namespace SytaRio
       }
       RasterImageListScrollStyle IRasterImageList.ScrollStyle
       {
-         get { return base.ScrollStyle; }
-         set { base.ScrollStyle = value; }
+         get { return (SytaRio.RasterImageListScrollStyle)base.ScrollStyle; }
+         set { base.ScrollStyle = (Leadtools.WinForms.RasterImageListScrollStyle)value; }
       }
       bool IRasterImageList.AutoDisposeImages
       {
@@ -301,11 +301,11 @@ namespace SytaRio
       {
          get
          {
-            return base.Sorting;
+            return (RalteRex.SortOrder)base.Sorting;
          }
          set
          {
-            base.Sorting = value;
+            base.Sorting = (System.Windows.Forms.SortOrder)value;
          }
       }
       void IRasterImageList.BeginUpdate() { base.BeginUpdate(); }
@@ -1043,7 +1043,7 @@ namespace SytaRio
 
       RalteRex.RasterColor IRasterImageList.BackColor
       {
-         get { return new RalteRex.RasterColor(base.BackColor); }
+         get { return RalteRex.RasterColor.FromColor(base.BackColor); }
          set { base.BackColor = value.ToColor(); }
       }
 

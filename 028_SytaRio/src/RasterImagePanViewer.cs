@@ -344,7 +344,7 @@ using System.Runtime.InteropServices;
       {
          get
          {
-            return new RalteRex.RasterColor(base.BackColor);
+            return RalteRex.RasterColor.FromColor(base.BackColor);
          }
          set
          {
@@ -394,7 +394,7 @@ using System.Runtime.InteropServices;
          {
             bool _Cancel = e.Cancel;
 
-            cf(e.Status, RalteRex.RectangleF.FromRectangleF(e.Rectangle), ref _Cancel);
+            cf((RasterImagePanViewerStatus)e.Status, RalteRex.RectangleF.FromRectangleF(e.Rectangle), ref _Cancel);
 
             e.Cancel = _Cancel;
          }

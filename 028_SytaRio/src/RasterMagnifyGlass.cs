@@ -248,11 +248,11 @@ using System.Runtime.InteropServices;
       {
          get
          {
-            return _theObject.Shape;
+            return (SytaRio.RasterMagnifyGlassShape)_theObject.Shape;
          }
          set
          {
-            _theObject.Shape = value;
+            _theObject.Shape = (Leadtools.WinForms.RasterMagnifyGlassShape)value;
          }
       }
 
@@ -296,11 +296,11 @@ using System.Runtime.InteropServices;
       {
          get
          {
-            return _theObject.Crosshair;
+            return (SytaRio.RasterMagnifyGlassCrosshair)_theObject.Crosshair;
          }
          set
          {
-            _theObject.Crosshair = value;
+            _theObject.Crosshair = (Leadtools.WinForms.RasterMagnifyGlassCrosshair)value;
          }
       }
 

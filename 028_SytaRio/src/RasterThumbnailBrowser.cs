@@ -188,11 +188,11 @@ namespace SytaRio
         {
             get
             {
-                return base.ThumbnailSizeFlags;
+                return (RalteRex.RasterSizeFlags)base.ThumbnailSizeFlags;
             }
             set
             {
-                base.ThumbnailSizeFlags = value;
+                base.ThumbnailSizeFlags = (Leadtools.WinForms.RasterSizeFlags)value;
             }
         }
 
@@ -211,7 +211,7 @@ namespace SytaRio
 
         void IRasterThumbnailBrowser.LoadThumbnails(string path, string searchPattern, RasterThumbnailBrowserLoadFlags flags)
         {
-            base.LoadThumbnails(path, searchPattern, flags);
+            base.LoadThumbnails(path, searchPattern, (Leadtools.WinForms.RasterThumbnailBrowserLoadFlags)flags);
         }
 
         ISite IRasterThumbnailBrowser.Site
@@ -411,11 +411,11 @@ namespace SytaRio
         {
             get
             {
-                return base.SelectionMode;
+                return (SytaRio.RasterImageListSelectionMode)base.SelectionMode;
             }
             set
             {
-                base.SelectionMode = value;
+                base.SelectionMode = (Leadtools.WinForms.RasterImageListSelectionMode)value;
             }
         }
 
@@ -447,11 +447,11 @@ namespace SytaRio
         {
             get
             {
-                return base.ViewStyle;
+                return (SytaRio.RasterImageListViewStyle)base.ViewStyle;
             }
             set
             {
-                base.ViewStyle = value;
+                base.ViewStyle = (Leadtools.WinForms.RasterImageListViewStyle)value;
             }
         }
 
@@ -471,11 +471,11 @@ namespace SytaRio
         {
             get
             {
-                return base.ScrollStyle;
+                return (SytaRio.RasterImageListScrollStyle)base.ScrollStyle;
             }
             set
             {
-                base.ScrollStyle = value;
+                base.ScrollStyle = (Leadtools.WinForms.RasterImageListScrollStyle)value;
             }
         }
 
@@ -574,11 +574,11 @@ namespace SytaRio
         {
             get
             {
-                return base.Sorting;
+                return (RalteRex.SortOrder)base.Sorting;
             }
             set
             {
-                base.Sorting = value;
+                base.Sorting = (System.Windows.Forms.SortOrder)value;
             }
         }
 
@@ -924,7 +924,7 @@ namespace SytaRio
         {
             get
             {
-                return new RalteRex.RasterColor(base.BackColor);
+                return RalteRex.RasterColor.FromColor(base.BackColor);
             }
             set
             {

@@ -14,33 +14,45 @@ namespace SytaRio
 	public delegate void RasterImageViewerSizeModeChangedDelegate();
 	public delegate void RasterImageViewerVerticalAlignModeChangedDelegate();
 	public delegate void RasterViewerBorderChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void BorderColorChangedDelegate();
 	public delegate void BorderStyleChangedDelegate();
+#endif
 	public delegate void BrushColorChangedDelegate();
 	public delegate void BrushStyleChangedDelegate();
 	public delegate void PenColorChangedDelegate();
 	public delegate void PenStyleChangedDelegate();
 	public delegate void RectangleColorChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void FrameShadowSizeChangedDelegate();
 	public delegate void FrameSizeChangedDelegate();
+#endif
 	public delegate void RoundRectangleEllipseSizeChangedDelegate();
 	public delegate void ShapeChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void AutoResetScaleFactorChangedDelegate();
 	public delegate void AutoResetScrollPositionChangedDelegate();
 	public delegate void FrameColorChangedDelegate();
 	public delegate void FrameShadowColorChangedDelegate();
+#endif
 	public delegate void ScaleFactorChangedDelegate();
 	public delegate void ScrollPositionChangedDelegate();
 	public delegate void SourceRectangleChangedDelegate();
 	public delegate void TransformChangedDelegate();
 	public delegate void ViewerChangedDelegate();
+#if DELEGATE_REPEATS // repeated in ViewerDelegates.cs, the copy that is built
 	public delegate void MagnifyGlassChangedDelegate();
+#endif
 	public delegate void SelectionModeChangedDelegate();
+#if DELEGATE_REPEATS // repeated in ViewerDelegates.cs, the copy that is built
 	public delegate void InteractiveRegionTypeChangedDelegate();
 	public delegate void InteractiveModeChangedDelegate();
 	public delegate void InteractiveModeEndedDelegate();
+#endif
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void AutoScrollChangedDelegate();
 	public delegate void EnableScrollingInterfaceChangedDelegate();
+#endif
 	public delegate void ScrollViewerDelegate();
 	public delegate void ScrollDelegate();
 	public delegate void FrameDisplayDelegate();
@@ -48,36 +60,47 @@ namespace SytaRio
 	public delegate void BackgroundColorChangedDelegate();
 	public delegate void BorderPaddingChangedDelegate();
 	public delegate void BorderPaddingSizeChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void BorderWidthChangedDelegate();
+#endif
 	public delegate void ColumnWidthChangedDelegate();
 	public delegate void ForegroundColorChangedDelegate();
 	public delegate void GrayPercentageChangedDelegate();
 	public delegate void HighlightColorChangedDelegate();
+#if DELEGATE_REPEATS // repeated in ThumbnailsDelegates.cs, the copy that is built
 	public delegate void ItemBorderStyleChangedDelegate();
+#endif
 	public delegate void ItemBorderWidthChangedDelegate();
 	public delegate void ItemDisplayChangedDelegate();
 	public delegate void MaxColumnsChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void CrosshairColorChangedDelegate();
 	public delegate void CrosshairWidthChangedDelegate();
+#endif
 	public delegate void MaximumPerColorChangedDelegate();
 	public delegate void OrientationChangedDelegate();
 	public delegate void ViewStyleChangedDelegate();
 	public delegate void ColumnModeChangedDelegate();
 	public delegate void SelectedIndexChangedDelegate();
 	public delegate void AllowSelectDisableSelectedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void AutoDeselectItemsChangedDelegate();
+#endif
 	public delegate void ThumbnailSizeFlagsChangedDelegate();
 	public delegate void FilesChangedDelegate();
 	public delegate void SelectUserImageChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void DrawItemDelegate();
 	public delegate void ErrorThumbnailChangedDelegate();
 	public delegate void FinishedLoadingThumbnailsDelegate();
+#endif
 	public delegate void ItemBorderPenColorChangedDelegate();
 	public delegate void ItemBorderNoneShadowSizeChangedDelegate();
 	public delegate void ItemBorderNoneShadowColorChangedDelegate();
 	public delegate void ItemBorderShadowSizeChangedDelegate();
 	public delegate void ItemBorderShadowColorChangedDelegate();
 	public delegate void ItemBorderRoundRectangleEllipseSizeChangedDelegate();
+#if DELEGATE_REPEATS // repeated in ThumbnailsDelegates.cs, the copy that is built
 	public delegate void ItemSizeChangedDelegate();
 	public delegate void ItemImageSizeChangedDelegate();
 	public delegate void ItemImageBorderStyleChangedDelegate();
@@ -89,7 +112,10 @@ namespace SytaRio
 	public delegate void PaintBackgroundDelegate();
 	public delegate void LoadThumbnailDelegate();
 	public delegate void LoadingThumbnailChangedDelegate();
+#endif
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void CodecsChangedDelegate();
+#endif
 	public delegate void CellAlignmentChangedDelegate();
 	public delegate void LabelPositionChangedDelegate();
 	public delegate void LabelSpaceVisibleChangedDelegate();
@@ -107,18 +133,23 @@ namespace SytaRio
 	public delegate void SorterChangedDelegate();
 	public delegate void SortingChangedDelegate();
 	public delegate void ItemStyleChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void EnableKeyboardChangedDelegate();
+#endif
 	public delegate void BorderWidthBelowMaxColorChangedDelegate();
 	public delegate void BorderWidthAboveMaxColorChangedDelegate();
 	public delegate void MaxColorBorderChangedDelegate();
 	public delegate void MaxColorBorderColorChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void FloaterImageChangedDelegate();
+#endif
 	public delegate void FloaterMakeTransparentDelegate();
 	public delegate void SizeChangedDelegate();
 	public delegate void SizeModeChangedDelegate();
 	public delegate void ShowItemTextChangedDelegate();
 	public delegate void VerticalAlignModeChangedDelegate();
 	public delegate void ScrollStyleChangedDelegate();
+#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
 	public delegate void FramesIsPartOfImageChangedDelegate();
 	public delegate void DoubleBufferChangedDelegate();
 	public delegate void FloaterVisibleChangedDelegate();
@@ -127,6 +158,7 @@ namespace SytaRio
 	public delegate void AnimateRegionChangedDelegate();
 	public delegate void AnimateFloaterChangedDelegate();
 	public delegate void EnableTimerChangedDelegate();
+#endif
 	public delegate void WriteBindingDataDelegate();
 	public delegate void ReadBindingDataDelegate();
 	/// <summary>

@@ -5,6 +5,7 @@ namespace SytaRio
 	using RalteRex;
 	using System.Drawing;
 
+#if ENUM_REPEATS // RasterImageListEventsIDs is built from RasterImageListEventsIDs.cs (its members are the ones RasterImageList raises)
 	/// <summary>
 	/// The members have no explicit values, so each ID is its position counting from 0. Inserting,
 	/// removing or reordering a member renumbers every later ID that COM clients dispatch on, so
@@ -163,6 +164,7 @@ namespace SytaRio
 		/// </summary>
 		OnRedirectPaint,
 	}
+#endif
 
 	/// <summary>
 	/// The values here are implicit too, running from OnViewerChanged as 0 to

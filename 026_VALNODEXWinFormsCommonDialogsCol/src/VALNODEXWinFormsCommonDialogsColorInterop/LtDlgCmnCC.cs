@@ -59,14 +59,14 @@ namespace VALNODEXWinFormsCommonDialogsColorInterop
         /// </summary>
         void IRasterColorDialogString.Ctor(string defaultString, RasterColorDialogStringsId id)
         {
-            _theObject = new Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogString(defaultString, id);
+            _theObject = new Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogString(defaultString, (Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogStringsId)id);
         }
 
         RasterColorDialogStringsId IRasterColorDialogString.DialogStringId
         {
             get
             {
-                return _theObject.DialogStringId;
+                return (VALNODEXWinFormsCommonDialogsColorInterop.RasterColorDialogStringsId)_theObject.DialogStringId;
             }
         }
 
@@ -357,11 +357,11 @@ namespace VALNODEXWinFormsCommonDialogsColorInterop
         {
             get
             {
-                return _theObject.WindowLevelFlags;
+                return (RalteRex.RasterPaletteWindowLevelFlags)_theObject.WindowLevelFlags;
             }
             set
             {
-                _theObject.WindowLevelFlags = value;
+                _theObject.WindowLevelFlags = (Leadtools.RasterPaletteWindowLevelFlags)value;
             }
         }
 
@@ -374,7 +374,7 @@ namespace VALNODEXWinFormsCommonDialogsColorInterop
             VALNODEXWinFormsCommonDialogsColorInterop.IRasterWindowLevelDialog.GetDialogString(
                                 RasterColorDialogStringsId id)
         {
-            Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogString stringObject = Leadtools.WinForms.CommonDialogs.Color.RasterWindowLevelDialog.GetDialogString(id);
+            Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogString stringObject = Leadtools.WinForms.CommonDialogs.Color.RasterWindowLevelDialog.GetDialogString((Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogStringsId)id);
             if (stringObject == null)
                 return null;
             else
@@ -482,7 +482,7 @@ namespace VALNODEXWinFormsCommonDialogsColorInterop
         private void MyRasterWindowLevelDialogHelpEventHandler(Object sender, Leadtools.WinForms.CommonDialogs.Color.RasterColorDialogHelpEventArgs e)
         {
             if (OnHelpEvent != null)
-                OnHelpEvent(e.Dialog);
+                OnHelpEvent((RasterColorDialogHelpName)e.Dialog);
         }
     }
 }

@@ -1,10 +1,12 @@
 // Stands in for the imaging toolkit's printing and clipboard helpers (Leadtools.WinForms.RasterImagePrinter, RasterClipboard).
 // Real: the printer draws a page of the image onto the PrintPageEventArgs' Graphics inside the page (or PageRectangle),
 // sized and aligned by SizeMode and the align modes, at the image's DPI when UseDpi; ImageRectangle picks the part printed.
-// The clipboard puts the page as a bitmap on the WinForms clipboard and takes a bitmap back from it.
+// The clipboard puts the page on the WinForms clipboard as a bitmap and as PNG data, and takes either back.
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Leadtools.WinForms
@@ -67,20 +69,33 @@ namespace Leadtools.WinForms
 
 	public class RasterClipboard
 	{
-		/// <summary>True when the clipboard holds a bitmap that Paste can take.</summary>
-		public static bool IsReady { get { try { return Clipboard.ContainsImage(); } catch (Exception) { return false; } } }
+		/// <summary>The clipboard format name under which the page travels as PNG bytes as well (read back where no bitmap comes).</summary>
+		private const string PngFormat = "PNG";
+
+		/// <summary>True when the clipboard holds a bitmap (or PNG data) that Paste can take.</summary>
+		public static bool IsReady { get { try { return Clipboard.ContainsImage() || Clipboard.ContainsData(PngFormat); } catch (Exception) { return false; } } }
 
 		public static void Copy(IWin32Window owner, RasterImage image, RasterClipboardCopyFlags flags)
 		{
 			if ((flags & RasterClipboardCopyFlags.Empty) != 0) Clipboard.Clear();
-			if (image == null) return;
-			if ((flags & (RasterClipboardCopyFlags.Dib | RasterClipboardCopyFlags.Bitmap)) != 0 || flags == RasterClipboardCopyFlags.None)
-				Clipboard.SetImage(image.ConvertToGdiPlusImage());
+			if (image == null || (flags & (RasterClipboardCopyFlags.Dib | RasterClipboardCopyFlags.Bitmap)) == 0 && flags != RasterClipboardCopyFlags.None) return;
+			var bmp = image.ConvertToGdiPlusImage();
+			var png = new MemoryStream();
+			bmp.Save(png, ImageFormat.Png);
+			var data = new DataObject();
+			data.SetData(DataFormats.Bitmap, true, bmp);
+			data.SetData(PngFormat, false, png);
+			Clipboard.SetDataObject(data, true);
 		}
 
 		public static RasterImage Paste(IWin32Window owner)
 		{
 			var img = Clipboard.GetImage();
+			if (img == null)
+			{
+				var png = Clipboard.GetData(PngFormat) as Stream;
+				if (png != null) { png.Position = 0; img = Image.FromStream(png); }
+			}
 			return img == null ? null : new RasterImage(img);
 		}
 	}

@@ -1,0 +1,79 @@
+// Tests of 027_VelviBex through its COM interfaces: the open dialog returns the chosen file loaded, the save dialog returns
+// the chosen file, format and bits per pixel and writes the image there. A timer presses the dialog's Open/Save button
+// (after a pause: Mono's file dialog builds thumbnails on a worker thread and can hang when closed before that is done).
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using VelviBex;
+using Xunit;
+
+public class VelviBexTests
+{
+	private static DialogResult Answer(Func<DialogResult> show)
+	{
+		var timer = new Timer { Interval = 1500 };
+		timer.Tick += (s, e) =>
+		{
+			var form = Application.OpenForms.Cast<Form>().LastOrDefault();
+			var button = form == null ? null : Buttons(form).FirstOrDefault(b => b.Text == "Open" || b.Text == "Save" || b.Text == "&Open" || b.Text == "&Save");
+			if (button == null) return;
+			timer.Stop();
+			button.PerformClick();
+		};
+		timer.Start();
+		try { return show(); } finally { timer.Stop(); }
+	}
+	private static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+	{
+		foreach (Control c in parent.Controls)
+		{
+			if (c is Button) yield return (Button)c;
+			foreach (var b in Buttons(c)) yield return b;
+		}
+	}
+	private static string Folder(out PelbeTix.IRasterCodecs codecs)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "velvibex_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		using (var bmp = new Bitmap(40, 30)) { using (var g = Graphics.FromImage(bmp)) g.Clear(Color.Blue); bmp.Save(Path.Combine(dir, "in.png"), ImageFormat.Png); }
+		codecs = new PelbeTix.RasterCodecs();
+		codecs.Startup();
+		return dir;
+	}
+
+	[Fact]
+	public void OpenDialog_ReturnsTheChosenFileLoaded()
+	{
+		PelbeTix.IRasterCodecs codecs;
+		string dir = Folder(out codecs);
+		IRasterOpenDialog dialog = new RasterOpenDialog();
+		dialog.Ctor((PelbeTix.RasterCodecs)codecs);
+		dialog.InitialDirectory = dir;
+		dialog.FileName = "in.png";
+		Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(0)));
+		Assert.Equal(1, dialog.OpenedFileDataCount);
+		var data = (IRasterDialogFileData)dialog.OpenedFileData[0];
+		Assert.Equal(Path.Combine(dir, "in.png"), data.Name);
+		Assert.Equal(40, ((RalteRex.IRasterImage)data.Image).Width);
+	}
+
+	[Fact]
+	public void SaveDialog_ReturnsTheChosenFileAndWritesTheImage()
+	{
+		PelbeTix.IRasterCodecs codecs;
+		string dir = Folder(out codecs);
+		IRasterSaveDialog dialog = new RasterSaveDialog();
+		dialog.Ctor((PelbeTix.RasterCodecs)codecs);
+		dialog.InitialDirectory = dir;
+		dialog.FileName = "out.bmp";
+		dialog.Image = codecs.Load(Path.Combine(dir, "in.png"));
+		dialog.AutoProcess = true;
+		Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(0)));
+		Assert.Equal(Path.Combine(dir, "out.bmp"), dialog.FileName);
+		Assert.Equal(RalteRex.RasterImageFormat.Bmp, dialog.Format);
+		Assert.Equal(30, ((RalteRex.IRasterImage)codecs.Load(dialog.FileName)).Height);
+	}
+}
