@@ -982,6 +982,7 @@ namespace de.syriRia.MOBridgeService
                         }
                         else
                         {
+                            retList.Add("1");
                             retList.Add(mLastDownloadState.Error);
                         }
                     }
@@ -1037,6 +1038,7 @@ namespace de.syriRia.MOBridgeService
                 else
                 {
                     retList[0] = "ERR";
+                    retList.Add("1");
                     retList.Add(string.Format("Der Download ist fehlerhaft: {0}", info));
                     WatcherInfoOut(string.Format("DoCheckSetupDownload - The setup Download is NOT complete. {0}", infoENG), EventLogEntryType.Error);
                 }
@@ -1045,6 +1047,7 @@ namespace de.syriRia.MOBridgeService
             {
                 retList = new List<string>();
                 retList.Add("ERR");
+                retList.Add("1");
                 retList.Add(ex.Message);
                 WatcherInfoOut(string.Format("DoCheckSetupDownload - EXCEPTION: {0}", ex.Message), EventLogEntryType.Error);
                 Verboser.WriteLineError(ex);

@@ -159,7 +159,9 @@ namespace MOBridgeService.Tests
 		public void CheckUpdateDownloadChecksTheClientSetupFolder()
 		{
 			Send("CMD_InitBridgeConnection", MasterWithUpdate(true));
-			Assert.Contains("Die Setup-Datei fehlt", Send("CMD_CheckUpdateDownload"));
+			ServerResponse fehlt = ServerResponse.Split(Send("CMD_CheckUpdateDownload")); // as the client's CommunicationWrapper reads it
+			Assert.Equal(ResponseStatus.Error, fehlt.Status);
+			Assert.Contains("Die Setup-Datei fehlt", fehlt.Error);
 
 			Send("CMD_DownloadUpdate", "");
 			Assert.Contains("Resp.: OK\r\n", Send("CMD_CheckUpdateDownload"));

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {
@@ -23,8 +24,6 @@ namespace de.syriRia.Terminplaner
   /// conn is optional and may be omitted.
   /// </summary>
   public delegate void SendToClientHandler(de.syriRia.Net.EnmServerToClientAction action, string[] DataToSend, Connection conn = null);
-
-  public delegate void StateChangeddelagate(object sender, StateChangedArgs e);
 
   public delegate void Tick_Handler(object parameter);
 }

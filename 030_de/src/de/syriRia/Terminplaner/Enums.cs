@@ -52,15 +52,4 @@ namespace de.syriRia.Terminplaner
     Patienten = 0,
     Orte = 1,
   }
-
-  /// <summary>
-  /// The zero value Connected is what an unset Status holds.
-  /// </summary>
-  public enum StateChangedEnum
-  {
-    Connected = 0,
-    DisConnected = 1,
-    EOF = 2,
-    OtherCommandRequest = 3,
-  }
 }

@@ -174,6 +174,9 @@ namespace de.syriRia.Terminplaner
             return ids.ToArray();
         }
 
+        /// <summary>
+        /// Die Objekte der kommagetrennten Id-Liste searchString (so senden sie die Listen-Dialoge), sortiert nach searchColumn.
+        /// </summary>
         public List<IObjectListObject> GetDBObjects(SearchDBTable table, string searchString, ColumnKeys searchColumn, SortOrder order, out string errMsg)
         {
             errMsg = "";
@@ -181,11 +184,16 @@ namespace de.syriRia.Terminplaner
             try
             {
                 string spalten = table == SearchDBTable.Patienten ? PatlistPatient.SQLStatmentColumns : clOrtWrapper.SQLStatmentColumns;
+                int[] ids = Array.ConvertAll((searchString ?? "").Split(','), int.Parse);
+                var platzhalter = new string[ids.Length];
+                for (int i = 0; i < ids.Length; i++)
+                    platzhalter[i] = "@id" + i;
                 using (var conn = Oeffne())
-                using (var cmd = new SqlCommand("select " + spalten + " from " + Tabelle(table) + " where " + Bedingung(table, searchColumn)
+                using (var cmd = new SqlCommand("select " + spalten + " from " + Tabelle(table) + " where " + IdSpalte(table) + " in (" + string.Join(", ", platzhalter) + ")"
                     + " order by " + Spalte(table, searchColumn) + Richtung(order), conn))
                 {
-                    cmd.Parameters.AddWithValue("@wert", searchString ?? "");
+                    for (int i = 0; i < ids.Length; i++)
+                        cmd.Parameters.AddWithValue(platzhalter[i], ids[i]);
                     using (var reader = cmd.ExecuteReader())
                         while (reader.Read())
                             result.Add(table == SearchDBTable.Patienten ? (IObjectListObject)new PatlistPatient(reader) : new OrtListOrt(reader));

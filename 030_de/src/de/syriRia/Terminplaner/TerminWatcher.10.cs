@@ -16,12 +16,14 @@ using Field = ADODB.Field;
 using Fields = ADODB.Fields;
 using de.syriRia.TerminService.SelfHost;
 using syriRia.TerminKernelCSharp;
+using de.syriRia.ServiceProviderCore;
+using de.syriRia.ServiceProviderCore.Delegates;
 
 namespace de.syriRia.Terminplaner
 {
     public partial class TerminWatcher : IDisposable, IServiceProviderWrapperProperties, ITerminService
     {
-        private int DoGibMoeglicheFreieTermine(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibMoeglicheFreieTermine(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             int methodenId, geraeteId;
             int zeitFenster, indexHWPruefung;
@@ -87,7 +89,7 @@ namespace de.syriRia.Terminplaner
         /// Forwards a named query with its arguments to GetXML and returns the rows. Entry 1 always
         /// holds the number of rows after the two header entries.
         /// </summary>
-        private int DoGibBelegteTermine(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibBelegteTermine(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>(new string[] { "OK", "" });
             try
@@ -132,7 +134,7 @@ namespace de.syriRia.Terminplaner
         /// The two fields are read before the try block. A missing field therefore throws here and
         /// is not turned into an error result.
         /// </summary>
-        private int DoUpdateTerminInfo(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoUpdateTerminInfo(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             string sTermin = e.State.ToDo[2].ToString();
             string sNewKz = e.State.ToDo[3].ToString();
@@ -155,7 +157,7 @@ namespace de.syriRia.Terminplaner
         /// Returns an error result when UpdateBelegtenTermin finds no appointment to update.
         /// Otherwise it returns "OK" with a row count of 0.
         /// </summary>
-        private int DoUpdatePatTermin(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoUpdatePatTermin(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
             try
@@ -185,7 +187,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Returns only the header "OK" with a row count of 0. It does no lookup.
         /// </summary>
-        private int DoPatientMethodeVonBis_Neu(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoPatientMethodeVonBis_Neu(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>(new string[] { "OK", "" });
 
@@ -198,7 +200,7 @@ namespace de.syriRia.Terminplaner
         /// Loads the matching appointments into mcolBelegteTermine, which stays in the field for
         /// later use, and returns only their count as one row.
         /// </summary>
-        private int DoPatientMethodeVonBis(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoPatientMethodeVonBis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -236,7 +238,7 @@ namespace de.syriRia.Terminplaner
         /// Returns two XML rows per device link: first the link itself, then its device. With 3
         /// links, entry 1 holds 6.
         /// </summary>
-        private int DoGibGeraeteZurMethode(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibGeraeteZurMethode(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -280,7 +282,7 @@ namespace de.syriRia.Terminplaner
         /// old-appointments recordset in finally, even on error. The result row is the patient
         /// number returned by SpeichereXmlPatient.
         /// </summary>
-        private int DoSpeichereOrUpdatePatient(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoSpeichereOrUpdatePatient(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -385,7 +387,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoSpeichereOrUpdateMethodePraxis(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoSpeichereOrUpdateMethodePraxis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -451,7 +453,7 @@ namespace de.syriRia.Terminplaner
         /// Returns the count and the linked macro pairs as one "/"-separated row. The count row "1"
         /// is fixed.
         /// </summary>
-        private int DoGibMakroJoinsZuPlanMethode(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoGibMakroJoinsZuPlanMethode(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> tmpData = new List<string>();
 
@@ -489,7 +491,7 @@ namespace de.syriRia.Terminplaner
             return tmpData.Count;
         }
 
-        private int DoUpdateBelMasterMitPatInfo(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoUpdateBelMasterMitPatInfo(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> tmpData = new List<string>();
 
@@ -708,7 +710,7 @@ namespace de.syriRia.Terminplaner
         /// Merges the appointments of the source patient into the target patient, with both flags
         /// set. Nothing happens unless both ids are greater than 0.
         /// </summary>
-        private int DoPatientZusammenfuehren(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoPatientZusammenfuehren(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
             try
@@ -741,7 +743,7 @@ namespace de.syriRia.Terminplaner
 
 
 
-        private int DoPatientAbgleichMaster(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoPatientAbgleichMaster(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -819,7 +821,7 @@ namespace de.syriRia.Terminplaner
             return tmpData.Count;
         }
 
-        private int DoGetServiceSideGDTSettings(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGetServiceSideGDTSettings(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -868,7 +870,7 @@ namespace de.syriRia.Terminplaner
         /// Runs the duplicate merge with this class's lookup and update methods passed in as
         /// callbacks. The result is only "OK" with a count of 0.
         /// </summary>
-        private int MergeDuplicatePatients(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int MergeDuplicatePatients(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<string> tmpData = new List<string>();
 
@@ -1039,11 +1041,11 @@ namespace de.syriRia.Terminplaner
         internal Form1 AppForm { private get; set; }
         internal bool RunsAsApp { private get; set; }
 
-        private void DoCallFunction(StateChangedArgs e, Connection conn, int port, int connNr, DoCallFunctionDelegate function)
+        private void DoCallFunction(StateChangedArgs e, ServiceProviderCore.Connection conn, int port, int connNr, DoCallFunctionDelegate function)
         {
             DoCallFunction(e, conn, port, connNr, function, "");
         }
-        private void DoCallFunction(StateChangedArgs e, Connection conn, int port, int connNr, DoCallFunctionDelegate function, string functionName)
+        private void DoCallFunction(StateChangedArgs e, ServiceProviderCore.Connection conn, int port, int connNr, DoCallFunctionDelegate function, string functionName)
         {
             DoCallFunction(e, conn, port, connNr, function, functionName, false);
         }
@@ -1052,7 +1054,7 @@ namespace de.syriRia.Terminplaner
         /// exception from the handler or from sending passes through to the caller, and the second
         /// log entry is then not written.
         /// </summary>
-        private void DoCallFunction(StateChangedArgs e, Connection conn, int port, int connNr, DoCallFunctionDelegate function, string functionName, bool suppressOnForm)
+        private void DoCallFunction(StateChangedArgs e, ServiceProviderCore.Connection conn, int port, int connNr, DoCallFunctionDelegate function, string functionName, bool suppressOnForm)
         {
             string[] result;
             string time1 = GetTimerDifferenz();

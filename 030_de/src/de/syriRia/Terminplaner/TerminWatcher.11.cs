@@ -11,6 +11,8 @@ using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using dalvoTo;
 using Newtonsoft.Json;
+using de.syriRia.ServiceProviderCore;
+using de.syriRia.ServiceProviderCore.Delegates;
 
 
 namespace de.syriRia.Terminplaner
@@ -52,7 +54,7 @@ namespace de.syriRia.Terminplaner
         private void mListener_OnNewConnection(object sender, ServiceProviderWrapper arg)
         {
             string sError = string.Empty;
-            Connection connTCPEx = new Connection(arg, Application.StartupPath, sError, WaitHandler);
+            Connection connTCPEx = new Connection(arg, Application.StartupPath, sError, WaitHandler.Wait);
             {
                 connTCPEx.CloseEvent += new Connection.CloseHandler(conn_CloseEvent);
                 connTCPEx.ConChanged += new StateChangeddelagate(conn_ConChanged);

@@ -14,6 +14,7 @@ using de.syriRia.Settings.Interfaces;
 using System.IO;
 using de.syriRia.Diagnostics;
 using de.syriRia.Common;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

@@ -12,6 +12,7 @@ using de.syriRia.Settings.Interfaces;
 using garviLin;
 using dalvoTo;
 using VBA;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

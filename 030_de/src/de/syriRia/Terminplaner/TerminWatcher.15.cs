@@ -9,6 +9,7 @@ using de.syriRia.Settings;
 using syvaVikKernelV310S;
 using dalvoTo;
 using _Terminvergabe = dalvoTo._claaTerminvergabe;
+using de.syriRia.ServiceProviderCore;
 
 
 

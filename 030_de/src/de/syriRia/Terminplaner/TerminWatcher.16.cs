@@ -14,6 +14,7 @@ using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using syvaVikKernelV310S;
 using System.Diagnostics.Eventing.Reader;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {
@@ -395,7 +396,7 @@ namespace de.syriRia.Terminplaner
          return result;
       }
 
-      private int DoSetzeLizenzZurueck(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+      private int DoSetzeLizenzZurueck(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
       {
          List<string> result = new List<string> { "OK", "1" };
          bool ok = false;
@@ -422,7 +423,7 @@ namespace de.syriRia.Terminplaner
          return (result.Count);
       }
 
-      private int DoSpeichereRecall(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+      private int DoSpeichereRecall(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
       {
          List<string> result = new List<string> { "OK", "1" };
          bool ok = false;
@@ -472,7 +473,7 @@ namespace de.syriRia.Terminplaner
       /// <param name="message">Nachricht bzw. Exception Meldung</param>
       /// <param name="hasException">Flag ob eine Exception aufgetreten ist</param>
       /// <returns>Übereinstimmung der Lizenzdaten</returns>
-      private bool DoDBRestore(string backupName, Connection conn, out string message, out bool hasException)
+      private bool DoDBRestore(string backupName, ServiceProviderCore.Connection conn, out string message, out bool hasException)
       {
          // Passing null means no backup is taken first and no client trigger is logged.
          return DoDBRestore(backupName, conn,null, out message, out hasException);
@@ -526,7 +527,7 @@ namespace de.syriRia.Terminplaner
 
 
 
-      private int DoRestoreDatabase(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+      private int DoRestoreDatabase(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
       {
          List<string> result = new List<string> { "OK", "" };
          string message = "";

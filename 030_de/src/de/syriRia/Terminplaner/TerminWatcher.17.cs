@@ -12,6 +12,7 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Net.Http;
 using Newtonsoft.Json;
+using de.syriRia.ServiceProviderCore;
 
 
 

@@ -12,6 +12,7 @@ using de.syriRia.Diagnostics;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using dalvoTo;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {   

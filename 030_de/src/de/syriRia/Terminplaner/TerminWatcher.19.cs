@@ -24,6 +24,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using de.syriRia.ServiceProviderCore;
 
 
 namespace de.syriRia.Terminplaner
@@ -79,13 +80,13 @@ namespace de.syriRia.Terminplaner
 			return result;
 		}
 
-		private void SendToClient(EnmServerToClientAction action, string[] DataToSend, Connection conn = null)
+		private void SendToClient(EnmServerToClientAction action, string[] DataToSend, ServiceProviderCore.Connection conn = null)
 		{
 			try
 			{
 				// Without a connection the message goes to every client in mConnections. With one,
 				// only that client gets it.
-				List<Connection> connections = conn == null ? mConnections : new List<Connection>(new Connection[] { conn });
+				List<ServiceProviderCore.Connection> connections = conn == null ? mConnections : new List<ServiceProviderCore.Connection>(new ServiceProviderCore.Connection[] { conn });
 
 				// Nothing is sent while no current practice is set, because the practice's MVZ
 				// number is part of the message.
@@ -100,7 +101,7 @@ namespace de.syriRia.Terminplaner
 			}
 		}
 
-		private int SaveViomediAccount(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+		private int SaveViomediAccount(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
 		{
 			List<string> result = new List<string>();
 
@@ -131,7 +132,7 @@ namespace de.syriRia.Terminplaner
 			return result.Count;
 		}
 
-		private int LoadViomediAccount(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+		private int LoadViomediAccount(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
 		{
 			List<string> result = new List<string>();
 

@@ -2,6 +2,7 @@ using de.syriRia.Net;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Interfaces;
 using System;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using de.syriRia.Diagnostics;
 using de.syriRia.Net;
 using de.syriRia.Settings.Interfaces;
+using de.syriRia.ServiceProviderCore;
 namespace de.syriRia.Terminplaner;
 
 public partial class TerminWatcher : IDisposable, IServiceProviderWrapperProperties, ITerminService

@@ -16,6 +16,7 @@ using garviLin;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

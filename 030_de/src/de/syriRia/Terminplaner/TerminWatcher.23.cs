@@ -19,6 +19,7 @@ using System.Linq;
 using System.Timers;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

@@ -23,6 +23,7 @@ using de.syriRia.Net;
 using de.syriRia.Settings;
 using de.syriRia.Diagnostics;
 using de.syriRia.Common;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

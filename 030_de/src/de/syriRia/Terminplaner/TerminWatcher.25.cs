@@ -19,6 +19,7 @@ using de.syriRia.Net;
 
 #if DEBUG
 using System.Windows.Forms;
+using de.syriRia.ServiceProviderCore;
 #endif
 
 

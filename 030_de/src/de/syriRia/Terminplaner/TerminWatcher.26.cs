@@ -18,6 +18,7 @@ using de.syriRia.Terminplaner.Terminland;
 using de.syriRia.Terminplaner.TerMed;
 using syvaVikKernelV310S;
 using dalvoTo;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

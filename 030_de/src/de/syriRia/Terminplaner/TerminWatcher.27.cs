@@ -11,6 +11,7 @@ namespace de.syriRia.Terminplaner
     using de.syriRia.Terminplaner.Utilities;
     using dalvoTo;
     using System.Collections.Generic;
+    using de.syriRia.ServiceProviderCore;
 
     public partial class TerminWatcher : IDisposable, de.syriRia.Net.IServiceProviderWrapperProperties, ITerminService
     {

@@ -170,9 +170,6 @@ namespace de.syriRia.Terminplaner
             eDBA_Undefined
         }
         #endregion
-        #region DBUpgrade
-        private delegate int DoCallFunctionDelegate(StateChangedArgs e, Connection conn, int connNr, out string[] data);
-        #endregion
     }
 
     #region server helper

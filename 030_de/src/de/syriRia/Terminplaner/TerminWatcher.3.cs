@@ -21,6 +21,7 @@ using System.Net.Http;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using de.syriRia.ServiceProviderCore;
 namespace de.syriRia.Terminplaner
 {
     public partial class TerminWatcher : IServiceProviderWrapperProperties, IDisposable, de.syriRia.Settings.Interfaces.ITerminService

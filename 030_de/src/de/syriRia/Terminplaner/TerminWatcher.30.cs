@@ -12,6 +12,7 @@ namespace de.syriRia.Terminplaner
     using de.syriRia.Net;
     using de.syriRia.Settings;
     using syvaVikKernelV310S;
+    using de.syriRia.ServiceProviderCore;
 
     /// <summary>
     /// Die Stücke des TerminWatchers, die die anderen Teile aufrufen: die Client-Befehle ohne eigenen Teil, der Zugriff auf
@@ -26,7 +27,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Sendet eine Datei des Server-Ordners (Pfad relativ zum Programmordner) an den Client.
         /// </summary>
-        private void PerformDownloadRequest(RemoteFileReadAsyncRequest request, Connection conn)
+        private void PerformDownloadRequest(RemoteFileReadAsyncRequest request, ServiceProviderCore.Connection conn)
         {
             var result = new RemoteFileReadAsyncResult(request);
             try
@@ -166,25 +167,24 @@ namespace de.syriRia.Terminplaner
         }
 
         /// <summary>
-        /// Legt einen Patienten aus XML an oder aktualisiert ihn (Tabelle Patienten über ADO) und gibt seine ID zurück.
+        /// Legt einen Patienten aus XML an oder aktualisiert ihn (Tabelle Patienten, Werte als Parameter) und gibt seine ID zurück.
         /// </summary>
         private string SpeichereXmlPatient(ADODB.Connection adodbConnection, ref Recordset alteTermine, ref string xmlPatient)
         {
             clPatientWrapper patient = clPatientWrapper.FromXml(xmlPatient);
-            if (alteTermine == null)
-                alteTermine = new Recordset();
-            if (alteTermine.State != (int)ObjectStateEnum.adStateClosed)
-                alteTermine.Close();
-            alteTermine.Open("select * from Patienten where PatId = " + patient.PatId, adodbConnection, CursorTypeEnum.adOpenDynamic, LockTypeEnum.adLockOptimistic, -1);
-            bool neu = alteTermine.EOF;
-            if (neu)
-                alteTermine.AddNew();
-            alteTermine.Fields["PatName"].Value = patient.PatName;
-            alteTermine.Fields["Vorname"].Value = patient.Vorname;
-            alteTermine.Fields["GeburtsDatumZahl"].Value = patient.GeburtsdatumZahl;
-            alteTermine.Fields["IdExtern"].Value = patient.IdExtern;
-            alteTermine.Update();
-            return neu ? GetNewRecordSet(adodbConnection, alteTermine, "Patienten") : patient.PatId.ToString();
+            using (var conn = new SqlConnection(mProviderString.NonADODBConnectionString))
+            using (var cmd = new SqlCommand("update Patienten set PatName = @name, Vorname = @vorname, GeburtsDatumZahl = @geb, IdExtern = @ext where PatId = @id; "
+                + "if @@ROWCOUNT = 0 begin insert into Patienten (PatName, Vorname, GeburtsDatumZahl, IdExtern) values (@name, @vorname, @geb, @ext); "
+                + "set @id = SCOPE_IDENTITY() end; select @id", conn))
+            {
+                cmd.Parameters.AddWithValue("@id", patient.PatId);
+                cmd.Parameters.AddWithValue("@name", (object)patient.PatName ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@vorname", (object)patient.Vorname ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@geb", patient.GeburtsdatumZahl);
+                cmd.Parameters.AddWithValue("@ext", patient.IdExtern);
+                conn.Open();
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace de.syriRia.Terminplaner
             return Backup(dalvoTo.enmBackupAusgeloestVon.ebackup_vonLastClient, out meldung, freieNeuBerechnen);
         }
 
-        private bool DoMergeDBInternal(StateChangedArgs e, Connection conn, int connNr, out string[] errMessage)
+        private bool DoMergeDBInternal(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] errMessage)
         {
             DoMergeDB(e, conn, connNr, out errMessage);
             return errMessage.Length > 0 && errMessage[0] == "OK";
@@ -283,7 +283,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Stellt die Datenbank aus einer Sicherung her; der Client kann vorher ein Backup verlangen.
         /// </summary>
-        private bool DoDBRestore(string backupName, Connection conn, AuslöserClientMitBackupWunsch auslöserClient, out string message, out bool hasException)
+        private bool DoDBRestore(string backupName, ServiceProviderCore.Connection conn, AuslöserClientMitBackupWunsch auslöserClient, out string message, out bool hasException)
         {
             message = "";
             hasException = false;
@@ -370,7 +370,7 @@ namespace de.syriRia.Terminplaner
             return result.Count;
         }
 
-        private int DoAusnahmeLoeschen(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoAusnahmeLoeschen(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -385,7 +385,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoBackup(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoBackup(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -397,7 +397,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Schreibt die Termine vor dem Datum (ToDo[2]) als CSV in den Programmordner und gibt Datei und Anzahl zurück.
         /// </summary>
-        private int DoExportAlteTermine(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoExportAlteTermine(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -425,7 +425,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoFreieTermineNeuBerechnen(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoFreieTermineNeuBerechnen(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -441,7 +441,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Anzahl der Termine je Tag zwischen ToDo[2] und ToDo[3]: "Datum;Anzahl".
         /// </summary>
-        private int DoGibDatesStatistik(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibDatesStatistik(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -461,7 +461,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Der zuletzt übertragene Termin der Praxis (MVZ-Nummer in ToDo[2]) in dieser Datenbank.
         /// </summary>
-        private int DoGibLastKnowAppointment(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibLastKnowAppointment(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -475,7 +475,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoGibPraxisEinrichtung(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibPraxisEinrichtung(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -488,12 +488,12 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoGibSysInfoTyp(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibSysInfoTyp(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return DoGibSystemInfoTyp(e, conn, connNr, out data);
         }
 
-        private int DoLadeColAusfuehrungen(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoLadeColAusfuehrungen(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -506,7 +506,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoLadeStammMethodenPersonen(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoLadeStammMethodenPersonen(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -526,7 +526,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Nimmt einen Laufzettel (XML in ToDo[2]) in die Stammdaten auf und meldet ihn den Clients.
         /// </summary>
-        private int DoLaufzettelSpeichern(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoLaufzettelSpeichern(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -538,7 +538,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoReconnectUser(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoReconnectUser(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -550,7 +550,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Nimmt die Angaben einer Praxis (XML in ToDo[2]) an und gibt sie an die Clients weiter.
         /// </summary>
-        private int DoSpeicherePraxis(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoSpeicherePraxis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -562,7 +562,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int DoSynchronizeDeletedAppointments(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoSynchronizeDeletedAppointments(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -575,7 +575,7 @@ namespace de.syriRia.Terminplaner
         /// <summary>
         /// Anzahl der Termine der Praxis (MVZ-Nummer in ToDo[2]) in der MVZ-Datenbank.
         /// </summary>
-        private int DoValidateBelegteTermineInMVZ(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoValidateBelegteTermineInMVZ(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -599,7 +599,7 @@ namespace de.syriRia.Terminplaner
             return (clBelegteTermine)termin;
         }
 
-        private int GetColBelNewTermineMaster(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int GetColBelNewTermineMaster(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {
@@ -609,7 +609,7 @@ namespace de.syriRia.Terminplaner
             });
         }
 
-        private int GetColBelNewPersonal(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int GetColBelNewPersonal(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             return Befehl(e, out data, (ev, r) =>
             {

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Text;
 using de.syriRia.Net;
 using de.syriRia.Settings;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

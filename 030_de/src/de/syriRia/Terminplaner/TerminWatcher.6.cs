@@ -7,6 +7,7 @@ using de.syriRia.Net;
 using de.syriRia.TerminService.SelfHost;
 using de.syriRia.Settings.Interfaces;
 using de.syriRia.Diagnostics;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

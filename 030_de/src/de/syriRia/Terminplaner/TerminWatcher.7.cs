@@ -5,6 +5,7 @@ using ADODB;
 using de.syriRia.Diagnostics;
 using de.syriRia.Settings;
 using de.syriRia.TerminService.SelfHost;
+using de.syriRia.ServiceProviderCore;
 
 #pragma warning disable 612
 namespace de.syriRia.Terminplaner
@@ -193,7 +194,7 @@ namespace de.syriRia.Terminplaner
             return ohneUmlaut;
         }
 
-        private int DoGibOrte(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoGibOrte(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             int nOrteCount = 0;
             string PLZ = "";
@@ -344,7 +345,7 @@ namespace de.syriRia.Terminplaner
             return nOrteCount + 2;
         }
 
-        private int DoGibPersonalAusnahmenStatistik(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoGibPersonalAusnahmenStatistik(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             System.Collections.Generic.List<string> retList = new System.Collections.Generic.List<string>();
 
@@ -404,7 +405,7 @@ namespace de.syriRia.Terminplaner
             return retList.Count;
         }
 
-        private int DoLoescheTermin(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoLoescheTermin(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             System.Collections.Generic.List<string> retList = new System.Collections.Generic.List<string>();
             try
@@ -504,7 +505,7 @@ namespace de.syriRia.Terminplaner
             return retList.Count;
         }
 
-        private int IsServerOnLine(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int IsServerOnLine(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             System.Collections.Generic.List<string> retList = new System.Collections.Generic.List<string>();
             try

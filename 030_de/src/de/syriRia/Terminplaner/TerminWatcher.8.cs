@@ -15,6 +15,7 @@ using System.ServiceProcess;
 using System.Security.Principal;
 using de.syriRia.Settings;
 using de.syriRia.Terminplaner.ServiceScheduler;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

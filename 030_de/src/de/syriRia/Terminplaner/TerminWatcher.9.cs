@@ -9,6 +9,7 @@ namespace de.syriRia.Terminplaner
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using de.syriRia.ServiceProviderCore;
 
     public partial class TerminWatcher : IDisposable, IServiceProviderWrapperProperties, ITerminService
     {
@@ -95,7 +96,7 @@ namespace de.syriRia.Terminplaner
             };
             return blSaved;
         }
-        private int DoPatientMaster(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoPatientMaster(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> aPatientMaster = new List<string>();
             try
@@ -129,7 +130,7 @@ namespace de.syriRia.Terminplaner
             data = aPatientMaster.ToArray();
             return aPatientMaster.Count;
         }
-        private int BelegeFreienTermin(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int BelegeFreienTermin(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> ausgabe = new List<string>(
                 new string[]
@@ -227,7 +228,7 @@ namespace de.syriRia.Terminplaner
             return ausgabe.Count;
         }
 
-        private int ByteBelegeEinenFixenTermin(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int ByteBelegeEinenFixenTermin(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
 
             List<String> ausgabe = new List<string>(
@@ -275,7 +276,7 @@ namespace de.syriRia.Terminplaner
             return ausgabe.Count;
         }
 
-        private int ByteBelegeEinenFixenTerminManuell(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int ByteBelegeEinenFixenTerminManuell(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> ausgabe = new List<string>(
                 new string[]
@@ -359,7 +360,7 @@ namespace de.syriRia.Terminplaner
         {
             return input == "1";
         }
-        private int DoRegistriereUser(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoRegistriereUser(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             string name = "";
             string vorname = "";
@@ -411,7 +412,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoGibSystemInfoTyp(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoGibSystemInfoTyp(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             int typ;
             object oSysInfo;
@@ -447,7 +448,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoSpeichereSystemInfo(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoSpeichereSystemInfo(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             string sXmlSystemInfo = "";
             List<String> ausgabe = new List<string>();
@@ -486,7 +487,7 @@ namespace de.syriRia.Terminplaner
             return ausgabe.Count;
         }
 
-        private int DoSchreibeSystemZusatzInfo(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoSchreibeSystemZusatzInfo(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<String> ausgabe;
             try
@@ -539,7 +540,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoLadeErlaubteMethodenFuerPraxis(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoLadeErlaubteMethodenFuerPraxis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<String> ausgabe;
             try
@@ -605,7 +606,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoLadeMethodenPlaeneInFremdPraxis(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoLadeMethodenPlaeneInFremdPraxis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<String> ausgabe;
             try
@@ -633,7 +634,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int GibBelTerminePersonal(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int GibBelTerminePersonal(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<String> ausgabe;
             string errorText = "";
@@ -690,7 +691,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoGibBerechnetBis(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoGibBerechnetBis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<String> ausgabe;
             try
@@ -726,7 +727,7 @@ namespace de.syriRia.Terminplaner
         }
 
 
-        private int DoGibAnzMethodenQuartal(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibAnzMethodenQuartal(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> ausgabe = new List<string>();
             try
@@ -773,7 +774,7 @@ namespace de.syriRia.Terminplaner
             return ausgabe.Count;
         }
 
-        private int DoLockPatient(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoLockPatient(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> msResult = new List<string>();
             try
@@ -806,7 +807,7 @@ namespace de.syriRia.Terminplaner
             return msResult.Count;
         }
 
-        private int DoUnLockPatient(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoUnLockPatient(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> msResult = new List<string>();
             try
@@ -832,7 +833,7 @@ namespace de.syriRia.Terminplaner
             return msResult.Count;
         }
 
-        private int DoSucheSchichtPlanTag(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoSucheSchichtPlanTag(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> msResult = new List<string>();
             try
@@ -869,7 +870,7 @@ namespace de.syriRia.Terminplaner
             return msResult.Count;
         }
 
-        private int DoIstGeraetFrei(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoIstGeraetFrei(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> msResult = new List<string>();
             try
@@ -901,7 +902,7 @@ namespace de.syriRia.Terminplaner
             return msResult.Count;
         }
 
-        private int DoGibStammMethodenPraxis(StateChangedArgs e, Connection conn, int connNr, out string[] data)
+        private int DoGibStammMethodenPraxis(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] data)
         {
             List<String> msResult = new List<string>();
             string text = "";

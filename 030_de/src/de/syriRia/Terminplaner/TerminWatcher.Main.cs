@@ -23,6 +23,7 @@ using de.syriRia.Terminplaner.TerMed.ThreadParams;
 using de.syriRia.Terminplaner.Utilities;
 using de.syriRia.TerminService.SelfHost;
 using dalvoTo;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {
@@ -256,7 +257,7 @@ namespace de.syriRia.Terminplaner
         /// give five entries with [1] = "3", and the method returns 5. On an exception the list is
         /// replaced by CreateErrorResult before the count is written.
         /// </summary>
-        private int DoGibTerMedSettings(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoGibTerMedSettings(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try
@@ -275,7 +276,7 @@ namespace de.syriRia.Terminplaner
             return resultParameterList.Count;
         }
 
-        private int DoSaveTerMedSettings(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoSaveTerMedSettings(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try
@@ -294,7 +295,7 @@ namespace de.syriRia.Terminplaner
             return resultParameterList.Count;
         }
 
-        private int DoTestTerMedSettings(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoTestTerMedSettings(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try
@@ -318,7 +319,7 @@ namespace de.syriRia.Terminplaner
             return resultParameterList.Count;
         }
 
-        private int DoTerMedTerminStornieren(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoTerMedTerminStornieren(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try
@@ -376,7 +377,7 @@ namespace de.syriRia.Terminplaner
         /// <param name="connNr"></param>
         /// <param name="mData"></param>
         /// <returns></returns>
-        private int DoFreieZeitenAnTerMedÜbermittelnManuell(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoFreieZeitenAnTerMedÜbermittelnManuell(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try
@@ -416,7 +417,7 @@ namespace de.syriRia.Terminplaner
         /// <param name="connNr"></param>
         /// <param name="mData"></param>
         /// <returns></returns>
-        private int DoTerMedTestFreieZeiten(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoTerMedTestFreieZeiten(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try
@@ -451,7 +452,7 @@ namespace de.syriRia.Terminplaner
             return resultParameterList.Count;
         }
 
-        private int DoIsTerMedMatchingComplete(StateChangedArgs e, Connection conn, int connNr, out string[] mData)
+        private int DoIsTerMedMatchingComplete(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
             List<string> resultParameterList = new List<string>(new string[] { "OK", "0" });
             try

@@ -6,6 +6,8 @@ namespace de.syriRia.Terminplaner
     using de.syriRia.ServiceProviderCore.Controls;
     using de.syriRia.ServiceProviderCore.Interfaces;
     using de.syriRia.TerminService.SelfHost;
+    using de.syriRia.ServiceProviderCore;
+    using de.syriRia.ServiceProviderCore.Delegates;
 
     /// <summary>
     /// Start und Ende des Terminservers, wie ihn der Dienst-Rahmen (BaseServiceStarter) als Dienst oder mit -app als Fenster

@@ -28,6 +28,7 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Timers.Timer;
+using de.syriRia.ServiceProviderCore;
 
 #endregion
 

@@ -23,6 +23,7 @@ using de.syriRia.Terminplaner.SMS;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 using dalvoTo;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner
 {

@@ -15,7 +15,8 @@ namespace de.syriRia.ServiceProviderCore
             Service = service;
             ServiceGUI = serviceGUI;
             Service.AppForm = serviceGUI;
-            ServiceName = service.RemoteServiceName;
+            // 030 knows its practice name only after Start, 041's product name can be null: the program's name stands in then
+            ServiceName = string.IsNullOrEmpty(service.RemoteServiceName) ? System.IO.Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName) : service.RemoteServiceName;
         }
 
         public IMoService Service { get; private set; }

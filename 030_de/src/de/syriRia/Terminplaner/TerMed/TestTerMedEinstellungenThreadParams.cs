@@ -1,4 +1,5 @@
 using de.syriRia.Settings.TerMed;
+using de.syriRia.ServiceProviderCore;
 
 namespace de.syriRia.Terminplaner.TerMed
 {
