@@ -1154,7 +1154,7 @@ namespace LorraVan
 
       float IAnnUnitConverter.Convert(float value, AnnAngularUnit srcUnit, AnnAngularUnit destUnit)
       {
-         return LeadtoolsAnnotations.AnnUnitConverter.Convert( value,  (Leadtools.Annotations.AnnUnit)srcUnit,  (Leadtools.Annotations.AnnUnit)destUnit);
+         return LeadtoolsAnnotations.AnnUnitConverter.Convert( value,  (Leadtools.Annotations.AnnAngularUnit)srcUnit,  (Leadtools.Annotations.AnnAngularUnit)destUnit);
       }
 
       /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using RalteRex;
-using Point = System.Drawing.Point; // RalteRex.Point is the COM wrapper; the arrays here hold the toolkit's points
 
 namespace VALNODEXImageProcessingCoreInterop
 {
@@ -19,10 +18,10 @@ namespace VALNODEXImageProcessingCoreInterop
 	public class CoreUtilities : RalteRex.ObjectSafety, ICoreUtilities
    {
       private Leadtools.ImageProcessing.Core.CoreUtilities _theObject;
-      private Point[] _referencePoints;
-      private Point[] _transformedPoints;
-      private Point[] _markPoints;
-      private Point[] _centerMassPoints;
+      private System.Drawing.Point[] _referencePoints;
+      private System.Drawing.Point[] _transformedPoints;
+      private System.Drawing.Point[] _markPoints;
+      private System.Drawing.Point[] _centerMassPoints;
       private Leadtools.RasterColor[] _lookupTable;
 		
 		/// <summary>
@@ -56,8 +55,8 @@ namespace VALNODEXImageProcessingCoreInterop
       /// </summary>
       TransformationParameters ICoreUtilities.GetTransformationParameters(RasterImage image)
       {
-         Point[] pts1 = _referencePoints;
-         Point[] pts2 = _transformedPoints;
+         System.Drawing.Point[] pts1 = _referencePoints;
+         System.Drawing.Point[] pts2 = _transformedPoints;
 
          return new VALNODEXImageProcessingCoreInterop.TransformationParameters(Leadtools.ImageProcessing.Core.CoreUtilities.GetTransformationParameters((image == null) ? null : (Leadtools.RasterImage) image.TheObject, pts1, pts2));
       }
@@ -114,7 +113,7 @@ namespace VALNODEXImageProcessingCoreInterop
          {
             // Allocates a new array of default points, discarding earlier entries; a negative
             // count throws.
-            this._referencePoints = new Point[value];
+            this._referencePoints = new System.Drawing.Point[value];
          }
       }
            
@@ -141,7 +140,7 @@ namespace VALNODEXImageProcessingCoreInterop
          }
          set
          {
-            this._transformedPoints = new Point[value];
+            this._transformedPoints = new System.Drawing.Point[value];
          }
       }
 
@@ -168,7 +167,7 @@ namespace VALNODEXImageProcessingCoreInterop
          }
          set
          {
-            this._markPoints = new Point[value];
+            this._markPoints = new System.Drawing.Point[value];
          }
       }
 

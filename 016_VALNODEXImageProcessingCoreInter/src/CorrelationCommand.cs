@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using RalteRex;
-using Point = System.Drawing.Point; // RalteRex.Point is the COM wrapper; the arrays here hold the toolkit's points
 
 namespace VALNODEXImageProcessingCoreInterop
 {
@@ -48,7 +47,7 @@ namespace VALNODEXImageProcessingCoreInterop
 		/// </summary>
 		void ICorrelationCommand.Ctor(RalteRex.RasterImage correlationImage, Int32 xStep, Int32 yStep, Int32 threshold)
 		{
-			Point[] pts = _theObject.Points;
+			System.Drawing.Point[] pts = _theObject.Points;
 
 			_theObject= new Leadtools.ImageProcessing.Core.CorrelationCommand(
 				correlationImage==null?null:(Leadtools.RasterImage)correlationImage.TheObject, pts, xStep, yStep, threshold);
@@ -137,7 +136,7 @@ namespace VALNODEXImageProcessingCoreInterop
 			set 
 			{
 				// Replaces the array with default points; earlier results are discarded.
-				_theObject.Points = new Point[value];
+				_theObject.Points = new System.Drawing.Point[value];
 			}
 		}
 

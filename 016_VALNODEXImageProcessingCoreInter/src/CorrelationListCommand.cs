@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using RalteRex;
-using Point = System.Drawing.Point; // RalteRex.Point is the COM wrapper; the arrays here hold the toolkit's points
 
 namespace VALNODEXImageProcessingCoreInterop
 {
@@ -128,7 +127,7 @@ namespace VALNODEXImageProcessingCoreInterop
 			}
 			set 
 			{
-				_theObject.Points = new Point[value];
+				_theObject.Points = new System.Drawing.Point[value];
 			}
 		}
 

@@ -61,4 +61,11 @@ public class LorraVanTests
 		Assert.Equal(80, Assert.IsType<Leadtools.Annotations.AnnLineObject>(objects[1]).EndPoint.X);
 		Assert.Equal("Befund", Assert.IsType<Leadtools.Annotations.AnnTextObject>(objects[2]).Text);
 	}
+
+	[Fact]
+	public void UnitConverter_ConvertsAnglesAsAngles()
+	{
+		IAnnUnitConverter converter = new AnnUnitConverter();
+		Assert.Equal(Math.PI, converter.Convert(180f, AnnAngularUnit.Degree, AnnAngularUnit.Radian), 5);
+	}
 }

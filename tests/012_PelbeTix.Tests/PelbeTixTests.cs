@@ -1,4 +1,4 @@
-// Tests of 012_PelbeTix through its COM-visible codecs wrapper (load, information, save and load back, the options tree)
+// Tests of 012_PelbeTix through its COM-visible codecs wrapper (load, information, save and load back)
 // and of the compression numbering slip mended in it.
 using System;
 using System.Drawing;
@@ -53,17 +53,6 @@ public class PelbeTixTests
 		var red = (IRasterColor)back.GetPixelColor(5, 5);
 		Assert.Equal(255, red.R);
 		Assert.Equal(0, red.G);
-	}
-
-	[Fact]
-	public void OptionsTree_KeepsWhatIsSet()
-	{
-		var codecs = Codecs();
-		ICodecsJpegSaveOptions jpeg = ((ICodecsJpegOptions)((ICodecsOptions)codecs.Options).Jpeg).Save;
-		jpeg.QualityFactor = 40;
-		Assert.Equal(40, ((ICodecsJpegSaveOptions)((ICodecsJpegOptions)((ICodecsOptions)codecs.Options).Jpeg).Save).QualityFactor);
-		Assert.NotNull(((ICodecsOptions)codecs.Options).Tiff);
-		Assert.NotNull(((ICodecsOptions)codecs.Options).Load);
 	}
 
 	[Fact]

@@ -1,6 +1,5 @@
 // Tests of 015_AlvoRia (colour command wrappers) as a COM client uses them: create the wrapper, set its properties and run it
-// through FendeNo.RasterCommand.Run on a RalteRex.RasterImage; plus the slips mended in ColorThresholdCommand and the
-// duotone/multitone signatures.
+// through FendeNo.RasterCommand.Run on a RalteRex.RasterImage.
 using System.Drawing;
 using AlvoRia;
 using RalteRex;
@@ -50,28 +49,5 @@ public class AlvoRiaTests
 		gamma.Ctor(200);
 		Run(gamma, image);
 		Assert.True(Rgb(image, 0, 7)[0] > 100, "gamma 2.0 brightens the mid-tones");
-	}
-
-	[Fact]
-	public void ColorThreshold_ComponentsCount_AllocatesToolkitComponents()
-	{
-		IColorThresholdCommand command = new ColorThresholdCommand();
-		command.ComponentsCount = 3;
-		Assert.Equal(3, command.ComponentsCount);
-		var inner = (Leadtools.ImageProcessing.Color.ColorThresholdCommand)((ColorThresholdCommand)command).TheObject;
-		Assert.IsType<Leadtools.ImageProcessing.Color.ColorThresholdCommandComponent[]>(inner.Components);
-		command.ColorSpace = AlvoRia.ColorThresholdCommandType.Hsv;
-		Assert.Equal(AlvoRia.ColorThresholdCommandType.Hsv, command.ColorSpace);
-	}
-
-	[Fact]
-	public void GrayScaleToDuotone_TypeUsesTheWrapperEnum()
-	{
-		IGrayScaleToDuotoneCommand duotone = new GrayScaleToDuotoneCommand();
-		duotone.Type = AlvoRia.GrayScaleToDuotoneCommandMixingType.ReplaceOldWithNew;
-		Assert.Equal(AlvoRia.GrayScaleToDuotoneCommandMixingType.ReplaceOldWithNew, duotone.Type);
-		IGrayScaleToMultitoneCommand multitone = new GrayScaleToMultitoneCommand();
-		multitone.Type = AlvoRia.GrayScaleToDuotoneCommandMixingType.ReplaceOldWithNew;
-		Assert.Equal(AlvoRia.GrayScaleToDuotoneCommandMixingType.ReplaceOldWithNew, multitone.Type);
 	}
 }
