@@ -1,8 +1,8 @@
 // Example for the four image-processing command wrappers 015_AlvoRia (colour), 016_VALNODEXImageProcessingCoreInter (core and
 // document cleanup), 017_VALNODEXImageProcessingEffectsIn (effects) and 018_VALNODEXImageProcessingSpecialEf (special effects):
 // plays a COM client. It creates one command of each part by ProgId, sets its properties, runs it on an image it makes itself
-// through FendeNo.RasterCommand.Run and reads the changed pixels back; the dot removal reports each dot through its COM event;
-// a swirl, which the toolkit stand-in leaves as it is, shows the unchanged image and its kept properties.
+// through FendeNo.RasterCommand.Run and reads the changed pixels back; the dot removal, a document-cleanup command, is refused
+// (DocumentNotEnabled) while the toolkit's Document support is locked and leaves the speck; a swirl, which the toolkit stand-in leaves as it is, shows the unchanged image and its kept properties.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -40,14 +40,15 @@ namespace Examples
 			runner.Run(posterize, (RalteRex.RasterImage)image);
 			Show("015 posterize 4", image);
 
-			// 016: dot removal; the client is told of each dot and lets it be removed.
+			// 016: dot removal, a document-cleanup command: refused while the toolkit's Document support is locked.
 			var dots = (VALNODEXImageProcessingCoreInterop.IDotRemoveCommand)Interaction.CreateObject("VALNODEXImgProcCore.DotRemoveCmd");
 			dots.Ctor(VALNODEXImageProcessingCoreInterop.DotRemoveCommandFlags.None, 1, 1, 4, 4);
 			((VALNODEXImageProcessingCoreInterop.DotRemoveCommand)dots).OnDotRemove +=
 				(ref VALNODEXImageProcessingCoreInterop.RemoveStatus status, int black, int white, RalteRex.Rectangle box, int region, RalteRex.RasterImage img) =>
 					Console.WriteLine("  OnDotRemove: dot at {0}, {1} dark pixels, status {2}", box.ToRectangle(), black, status);
 			dots.EnableEvent(VALNODEXImageProcessingCoreInterop.DotRemoveCommandEventsIDs.OnDotRemove);
-			runner.Run(dots, (RalteRex.RasterImage)image);
+			try { runner.Run(dots, (RalteRex.RasterImage)image); }
+			catch (Leadtools.RasterException e) { Console.WriteLine("  016 dot remove refused: {0} ({1})", e.Code, (int)e.Code); }
 			Show("016 dot remove", image);
 
 			// 017: add noise of up to 10 % to the red channel.

@@ -1,7 +1,6 @@
 // Tests of 016_VALNODEXImageProcessingCoreInter (core and document-cleanup command wrappers) as a COM client uses them:
 // create the wrapper, set its properties and run it through FendeNo.RasterCommand.Run on a RalteRex.RasterImage; the
-// cleanup command reports each dot through its COM event.
-using System.Collections.Generic;
+// document-cleanup command is refused while the toolkit's Document support is locked.
 using System.Drawing;
 using RalteRex;
 using VALNODEXImageProcessingCoreInterop;
@@ -46,24 +45,20 @@ public class CoreInteropTests
 	}
 
 	[Fact]
-	public void DotRemove_ReportsEachDotThroughItsEvent_AndRemovesThoseTheClientLeaves()
+	public void DotRemove_IsRefusedWhileDocumentIsLocked_NoEventAndPixelsUnchanged()
 	{
 		var image = MakeImage();
 		IDotRemoveCommand command = new DotRemoveCommand();
 		command.Ctor(DotRemoveCommandFlags.None, 1, 1, 8, 8);
-		var boxes = new List<System.Drawing.Rectangle>();
-		((DotRemoveCommand)command).OnDotRemove += (ref RemoveStatus status, int black, int white, RalteRex.Rectangle box, int region, RalteRex.RasterImage img) =>
-		{
-			var rc = box.ToRectangle();
-			boxes.Add(rc);
-			Assert.Equal(rc.Width * rc.Height, black);
-			if (rc.Width > 4) status = RemoveStatus.NoRemove; // keep the block
-		};
+		int events = 0;
+		((DotRemoveCommand)command).OnDotRemove += (ref RemoveStatus status, int black, int white, RalteRex.Rectangle box, int region, RalteRex.RasterImage img) => events++;
 		command.EnableEvent(DotRemoveCommandEventsIDs.OnDotRemove);
-		Run(command, image);
 
-		Assert.Equal(new[] { new System.Drawing.Rectangle(10, 2, 6, 6), new System.Drawing.Rectangle(3, 3, 2, 2) }, boxes.ToArray());
-		Assert.Equal(255, Gray(image, 3, 3));
+		var e = Assert.Throws<Leadtools.RasterException>(() => Run(command, image));
+		Assert.Equal(Leadtools.RasterExceptionCode.DocumentNotEnabled, e.Code);
+		Assert.Equal(0, events);
+		Assert.Equal(0, Gray(image, 3, 3));
 		Assert.Equal(0, Gray(image, 4, 12));
+		Assert.Equal(255, Gray(image, 0, 0));
 	}
 }
