@@ -2,7 +2,8 @@
 // optimizer), 020_SelnoFen (JPEG 2000), 021_VALNODEXMrcInterop (MRC segmentation), 022_RensaRel (PDF compressor), 023_FensaNia
 // (screen capture) and 025_VALNODEXTwainInterop (TWAIN): plays a COM client that creates each engine by its ProgId and does one
 // job with it. The files go into the folder given as the first argument (default: part011 in the temporary folder). The screen
-// capture needs an X display (run under xvfb-run); the TWAIN source is the toolkit stand-in's drawn page.
+// capture needs an X display (run under xvfb-run); the TWAIN source is the toolkit stand-in's drawn page. Barcodes, JPEG 2000
+// and PDF saving are locked features of the toolkit (no licence), so those steps print the refusal.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -32,11 +33,10 @@ namespace Examples
 			return rect;
 		}
 
-		private static byte[] Bytes(RalteRex.IByteIndexProperty property, int count)
+		private static void Refused(string part, Action job)
 		{
-			var bytes = new byte[count];
-			for (int i = 0; i < count; i++) bytes[i] = property[i];
-			return bytes;
+			try { job(); Console.WriteLine("{0} was not refused", part); }
+			catch (Exception e) { Console.WriteLine("{0} refused: {1} {2}", part, e.GetType().Name, e.Message); }
 		}
 
 		public static int Run(string[] args)
@@ -49,7 +49,7 @@ namespace Examples
 			Directory.CreateDirectory(folder);
 			var codecs = (PelbeTix.RasterCodecs)Interaction.CreateObject("VALNODEXCodecs.RasCodecs");
 
-			// 011: write a Code 128 barcode into an image, then read it back.
+			// 011: write a Code 128 barcode into an image, then read it back (both refused: barcodes are locked).
 			var page = MakeImage(320, 120, g => { });
 			var barcodes = (VALNODEXBarcodeInterop.IBarcodeEngine)Interaction.CreateObject("VALNODEXBarcode.BarcodeEngine");
 			barcodes.Startup(VALNODEXBarcodeInterop.BarcodeMajorTypeFlags.Barcodes1d);
@@ -60,15 +60,10 @@ namespace Examples
 			data.Barcode1dSearchType = VALNODEXBarcodeInterop.Barcode1dSearchTypeFlags.Barcode1dCode128;
 			data.Location = Rect(20, 20, 280, 80);
 			var code1d = (VALNODEXBarcodeInterop.Barcode1d)Interaction.CreateObject("VALNODEXBarcode.Barcode1d");
-			barcodes.Write(page, (VALNODEXBarcodeInterop.BarcodeData)data, (VALNODEXBarcodeInterop.BarcodeColor)Interaction.CreateObject("VALNODEXBarcode.BarcodeClr"),
-				VALNODEXBarcodeInterop.BarcodeWriteFlags.None, code1d, null, null, null, Rect(0, 0, 280, 80));
+			Refused("011 barcode write", () => barcodes.Write(page, (VALNODEXBarcodeInterop.BarcodeData)data, (VALNODEXBarcodeInterop.BarcodeColor)Interaction.CreateObject("VALNODEXBarcode.BarcodeClr"),
+				VALNODEXBarcodeInterop.BarcodeWriteFlags.None, code1d, null, null, null, Rect(0, 0, 280, 80)));
 			barcodes.Barcode1dSearchType = VALNODEXBarcodeInterop.Barcode1dSearchTypeFlags.Barcode1dCode128;
-			barcodes.Read(page, Rect(0, 0, 0, 0), VALNODEXBarcodeInterop.BarcodeUnit.ScanlinesPerPixels, VALNODEXBarcodeInterop.BarcodeReadFlags.None, 0, code1d, null, null);
-			for (int i = 0; i < barcodes.BarcodeDataCount; i++)
-			{
-				var found = (VALNODEXBarcodeInterop.IBarcodeData)barcodes.BarcodeData[i];
-				Console.WriteLine("011 read barcode {0}: \"{1}\" ({2}) at {3}", i, Encoding.ASCII.GetString(Bytes(found.Data, found.DataCount)), found.Barcode1dSearchType, found.Location.ToRectangle());
-			}
+			Refused("011 barcode read", () => barcodes.Read(page, Rect(0, 0, 0, 0), VALNODEXBarcodeInterop.BarcodeUnit.ScanlinesPerPixels, VALNODEXBarcodeInterop.BarcodeReadFlags.None, 0, code1d, null, null));
 			barcodes.Shutdown();
 
 			// 014: optimise a PNG buffer, then a folder of PNG files.
@@ -97,7 +92,7 @@ namespace Examples
 			optimizer.EnableEvent(VALNODEXImageOptimizationInterop.ImageOptimizerEventsIDs.OnImageOptimizerDirectory);
 			optimizer.OptimizeDirectory(codecs, input, output, options, "png", false);
 
-			// 020: save an image as JPEG 2000 with an XML box, load it and read the box back.
+			// 020: save an image as JPEG 2000 with an XML box, load it (both refused: JPEG 2000 is locked).
 			var jpeg2000 = (SelnoFen.IJpeg2000Engine)Interaction.CreateObject("SelnoFen.Jpeg2000Engine");
 			byte[] xml = Encoding.UTF8.GetBytes("<study patient=\"4711\"/>");
 			jpeg2000.XmlBoxesCount = 1;
@@ -106,10 +101,8 @@ namespace Examples
 			for (int i = 0; i < xml.Length; i++) box.Data[i] = xml[i];
 			jpeg2000.SetXmlBoxes(SelnoFen.Jpeg2000FileFormat.LeadJp2);
 			string jp2 = Path.Combine(folder, "study.jp2");
-			jpeg2000.Save(codecs, jp2, MakeImage(48, 32, g => g.FillRectangle(Brushes.Red, 8, 8, 16, 16)), SelnoFen.Jpeg2000FileFormat.LeadJp2, 24, 20);
-			var loaded = (RalteRex.IRasterImage)jpeg2000.Load(codecs, jp2, 0, PelbeTix.CodecsLoadByteOrder.Bgr);
-			SelnoFen.IXmlBox readBox = jpeg2000.ReadXmlBox(jp2, 0);
-			Console.WriteLine("020 {0}: {1} x {2} image, XML box {3}", Path.GetFileName(jp2), loaded.Width, loaded.Height, Encoding.UTF8.GetString(Bytes(readBox.Data, readBox.DataCount)));
+			Refused("020 JPEG 2000 save", () => jpeg2000.Save(codecs, jp2, MakeImage(48, 32, g => g.FillRectangle(Brushes.Red, 8, 8, 16, 16)), SelnoFen.Jpeg2000FileFormat.LeadJp2, 24, 20));
+			Refused("020 JPEG 2000 load", () => jpeg2000.Load(codecs, jp2, 0, PelbeTix.CodecsLoadByteOrder.Bgr));
 
 			// 021: segment a page into background and text, list the segments, save the MRC file and load it again.
 			var document = MakeImage(200, 100, g => { g.FillRectangle(Brushes.Black, 20, 20, 150, 8); g.FillRectangle(Brushes.Black, 20, 60, 100, 8); });
@@ -132,16 +125,11 @@ namespace Examples
 			var mrcPage = (RalteRex.IRasterImage)segmenter.LoadImage(mrc, 1);
 			Console.WriteLine("021 {0}: {1} page(s), page 1 is {2} x {3}", Path.GetFileName(mrc), segmenter.GetPagesCount(mrc), mrcPage.Width, mrcPage.Height);
 
-			// 022: compress two images into one PDF; check its header and page count.
+			// 022: compress a page into a PDF (refused: PDF saving is locked).
 			var pdf = (RensaRel.IPdfCompressor)Interaction.CreateObject("VALNODEXPdf.Pdfcmprsor");
-			pdf.Insert(document);
-			pdf.Insert(MakeImage(96, 96, g => g.FillEllipse(Brushes.Green, 8, 8, 80, 80)));
-			string pdfFile = Path.Combine(folder, "compressed.pdf");
-			pdf.Write(pdfFile);
+			Refused("022 PDF insert", () => pdf.Insert(document));
+			Refused("022 PDF write", () => pdf.Write(Path.Combine(folder, "compressed.pdf")));
 			pdf.Dispose();
-			string pdfText = Encoding.ASCII.GetString(File.ReadAllBytes(pdfFile));
-			Console.WriteLine("022 {0}: header {1}, {2} pages", Path.GetFileName(pdfFile), pdfText.Substring(0, 8).Trim(),
-				System.Text.RegularExpressions.Regex.Matches(pdfText, @"/Type\s*/Page\b").Count);
 
 			// 023: capture the screen.
 			var capture = (FensaNia.IScreenCaptureEngine)Interaction.CreateObject("VALNODEXScreenCapture.ScreenCaptureEngine");

@@ -1,42 +1,27 @@
-// Test of 022_RensaRel (PDF compressor wrapper) as a COM client uses it: two images inserted, the PDF written and read back.
+// Test of 022_RensaRel (PDF compressor wrapper) as a COM client uses it: the toolkit's PDF saving is locked (no licence), so
+// inserting an image and writing the PDF are refused with RasterException(PdfNotEnabled) and no file is written.
 using System.Drawing;
 using System.IO;
-using System.Text;
-using PdfSharp.Pdf.IO;
 using RalteRex;
 using RensaRel;
 using Xunit;
 
 public class PdfCompressorTests
 {
-	private static RalteRex.RasterImage Image(int width, int height, Color color)
-	{
-		using (var bmp = new Bitmap(width, height))
-		{
-			using (var g = Graphics.FromImage(bmp)) g.Clear(color);
-			IRasterImage image = new RalteRex.RasterImage();
-			image.Ctor(bmp);
-			return (RalteRex.RasterImage)image;
-		}
-	}
-
 	[Fact]
-	public void InsertTwoImages_Write_GivesAPdfOfTwoPages()
+	public void InsertAndWrite_AreRefusedWhileLocked_AndWriteNoFile()
 	{
+		IRasterImage image = new RalteRex.RasterImage();
+		using (var bmp = new Bitmap(96, 48)) { using (var g = Graphics.FromImage(bmp)) g.Clear(Color.Red); image.Ctor(bmp); }
 		string file = Path.Combine(Path.GetTempPath(), "h16_022_test.pdf");
+		File.Delete(file);
 		IPdfCompressor pdf = new PdfCompressor();
-		pdf.Insert(Image(96, 48, Color.Red));
-		pdf.Insert(Image(48, 96, Color.Blue));
-		pdf.Write(file);
-		pdf.Dispose();
 
-		byte[] bytes = File.ReadAllBytes(file);
-		Assert.Equal("%PDF-", Encoding.ASCII.GetString(bytes, 0, 5));
-		using (var document = PdfReader.Open(file, PdfDocumentOpenMode.Import))
-		{
-			Assert.Equal(2, document.PageCount);
-			Assert.Equal(72, document.Pages[0].Width.Point, 1);   // 96 pixels at 96 dpi = 1 inch
-			Assert.Equal(36, document.Pages[0].Height.Point, 1);
-		}
+		var e = Assert.Throws<Leadtools.RasterException>(() => pdf.Insert((RalteRex.RasterImage)image));
+		Assert.Equal((int)RasterExceptionCode.PdfNotEnabled, (int)e.Code);
+		e = Assert.Throws<Leadtools.RasterException>(() => pdf.Write(file));
+		Assert.Equal((int)RasterExceptionCode.PdfNotEnabled, (int)e.Code);
+		pdf.Dispose();
+		Assert.False(File.Exists(file));
 	}
 }

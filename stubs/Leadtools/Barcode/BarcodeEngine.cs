@@ -5,8 +5,10 @@
 // symbology and place, at most multipleMaxCount of them (0: all), marking repeated ones as duplicates. BarcodeSearchTypeFlags
 // values are those of the wrapper's BarcodeTypes: the top byte names the family, the low bits the symbology within it.
 // Symbologies ZXing does not know (Australian Post, Code 11, Standard 2 of 5, Patch, Planet, Postnet, RM4SCC, MicroPDF417,
-// Code One) raise BarcodeException(InvalidType). Startup/Shutdown have nothing to load; the 1D/PDF/QR/Data Matrix option objects
-// keep what is set on them (ECC level and the module size are handed on where ZXing takes them).
+// Code One) raise BarcodeException(InvalidType). Read and Write first ask the licence check RasterSupport for each symbology
+// family named (1D, PDF417, Data Matrix, QR; read and write apart) and refuse a locked one with its *Locked code.
+// Startup/Shutdown have nothing to load; the 1D/PDF/QR/Data Matrix option objects keep what is set on them (ECC level and the
+// module size are handed on where ZXing takes them).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -172,6 +174,21 @@ namespace Leadtools.Barcode
 	public class BarcodeEngine
 	{
 		private const ulong FamilyMask = 0xFF00000000000000UL, DatamatrixWrite = 1UL << 61, QrWrite = 1UL << 62;
+		// Licence check per symbology family (top byte of the search type): the locked feature and the code it is refused with.
+		private static readonly Tuple<ulong, RasterSupportType, BarcodeExceptionCode>[] ReadLocks =
+		{
+			Tuple.Create(1UL << 56, RasterSupportType.Barcodes1D, BarcodeExceptionCode.Barcode1dLocked), Tuple.Create(2UL << 56, RasterSupportType.BarcodesPdfRead, BarcodeExceptionCode.PdfReadLocked),
+			Tuple.Create(4UL << 56, RasterSupportType.BarcodesDataMatrixRead, BarcodeExceptionCode.DatamatrixReadLocked), Tuple.Create(8UL << 56, RasterSupportType.BarcodesQRRead, BarcodeExceptionCode.QrReadLocked),
+		};
+		private static readonly Tuple<ulong, RasterSupportType, BarcodeExceptionCode>[] WriteLocks =
+		{
+			Tuple.Create(1UL << 56, RasterSupportType.Barcodes1D, BarcodeExceptionCode.Barcode1dLocked), Tuple.Create(2UL << 56, RasterSupportType.BarcodesPdfWrite, BarcodeExceptionCode.PdfWriteLocked),
+			Tuple.Create(DatamatrixWrite, RasterSupportType.BarcodesDataMatrixWrite, BarcodeExceptionCode.DatamatrixWriteLocked), Tuple.Create(QrWrite, RasterSupportType.BarcodesQRWrite, BarcodeExceptionCode.QrWriteLocked),
+		};
+		private static void CheckLocked(BarcodeSearchTypeFlags types, Tuple<ulong, RasterSupportType, BarcodeExceptionCode>[] locks)
+		{
+			foreach (var l in locks) if (((ulong)types & l.Item1) != 0 && RasterSupport.IsLocked(l.Item2)) throw new BarcodeException(l.Item3);
+		}
 		private static readonly Dictionary<BarcodeSearchTypeFlags, BarcodeFormat> Formats = new Dictionary<BarcodeSearchTypeFlags, BarcodeFormat>
 		{
 			{ BarcodeSearchTypeFlags.Barcode1dCodabar, BarcodeFormat.CODABAR },
@@ -215,6 +232,7 @@ namespace Leadtools.Barcode
 		public void Write(RasterImage image, BarcodeData data, BarcodeColor color, BarcodeWriteFlags flags, Barcode1d code1d, BarcodeWritePdf codePdf, BarcodeWriteDatamatrix codeDatamatrix, BarcodeWriteQr codeQr, Rectangle sizeRectangle)
 		{
 			if (data == null || data.Data == null || data.Data.Length == 0) throw new BarcodeException(BarcodeExceptionCode.NoData);
+			CheckLocked(data.SearchType, WriteLocks);
 			color = color ?? new BarcodeColor();
 			Rectangle place = data.Location.IsEmpty ? new Rectangle(0, 0, image.Width, image.Height) : data.Location;
 			Size size = sizeRectangle.Width > 0 && sizeRectangle.Height > 0 ? sizeRectangle.Size : place.Size;
@@ -247,6 +265,7 @@ namespace Leadtools.Barcode
 
 		public RasterCollection<BarcodeData> Read(RasterImage image, Rectangle searchRectangle, BarcodeSearchTypeFlags searchType, BarcodeUnit unit, BarcodeReadFlags flags, int multipleMaxCount, Barcode1d code1d, BarcodeReadPdf codePdf, BarcodeColor color)
 		{
+			CheckLocked(searchType, ReadLocks);
 			ulong search = (ulong)searchType;
 			var wanted = Formats.Where(f => (search & (ulong)f.Key & ~FamilyMask) != 0 && (search & (ulong)f.Key & FamilyMask) != 0).ToList();
 			if (wanted.Count == 0) throw new BarcodeException(BarcodeExceptionCode.InvalidType);

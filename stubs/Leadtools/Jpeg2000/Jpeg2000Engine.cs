@@ -5,6 +5,7 @@
 // ReadFrames, AppendFrames, ExtractFrames(Memory), ReadGmlData/AppendGmlData and GetFileInformation read and change such files;
 // LoadImage/SaveImage are raised once per frame with its whole pixel buffer. Box offsets in the file information are 0 (the
 // sizes are real). FragmentJpxFile copies the file and keeps the URL and fragment tables in it without splitting the code stream.
+// Every file read and every save first asks the licence check RasterSupport for J2k and refuses with RasterException(J2kLocked).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -205,10 +206,12 @@ namespace Leadtools.Jpeg2000
 
 		public void Save(RasterCodecs codecs, string fileName, RasterImage image, Jpeg2000FileFormat format, int bitsPerPixel, int qualityFactor)
 		{
+			CheckLocked();
 			using (var s = File.Create(fileName)) Save(codecs, s, image, format, bitsPerPixel, qualityFactor);
 		}
 		public void Save(RasterCodecs codecs, Stream stream, RasterImage image, Jpeg2000FileFormat format, int bitsPerPixel, int qualityFactor)
 		{
+			CheckLocked();
 			var pages = new List<CompositeJpxImages>();
 			int keep = image.Page;
 			for (int p = 1; p <= image.PageCount; p++) { image.Page = p; pages.Add(new CompositeJpxImages { ColorImage = image.Clone() }); }
@@ -217,10 +220,12 @@ namespace Leadtools.Jpeg2000
 		}
 		public void SaveComposite(RasterCodecs codecs, string fileName, List<CompositeJpxImages> images, Jpeg2000FileFormat format, int bitsPerPixel, int qualityFactor)
 		{
+			CheckLocked();
 			using (var s = File.Create(fileName)) SaveComposite(codecs, s, images, format, bitsPerPixel, qualityFactor);
 		}
 		public void SaveComposite(RasterCodecs codecs, Stream stream, List<CompositeJpxImages> images, Jpeg2000FileFormat format, int bitsPerPixel, int qualityFactor)
 		{
+			CheckLocked();
 			var file = new JpxFile { Format = format, Boxes = new List<Jpeg2000SingleBox>(_boxes) };
 			for (int i = 0; i < images.Count; i++)
 			{
@@ -234,6 +239,7 @@ namespace Leadtools.Jpeg2000
 
 		public RasterImage Load(RasterCodecs codecs, string fileName, int bitsPerPixel, CodecsLoadByteOrder order)
 		{
+			CheckLocked();
 			using (var s = File.OpenRead(fileName)) return Load(codecs, s, bitsPerPixel, order);
 		}
 		public RasterImage Load(RasterCodecs codecs, Stream stream, int bitsPerPixel, CodecsLoadByteOrder order)
@@ -246,6 +252,7 @@ namespace Leadtools.Jpeg2000
 		}
 		public List<CompositeJpxImages> LoadComposite(RasterCodecs codecs, string fileName, int bitsPerPixel, CodecsLoadByteOrder order)
 		{
+			CheckLocked();
 			using (var s = File.OpenRead(fileName)) return LoadComposite(codecs, s, bitsPerPixel, order);
 		}
 		public List<CompositeJpxImages> LoadComposite(RasterCodecs codecs, Stream stream, int bitsPerPixel, CodecsLoadByteOrder order)
@@ -347,9 +354,11 @@ namespace Leadtools.Jpeg2000
 			}
 		}
 
-		private static JpxFile Read(string fileName) { using (var s = File.OpenRead(fileName)) return Read(s); }
+		private static void CheckLocked() { if (RasterSupport.IsLocked(RasterSupportType.J2k)) throw new RasterException(RasterExceptionCode.J2kLocked); }
+		private static JpxFile Read(string fileName) { CheckLocked(); using (var s = File.OpenRead(fileName)) return Read(s); }
 		private static JpxFile Read(Stream stream)
 		{
+			CheckLocked();
 			stream.Position = 0;
 			var reader = new BinaryReader(stream);
 			if (stream.Length < Magic.Length + 1 || reader.ReadString() != Magic) throw new RasterException(RasterExceptionCode.FileFormat);

@@ -2,7 +2,8 @@
 // Real: each inserted image becomes one page of a PDF written by the served PDFsharp (the page sized from the image's pixels and
 // resolution, the image drawn over the whole page); Write saves the document. Insert with options raises SegmentImage once for
 // the page with one segment covering the whole image (the stand-in does not segment; Cancel leaves the page out). The compression
-// choices are kept but the images are stored as PDFsharp stores PNG images (lossless).
+// choices are kept but the images are stored as PDFsharp stores PNG images (lossless). Inserting and writing first ask the licence
+// check RasterSupport for PdfSave and refuse with RasterException(PdfNotEnabled).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -72,6 +73,7 @@ namespace Leadtools.Pdf
 
 		public void Insert(RasterImage image, PdfCompressorOptions options)
 		{
+			CheckLocked();
 			var e = new PdfCompressorSegmentImageEventArgs(_pages.Count + 1, new PdfCompressorSegmentsInfo { Type = SegmentTypeFlags.Picture, Rectangle = new Rectangle(0, 0, image.Width, image.Height) });
 			SegmentImage?.Invoke(this, e);
 			if (!e.Cancel) AddPage(image);
@@ -81,8 +83,11 @@ namespace Leadtools.Pdf
 
 		public void SetCompression(PdfCompressorCompressionTypes compressionTypes) { Compression = compressionTypes; }
 
+		private static void CheckLocked() { if (RasterSupport.IsLocked(RasterSupportType.PdfSave)) throw new RasterException(RasterExceptionCode.PdfNotEnabled); }
+
 		private void AddPage(RasterImage image)
 		{
+			CheckLocked();
 			if (image == null) throw new ArgumentNullException("image");
 			using (var bmp = image.ConvertToGdiPlusImage())
 			using (var ms = new MemoryStream())
@@ -95,6 +100,7 @@ namespace Leadtools.Pdf
 
 		public void Write(string outputFileName)
 		{
+			CheckLocked();
 			using (var document = new PdfDocument())
 			{
 				for (int i = 0; i < _pages.Count; i++)
