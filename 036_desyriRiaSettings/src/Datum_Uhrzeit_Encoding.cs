@@ -10,11 +10,6 @@ namespace de.syriRia.Settings
     {
         private const string Format = "yyyyMMddHHmmss";
 
-        public static string ZeitpunktKodieren(DateTime zeitpunkt)
-        {
-            return zeitpunkt.ToString(Format, CultureInfo.InvariantCulture);
-        }
-
         public static bool TryZeitpunktDekodieren(string text, out DateTime zeitpunkt)
         {
             return DateTime.TryParseExact(text, Format, CultureInfo.InvariantCulture, DateTimeStyles.None, out zeitpunkt);

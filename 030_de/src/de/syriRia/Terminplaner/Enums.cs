@@ -52,4 +52,17 @@ namespace de.syriRia.Terminplaner
     Patienten = 0,
     Orte = 1,
   }
+
+#if false // Left out of the build: repeats StateChangedEnum of 034 (de.syriRia.ServiceProviderCore), which is built instead.
+  /// <summary>
+  /// The zero value Connected is what an unset Status holds.
+  /// </summary>
+  public enum StateChangedEnum
+  {
+    Connected = 0,
+    DisConnected = 1,
+    EOF = 2,
+    OtherCommandRequest = 3,
+  }
+#endif
 }
