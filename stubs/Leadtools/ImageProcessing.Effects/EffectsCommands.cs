@@ -54,8 +54,10 @@ namespace Leadtools.ImageProcessing.Effects
 	{
 		public BinaryFilterCommand() { }
 		public BinaryFilterCommand(bool maximum, int[] matrix) { Maximum = maximum; Matrix = matrix; }
-		public BinaryFilterCommand(BinaryFilterCommandPredefined predefined) { /* the predefined kernels are not modelled: Matrix stays unset */ }
-		public int Dimension { get; internal set; }
+		/// <summary>Erosion takes the minimum, dilation the maximum, over all 3 x 3 neighbours or the middle row, column or both diagonals.</summary>
+		public BinaryFilterCommand(BinaryFilterCommandPredefined predefined) { Maximum = predefined >= BinaryFilterCommandPredefined.DilationOmniDirectional; Matrix = (int[])Shapes[(int)predefined % 4].Clone(); }
+		private static readonly int[][] Shapes = { new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 }, new[] { 0, 0, 0, 1, 1, 1, 0, 0, 0 }, new[] { 0, 1, 0, 0, 1, 0, 0, 1, 0 }, new[] { 1, 0, 1, 0, 1, 0, 1, 0, 1 } };
+		public int Dimension { get { return Matrix == null ? 0 : (int)Math.Sqrt(Matrix.Length); } }
 		public int[] Matrix { get; set; }
 		public bool Maximum { get; set; }
 	}
@@ -354,9 +356,9 @@ namespace Leadtools.ImageProcessing.Effects
 	{
 		public SpatialFilterCommand() { }
 		public SpatialFilterCommand(int divisor, int bias, int[] matrix) { Divisor = divisor; Bias = bias; Matrix = matrix; }
-		public SpatialFilterCommand(SpatialFilterCommandPredefined predefined) { /* the predefined kernels are not modelled: Matrix stays unset */ }
+		public SpatialFilterCommand(SpatialFilterCommandPredefined predefined) { Matrix = Convolution.Kernel(predefined); Divisor = 1; }
 		public int Bias { get; set; }
-		public int Dimension { get; internal set; }
+		public int Dimension { get { return Matrix == null ? 0 : (int)Math.Sqrt(Matrix.Length); } }
 		public int Divisor { get; set; }
 		public int[] Matrix { get; set; }
 	}
