@@ -2,7 +2,7 @@
 // document cleanup), 017_VALNODEXImageProcessingEffectsIn (effects) and 018_VALNODEXImageProcessingSpecialEf (special effects):
 // plays a COM client. It creates one command of each part by ProgId, sets its properties, runs it on an image it makes itself
 // through FendeNo.RasterCommand.Run and reads the changed pixels back; the dot removal, a document-cleanup command, is refused
-// (DocumentNotEnabled) while the toolkit's Document support is locked and leaves the speck; a swirl, which the toolkit stand-in leaves as it is, shows the unchanged image and its kept properties.
+// (DocumentNotEnabled) while the toolkit's Document support is locked and leaves the speck; a swirl of 45 degrees about the image's centre turns the pixels round it.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -65,12 +65,13 @@ namespace Examples
 			runner.Run(pixelate, (RalteRex.RasterImage)image);
 			Show("018 pixelate 8 x 8", image);
 
-			// 018: swirl, left as it is by the stand-in: the pixels stay, the properties keep what was set.
+			// 018: swirl by 45 degrees (in hundredths) about the centre, less with distance: the pixels near the centre turn.
 			var swirl = (VALNODEXImageProcessingSpecialEffectsInterop.ISwirlCommand)Interaction.CreateObject("VALNODEXImgProcSpecEffcts.SwirlCmd");
-			swirl.Angle = 4500;
-			runner.Run(swirl, (RalteRex.RasterImage)image);
-			Show("018 swirl (as it is)", image);
-			Console.WriteLine("  swirl angle kept: {0}", swirl.Angle);
+			var center = (RalteRex.IPoint)Interaction.CreateObject("RalteRex.Point");
+			center.X = 16; center.Y = 8;
+			swirl.Ctor(4500, (RalteRex.Point)center);
+			Console.WriteLine("  swirl changed: {0}", runner.Run(swirl, (RalteRex.RasterImage)image));
+			Show("018 swirl 45 degrees", image);
 			return 0;
 		}
 
