@@ -38,7 +38,7 @@ namespace Tests030
         }
     }
 
-    public class TerminServerTests : IClassFixture<TerminServerFixture>
+    public partial class TerminServerTests : IClassFixture<TerminServerFixture>
     {
         private readonly TerminServerFixture mServer;
 

@@ -209,6 +209,7 @@ namespace de.syriRia.Terminplaner
                     case FileTypeConstants.DBBackup:
                         throw new NotSupportedException("Aufruf wird nicht mehr unterstützt seit Umstieg auf SQL: UploadFilePart: FileTypeConstants.DBBackup");
 
+                    case FileTypeConstants.PraxisLogo:
                     case FileTypeConstants.MVZPictureUpload:
 
                         //Client schickt bei jedem Programmstart die Icons hoch... ggf. überschreiben
@@ -221,6 +222,7 @@ namespace de.syriRia.Terminplaner
                         {
                             throw new ArgumentException(String.Format("Ungültiger Dateiname für Icon: {0}", rfaRequest.Filename));
                         }
+                        System.IO.Directory.CreateDirectory(folder);
                         rfaRequest.Path = iconPath;
                         break;
 

@@ -213,6 +213,7 @@ namespace de.syriRia.Terminplaner
                     pOrtsSuche = OrtsSuche.PLZ;
                     break;
                 case "ORTPLZUNDNAME":
+                case "SPEICHEREORT":
                     pOrtsSuche = OrtsSuche.PLZundName;
                     break;
                 default:
@@ -247,15 +248,17 @@ namespace de.syriRia.Terminplaner
 
                         break;
                     case OrtsSuche.PLZundName:
-                        PLZ = e.State.ToDo[2].ToString().Trim();
-                        var pOrtString = e.State.ToDo[3].ToString().Trim();
+                        // SpeichereOrt bringt den Ort als XML (clOrt), OrtPLZundName Postleitzahl und Name
+                        var pOrtXML = pOrdtSuch == "SPEICHEREORT" ? clOrtWrapper.FromXml(e.State.ToDo[2].ToString()) : null;
+                        PLZ = (pOrtXML != null ? pOrtXML.Postleitzahl : e.State.ToDo[2].ToString()).Trim();
+                        var pOrtString = (pOrtXML != null ? pOrtXML.OrtName : e.State.ToDo[3].ToString()).Trim();
 
                         var clOrt = oOrtL.GetOrtNamePLZ(pOrtString, PLZ);
 
                         // neuer Ort
                         if (clOrt == null)
                         {
-                            dalvoTo.clOrt neuerOrt = new dalvoTo.clOrt();
+                            dalvoTo.clOrt neuerOrt = pOrtXML != null ? pOrtXML.ToClOrt() : new dalvoTo.clOrt();
                             neuerOrt.OrtId = 0;
                             neuerOrt.Postleitzahl = PLZ;
                             neuerOrt.OrtName = pOrtString;
@@ -325,7 +328,7 @@ namespace de.syriRia.Terminplaner
                 Verboser.WriteLineError(ex);
                 s = new string[3];
                 s[0] = "Fehler";
-                s[1] = "2";
+                s[1] = "1";
                 s[2] = ex.Message;
                 nOrteCount = 1;
             }
@@ -343,6 +346,32 @@ namespace de.syriRia.Terminplaner
             }
 
             return nOrteCount + 2;
+        }
+
+        /// <summary>
+        /// Die Praxen der Stammdaten, deren Name mit ToDo[2] beginnt ("" = alle), je Praxis eine Zeile XML (clPraxisNeu).
+        /// </summary>
+        private int DoGibPraxen(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
+        {
+            List<string> retList = new List<string> { "OK", "" };
+            try
+            {
+                string pName = e.State.ToDo[2].ToString().Trim();
+                bool opt = true;
+                foreach (dalvoTo.clPraxisNeu praxis in mMyMasterDatabase.StammPraxen)
+                {
+                    object temp = praxis;
+                    if (praxis.PraxisName.StartsWith(pName, StringComparison.OrdinalIgnoreCase))
+                        retList.Add(mMyMasterDatabase.WandleObjectInXMLString(ref temp, ref opt));
+                }
+            }
+            catch (Exception ex)
+            {
+                retList = CreateErrorResult(ex);
+            }
+            retList[1] = (retList.Count - 2).ToString();
+            mData = retList.ToArray();
+            return retList.Count;
         }
 
         private int DoGibPersonalAusnahmenStatistik(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)

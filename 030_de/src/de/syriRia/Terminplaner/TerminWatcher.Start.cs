@@ -198,7 +198,7 @@ namespace de.syriRia.Terminplaner
                 case "NEWPRAXISONLINE": function = DoNewPraxisOnline; break;
                 case "ONLINETERMINESTATUSAKTUALISIEREN": function = DoOnlineTermineStatusAktualisieren; break;
                 case "ONLINETERMINESTORNIEREN": function = DoOnlineTermineStornieren; break;
-                case "ORTID": case "ORTPLZ": case "ORTPLZUNDNAME": function = DoGibOrte; break;
+                case "ORTID": case "ORTPLZ": case "ORTPLZUNDNAME": case "SPEICHEREORT": function = DoGibOrte; break;
                 case "ORTIDLIST": function = GetOrtIDList; break;
                 case "PATIENTABGLEICHMASTER": case "PATIENTABGLEICHMASTEROHNELOESCHEN": function = DoPatientAbgleichMaster; break;
                 case "PATIENTIDLIST": function = GetPatientIDList; break;
@@ -209,6 +209,7 @@ namespace de.syriRia.Terminplaner
                 case "PATIENTMETHODEVONBIS_NEU": function = DoPatientMethodeVonBis_Neu; break;
                 case "PATIENTZUSAMMENFUEHREN": function = DoPatientZusammenfuehren; break;
                 case "PAUSEPRAXISONLINE": function = DoPausePraxisOnline; break;
+                case "PRAXISNAME": function = DoGibPraxen; break;
                 case "QUERYREMAININGSMS": function = DoQueryRemainingSMS; break;
                 case "REFRESHMVZPRAXEN": function = DoRefreshMVZPraxen; break;
                 case "REGISTRIEREUSER": function = DoRegistriereUser; break;
