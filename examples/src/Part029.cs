@@ -1,6 +1,6 @@
 // Example of part 029: plays the desktop front end. It creates the patient and the place list by ProgId, as the host does,
 // connects them to the scheduler server on 127.0.0.1, shows each list, searches, takes the row found and reads the selected
-// object, then presses OK. Arguments: [port of the scheduler server, default 5101] [search text].
+// object, then presses OK. Arguments: [port of the scheduler server, default 15030: the README's 030] [search text].
 using System;
 using System.Windows.Forms;
 using de.syriRia.Net;
@@ -13,7 +13,7 @@ namespace Examples
 	{
 		public static int Run(string[] args)
 		{
-			int port = args.Length > 0 ? int.Parse(args[0]) : 5101;
+			int port = args.Length > 0 ? int.Parse(args[0]) : 15030;
 			string suche = args.Length > 1 ? args[1] : "";
 			ServiceProviderWrapper connector = new ServiceProviderWrapper();
 			connector.Connect("localhost", "127.0.0.1", port);
