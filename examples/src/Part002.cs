@@ -6,11 +6,13 @@
 //        (the video consultation runs when VIOMEDI_API_URI points at the stand-in service)
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using de.syriria.VB;
 using de.syriria.VB.Terminland;
 using de.syriRia.Settings;
 using de.syriRia.Settings.Terminland;
+using de.syriRia.Settings.Wartezimmer_Models;
 using syriRia.ViomediAccessLib;
 
 namespace Examples
@@ -76,24 +78,29 @@ namespace Examples
 		private static void WebApi(string[] address, int appointmentId)
 		{
 			var settings = new WebServiceSettings(address[0], int.Parse(address[1]), 30);
-			var wz = HttpClientCalls.CreateWartezimmer(settings, "Wartezimmer A&B", "Erdgeschoss");
-			Console.WriteLine("created " + wz.id + " " + wz.name);
-			wz = HttpClientCalls.UpdateWartezimmer(settings, wz.id, wz.name, "1. OG");
-			foreach (var w in HttpClientCalls.ReadAllWartezimmer(settings)) Console.WriteLine("waiting area " + w.id + " " + w.name + " / " + w.description);
-			Console.WriteLine("deleted rows " + HttpClientCalls.DeleteWartezimmer(settings, wz.id));
-			foreach (var r in HttpClientCalls.ReadAllRaumwartezimmer(settings)) Console.WriteLine("room " + r.raumId + " in waiting area " + r.wartezimmerId);
+			var wz = new Wartezimmer(0, "Wartezimmer A&B", "Erdgeschoss");
+			Call("created", () => { wz = HttpClientCalls.CreateWartezimmer(settings, wz.name, wz.description); return wz.id + " " + wz.name; });
+			Call("updated", () => HttpClientCalls.UpdateWartezimmer(settings, wz.id, wz.name, "1. OG").description);
+			Call("waiting areas", () => string.Join(", ", HttpClientCalls.ReadAllWartezimmer(settings).Select(w => w.id + " " + w.name + " / " + w.description)));
+			Call("deleted rows", () => HttpClientCalls.DeleteWartezimmer(settings, wz.id));
+			Call("rooms", () => string.Join(", ", HttpClientCalls.ReadAllRaumwartezimmer(settings).Select(r => r.raumId + " in waiting area " + r.wartezimmerId)));
 			if (appointmentId == 0) return;
-			HttpClientCalls.AnkunftBestätigen(settings, appointmentId, AufrufModus.SmartTV);
-			HttpClientCalls.Patientenaufruf(settings, appointmentId);
-			Console.WriteLine("appointment " + appointmentId + " checked in and called");
+			Call("appointment " + appointmentId + " checked in", () => { HttpClientCalls.AnkunftBestätigen(settings, appointmentId, AufrufModus.SmartTV); return "OK"; });
+			Call("appointment " + appointmentId + " called", () => { HttpClientCalls.Patientenaufruf(settings, appointmentId); return "OK"; });
+		}
+
+		// Prints the call's reply, or its error (without a database the scheduler server answers with one), and goes on.
+		private static void Call(string what, Func<object> call)
+		{
+			try { Console.WriteLine(what + ": " + call()); }
+			catch (Exception ex) { Console.WriteLine(what + " failed: " + (ex.InnerException ?? ex).Message.Split('\n')[0].Trim()); }
 		}
 
 		private static void OnlineTermine(string[] address)
 		{
 			var model = new OnlineTermineModel("Part002", address[0], int.Parse(address[1]), new Kernel(), false, false);
-			model.OnlineTermineVomServiceAbholen();
-			Console.WriteLine("online appointments: " + model.Termine.Count);
-			model.OnlineTermineClientInfoAktualisieren(model.Termine.Count);
+			Call("online appointments", () => { model.OnlineTermineVomServiceAbholen(); return model.Termine.Count; });
+			Call("client info sent", () => { model.OnlineTermineClientInfoAktualisieren(model.Termine?.Count ?? 0); return "OK"; });
 		}
 
 		private static void VideoConsultation()

@@ -25,23 +25,25 @@ namespace de.syriRia.Terminplaner
         #region Verbindungen
 
         /// <summary>
-        /// Sendet eine Datei des Server-Ordners (Pfad relativ zum Programmordner) an den Client.
+        /// Sendet eine der Dateien, die CheckClientUpdate ankündigt (Pfad relativ zum Client-Setup-Ordner), in Stücken an den
+        /// Client; wie beim Upload bleibt der Pfad in seinem Ordner.
         /// </summary>
         private void PerformDownloadRequest(RemoteFileReadAsyncRequest request, ServiceProviderCore.Connection conn)
         {
-            var result = new RemoteFileReadAsyncResult(request);
             try
             {
+                string folder = GetServiceSideClientSetupFolder();
+                string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 string name = string.IsNullOrEmpty(request.DateiName) ? request.ClientSetupFileName : request.DateiName;
-                string path = Path.Combine(Common.Utility.GetFolderPath(), request.Path ?? "", name ?? "");
-                result.SourceFileName = path;
-                result.Buffer = File.ReadAllBytes(path);
+                request.Path = Path.GetFullPath(Path.Combine(folder, name ?? ""));
+                if (!request.Path.StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                    throw new ArgumentException(String.Format("Ungültiger Dateiname für den Download: {0}", name));
+                conn.mServiceProvider.ReadFileAsync(request);
             }
             catch (Exception ex)
             {
-                result.FileReadException = ex;
+                conn.mServiceProvider.SendCommand(new RemoteFileReadAsyncResult(request) { FileReadException = ex });
             }
-            conn.mServiceProvider.SendCommand(result);
         }
 
         #endregion
@@ -274,10 +276,44 @@ namespace de.syriRia.Terminplaner
             return Backup(dalvoTo.enmBackupAusgeloestVon.ebackup_vonLastClient, out meldung, freieNeuBerechnen);
         }
 
+        /// <summary>
+        /// Übernimmt die Stammdaten der Wizard-Datenbank in die Praxisdatenbank (MERGEDB, oder der geplante Job mit e = null);
+        /// der Wizard-Besitzer steht in der SystemInfo 31. Während des Tabellenabgleichs steht dort "TableUpdate / Nummer des
+        /// Backups vor dem Merge": scheitert er, stellt DoWizardStatus dieses Backup wieder her (auch beim nächsten Start).
+        /// errMessage ist die Antwort an den Client: "OK", Anzahl, Ergebnis und Meldung des Backups danach, sonst der Fehler.
+        /// </summary>
         private bool DoMergeDBInternal(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] errMessage)
         {
-            DoMergeDB(e, conn, connNr, out errMessage);
-            return errMessage.Length > 0 && errMessage[0] == "OK";
+            SetzeBlockierePraxisLogin(NoLoginReason.MergeDB);
+            Befehl(e, out errMessage, (ev, r) =>
+            {
+                if (!VergleicheGuidzumMerge(out string meldung) || !Backup(dalvoTo.enmBackupAusgeloestVon.eBackup_vorMerge, out meldung))
+                    throw new InvalidOperationException(meldung);
+                GibTypSystemInfo(31, out string neu);
+                string rechner = mclSystemInfo.RechnerName, benutzer = mclSystemInfo.Username, systemBenutzer = mclSystemInfo.Liz1;
+                var wizardDB = new ADODB.Connection();
+                var praxisDB = new ADODB.Connection();
+                wizardDB.Open(mWizardProviderString.ADODBConnectionString, "", "", -1);
+                praxisDB.Open(mProviderString.ADODBConnectionString, "", "", -1);
+                SpeichereWizardSysInfo(rechner, benutzer, systemBenutzer, "TableUpdate / " + GibLetzteSicherungsNummer(), false);
+                string tabelle = TableUpdate(wizardDB, praxisDB);
+                wizardDB.Close();
+                praxisDB.Close();
+                if (tabelle != "OK")
+                {
+                    DoWizardStatus(out string status);
+                    throw new InvalidOperationException(string.Format("Merge fehlerhaft ({0}), Wiederherstellung: {1}", tabelle, status));
+                }
+                if (!TablePointerTest(out meldung))
+                    mMyMasterDatabase.SchreibeSystemReport("Merge Pointer-Test: " + meldung, true, false);
+                SpeichereWizardSysInfo(rechner, benutzer, systemBenutzer, "übernommen", false);
+                mMyMasterDatabase.LadeAlleDaten(false, false);
+                LadeAlleDaten(true);
+                r.Add(Backup(dalvoTo.enmBackupAusgeloestVon.eBackupMitFreieNeuBerechnen, out meldung).ToString());
+                r.Add(meldung);
+            });
+            SetzeBlockierePraxisLogin(NoLoginReason.None);
+            return errMessage[0] == "OK";
         }
 
         /// <summary>

@@ -844,7 +844,7 @@ namespace de.syriRia.Terminplaner
         public int mErsterGeladenerTag = 1000;
         public int mMaximalZahLizenzen;
         private const string MVZ_ICONS_FOLDER = "MVZ Icons";
-        public AdministratorLogin mAdministratorLogin;
+        public AdministratorLogin mAdministratorLogin = new AdministratorLogin { AdministratorIP = "", Personenname = "", loginname = "" };
         private colUmzulegende mColUmzulegende;
         private Connection mActiveConnection;
         private DateTime mStartTimerTime;
