@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Net.Sockets;
 using de.syriRia.Net;
@@ -28,6 +29,7 @@ namespace Tests030
             string update = Path.Combine(ordner, "..", "moClient", "ClientSetup");
             Directory.CreateDirectory(update);
             File.WriteAllLines(Path.Combine(update, "Update.ini"), new[] { "Version=3.20", "Revision=171", "Run=moClient.exe" });
+            File.WriteAllBytes(Path.Combine(update, "moClient.exe"), Enumerable.Range(0, 2500000).Select(i => (byte)i).ToArray());
             Gestartet = Watcher.Start(new string[0]);
         }
 
