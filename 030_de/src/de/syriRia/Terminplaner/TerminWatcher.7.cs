@@ -353,25 +353,17 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         private int DoGibPraxen(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
         {
-            List<string> retList = new List<string> { "OK", "" };
-            try
+            return Befehl(e, out mData, (ev, r) =>
             {
-                string pName = e.State.ToDo[2].ToString().Trim();
+                string pName = ev.State.ToDo[2].ToString().Trim();
                 bool opt = true;
                 foreach (dalvoTo.clPraxisNeu praxis in mMyMasterDatabase.StammPraxen)
                 {
                     object temp = praxis;
                     if (praxis.PraxisName.StartsWith(pName, StringComparison.OrdinalIgnoreCase))
-                        retList.Add(mMyMasterDatabase.WandleObjectInXMLString(ref temp, ref opt));
+                        r.Add(mMyMasterDatabase.WandleObjectInXMLString(ref temp, ref opt));
                 }
-            }
-            catch (Exception ex)
-            {
-                retList = CreateErrorResult(ex);
-            }
-            retList[1] = (retList.Count - 2).ToString();
-            mData = retList.ToArray();
-            return retList.Count;
+            });
         }
 
         private int DoGibPersonalAusnahmenStatistik(StateChangedArgs e, ServiceProviderCore.Connection conn, int connNr, out string[] mData)
