@@ -154,21 +154,13 @@ namespace Examples
 			timer.Tick += (s, e) =>
 			{
 				var dialog = Application.OpenForms.Cast<Form>().LastOrDefault();
-				var button = dialog == null ? null : Buttons(dialog).FirstOrDefault(b => new[] { "&Open", "Open", "&Save", "Save", "OK", "WindowLevelOk" }.Contains(b.Text));
+				var button = dialog == null ? null : dialog.AcceptButton;
 				if (button == null) return;
 				timer.Stop();
 				button.PerformClick();
 			};
 			timer.Start();
 			try { return show(); } finally { timer.Stop(); }
-		}
-		private static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c is Button) yield return (Button)c;
-				foreach (var b in Buttons(c)) yield return b;
-			}
 		}
 	}
 }

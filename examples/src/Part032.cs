@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -123,7 +124,13 @@ namespace Examples
 				answer.Tick += (s, e) =>
 				{
 					foreach (Form f in Application.OpenForms)
-						if (f is MsgBox) { answer.Stop(); f.DialogResult = DialogResult.Yes; break; }
+						if (f is MsgBox)
+						{
+							answer.Stop();
+							Console.WriteLine("MsgBox buttons: " + string.Join(", ", f.Controls.OfType<System.Windows.Forms.Button>().Where(b => b.Visible).Select(b => b.Text)));
+							f.AcceptButton.PerformClick();
+							break;
+						}
 				};
 				answer.Start();
 				Console.WriteLine("MsgBox answered: " + MsgBox.Show("Befund speichern?", "Part032", MessageBoxButtons.YesNo, MessageBoxIcon.Question));

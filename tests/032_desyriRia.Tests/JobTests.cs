@@ -193,22 +193,5 @@ namespace Part032.Tests
             RunOnForm(grid, f => { shown = grid.Visible && grid.Height > 0; });
             Assert.True(shown);
         }
-
-        [Fact]
-        public void MsgBoxShowsAndReturnsTheAnswer()
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-            string title = null;
-            timer.Tick += (s, e) =>
-            {
-                MsgBox box = Application.OpenForms.OfType<MsgBox>().FirstOrDefault();
-                if (box != null) { title = box.Text; box.DialogResult = DialogResult.Yes; }
-            };
-            timer.Start();
-            DialogResult result = MsgBox.Show("Speichern?", "Frage", MessageBoxButtons.YesNo);
-            timer.Stop();
-            Assert.Equal(DialogResult.Yes, result);
-            Assert.Equal("Frage", title);
-        }
     }
 }

@@ -2,7 +2,8 @@
 // a small form with the low and high levels and OK/Cancel. On OK it fills LookupTable with the ramp from StartColor to
 // EndColor between Low and High (RasterPalette.WindowLevelFillLookupTable) over the image's value range
 // (2^(HighBit-LowBit+1) entries), and with AutoProcess applies it to Image (RasterImage.WindowLevel).
-// Dialog strings are kept per id (default: the id's name). Left as they are: preview, zoom and range display options (stored).
+// Dialog strings are kept per id (default: a plain caption for those the form shows, the id's name for the others).
+// Left as they are: preview, zoom and range display options (stored).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -26,7 +27,12 @@ namespace Leadtools.WinForms.CommonDialogs.Color
 
 	public class RasterWindowLevelDialog
 	{
-		private static readonly Dictionary<RasterColorDialogStringsId, string> Strings = new Dictionary<RasterColorDialogStringsId, string>();
+		private static readonly Dictionary<RasterColorDialogStringsId, string> Strings = new Dictionary<RasterColorDialogStringsId, string>
+		{
+			{ RasterColorDialogStringsId.WindowLevelCaption, "Window Level" }, { RasterColorDialogStringsId.WindowLevelLowLevel, "Low level" },
+			{ RasterColorDialogStringsId.WindowLevelHighLevel, "High level" }, { RasterColorDialogStringsId.WindowLevelOk, "OK" },
+			{ RasterColorDialogStringsId.WindowLevelCancel, "Cancel" }, { RasterColorDialogStringsId.WindowLevelHelp, "Help" }
+		};
 		public static RasterColorDialogString GetDialogString(RasterColorDialogStringsId id)
 		{
 			string s;

@@ -1,0 +1,124 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using de.syriRia.Common;
+using de.syriRia.Common.Controls;
+using Xunit;
+using Button = System.Windows.Forms.Button;
+
+namespace Part032.Tests
+{
+    /// <summary>The forms and controls of 032 as their .resx lay them out, used through the keyboard and mouse paths.</summary>
+    public class FormResourceTests
+    {
+        private class HeaderClickGrid : GridView
+        {
+            /// <summary>What a right click on the header raises.</summary>
+            public void RightClickHeader() { OnMouseClick(new MouseEventArgs(MouseButtons.Right, 1, 20, 2, 0)); }
+        }
+
+        private static Control FocusedIn(Control parent)
+        {
+            if (parent.Focused) return parent;
+            foreach (Control child in parent.Controls)
+            {
+                Control focused = FocusedIn(child);
+                if (focused != null) return focused;
+            }
+            return null;
+        }
+
+        /// <summary>One key as the message loop hands it on: key down, character, key up, each offered to PreProcessMessage first.</summary>
+        private static void Press(Control control, char key)
+        {
+            foreach (int msg in new[] { 0x100, 0x102, 0x101 })
+            {
+                Message m = Message.Create(control.Handle, msg, (IntPtr)key, IntPtr.Zero);
+                if (!control.PreProcessMessage(ref m))
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
+            }
+        }
+
+        [Fact]
+        public void YesNoBoxShowsYesAndNoAndPressingNoAnswersNo()
+        {
+            DialogResult[] shown = null;
+            bool inside = false;
+            string title = null;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                MsgBox box = Application.OpenForms.OfType<MsgBox>().FirstOrDefault();
+                if (box == null) return;
+                timer.Stop();
+                Button[] visible = box.Controls.OfType<Button>().Where(b => b.Visible).ToArray();
+                shown = visible.Select(b => b.DialogResult).OrderBy(r => r).ToArray();
+                inside = visible.All(b => box.ClientRectangle.Contains(b.Bounds));
+                title = box.Text;
+                Button no = visible.FirstOrDefault(b => b.DialogResult == DialogResult.No);
+                if (no != null) no.PerformClick(); else box.Close();
+            };
+            timer.Start();
+            DialogResult result = MsgBox.Show("Befund speichern?", "Frage", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            timer.Stop();
+            Assert.Equal(new[] { DialogResult.Yes, DialogResult.No }, shown);
+            Assert.True(inside, "a button lies outside the box");
+            Assert.Equal("Frage", title);
+            Assert.Equal(DialogResult.No, result);
+        }
+
+        [Fact]
+        public void RightClickOnTheGridHeaderOpensTheColumnDialog()
+        {
+            HeaderClickGrid grid = new HeaderClickGrid { Dock = DockStyle.Fill };
+            grid.Columns.Add(new Column("Name", 120F));
+            grid.Columns.Add(new Column("Vorname", 120F));
+            string[] listed = null;
+            Exception error = null;
+            using (Form form = new Form { Width = 400, Height = 300 })
+            {
+                form.Controls.Add(grid);
+                form.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        grid.RightClickHeader();
+                        Form dialog = Application.OpenForms.OfType<FrmColumnCollection>().Single();
+                        ListView list = dialog.Controls.Find("lvColumns", true).OfType<ListView>().Single();
+                        listed = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                        list.Items[1].Checked = false;
+                        dialog.Controls.Find("btnOK", true).OfType<Button>().Single().PerformClick();
+                    }
+                    catch (Exception ex) { error = ex; }
+                    form.Close();
+                };
+                Application.Run(form);
+            }
+            Assert.Null(error);
+            Assert.Equal(new[] { "Name", "Vorname" }, listed);
+            Assert.True(grid.Columns["Name"].Visible);
+            Assert.False(grid.Columns["Vorname"].Visible);
+        }
+
+        [Fact]
+        public void DigitsTypedThroughTheDateBoxFillDayMonthAndYear()
+        {
+            DateTextBox date = new DateTextBox { Dock = DockStyle.Top };
+            using (Form form = new Form())
+            {
+                form.Controls.Add(date);
+                form.Shown += (s, e) =>
+                {
+                    date.Date = new DateTime(2000, 1, 1);
+                    date.Controls.Find("textBox1", true)[0].Focus();
+                    foreach (char key in "24122026")
+                        Press(FocusedIn(date), key);
+                    form.Close();
+                };
+                Application.Run(form);
+            }
+            Assert.Equal(new DateTime(2026, 12, 24), date.Date);
+        }
+    }
+}
