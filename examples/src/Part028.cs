@@ -49,6 +49,8 @@ namespace Examples
 			Console.WriteLine("027 opened {0} file(s): {1}", open.OpenedFileDataCount, open.OpenedFileDataCount > 0 ? Path.GetFileName(((VelviBex.IRasterDialogFileData)open.OpenedFileData[0]).Name) : "");
 			var save = (VelviBex.IRasterSaveDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsFl.RasSvDlg");
 			save.Ctor((PelbeTix.RasterCodecs)codecs);
+			// an earlier run's saved.jpg would make Mono's save dialog ask whether to overwrite it, and that question hangs here
+			File.Delete(Path.Combine(dir, "saved.jpg"));
 			save.InitialDirectory = dir; save.FileName = "saved.jpg"; save.Image = image; save.AutoProcess = true;
 			Console.WriteLine("027 save dialog: {0}, {1} as {2}, {3} bpp; written: {4}", Answer(() => save.ShowDialog(0)), Path.GetFileName(save.FileName), save.Format, save.BitsPerPixel, File.Exists(Path.Combine(dir, "saved.jpg")));
 			var level = (VALNODEXWinFormsCommonDialogsColorInterop.IRasterWindowLevelDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsClr.RasWndLevelDlg");
