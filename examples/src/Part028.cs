@@ -49,6 +49,8 @@ namespace Examples
 			Console.WriteLine("027 opened {0} file(s): {1}", open.OpenedFileDataCount, open.OpenedFileDataCount > 0 ? Path.GetFileName(((VelviBex.IRasterDialogFileData)open.OpenedFileData[0]).Name) : "");
 			var save = (VelviBex.IRasterSaveDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsFl.RasSvDlg");
 			save.Ctor((PelbeTix.RasterCodecs)codecs);
+			// an earlier run's saved.jpg would make Mono's save dialog ask whether to overwrite it, and that question hangs here
+			File.Delete(Path.Combine(dir, "saved.jpg"));
 			save.InitialDirectory = dir; save.FileName = "saved.jpg"; save.Image = image; save.AutoProcess = true;
 			Console.WriteLine("027 save dialog: {0}, {1} as {2}, {3} bpp; written: {4}", Answer(() => save.ShowDialog(0)), Path.GetFileName(save.FileName), save.Format, save.BitsPerPixel, File.Exists(Path.Combine(dir, "saved.jpg")));
 			var level = (VALNODEXWinFormsCommonDialogsColorInterop.IRasterWindowLevelDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsClr.RasWndLevelDlg");
@@ -154,21 +156,13 @@ namespace Examples
 			timer.Tick += (s, e) =>
 			{
 				var dialog = Application.OpenForms.Cast<Form>().LastOrDefault();
-				var button = dialog == null ? null : Buttons(dialog).FirstOrDefault(b => new[] { "&Open", "Open", "&Save", "Save", "OK", "WindowLevelOk" }.Contains(b.Text));
+				var button = dialog == null ? null : dialog.AcceptButton;
 				if (button == null) return;
 				timer.Stop();
 				button.PerformClick();
 			};
 			timer.Start();
 			try { return show(); } finally { timer.Stop(); }
-		}
-		private static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c is Button) yield return (Button)c;
-				foreach (var b in Buttons(c)) yield return b;
-			}
 		}
 	}
 }
