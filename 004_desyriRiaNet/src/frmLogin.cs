@@ -230,6 +230,7 @@ namespace de.syriRia.Net
             // frmLogin
             // 
             this.AcceptButton = this.butOk;
+            this.CancelButton = this.butCancel;
             resources.ApplyResources(this, "$this");
             this.ControlBox = false;
             this.Controls.Add(this.buttonOptions);
