@@ -1,23 +1,15 @@
 // Stands in for the imaging toolkit's barcode engine (Leadtools.Barcode), written from the wrapper 011 that calls it.
-// Real, through the served ZXing.Net: Write draws the barcode of BarcodeData.Data (its bytes as Latin-1 text) in the symbology
-// of BarcodeData.SearchType into the image at BarcodeData.Location, in the BarcodeColor bar and space colours; Read finds the
-// barcodes of the symbologies asked for inside the search rectangle (all of the image when it is empty) and returns their data,
-// symbology and place, at most multipleMaxCount of them (0: all), marking repeated ones as duplicates. BarcodeSearchTypeFlags
-// values are those of the wrapper's BarcodeTypes: the top byte names the family, the low bits the symbology within it.
-// Symbologies ZXing does not know (Australian Post, Code 11, Standard 2 of 5, Patch, Planet, Postnet, RM4SCC, MicroPDF417,
-// Code One) raise BarcodeException(InvalidType). Read and Write first ask the licence check RasterSupport for each symbology
-// family named (1D, PDF417, Data Matrix, QR; read and write apart) and refuse a locked one with its *Locked code.
-// Startup/Shutdown have nothing to load; the 1D/PDF/QR/Data Matrix option objects keep what is set on them (ECC level and the
-// module size are handed on where ZXing takes them).
+// RasterSupport (the toolkit's licence check) unlocks nothing, so there is no barcode engine behind Read and Write: each first
+// asks RasterSupport for every symbology family named (1D, PDF417, Data Matrix, QR; read and write apart) and refuses a locked
+// one with its *Locked code; a search type of no such family is refused with InvalidType, and Write without data with NoData.
+// Startup/Shutdown have nothing to load; the option objects and BarcodeData keep what is set on them, BarcodeData converts its
+// data to and from strings (Latin-1, zero-ended), and as no read returns results, asking it for duplicates finds none
+// (NotFoundDuplicated). BarcodeSearchTypeFlags values are those of the wrapper's BarcodeTypes: the top byte names the family.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Linq;
 using System.Text;
-using ZXing;
-using ZXing.Common;
-using ZXing.QrCode.Internal;
 
 namespace Leadtools.Barcode
 {
@@ -139,7 +131,6 @@ namespace Leadtools.Barcode
 
 	public class BarcodeData
 	{
-		internal IList<BarcodeData> Results;
 		public byte[] Data { get; set; }
 		public int DuplicateCount { get; set; }
 		public int DuplicatedIndex { get; set; } = -1;
@@ -157,23 +148,14 @@ namespace Leadtools.Barcode
 		public static byte[] ConvertFromStringArray(string[] data) { return Latin1.GetBytes(string.Concat((data ?? new string[0]).Select(s => s + "\0"))); }
 		internal static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
-		/// <summary>Index (in the results of the read that found it) of the first barcode equal to result index.</summary>
-		public int GetFirstDuplicatedIndex(int index) { return Duplicate(index, -1); }
-		/// <summary>Index of the next barcode after index equal to it, -1 when there is none.</summary>
-		public int GetNextDuplicated(int index) { return Duplicate(index, index); }
-		private int Duplicate(int index, int after)
-		{
-			if (Results == null || index < 0 || index >= Results.Count) throw new BarcodeException(BarcodeExceptionCode.NotFoundDuplicated);
-			BarcodeData item = Results[index];
-			for (int i = after + 1; i < Results.Count; i++)
-				if (Results[i].SearchType == item.SearchType && Results[i].Data.SequenceEqual(item.Data)) return i;
-			return -1;
-		}
+		/// <summary>No read returns results here, so there is no duplicate to find.</summary>
+		public int GetFirstDuplicatedIndex(int index) { throw new BarcodeException(BarcodeExceptionCode.NotFoundDuplicated); }
+		public int GetNextDuplicated(int index) { throw new BarcodeException(BarcodeExceptionCode.NotFoundDuplicated); }
 	}
 
 	public class BarcodeEngine
 	{
-		private const ulong FamilyMask = 0xFF00000000000000UL, DatamatrixWrite = 1UL << 61, QrWrite = 1UL << 62;
+		private const ulong DatamatrixWrite = 1UL << 61, QrWrite = 1UL << 62;
 		// Licence check per symbology family (top byte of the search type): the locked feature and the code it is refused with.
 		private static readonly Tuple<ulong, RasterSupportType, BarcodeExceptionCode>[] ReadLocks =
 		{
@@ -189,121 +171,20 @@ namespace Leadtools.Barcode
 		{
 			foreach (var l in locks) if (((ulong)types & l.Item1) != 0 && RasterSupport.IsLocked(l.Item2)) throw new BarcodeException(l.Item3);
 		}
-		private static readonly Dictionary<BarcodeSearchTypeFlags, BarcodeFormat> Formats = new Dictionary<BarcodeSearchTypeFlags, BarcodeFormat>
-		{
-			{ BarcodeSearchTypeFlags.Barcode1dCodabar, BarcodeFormat.CODABAR },
-			{ BarcodeSearchTypeFlags.Barcode1dCode128, BarcodeFormat.CODE_128 },
-			{ BarcodeSearchTypeFlags.Barcode1dCode3Of9, BarcodeFormat.CODE_39 },
-			{ BarcodeSearchTypeFlags.Barcode1dCode93, BarcodeFormat.CODE_93 },
-			{ BarcodeSearchTypeFlags.Barcode1dCodeInterleaved2Of5, BarcodeFormat.ITF },
-			{ BarcodeSearchTypeFlags.Barcode1dEan13, BarcodeFormat.EAN_13 },
-			{ BarcodeSearchTypeFlags.Barcode1dEan8, BarcodeFormat.EAN_8 },
-			{ BarcodeSearchTypeFlags.Barcode1dEanext2, BarcodeFormat.UPC_EAN_EXTENSION },
-			{ BarcodeSearchTypeFlags.Barcode1dEanext5, BarcodeFormat.UPC_EAN_EXTENSION },
-			{ BarcodeSearchTypeFlags.Barcode1dMsi, BarcodeFormat.MSI },
-			{ BarcodeSearchTypeFlags.Barcode1dRss14, BarcodeFormat.RSS_14 },
-			{ BarcodeSearchTypeFlags.Barcode1dRss14Stacked, BarcodeFormat.RSS_14 },
-			{ BarcodeSearchTypeFlags.Barcode1dRss14Limited, BarcodeFormat.RSS_14 },
-			{ BarcodeSearchTypeFlags.Barcode1dRss14Expanded, BarcodeFormat.RSS_EXPANDED },
-			{ BarcodeSearchTypeFlags.Barcode1dRss14ExpandedStacked, BarcodeFormat.RSS_EXPANDED },
-			{ BarcodeSearchTypeFlags.Barcode1dUccean128, BarcodeFormat.CODE_128 },
-			{ BarcodeSearchTypeFlags.Barcode1dUpcVersionA, BarcodeFormat.UPC_A },
-			{ BarcodeSearchTypeFlags.Barcode1dUpcVersionE, BarcodeFormat.UPC_E },
-			{ BarcodeSearchTypeFlags.Barcode1dUsps4bc, BarcodeFormat.IMB },
-			{ BarcodeSearchTypeFlags.Pdf417, BarcodeFormat.PDF_417 },
-			{ BarcodeSearchTypeFlags.DatamatrixReadSquare, BarcodeFormat.DATA_MATRIX },
-			{ BarcodeSearchTypeFlags.DatamatrixReadRectangle, BarcodeFormat.DATA_MATRIX },
-			{ BarcodeSearchTypeFlags.DatamatrixReadSmall, BarcodeFormat.DATA_MATRIX },
-			{ BarcodeSearchTypeFlags.QrCode, BarcodeFormat.QR_CODE },
-		};
-
 		public static void Startup(BarcodeMajorTypeFlags flags) { }
 		public static void Shutdown() { }
-
-		private static BarcodeFormat FormatToWrite(BarcodeSearchTypeFlags type)
-		{
-			ulong t = (ulong)type;
-			if ((t & FamilyMask) == DatamatrixWrite) return BarcodeFormat.DATA_MATRIX;
-			if ((t & FamilyMask) == QrWrite) return BarcodeFormat.QR_CODE;
-			foreach (var f in Formats) if ((t & (ulong)f.Key) == (ulong)f.Key) return f.Value;
-			throw new BarcodeException(BarcodeExceptionCode.InvalidType);
-		}
 
 		public void Write(RasterImage image, BarcodeData data, BarcodeColor color, BarcodeWriteFlags flags, Barcode1d code1d, BarcodeWritePdf codePdf, BarcodeWriteDatamatrix codeDatamatrix, BarcodeWriteQr codeQr, Rectangle sizeRectangle)
 		{
 			if (data == null || data.Data == null || data.Data.Length == 0) throw new BarcodeException(BarcodeExceptionCode.NoData);
 			CheckLocked(data.SearchType, WriteLocks);
-			color = color ?? new BarcodeColor();
-			Rectangle place = data.Location.IsEmpty ? new Rectangle(0, 0, image.Width, image.Height) : data.Location;
-			Size size = sizeRectangle.Width > 0 && sizeRectangle.Height > 0 ? sizeRectangle.Size : place.Size;
-			BarcodeFormat format = FormatToWrite(data.SearchType);
-			var options = new EncodingOptions { Width = size.Width, Height = size.Height, Margin = 0, PureBarcode = code1d == null || !code1d.OutShowText };
-			if (format == BarcodeFormat.QR_CODE && codeQr != null) options.Hints[EncodeHintType.ERROR_CORRECTION] = new[] { ErrorCorrectionLevel.L, ErrorCorrectionLevel.M, ErrorCorrectionLevel.Q, ErrorCorrectionLevel.H }[(int)codeQr.EccLevel & 3];
-			var writer = new BarcodeWriter { Format = format, Options = options, Renderer = new ZXing.Rendering.BitmapRenderer { Foreground = color.BarColor, Background = color.SpaceColor } };
-			using (Bitmap code = writer.Write(data.Data.Length > 0 && data.Data[data.Data.Length - 1] == 0 ? BarcodeData.Latin1.GetString(data.Data, 0, data.Data.Length - 1) : BarcodeData.Latin1.GetString(data.Data)))
-			{
-				if (place.X + code.Width > image.Width || place.Y + code.Height > image.Height) throw new BarcodeException(BarcodeExceptionCode.ToSmall);
-				int bitsPerPixel = image.BitsPerPixel;
-				using (Image source = image.ConvertToGdiPlusImage())
-				using (var page = new Bitmap(image.Width, image.Height, PixelFormat.Format24bppRgb))
-				{
-					using (Graphics g = Graphics.FromImage(page))
-					{
-						g.DrawImageUnscaled(source, 0, 0);
-						g.DrawImageUnscaled(code, place.X, place.Y);
-					}
-					int xres = image.XResolution, yres = image.YResolution;
-					image.ReplaceCurrent(RasterImage.FrameFromGdiPlus(page));
-					image.XResolution = xres; image.YResolution = yres;
-				}
-				if (bitsPerPixel <= 8 && bitsPerPixel != image.BitsPerPixel)
-					new ImageProcessing.ColorResolutionCommand(ImageProcessing.ColorResolutionCommandMode.InPlace, bitsPerPixel, RasterByteOrder.Bgr, RasterDitheringMethod.None, ImageProcessing.ColorResolutionCommandPaletteFlags.Optimized, null).Run(image);
-				image.OnChanged(RasterImageChangedFlags.Data);
-				data.Location = new Rectangle(place.Location, code.Size);
-			}
+			throw new BarcodeException(BarcodeExceptionCode.InvalidType);
 		}
 
 		public RasterCollection<BarcodeData> Read(RasterImage image, Rectangle searchRectangle, BarcodeSearchTypeFlags searchType, BarcodeUnit unit, BarcodeReadFlags flags, int multipleMaxCount, Barcode1d code1d, BarcodeReadPdf codePdf, BarcodeColor color)
 		{
 			CheckLocked(searchType, ReadLocks);
-			ulong search = (ulong)searchType;
-			var wanted = Formats.Where(f => (search & (ulong)f.Key & ~FamilyMask) != 0 && (search & (ulong)f.Key & FamilyMask) != 0).ToList();
-			if (wanted.Count == 0) throw new BarcodeException(BarcodeExceptionCode.InvalidType);
-			Rectangle area = searchRectangle.Width > 0 && searchRectangle.Height > 0 ? Rectangle.Intersect(searchRectangle, new Rectangle(0, 0, image.Width, image.Height)) : new Rectangle(0, 0, image.Width, image.Height);
-			var reader = new BarcodeReader { AutoRotate = true, Options = new DecodingOptions { TryHarder = true, PossibleFormats = wanted.Select(f => f.Value).Distinct().ToList() } };
-			Result[] found;
-			using (Image source = image.ConvertToGdiPlusImage())
-			using (var part = new Bitmap(area.Width, area.Height, PixelFormat.Format24bppRgb))
-			{
-				using (Graphics g = Graphics.FromImage(part)) g.DrawImage(source, new Rectangle(0, 0, area.Width, area.Height), area, GraphicsUnit.Pixel);
-				found = multipleMaxCount == 1 ? new[] { reader.Decode(part) } : reader.DecodeMultiple(part);
-			}
-			var results = new RasterCollection<BarcodeData>();
-			foreach (Result r in (found ?? new Result[0]).Where(r => r != null))
-			{
-				if (multipleMaxCount > 0 && results.Count >= multipleMaxCount) break;
-				var points = r.ResultPoints.Where(p => p != null).ToList();
-				int left = points.Count == 0 ? 0 : (int)points.Min(p => p.X), top = points.Count == 0 ? 0 : (int)points.Min(p => p.Y);
-				int right = points.Count == 0 ? area.Width : (int)Math.Ceiling(points.Max(p => p.X)), bottom = points.Count == 0 ? area.Height : (int)Math.Ceiling(points.Max(p => p.Y));
-				results.Add(new BarcodeData
-				{
-					Data = BarcodeData.Latin1.GetBytes(r.Text),
-					SearchType = wanted.First(f => f.Value == r.BarcodeFormat).Key,
-					Location = Rectangle.FromLTRB(area.X + left, area.Y + top, area.X + Math.Max(right, left + 1), area.Y + Math.Max(bottom, top + 1)),
-					Unit = unit,
-				});
-			}
-			for (int i = 0; i < results.Count; i++)
-			{
-				BarcodeData item = results[i];
-				item.Results = results; item.TotalCount = results.Count;
-				int first = item.GetFirstDuplicatedIndex(i);
-				item.DuplicateCount = results.Count(b => b.SearchType == item.SearchType && b.Data.SequenceEqual(item.Data)) - 1;
-				item.IsDuplicated = item.DuplicateCount > 0;
-				item.DuplicatedIndex = item.IsDuplicated ? first : -1;
-				item.IndexDuplicate = results.Take(i).Count(b => b.SearchType == item.SearchType && b.Data.SequenceEqual(item.Data));
-			}
-			return results;
+			throw new BarcodeException(BarcodeExceptionCode.InvalidType);
 		}
 	}
 }

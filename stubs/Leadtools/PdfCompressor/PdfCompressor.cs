@@ -1,16 +1,9 @@
 // Stands in for the imaging toolkit's PDF compressor (Leadtools.Pdf), written from the wrapper 022 that calls it.
-// Real: each inserted image becomes one page of a PDF written by the served PDFsharp (the page sized from the image's pixels and
-// resolution, the image drawn over the whole page); Write saves the document. Insert with options raises SegmentImage once for
-// the page with one segment covering the whole image (the stand-in does not segment; Cancel leaves the page out). The compression
-// choices are kept but the images are stored as PDFsharp stores PNG images (lossless). Inserting and writing first ask the licence
-// check RasterSupport for PdfSave and refuse with RasterException(PdfNotEnabled).
+// RasterSupport (the toolkit's licence check) unlocks nothing, so there is no PDF writer behind it: inserting an image (in each
+// form) and writing the document ask RasterSupport for PdfSave and are refused with RasterException(PdfNotEnabled), so
+// SegmentImage is never raised. The compression choices and the option objects keep what is set on them.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 
 namespace Leadtools.Pdf
 {
@@ -64,59 +57,18 @@ namespace Leadtools.Pdf
 
 	public class PdfCompressor : IDisposable
 	{
-		private readonly List<byte[]> _pages = new List<byte[]>();
-		private readonly List<SizeF> _sizes = new List<SizeF>();
 		public PdfCompressorCompressionTypes Compression { get; private set; } = new PdfCompressorCompressionTypes();
 		public event EventHandler<PdfCompressorSegmentImageEventArgs> SegmentImage;
 
-		public void Insert(RasterImage image) { AddPage(image); }
-
-		public void Insert(RasterImage image, PdfCompressorOptions options)
-		{
-			CheckLocked();
-			var e = new PdfCompressorSegmentImageEventArgs(_pages.Count + 1, new PdfCompressorSegmentsInfo { Type = SegmentTypeFlags.Picture, Rectangle = new Rectangle(0, 0, image.Width, image.Height) });
-			SegmentImage?.Invoke(this, e);
-			if (!e.Cancel) AddPage(image);
-		}
-
-		public void InsertSegments(RasterImage image, PdfCompressorSegmentsInfo[] segments, bool isThereBackGround, RasterColor backGroundColor) { AddPage(image); }
-
+		public void Insert(RasterImage image) { throw Refused(); }
+		public void Insert(RasterImage image, PdfCompressorOptions options) { throw Refused(); }
+		public void InsertSegments(RasterImage image, PdfCompressorSegmentsInfo[] segments, bool isThereBackGround, RasterColor backGroundColor) { throw Refused(); }
 		public void SetCompression(PdfCompressorCompressionTypes compressionTypes) { Compression = compressionTypes; }
+		public void Write(string outputFileName) { throw Refused(); }
 
-		private static void CheckLocked() { if (RasterSupport.IsLocked(RasterSupportType.PdfSave)) throw new RasterException(RasterExceptionCode.PdfNotEnabled); }
+		// The licence check: RasterSupport unlocks nothing, so PdfSave stays locked; no PDF writer stands behind it.
+		private static Exception Refused() { return RasterSupport.IsLocked(RasterSupportType.PdfSave) ? new RasterException(RasterExceptionCode.PdfNotEnabled) : (Exception)new NotSupportedException("PDF"); }
 
-		private void AddPage(RasterImage image)
-		{
-			CheckLocked();
-			if (image == null) throw new ArgumentNullException("image");
-			using (var bmp = image.ConvertToGdiPlusImage())
-			using (var ms = new MemoryStream())
-			{
-				bmp.Save(ms, ImageFormat.Png);
-				_pages.Add(ms.ToArray());
-			}
-			_sizes.Add(new SizeF(image.Width * 72f / Math.Max(1, image.XResolution), image.Height * 72f / Math.Max(1, image.YResolution)));
-		}
-
-		public void Write(string outputFileName)
-		{
-			CheckLocked();
-			using (var document = new PdfDocument())
-			{
-				for (int i = 0; i < _pages.Count; i++)
-				{
-					PdfPage page = document.AddPage();
-					page.Width = XUnit.FromPoint(_sizes[i].Width);
-					page.Height = XUnit.FromPoint(_sizes[i].Height);
-					using (var ms = new MemoryStream(_pages[i]))
-					using (XImage picture = XImage.FromStream(ms))
-					using (XGraphics g = XGraphics.FromPdfPage(page))
-						g.DrawImage(picture, 0, 0, _sizes[i].Width, _sizes[i].Height);
-				}
-				document.Save(outputFileName);
-			}
-		}
-
-		public void Dispose() { _pages.Clear(); _sizes.Clear(); }
+		public void Dispose() { }
 	}
 }
