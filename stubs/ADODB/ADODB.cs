@@ -1,6 +1,7 @@
 // Stand-in for the ADO COM library (ADODB, msado15): the interop interfaces with the members 030 and 034 call, and plain managed
 // classes behind them (CoClass) that execute through ADO.NET (System.Data.SqlClient) against the SQL Server of the connection string.
-// Takes the place of the fragments 030_de/src/ADODB/SQLInterfaces.cs and 034_de/src/ADODB/ADODB3_6.cs.
+// _Recordset (and VBA._Collection) are built from 030's fragment 030_de/src/ADODB/SQLInterfaces.cs in its place; _Stream and
+// the two stream enums stand here as copies of 034's fragment 034_de/src/ADODB/ADODB3_6.cs (ADODB.csproj says why).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -56,27 +57,8 @@ namespace ADODB
 	[ComImport, Guid("00000507-0000-0010-8000-00AA006D2EA4"), CoClass(typeof(CommandClass))]
 	public interface Command : _Command { }
 
-	[ComImport, Guid("00000556-0000-0010-8000-00AA006D2EA4"), DefaultMember("Fields")]
-	public interface _Recordset
-	{
-		bool BOF { get; }
-		bool EOF { get; }
-		Fields Fields { get; }
-		int RecordCount { get; }
-		int State { get; }
-		object Filter { get; set; }
-		CursorLocationEnum CursorLocation { get; set; }
-		void Open([Optional] object Source, [Optional] object ActiveConnection, CursorTypeEnum CursorType = CursorTypeEnum.adOpenUnspecified, LockTypeEnum LockType = LockTypeEnum.adLockUnspecified, int Options = -1);
-		void Close();
-		void AddNew([Optional] object FieldList, [Optional] object Values);
-		void Update([Optional] object Fields, [Optional] object Values);
-		void Delete(AffectEnum AffectRecords = AffectEnum.adAffectCurrent);
-		void MoveFirst();
-		void MoveNext();
-		void MoveLast();
-		bool Supports(CursorOptionEnum CursorOptions);
-		void Save([Optional] object Destination, PersistFormatEnum PersistFormat = PersistFormatEnum.adPersistADTG);
-	}
+	/// <summary>The base interface that the fragment's _Recordset names; the members the callers use stand in _Recordset.</summary>
+	public interface Recordset21 { }
 
 	[ComImport, Guid("00000535-0000-0010-8000-00AA006D2EA4"), CoClass(typeof(RecordsetClass))]
 	public interface Recordset : _Recordset { }

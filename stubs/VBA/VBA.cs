@@ -1,6 +1,6 @@
 // Stand-in for the VB6 runtime type library (VBA): Collection (Add, Item, Count, Remove, enumeration; keys case-insensitive,
 // positions from 1 as in VBA), ErrObject, VbMsgBoxStyle and the Conversion module that callers import with `using static`.
-// Takes the place of the fragment VBA._Collection in 030_de/src/ADODB/SQLInterfaces.cs.
+// _Collection itself is built from the fragment 030_de/src/ADODB/SQLInterfaces.cs in the ADODB stand-in (see ADODB.csproj).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,15 +9,6 @@ using System.Runtime.InteropServices;
 
 namespace VBA
 {
-	[ComImport, Guid("A4C46780-499F-101B-BB78-00AA00383CBB"), DefaultMember("Item")]
-	public interface _Collection : IEnumerable
-	{
-		object Item(ref object Index);
-		void Add(ref object Item, [Optional] ref object Key, [Optional] ref object Before, [Optional] ref object After);
-		int Count();
-		void Remove(ref object Index);
-	}
-
 	[ComImport, Guid("A4C4671C-499F-101B-BB78-00AA00383CBB"), CoClass(typeof(CollectionClass))]
 	public interface Collection : _Collection { }
 

@@ -479,10 +479,6 @@ namespace dalvoTo
 	public partial interface colPlanAlleMethoden : _colPlanAlleMethoden, System.Collections.IEnumerable
 	{
 	}
-	public partial interface _colPersonenStamm
-	{
-		void ColFuelleSQL(ref string SqlAbfrage);
-	}
 	[ComImport, Guid("e6438609-9e80-2986-d814-cef2ceef7629"), CoClass(typeof(colPersonenStammClass))]
 	public partial interface colPersonenStamm : _colPersonenStamm, System.Collections.IEnumerable
 	{

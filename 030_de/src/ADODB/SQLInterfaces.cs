@@ -136,6 +136,16 @@ namespace ADODB
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1036)]
         bool Supports([In] ADODB.CursorOptionEnum CursorOptions);
+
+        /// <summary>
+        /// Not among the members of this fragment: State is read by 030 (its DispId is unknown), Save stands as in 034's
+        /// fragment (034_de/src/ADODB/ADODB3_6.cs).
+        /// </summary>
+        int State { get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1057)]
+        void Save([In][Optional][MarshalAs(UnmanagedType.Struct)] object Destination, [In] PersistFormatEnum PersistFormat = PersistFormatEnum.adPersistADTG);
     }
 }
 
@@ -182,5 +192,10 @@ namespace VBA
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
+
+        /// <summary>
+        /// Not among the members of this fragment (its DispId is unknown); the index is a key or a position from 1.
+        /// </summary>
+        void Remove(ref object Index);
     }
 }

@@ -38,5 +38,10 @@ namespace dalvoTo
 			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 			get;
 		}
+
+		/// <summary>
+		/// Called by 030 (TerminWatcher.30.cs) but not among the members of this fragment; its DispId is unknown.
+		/// </summary>
+		void ColFuelleSQL(ref string SqlAbfrage);
 	}
 }

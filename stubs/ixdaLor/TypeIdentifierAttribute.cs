@@ -1,0 +1,12 @@
+// Stand-in helper for the interop fragments of the first commit that this project compiles from their place: they carry
+// [TypeIdentifier], which marks an embedded (NoPIA) copy of a COM type, and the C# compiler hides such types from every
+// assembly that references the library. Inside the namespaces below the attribute binds to this plain one instead, so the
+// declarations build as the library itself.
+namespace ixdaLor
+{
+	internal sealed class TypeIdentifierAttribute : System.Attribute
+	{
+		public TypeIdentifierAttribute() { }
+		public TypeIdentifierAttribute(string scope, string identifier) { }
+	}
+}
