@@ -1,7 +1,6 @@
 // Stand-in for the ADO COM library (ADODB, msado15): the interop interfaces with the members 030 and 034 call, and plain managed
 // classes behind them (CoClass) that execute through ADO.NET (System.Data.SqlClient) against the SQL Server of the connection string.
-// _Recordset (and VBA._Collection) are built from 030's fragment 030_de/src/ADODB/SQLInterfaces.cs in its place; _Stream and
-// the two stream enums stand here as copies of 034's fragment 034_de/src/ADODB/ADODB3_6.cs (ADODB.csproj says why).
+// _Recordset (and VBA._Collection) are built from 030's fragment 030_de/src/ADODB/SQLInterfaces.cs in its place.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,10 +23,6 @@ namespace ADODB
 	public enum AffectEnum { adAffectCurrent = 1, adAffectGroup = 2, adAffectAll = 3, adAffectAllChapters = 4 }
 	public enum DataTypeEnum { adEmpty = 0, adSmallInt = 2, adInteger = 3, adSingle = 4, adDouble = 5, adCurrency = 6, adDate = 7, adBSTR = 8, adBoolean = 11, adVariant = 12, adDecimal = 14, adTinyInt = 16, adBigInt = 20, adGUID = 72, adBinary = 128, adChar = 129, adWChar = 130, adNumeric = 131, adDBTimeStamp = 135, adVarChar = 200, adLongVarChar = 201, adVarWChar = 202, adLongVarWChar = 203, adVarBinary = 204, adLongVarBinary = 205 }
 	public enum SchemaEnum { adSchemaTables = 20, adSchemaColumns = 4, adSchemaPrimaryKeys = 28 }
-	public enum PersistFormatEnum { adPersistADTG = 0, adPersistXML = 1 }
-	public enum ConnectModeEnum { adModeUnknown = 0, adModeRead = 1, adModeWrite = 2, adModeReadWrite = 3 }
-	public enum StreamOpenOptionsEnum { adOpenStreamUnspecified = -1, adOpenStreamAsync = 1, adOpenStreamFromRecord = 4 }
-	public enum StreamWriteEnum { adWriteChar = 0, adWriteLine = 1, stWriteChar = 0, stWriteLine = 1 }
 
 	[ComImport, Guid("00000550-0000-0010-8000-00AA006D2EA4")]
 	public interface _Connection
@@ -100,20 +95,6 @@ namespace ADODB
 		string Description { get; }
 		string Source { get; }
 	}
-
-	[ComImport, Guid("00000565-0000-0010-8000-00AA006D2EA4")]
-	public interface _Stream
-	{
-		int Size { get; }
-		int Position { get; set; }
-		void Open([Optional] object Source, ConnectModeEnum Mode = ConnectModeEnum.adModeUnknown, StreamOpenOptionsEnum Options = StreamOpenOptionsEnum.adOpenStreamUnspecified, string UserName = "", string Password = "");
-		void Close();
-		string ReadText(int NumChars = -1);
-		void WriteText(string Data, StreamWriteEnum Options = StreamWriteEnum.adWriteChar);
-	}
-
-	[ComImport, Guid("00000566-0000-0010-8000-00AA006D2EA4"), CoClass(typeof(StreamClass))]
-	public interface Stream : _Stream { }
 
 	/// <summary>ADO connection on a SqlConnection; the OLE DB keywords of the ADO string (Provider, ...) are dropped.</summary>
 	public class ConnectionClass : Connection
@@ -268,12 +249,6 @@ namespace ADODB
 		public void MoveLast() => mPos = mZeilen.Count - 1;
 		public bool Supports(CursorOptionEnum CursorOptions) => mAdapter != null;
 
-		public void Save(object Destination = null, PersistFormatEnum PersistFormat = PersistFormatEnum.adPersistADTG)
-		{
-			if (Destination is StreamClass s) { var w = new System.IO.StringWriter(); mTabelle.WriteXml(w, XmlWriteMode.WriteSchema); s.WriteText(w.ToString()); }
-			else mTabelle.WriteXml(Convert.ToString(Destination), XmlWriteMode.WriteSchema);
-		}
-
 		// Fields
 		int Fields.Count => mTabelle.Columns.Count;
 		Field Fields.this[object Index] => new FieldClass(this, Index is string name ? mTabelle.Columns[name] : mTabelle.Columns[Convert.ToInt32(Index)]);
@@ -337,27 +312,5 @@ namespace ADODB
 		public int Number { get; set; }
 		public string Description { get; set; }
 		public string Source { get; set; }
-	}
-
-	/// <summary>Text stream held in memory.</summary>
-	public class StreamClass : Stream
-	{
-		string mText = "";
-		public int Size => mText.Length;
-		public int Position { get; set; }
-		public void Open(object Source = null, ConnectModeEnum Mode = ConnectModeEnum.adModeUnknown, StreamOpenOptionsEnum Options = StreamOpenOptionsEnum.adOpenStreamUnspecified, string UserName = "", string Password = "") { mText = ""; Position = 0; }
-		public void Close() { }
-		public string ReadText(int NumChars = -1)
-		{
-			var n = NumChars < 0 ? mText.Length - Position : Math.Min(NumChars, mText.Length - Position);
-			var s = mText.Substring(Position, n);
-			Position += n;
-			return s;
-		}
-		public void WriteText(string Data, StreamWriteEnum Options = StreamWriteEnum.adWriteChar)
-		{
-			mText = mText.Substring(0, Position) + Data + (Options == StreamWriteEnum.adWriteLine ? "\r\n" : "");
-			Position = mText.Length;
-		}
 	}
 }

@@ -138,14 +138,9 @@ namespace ADODB
         bool Supports([In] ADODB.CursorOptionEnum CursorOptions);
 
         /// <summary>
-        /// Not among the members of this fragment: State is read by 030 (its DispId is unknown), Save stands as in 034's
-        /// fragment (034_de/src/ADODB/ADODB3_6.cs).
+        /// Not among the members of this fragment: State is read by 030 (its DispId is unknown).
         /// </summary>
         int State { get; }
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(1057)]
-        void Save([In][Optional][MarshalAs(UnmanagedType.Struct)] object Destination, [In] PersistFormatEnum PersistFormat = PersistFormatEnum.adPersistADTG);
     }
 }
 
