@@ -96,6 +96,12 @@ namespace Leadtools.ImageProcessing.Color
 		public static int Mean(int[] v, int n) { int s = 0; for (int i = 0; i < n; i++) s += v[i]; return (s + n / 2) / n; }
 		public static int Gray(RasterColor c) { return RasterImage.Gray(c); }
 
+		/// <summary>d moved towards s by opacity (0..1).</summary>
+		public static RasterColor Mix(RasterColor d, RasterColor s, double opacity)
+		{
+			return new RasterColor(Clamp(d.R + (s.R - d.R) * opacity), Clamp(d.G + (s.G - d.G) * opacity), Clamp(d.B + (s.B - d.B) * opacity));
+		}
+
 		/// <summary>Runs work on the image; None where the current page's pixels and palette came out as they were.</summary>
 		public static RasterImageChangedFlags Checked(RasterImage image, Func<RasterImageChangedFlags> work)
 		{

@@ -92,12 +92,6 @@ namespace Leadtools.ImageProcessing.Effects
 			return Paint(image, (x, y) => new RasterColor(PixelOps.Clamp(value(0, x, y)), PixelOps.Clamp(value(1, x, y)), PixelOps.Clamp(value(2, x, y))));
 		}
 
-		/// <summary>d moved towards s by opacity (0..1).</summary>
-		public static RasterColor Mix(RasterColor d, RasterColor s, double opacity)
-		{
-			return new RasterColor(PixelOps.Clamp(d.R + (s.R - d.R) * opacity), PixelOps.Clamp(d.G + (s.G - d.G) * opacity), PixelOps.Clamp(d.B + (s.B - d.B) * opacity));
-		}
-
 		/// <summary>Gray value / 255 of a mask image at (x, y), repeated as tiles when tile is set; 0 outside it, 1 without a mask.</summary>
 		public static double MaskAt(RasterImage mask, int x, int y, bool tile)
 		{

@@ -537,7 +537,7 @@ namespace Leadtools.ImageProcessing.Effects
 		protected override RasterImageChangedFlags RunCommand(RasterImage image)
 		{
 			if (Opacity <= 0) return RasterImageChangedFlags.None;
-			return Convolution.Blend(image, SourceImage, SourcePoint, DestinationRectangle, (x, y, d, s) => Convolution.Mix(d, s, Math.Min(255, Opacity) / 255.0));
+			return Convolution.Blend(image, SourceImage, SourcePoint, DestinationRectangle, (x, y, d, s) => PixelOps.Mix(d, s, Math.Min(255, Opacity) / 255.0));
 		}
 	}
 
@@ -545,7 +545,7 @@ namespace Leadtools.ImageProcessing.Effects
 	{
 		protected override RasterImageChangedFlags RunCommand(RasterImage image)
 		{
-			return Convolution.Blend(image, SourceImage, SourcePoint, DestinationRectangle, (x, y, d, s) => Convolution.Mix(d, s, Convolution.MaskAt(MaskImage, MaskSourcePoint.X + x, MaskSourcePoint.Y + y, false)));
+			return Convolution.Blend(image, SourceImage, SourcePoint, DestinationRectangle, (x, y, d, s) => PixelOps.Mix(d, s, Convolution.MaskAt(MaskImage, MaskSourcePoint.X + x, MaskSourcePoint.Y + y, false)));
 		}
 	}
 
@@ -555,7 +555,7 @@ namespace Leadtools.ImageProcessing.Effects
 		{
 			if (Opacity <= 0) return RasterImageChangedFlags.None;
 			return Convolution.Blend(image, SourceImage, SourcePoint, DestinationRectangle, (x, y, d, s) =>
-				Convolution.Mix(d, s, Math.Min(255, Opacity) / 255.0 * Convolution.MaskAt(MaskImage, x, y, false) * Convolution.MaskAt(UnderlayImage, UnderlayOffset.X + x, UnderlayOffset.Y + y, true)));
+				PixelOps.Mix(d, s, Math.Min(255, Opacity) / 255.0 * Convolution.MaskAt(MaskImage, x, y, false) * Convolution.MaskAt(UnderlayImage, UnderlayOffset.X + x, UnderlayOffset.Y + y, true)));
 		}
 	}
 

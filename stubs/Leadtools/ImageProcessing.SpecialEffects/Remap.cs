@@ -133,11 +133,7 @@ namespace Leadtools.ImageProcessing.SpecialEffects
 			return new Remap(copy);
 		}
 
-		public static RasterColor Mix(RasterColor a, RasterColor b, double t)
-		{
-			b = OrBlack(b);
-			return new RasterColor(PixelOps.Clamp(a.R + (b.R - a.R) * t), PixelOps.Clamp(a.G + (b.G - a.G) * t), PixelOps.Clamp(a.B + (b.B - a.B) * t));
-		}
+		public static RasterColor Mix(RasterColor a, RasterColor b, double t) { return PixelOps.Mix(a, OrBlack(b), t); }
 
 		public static RasterColor OrBlack(RasterColor c) { return c ?? new RasterColor(0, 0, 0); }
 		public static double Radians(int hundredthsOfDegree) { return hundredthsOfDegree * Math.PI / 18000; }
