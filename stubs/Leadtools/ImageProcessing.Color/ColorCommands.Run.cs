@@ -102,12 +102,14 @@ namespace Leadtools.ImageProcessing.Color
 			return new RasterColor(Clamp(d.R + (s.R - d.R) * opacity), Clamp(d.G + (s.G - d.G) * opacity), Clamp(d.B + (s.B - d.B) * opacity));
 		}
 
-		/// <summary>Runs work on the image; None where the current page's pixels and palette came out as they were.</summary>
-		public static RasterImageChangedFlags Checked(RasterImage image, Func<RasterImageChangedFlags> work)
+		/// <summary>Runs work on the image; reports Data (and Size, BitsPerPixel) only when the page's pixels or palette changed.</summary>
+		public static RasterImageChangedFlags Checked(RasterImage image, Action work)
 		{
-			Func<string> state = () => Convert.ToBase64String(image.Current.Data) + (image.Current.Palette == null ? "" : string.Join(",", image.Current.Palette.Select(c => c.ToArgb())));
-			var before = state(); var flags = work();
-			return state() == before ? RasterImageChangedFlags.None : flags;
+			var a = image.Current.Clone(); work(); var b = image.Current;
+			var flags = a.Width != b.Width || a.Height != b.Height ? RasterImageChangedFlags.Size : RasterImageChangedFlags.None;
+			if (a.BitsPerPixel != b.BitsPerPixel || a.Order != b.Order) flags |= RasterImageChangedFlags.BitsPerPixel;
+			bool same = flags == RasterImageChangedFlags.None && a.Data.SequenceEqual(b.Data) && (a.Palette == null || a.Palette.SequenceEqual(b.Palette));
+			return same ? RasterImageChangedFlags.None : flags | RasterImageChangedFlags.Data;
 		}
 
 		/// <summary>Map that reports None when no colour changed.</summary>
@@ -130,7 +132,6 @@ namespace Leadtools.ImageProcessing.Color
 				var f = image.Current;
 				for (int y = 0; y < f.Height; y++)
 					for (int x = 0; x < f.Width; x++) { var o = RasterImage.ReadColor(f, x, y); var c = map(x, y, o); c.A = o.A; RasterImage.WriteColor(f, x, y, c); }
-				return RasterImageChangedFlags.Data;
 			});
 		}
 
@@ -779,7 +780,7 @@ namespace Leadtools.ImageProcessing.Color
 			return PixelOps.Checked(image, () =>
 			{
 				PixelOps.Recolor(image, c => { int g = PixelOps.Gray(c); return new RasterColor(g, g, g); });
-				return PixelOps.Neighbourhood(image, Dimension, (v, values, n) =>
+				PixelOps.Neighbourhood(image, Dimension, (v, values, n) =>
 				{
 					int lo = PixelOps.Min(values, n), hi = PixelOps.Max(values, n);
 					return (hi - lo < LocalContrast ? (lo + hi) / 2 >= 128 : v >= (lo + hi + 1) / 2) ? 255 : 0;

@@ -1,7 +1,7 @@
 // Helpers of the stand-in's core commands (Leadtools.ImageProcessing.Core), used by CoreCommands.Run.cs: pixel values as
 // the medical commands see them (16-bit gray pages give their raw values, signed when the image is Signed; all others red,
 // green and blue 0..255, images of 8 bits or less through their palette), square rank and mean filters, 8-connected pixel
-// groups, an affine remap about the image centre, and the change check that keeps a command without effect from reporting one.
+// groups and an affine remap about the image centre.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -56,21 +56,11 @@ namespace Leadtools.ImageProcessing.Core
 				}
 		}
 
-		/// <summary>Runs work on the image; reports Data (and Size, BitsPerPixel) only when the page's pixels or palette changed.</summary>
-		internal static RasterImageChangedFlags IfChanged(RasterImage image, Action work)
-		{
-			var a = image.Current.Clone(); work(); var b = image.Current;
-			var flags = a.Width != b.Width || a.Height != b.Height ? RasterImageChangedFlags.Size : RasterImageChangedFlags.None;
-			if (a.BitsPerPixel != b.BitsPerPixel || a.Order != b.Order) flags |= RasterImageChangedFlags.BitsPerPixel;
-			bool same = flags == RasterImageChangedFlags.None && a.Data.SequenceEqual(b.Data) && (a.Palette == null || a.Palette.SequenceEqual(b.Palette));
-			return same ? RasterImageChangedFlags.None : flags | RasterImageChangedFlags.Data;
-		}
-
 		/// <summary>Replaces every value by map(value). signed sets the image's Signed (null: set when a result is negative);
 		/// updateMinMax stores the new smallest and largest value in MinValue and MaxValue.</summary>
 		internal static RasterImageChangedFlags Map(RasterImage image, Func<int, int> map, bool updateMinMax = false, bool? signed = null)
 		{
-			return IfChanged(image, () =>
+			return PixelOps.Checked(image, () =>
 			{
 				var v = Read(image).Select(c => c.Select(map).ToArray()).ToArray();
 				if (Deep(image)) image.Signed = signed ?? (image.Signed || v[0].Min() < 0);
