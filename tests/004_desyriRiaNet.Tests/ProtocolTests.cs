@@ -231,19 +231,33 @@ namespace Tests004
 		}
 
 		[Fact]
-		public void LoginAndServerListShowUnderXvfb()
+		public void LoginTakesTheNameTypedAtOnceAndEnterAnswersOkAndServerListShows()
 		{
 			using (frmLogin login = new frmLogin())
 			{
 				LogOnInformation domain = new LogOnInformation("test", "key1", "Praxis 1", new RSAParameters(), 0);
 				login.SetDomainList(new List<LogOnInformation> { domain });
-				login.User = "anna";
-				login.Show();
-				Application.DoEvents();
-				Assert.True(login.Visible);
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+				timer.Tick += (s, e) =>
+				{
+					timer.Stop();
+					// Typed at once, as the message loop hands each key to the focused control, then Enter.
+					foreach (char key in "Anna\r")
+					{
+						Control focused = login.ActiveControl ?? login;
+						foreach (int msg in new[] { 0x100, 0x102, 0x101 })
+						{
+							Message m = Message.Create(focused.Handle, msg, (IntPtr)(msg == 0x102 ? key : char.ToUpperInvariant(key)), IntPtr.Zero);
+							if (!focused.PreProcessMessage(ref m))
+								typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(focused, new object[] { m });
+						}
+					}
+					if (login.Visible) login.Close();
+				};
+				timer.Start();
+				Assert.Equal(DialogResult.OK, FormManager.ShowModal(login));
 				Assert.Equal(domain.GetKey(), login.SelectedPreLoginKey);
 				Assert.Equal(System.Text.Encoding.UTF8.GetBytes("anna"), login.GetUsername());
-				login.Hide();
 			}
 			using (frmServerList list = new frmServerList())
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,32 +41,62 @@ namespace Part032.Tests
             }
         }
 
-        [Fact]
-        public void YesNoBoxShowsYesAndNoAndPressingNoAnswersNo()
+        /// <summary>Shows a box, hands it to <paramref name="use"/> once it is open and returns the box's answer.</summary>
+        private static DialogResult ShowAndUse(string msg, MessageBoxButtons buttons, Action<MsgBox> use, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
-            DialogResult[] shown = null;
-            bool inside = false;
-            string title = null;
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
                 MsgBox box = Application.OpenForms.OfType<MsgBox>().FirstOrDefault();
                 if (box == null) return;
                 timer.Stop();
+                try { use(box); }
+                finally { if (box.Visible) box.Close(); }
+            };
+            timer.Start();
+            DialogResult result = MsgBox.Show(msg, "Frage", buttons, MessageBoxIcon.Question, defaultButton);
+            timer.Stop();
+            return result;
+        }
+
+        [Fact]
+        public void YesNoBoxShowsYesAndNoAndEnterAnswersYes()
+        {
+            DialogResult[] shown = null;
+            bool inside = false;
+            string title = null;
+            DialogResult result = ShowAndUse("Befund speichern?", MessageBoxButtons.YesNo, box =>
+            {
                 Button[] visible = box.Controls.OfType<Button>().Where(b => b.Visible).ToArray();
                 shown = visible.Select(b => b.DialogResult).OrderBy(r => r).ToArray();
                 inside = visible.All(b => box.ClientRectangle.Contains(b.Bounds));
                 title = box.Text;
-                Button no = visible.FirstOrDefault(b => b.DialogResult == DialogResult.No);
-                if (no != null) no.PerformClick(); else box.Close();
-            };
-            timer.Start();
-            DialogResult result = MsgBox.Show("Befund speichern?", "Frage", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            timer.Stop();
+                Press(FocusedIn(box) ?? box, '\r');
+            });
             Assert.Equal(new[] { DialogResult.Yes, DialogResult.No }, shown);
             Assert.True(inside, "a button lies outside the box");
             Assert.Equal("Frage", title);
-            Assert.Equal(DialogResult.No, result);
+            Assert.Equal(DialogResult.Yes, result);
+            Assert.Equal(DialogResult.No, ShowAndUse("Befund verwerfen?", MessageBoxButtons.YesNoCancel, box => Press(FocusedIn(box) ?? box, '\r'), MessageBoxDefaultButton.Button2));
+        }
+
+        [Fact]
+        public void EveryLineOfALongMessageStandsAboveTheButtonRow()
+        {
+            Rectangle text = Rectangle.Empty;
+            int rowTop = 0, stripTop = 0, stripBottom = 0;
+            ShowAndUse("Zeile 1\r\nZeile 2\r\nZeile 3\r\nZeile 4\r\nZeile 5", MessageBoxButtons.YesNoCancel, box =>
+            {
+                text = (Rectangle)typeof(MsgBox).GetField("mTextRectangle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                Button[] visible = box.Controls.OfType<Button>().Where(b => b.Visible).ToArray();
+                rowTop = visible.Min(b => b.Top);
+                Control strip = box.Controls.Find("picButtons", false).Single();
+                stripTop = strip.Top;
+                stripBottom = visible.Max(b => b.Bottom) <= strip.Bottom && box.ClientRectangle.Contains(strip.Bounds) ? strip.Bottom : -1;
+            });
+            Assert.True(text.Height >= 5 * new Font(FontFamily.GenericSansSerif, 8.25f).Height, "the message is cut to " + text.Height + " px");
+            Assert.True(text.Bottom <= stripTop && stripTop <= rowTop, "text ends at " + text.Bottom + ", strip starts at " + stripTop + ", buttons at " + rowTop);
+            Assert.True(stripBottom > 0, "the buttons are not inside the strip, or the strip not inside the box");
         }
 
         [Fact]

@@ -472,8 +472,8 @@ public class MsgBox : Form
     /// <param name="defaultButton"></param>
     private void SetButtons(MessageBoxButtons buttons, int buttonWidth, MessageBoxDefaultButton defaultButton)
     {
-	// Centred by default. Only the horizontal part of ContentAlignment is used; the row always
-	// sits at butOK's Y.
+	// Centred by default. Only the horizontal part of ContentAlignment is used; the row sits at
+	// butOK's designer distance from the bottom edge, as it follows the growing box.
 	int buttonX = (this.ClientRectangle.Width - buttonWidth) / 2;
 	if (mButtonAlignment == ContentAlignment.BottomLeft || mButtonAlignment == ContentAlignment.MiddleLeft || mButtonAlignment == ContentAlignment.TopLeft)
 	{
@@ -548,7 +548,7 @@ public class MsgBox : Form
 	if (button1 != null)
 	{
 	    button1.Visible = true;
-	    button1.Location = new Point(buttonX, butOK.Location.Y);
+	    button1.Location = new Point(buttonX, this.ClientRectangle.Height - mButtonMargins.Bottom - butOK.Height);
 	    // If defaultButton names a button this layout lacks, AcceptButton stays null, and Enter
 	    // and Space then press nothing.
 	    if (defaultButton == MessageBoxDefaultButton.Button1)
@@ -577,6 +577,8 @@ public class MsgBox : Form
 		this.AcceptButton = button3;
 	    }
 	}
+	// The focus starts on the default button, so that Enter and Space answer it.
+	this.ActiveControl = this.AcceptButton as Control;
     }
 
     /// <summary>
@@ -690,8 +692,8 @@ public class MsgBox : Form
     private void MsgBox_FormClosing(object sender, FormClosingEventArgs e)
     {
 	// Closing by the close box or Alt+F4 returns the cancel button's result, for example OK for an
-	// OK-only box.
-	if (e.CloseReason == CloseReason.UserClosing)
+	// OK-only box. A button's own answer stays: Mono reports its close as UserClosing too.
+	if (e.CloseReason == CloseReason.UserClosing && (this.DialogResult == DialogResult.None || this.DialogResult == DialogResult.Cancel))
 	{
 	    if (this.CancelButton != null && this.CancelButton is UltraButton)
 	    {

@@ -1,6 +1,7 @@
 // Stands in for the work of the imaging toolkit's effects commands (Leadtools.ImageProcessing.Effects). Effect angles are in
 // degrees (measured angles in hundredths), blend opacities 0..255, other strengths in percent; neighbourhoods repeat the edge
-// pixels. Convolution.cs holds the shared helpers and the predefined 3 x 3 kernels.
+// pixels (Convolution.At), but the windows of Average, Oilify and Sharpen's 3 x 3 mean are clipped at the borders
+// (PixelOps.Neighbourhood). Convolution.cs holds the shared helpers and the predefined 3 x 3 kernels.
 // Change the pixels: AddNoise (up to Range/1000 of 255 either way on the Channel, seeded), Average (mean over Dimension x
 // Dimension), Oilify (most frequent value there), Mosaic (cells of their mean colour), Sharpen (Sharpness -1000..1000 away
 // from the 3 x 3 mean), Emboss (gray relief lit from Direction, times Depth/100), Gaussian (sigma Radius/2), HighPass (128
