@@ -13,6 +13,7 @@ using de.syriRia.Common.PlugIn;
 using de.syriRia.Net;
 using de.syriRia.Net.Database;
 using de.syriRia.Settings;
+using TestSupport;
 using Xunit;
 
 namespace Tests004
@@ -243,15 +244,7 @@ namespace Tests004
 					timer.Stop();
 					// Typed at once, as the message loop hands each key to the focused control, then Enter.
 					foreach (char key in "Anna\r")
-					{
-						Control focused = login.ActiveControl ?? login;
-						foreach (int msg in new[] { 0x100, 0x102, 0x101 })
-						{
-							Message m = Message.Create(focused.Handle, msg, (IntPtr)(msg == 0x102 ? key : char.ToUpperInvariant(key)), IntPtr.Zero);
-							if (!focused.PreProcessMessage(ref m))
-								typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(focused, new object[] { m });
-						}
-					}
+						KeyInput.Press(login.ActiveControl ?? login, key);
 					if (login.Visible) login.Close();
 				};
 				timer.Start();

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using de.syriRia.Common;
 using de.syriRia.Common.Controls;
+using TestSupport;
 using Xunit;
 using Button = System.Windows.Forms.Button;
 
@@ -28,17 +29,6 @@ namespace Part032.Tests
                 if (focused != null) return focused;
             }
             return null;
-        }
-
-        /// <summary>One key as the message loop hands it on: key down, character, key up, each offered to PreProcessMessage first.</summary>
-        private static void Press(Control control, char key)
-        {
-            foreach (int msg in new[] { 0x100, 0x102, 0x101 })
-            {
-                Message m = Message.Create(control.Handle, msg, (IntPtr)key, IntPtr.Zero);
-                if (!control.PreProcessMessage(ref m))
-                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
-            }
         }
 
         /// <summary>Shows a box, hands it to <paramref name="use"/> once it is open and returns the box's answer.</summary>
@@ -71,20 +61,21 @@ namespace Part032.Tests
                 shown = visible.Select(b => b.DialogResult).OrderBy(r => r).ToArray();
                 inside = visible.All(b => box.ClientRectangle.Contains(b.Bounds));
                 title = box.Text;
-                Press(FocusedIn(box) ?? box, '\r');
+                KeyInput.Press(FocusedIn(box) ?? box, '\r');
             });
             Assert.Equal(new[] { DialogResult.Yes, DialogResult.No }, shown);
             Assert.True(inside, "a button lies outside the box");
             Assert.Equal("Frage", title);
             Assert.Equal(DialogResult.Yes, result);
-            Assert.Equal(DialogResult.No, ShowAndUse("Befund verwerfen?", MessageBoxButtons.YesNoCancel, box => Press(FocusedIn(box) ?? box, '\r'), MessageBoxDefaultButton.Button2));
+            Assert.Equal(DialogResult.No, ShowAndUse("Befund verwerfen?", MessageBoxButtons.YesNoCancel, box => KeyInput.Press(FocusedIn(box) ?? box, '\r'), MessageBoxDefaultButton.Button2));
         }
 
         [Fact]
         public void EveryLineOfALongMessageStandsAboveTheButtonRow()
         {
             Rectangle text = Rectangle.Empty;
-            int rowTop = 0, stripTop = 0, stripBottom = 0;
+            int rowTop = 0, stripTop = 0;
+            bool rowInStrip = false;
             ShowAndUse("Zeile 1\r\nZeile 2\r\nZeile 3\r\nZeile 4\r\nZeile 5", MessageBoxButtons.YesNoCancel, box =>
             {
                 text = (Rectangle)typeof(MsgBox).GetField("mTextRectangle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
@@ -92,11 +83,11 @@ namespace Part032.Tests
                 rowTop = visible.Min(b => b.Top);
                 Control strip = box.Controls.Find("picButtons", false).Single();
                 stripTop = strip.Top;
-                stripBottom = visible.Max(b => b.Bottom) <= strip.Bottom && box.ClientRectangle.Contains(strip.Bounds) ? strip.Bottom : -1;
+                rowInStrip = visible.Max(b => b.Bottom) <= strip.Bottom && box.ClientRectangle.Contains(strip.Bounds);
             });
             Assert.True(text.Height >= 5 * new Font(FontFamily.GenericSansSerif, 8.25f).Height, "the message is cut to " + text.Height + " px");
             Assert.True(text.Bottom <= stripTop && stripTop <= rowTop, "text ends at " + text.Bottom + ", strip starts at " + stripTop + ", buttons at " + rowTop);
-            Assert.True(stripBottom > 0, "the buttons are not inside the strip, or the strip not inside the box");
+            Assert.True(rowInStrip, "the buttons are not inside the strip, or the strip not inside the box");
         }
 
         [Fact]
@@ -144,7 +135,7 @@ namespace Part032.Tests
                     date.Date = new DateTime(2000, 1, 1);
                     date.Controls.Find("textBox1", true)[0].Focus();
                     foreach (char key in "24122026")
-                        Press(FocusedIn(date), key);
+                        KeyInput.Press(FocusedIn(date), key);
                     form.Close();
                 };
                 Application.Run(form);
