@@ -303,9 +303,10 @@ namespace de.syriria.VB {
 
             if (forceCreate || !IsRestoreMode) {
                 var itm = CreateToolStripMenuItem(itemKey, displayText, type, enabled, img, visible, shortCutKeys, shortCutDisplayValue, registerEvent, displayImage);
-                // Insert needs 0 ≤ orderID ≤ Items.Count. An out-of-range value such as the -1
-                // fallback throws and ends in AddMenuItem's catch.
-                toolBar.Items.Insert(orderID, itm);
+                // orderID < 0 appends. Otherwise Insert needs 0 ≤ orderID ≤ Items.Count, and an
+                // out-of-range value throws and ends in AddMenuItem's catch.
+                if (orderID < 0) toolBar.Items.Add(itm);
+                else toolBar.Items.Insert(orderID, itm);
             }
         }
 
