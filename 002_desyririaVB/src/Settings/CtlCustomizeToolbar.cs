@@ -62,7 +62,8 @@ namespace de.syriria.VB.Settings
                             if (!String.IsNullOrEmpty(item.Key))
                             {
                                 ExtendedMenuItemHolder eitem = GetElement(extendedSettings, item.Key);
-                                lvElements.Items.Add(CreateItem(item.Key, eitem));
+                                if (eitem != null)
+                                    lvElements.Items.Add(CreateItem(item.Key, eitem));
                             }
                             else
                                 lvElements.Items.Add(CreateSeperatorItem());
