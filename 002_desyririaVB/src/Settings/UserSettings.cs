@@ -73,12 +73,14 @@ namespace de.syriria.VB.Settings
             get
             {
                 if (mToolbarSettings == null)
+                {
                     mToolbarSettings = LoadSettings(); 
 
-                if (mToolbarSettings == null)
-                    mToolbarSettings = new MultibarSettings();
-                else
-                    mHasSettings = true; 
+                    if (mToolbarSettings == null)
+                        mToolbarSettings = new MultibarSettings();
+                    else
+                        mHasSettings = true; 
+                }
                 return mToolbarSettings;
             }
         }
