@@ -97,9 +97,20 @@ namespace de.syriria.VB.Terminland
         {
             try
             {
-                // The catch only covers posting. Errors inside RefreshTerminListe happen later on
-                // the UI thread and are not caught here.
-                mContext.Post(o => RefreshTerminListe(), null);
+                // The outer catch only covers posting. Errors inside RefreshTerminListe happen later
+                // on the UI thread and are caught inside the posted call.
+                mContext.Post(o =>
+                {
+                    try
+                    {
+                        RefreshTerminListe();
+                    }
+                    catch (Exception ex)
+                    {
+                        string message = string.Format("Beim Abrufen der Online-Termine ist ein Fehler aufgetreten:\r\n\r\n{0}", ex.Message);
+                        WinForms.MessageBox.Show(message, "MEDorganizer 3.10", WinForms.MessageBoxButtons.OK, WinForms.MessageBoxIcon.Exclamation);
+                    }
+                }, null);
             }
             catch (Exception ex)
             {
