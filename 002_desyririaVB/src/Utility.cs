@@ -75,7 +75,7 @@ namespace de.syriria.VB
         public static IList<ToolStripItem> GetChilds(this ToolStripItem item)
         {
             if (item is ToolStripMenuItem menu) return menu.DropDownItems.Cast<ToolStripItem>().ToList();
-            else if (item is ToolStripComboBox combobox) return combobox.Items.Cast<ToolStripItem>().ToList();
+            else if (item is ToolStripComboBox combobox) return combobox.Items.OfType<ToolStripItem>().ToList();
             else return new List<ToolStripItem>();
         }
 
@@ -148,7 +148,7 @@ namespace de.syriria.VB
 
         private static IEnumerable<ToolStripItem> GetItems(ToolStripComboBox item)
         {
-            foreach (ToolStripItem childItem in item.Items)
+            foreach (ToolStripItem childItem in item.Items.OfType<ToolStripItem>())
             {
                 yield return childItem;
             }
