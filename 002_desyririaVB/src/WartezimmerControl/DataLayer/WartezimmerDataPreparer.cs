@@ -95,9 +95,9 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
                 // A changed room gets a "* " prefix. Booked in room 3 with EndePraxis 5 gives key
                 // "R5" and "* " plus the name of room 5.
                 if (raumRaum == termin.RaumID)
-                    raumName = raeume.Raeume[raeumeID].Name;
+                    raumName = raeume.Raeume.ContainsKey(raeumeID) ? raeume.Raeume[raeumeID].Name : "???";
                 else
-                    raumName = "* " + raeume.Raeume[raumRaumID].Name;
+                    raumName = "* " + (raeume.Raeume.ContainsKey(raumRaumID) ? raeume.Raeume[raumRaumID].Name : "???");
             }
             else
             {
