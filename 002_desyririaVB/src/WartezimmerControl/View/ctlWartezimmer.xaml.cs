@@ -176,7 +176,7 @@ namespace de.syriria.VB.WartezimmerControl.View
                     VM.LastVisibleItem = null;
                 }
             }
-            else
+            else if (VM != null)
                 VM.SelectedItems = null;
         }
 
