@@ -161,10 +161,12 @@ namespace de.syriria.VB.WartezimmerControl.View
         {
             // When maximized, these are the maximized bounds. SetWindowState ignores them on the
             // next start because WindowState is restored instead.
-            mSettings.Top = Top;
-            mSettings.Left = Left;
-            mSettings.Width = Width;
-            mSettings.Height = Height;
+            // When minimized, the restore bounds are stored instead of the minimized placeholder.
+            System.Drawing.Rectangle bounds = WindowState == System.Windows.Forms.FormWindowState.Minimized ? RestoreBounds : Bounds;
+            mSettings.Top = bounds.Top;
+            mSettings.Left = bounds.Left;
+            mSettings.Width = bounds.Width;
+            mSettings.Height = bounds.Height;
             // Stored as the enum's int value, which SetWindowState compares against the Maximized
             // value.
             mSettings.WindowState = (int)WindowState;
