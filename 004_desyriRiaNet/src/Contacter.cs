@@ -182,7 +182,15 @@ namespace de.syriRia.Net
                                 BroadcastAnswer answer  = answers[i];
                                 System.Net.IPEndPoint tcpEndPoint = answer.TcpEndPoint;
                                 // Adresse ermittlen:
-                                string hostName         = System.Net.Dns.GetHostEntry(tcpEndPoint.Address).HostName;
+                                string hostName;
+                                try
+                                {
+                                    hostName            = System.Net.Dns.GetHostEntry(tcpEndPoint.Address).HostName;
+                                }
+                                catch(System.Net.Sockets.SocketException)
+                                {
+                                    hostName            = tcpEndPoint.Address.ToString();
+                                }
                                 string ipAddress        = tcpEndPoint.Address.ToString();
                                 string ipPort           = tcpEndPoint.Port.ToString();
                                 // Liste in Dialog schreiben:
