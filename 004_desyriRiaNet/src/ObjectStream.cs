@@ -322,7 +322,12 @@ namespace de.syriRia.Net
                 }
 
                 var buf = new byte[4];
-                var bytesRead = BaseStream.Read(buf, 0, buf.Length);
+                var bytesRead = 0;
+                int n;
+                while (bytesRead < buf.Length && (n = BaseStream.Read(buf, bytesRead, buf.Length - bytesRead)) > 0)
+                {
+                    bytesRead += n;
+                }
 
                 if (bytesRead < buf.Length)
                 {
