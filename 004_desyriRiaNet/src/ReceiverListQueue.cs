@@ -17,9 +17,9 @@ namespace de.syriRia.Net
         where TResult : CommandResult
     {
         /// <summary>
-        /// mList and mKeys are read by index together: a single event added in the message handler
-        /// goes into both lists at the same index, and every removal below takes the same index
-        /// from both.
+        /// mList and mKeys are read by index together: every event added in the message handler
+        /// (also each one of a multi event) goes into both lists at the same index, and every
+        /// removal below takes the same index from both.
         /// </summary>
         List<TEvent> mList = new List<TEvent>();
         List<int> mKeys = new List<int>();
@@ -158,7 +158,14 @@ namespace de.syriRia.Net
         {
             if (e.Command is MultiCommandEvent)
             {
-                mList.AddRange(((MultiCommandEvent)e.Command).EventList as IEnumerable<TEvent>);
+                lock (mListSync)
+                {
+                    foreach (TEvent multiItem in ((MultiCommandEvent)e.Command).EventList as IEnumerable<TEvent>)
+                    {
+                        mList.Add(multiItem);
+                        mKeys.Add(GetKeyOf(multiItem));
+                    }
+                }
                 if (ExternQueueFilledWaitHandle != null) {
                     ExternQueueFilledWaitHandle.Set();
                 }
@@ -237,12 +244,12 @@ namespace de.syriRia.Net
             bool bReturn = false;
             // With duplicate keys only the first match is moved. The result is true whenever the
             // key is present, even at position 0, and false when it is absent.
-            int iIndex = mKeys.IndexOf(key);
-            if (iIndex > -1)
+            lock (mListSync)
             {
-                if (iIndex > 0)
+                int iIndex = mKeys.IndexOf(key);
+                if (iIndex > -1)
                 {
-                    lock (mListSync)
+                    if (iIndex > 0)
                     {
                         // The insert at 0 shifts the old entry to iIndex + 1. Example: keys [5, 7,
                         // 9], key 9 at index 2 → [9, 5, 7, 9] → removing index 3 gives [9, 5, 7].
@@ -251,8 +258,8 @@ namespace de.syriRia.Net
                         mList.RemoveAt(iIndex + 1);
                         mKeys.RemoveAt(iIndex + 1);
                     }
+                    bReturn = true;
                 }
-                bReturn = true;
             }
             // Ergebnis
             return bReturn;
