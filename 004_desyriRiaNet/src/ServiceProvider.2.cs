@@ -548,6 +548,7 @@ namespace de.syriRia.Net
 						catch (Exception e)
 						{
 							Verboser.WriteLineError(VCategory, e);
+							throw;
 						}
 						finally
 						{
@@ -828,9 +829,9 @@ namespace de.syriRia.Net
 								// Sometime someone doesn't read his allocated data from the network stream. We prevent this by reading the data not read from the preceeding
 								// action. We rely in the rule that a preceeding action reads data from the network stream in a block. It can't read multiple times accrossing
 								// the deallocated part.
-								if (context.InStream.Position < length)
+								if (context.InStream.Position - pos < length)
 								{
-									byte[] discard = new byte[length - pos];
+									byte[] discard = new byte[length - (context.InStream.Position - pos)];
 									context.InStream.Read(discard, 0, discard.Length);
 
 									Verboser.WriteLineError(VCategory, String.Format(" > PACKAGE : Bytes received {0}, Bytes consumed {1}", length, pos));
@@ -870,9 +871,9 @@ namespace de.syriRia.Net
 								data.LoadExtension(new NetworkStreamProvider(context.InStream, length, data.Compressed, data.OriginalSize), false);
 
 
-								if (context.InStream.Position < length)
+								if (context.InStream.Position - pos < length)
 								{
-									byte[] discard = new byte[length - pos];
+									byte[] discard = new byte[length - (context.InStream.Position - pos)];
 									context.InStream.Read(discard, 0, discard.Length);
 
 									Verboser.WriteLineError(VCategory, String.Format(" > PACKAGE : Bytes received {0}, Bytes consumed {1}", length, pos));
