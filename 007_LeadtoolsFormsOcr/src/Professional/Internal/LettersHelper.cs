@@ -65,9 +65,9 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
                conf |= 0x80;
             }
 
-            // Confidence 100 maps to 0 and 0 maps to 128, which sets bit 0x80 too; e.g. 75 gives
-            // 32. The reverse divides by 128, so 32 reads back as 75.
-            conf |= (byte)(((uint)(((100 - character.Confidence) * 128.0) / 100.0)) & 0xFF);
+            // Confidence 100 maps to 0 and 0 would map to 128, so the value is capped at 127 to
+            // keep bit 0x80 clear; e.g. 75 gives 32. The reverse divides by 128, so 32 reads back as 75.
+            conf |= (byte)System.Math.Min((uint)(((100 - character.Confidence) * 128.0) / 100.0), 0x7Fu);
 
             letterData->Confidence = conf;
          }
