@@ -279,6 +279,7 @@ namespace Leadtools.Forms.Ocr.Professional
                                                                         RasterViewPerspective.TopLeft,
                                                                         RasterSizeFlags.Bicubic);
 
+         rasterImage.Dispose();
          return thumbnailRasterImage;
       }
 
