@@ -159,7 +159,7 @@ namespace Leadtools.Forms.Ocr.Professional
                   else
                      totalRc = System.Drawing.RectangleF.Union(totalRc, r);
                }
-               else
+               else if (totalRc.IsEmpty)
                   start_character_index = character_index + 1;
 
                character_index++;
@@ -176,7 +176,8 @@ namespace Leadtools.Forms.Ocr.Professional
             while (n < character_index)
             {
                OcrCharacter currentCharacter = (OcrCharacter)_list[n];
-               wordValue.Append(currentCharacter.Code);
+               if (currentCharacter.Code != ' ')
+                  wordValue.Append(currentCharacter.Code);
                n++;
             }
             string word = wordValue.ToString();
