@@ -177,6 +177,7 @@ namespace Leadtools.Forms.Ocr.Professional
          {
             ZonesHelper.RemoveZone(_owner.Owner.Owner.MyEngine, _owner.HPage, index);
             bool returnData = _list.Remove(zone);
+            ZonesHelper.UpdateAllZonesFromEngine(_owner.Owner.Owner.MyEngine, _owner.HPage, _list, _owner.DpiX, _owner.DpiY, LogicalUnit.Pixel);
 
             CheckAgainstEngineZones();
             UpdateZoneIndicies();
