@@ -74,7 +74,7 @@ namespace Leadtools.Internal
 			if (!Valid(c, nCellIndex) || !Valid(c, nTargetIndex)) return ERROR_INV_PARAMETER;
 			Cell src = c.Cells[nCellIndex];
 			if (bSwap != 0) { c.Cells[nCellIndex] = c.Cells[nTargetIndex]; c.Cells[nTargetIndex] = src; }
-			else { c.Cells.RemoveAt(nCellIndex); c.Cells.Insert(nTargetIndex - 1, src); }
+			else { c.Cells.RemoveAt(nCellIndex); c.Cells.Insert(nTargetIndex > nCellIndex ? nTargetIndex - 1 : nTargetIndex, src); } // before the target cell
 			c.OnChanged();
 			return SUCCESS;
 		}

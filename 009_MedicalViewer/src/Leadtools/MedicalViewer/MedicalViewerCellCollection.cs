@@ -163,10 +163,10 @@ namespace Leadtools.MedicalViewer
       }
       public void Reposition(int cellIndex, int targetCellIndex, bool swap)
       {
-         // The two indexes are ordered so that src is never greater than dest; for example, (5, 2)
+         // For a swap, the two indexes are ordered so that src is never greater than dest; for example, (5, 2)
          // becomes src 2 and dest 5.
          int src = cellIndex, dest = targetCellIndex;
-         if (src > dest)
+         if (swap && src > dest)
          {
             src = targetCellIndex;
             dest = cellIndex;
@@ -200,9 +200,9 @@ namespace Leadtools.MedicalViewer
             {
                targetCell = this[src];
                base.RemoveAt(src);
-               // Removing src shifts every later cell down by one, so the target slot becomes dest
+               // Removing src shifts every later cell down by one, so when dest is later the target slot becomes dest
                // - 1.
-               Insert(dest - 1, targetCell);
+               Insert(src < dest ? dest - 1 : dest, targetCell);
             }
             Index = 0;
          }
