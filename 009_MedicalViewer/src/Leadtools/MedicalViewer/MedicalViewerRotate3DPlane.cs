@@ -50,8 +50,9 @@ namespace Leadtools.MedicalViewer
       /// </summary>
       public Medical3DAxis Axis
       {
-         // Axis and Space are write-only, so the stored values can't be read back through these
+         // Axis and Space are read-write, so the stored values can be read back through these
          // properties.
+         get { return _axis; }
          set { _axis = value; }
       }
 
@@ -60,6 +61,7 @@ namespace Leadtools.MedicalViewer
       /// </summary>
       public Medical3DSpace Space
       {
+         get { return _space; }
          set { _space = value; }
       }
       #endregion   
