@@ -28,7 +28,7 @@ namespace Leadtools.MedicalViewer
            _endColor = Color.FromArgb(255, 255, 255, 255);
            _width = 1;
            _center = 0;
-           _lookupTableType = MedicalViewerLookupTableType.Exponential;
+           _lookupTableType = MedicalViewerLookupTableType.Linear;
            _relativeSensitivity = false;
        }
 
