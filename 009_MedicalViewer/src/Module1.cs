@@ -67,15 +67,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Native startup is still needed if the native part is present and not yet initialized. It is
-	/// also needed if the per-process part is present, not initialized, and native startup state is
-	/// still uninitialized. If that state has moved on, per-process startup is not repeated.
+	/// Native startup is still needed if the native part is present, not yet initialized, and native
+	/// startup state is still uninitialized. It is also needed if the per-process part is present and
+	/// not initialized. If native startup state has moved on, native startup is not repeated.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		return (HasNative() && !initializedNative)
-			|| (HasPerProcess() && !initializedPerProcess && __native_startup_state == __enative_startup_state.__uninitialized);
+		return (HasNative() && !initializedNative && __native_startup_state == __enative_startup_state.__uninitialized)
+			|| (HasPerProcess() && !initializedPerProcess);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
