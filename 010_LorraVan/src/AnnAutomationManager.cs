@@ -33,11 +33,13 @@ namespace LorraVan
 			_theObject = new Leadtools.Annotations.AnnAutomationManager();
 		}
 		/// <summary>
-		/// Wraps an existing library manager instead of creating one. No FormClosing handler is
-		/// attached on this path.
+		/// Wraps an existing library manager instead of creating one. The FormClosing handler is
+		/// attached on this path too.
 		/// </summary>
 		internal AnnAutomationManager(object theObject)
 		{
+			m_wnd.FormClosing += new FormClosingEventHandler(m_wnd_FormClosing);
+
 			_theObject = (Leadtools.Annotations.AnnAutomationManager)theObject;
 
 		}
