@@ -96,7 +96,7 @@ namespace LorraVan
 			{
 				// Matches on the designer type's simple name, so a designer class of any other
 				// name, including a subclass of a listed one, reads back as the None value.
-				switch(_theObject.DrawDesignerType.GetType().Name)
+				switch(_theObject.DrawDesignerType.Name)
 				{
 					case ("AnnCrossProductDrawDesigner"):
 						return AnnDrawDesignersTypes.AnnCrossProductDrawDesigner;
@@ -161,9 +161,9 @@ namespace LorraVan
 		{
 			get
 			{
-				// Reads Name straight off the stored Type, unlike DrawDesignerType which calls
-				// GetType on it first; with a Type stored there, GetType yields the runtime type
-				// class, not the designer name.
+				// Reads Name straight off the stored Type, as DrawDesignerType does; calling
+				// GetType on a stored Type would yield the runtime type class, not the designer
+				// name.
 				switch(_theObject.EditDesignerType.Name)
 				{	
 					case ("AnnCrossProductEditDesigner"):
