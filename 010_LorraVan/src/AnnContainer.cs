@@ -203,10 +203,11 @@ namespace LorraVan
 		{
             // Here we need to get the graphics pointer from the HDC value
             IntPtr ptr = new IntPtr(hdc);
-            Graphics g = Graphics.FromHdc(ptr);
-
-            // Call the actual method
-            _theObject.Draw(g);
+            using (Graphics g = Graphics.FromHdc(ptr))
+            {
+                // Call the actual method
+                _theObject.Draw(g);
+            }
         }
 
 		/// <summary>
@@ -296,12 +297,16 @@ namespace LorraVan
 		{
 			if (OnBeforeDrawingObjects != null)
 			{
-				// The HDC is taken and released again before the client is called, so the client
-				// gets a handle value after the Graphics object has taken it back.
+				// The HDC is held while the client is called and released afterwards.
 				int hdc = e.Graphics.GetHdc().ToInt32();
-				e.Graphics.ReleaseHdc();
-
-				OnBeforeDrawingObjects(hdc);
+				try
+				{
+					OnBeforeDrawingObjects(hdc);
+				}
+				finally
+				{
+					e.Graphics.ReleaseHdc();
+				}
 			}
 		}
 
@@ -310,9 +315,14 @@ namespace LorraVan
 			if (OnAfterDrawingObjects != null)
 			{
 				int hdc = e.Graphics.GetHdc().ToInt32();
-				e.Graphics.ReleaseHdc();
-
-				OnAfterDrawingObjects(hdc);
+				try
+				{
+					OnAfterDrawingObjects(hdc);
+				}
+				finally
+				{
+					e.Graphics.ReleaseHdc();
+				}
 			}
 		}
 		#endregion Implementation of IAnnContainerEvents
