@@ -69,9 +69,9 @@ namespace LorraVan
          try
          {
             int i = destinationIndex;
-            // index runs from sourceIndex while below length, with the destination starting at
+            // index runs from sourceIndex for length entries, with the destination starting at
             // destinationIndex.
-            for (int index = sourceIndex; index < length; index++)
+            for (int index = sourceIndex; index < sourceIndex + length; index++)
             {
                _controlPoints[i] = (Leadtools.Annotations.AnnControlPoint)source[index].TheObject;
                i++;
@@ -88,7 +88,7 @@ namespace LorraVan
          try 
          {
             int i = destinationIndex;
-            for (int index = sourceIndex; index < length; index++)
+            for (int index = sourceIndex; index < sourceIndex + length; index++)
             {
                // A null slot in the collection is still wrapped here, unlike in the indexer
                // getter, which returns null for it.
