@@ -354,11 +354,13 @@ namespace LorraVan
 		void IAnnObject.Draw(int hdc)
 		{
 			// The int handle is widened to a pointer, so it only carries handles that fit in 32
-			// bits. The Graphics made here is never disposed in this method, and the device
+			// bits. The Graphics made here is disposed at the end of this method, and the device
 			// context stays owned by the caller.
 			System.IntPtr hdcHandle = new System.IntPtr(hdc);
-			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHdc(hdcHandle);
-			_theObject.Draw(graphics);
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHdc(hdcHandle))
+			{
+				_theObject.Draw(graphics);
+			}
 		}
 
 		string IAnnObject.HitTest(AnnPoint testPoint, int buffer)
