@@ -74,9 +74,8 @@ namespace LorraVan
         ///<return>A Microsoft .NET <see cref="SolidBrush">SolidBrush</see> object with the attributes specified by this object.</return>
         Brush IAnnSolidBrush.Create(AnnUnitConverter converter,AnnRectangle rect)
         {
-            // The converter may be null, but rect is unwrapped without a check even though the doc
-            // calls it optional, so a null rect throws.
-            Brush brush = ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (Leadtools.Annotations.AnnRectangle)rect.TheObject);
+            // Both the converter and rect may be null, as the doc calls them optional.
+            Brush brush = ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (rect == null) ? default(Leadtools.Annotations.AnnRectangle) : (Leadtools.Annotations.AnnRectangle)rect.TheObject);
             return brush;
         }
 
