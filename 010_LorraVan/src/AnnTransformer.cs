@@ -275,9 +275,9 @@ IAnnPointIndexProperty IAnnTransformer.LogicalPoints
         {
             get 
             { 
-                // Exposes the library transformer through the interop Transformer wrapper, or null
-                // while nothing is wrapped.
-                return (TheObject == null) ? null : new RalteRex.Transformer(TheObject); 
+                // Exposes a .NET Transformer over the library transformer's matrix through the
+                // interop Transformer wrapper, or null while nothing is wrapped.
+                return (_theObject == null) ? null : new RalteRex.Transformer(new Leadtools.Transformer(_theObject.Transform)); 
             }
         }
     }
