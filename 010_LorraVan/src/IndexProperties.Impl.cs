@@ -48,9 +48,9 @@ namespace  LorraVan
          try
          {
             Int32 destinationCounter = destinationIndex;
-            // length is used as the end index in the source, not as a count. For example,
-            // sourceIndex 2 and length 5 copy items 2, 3 and 4.
-            for( Int32 sourceCounter = sourceIndex; sourceCounter < length; sourceCounter++ )
+            // length is used as a count of items in the source. For example,
+            // sourceIndex 2 and length 3 copy items 2, 3 and 4.
+            for( Int32 sourceCounter = sourceIndex; sourceCounter < sourceIndex + length; sourceCounter++ )
             {
                // Each copied item gets a new wrapper, and null entries are wrapped as they are.
                destination[destinationCounter] = new AnnAutomation( _automation[sourceCounter] );
