@@ -41,8 +41,8 @@ namespace  LorraVan
          try
          {
             Int32 destinationCounter = destinationIndex;
-            // The loop ends at index length, not at sourceIndex plus length.
-            for( Int32 sourceCounter = sourceIndex; sourceCounter < length; sourceCounter++ )
+            // The loop ends at index sourceIndex plus length.
+            for( Int32 sourceCounter = sourceIndex; sourceCounter < sourceIndex + length; sourceCounter++ )
             {
                // Each item is wrapped anew and written in order from destinationIndex on.
                destination[destinationCounter] = new AnnObject( _objects[sourceCounter] );
