@@ -370,9 +370,9 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // A zero search type is the only case that resets the cached flags. Otherwise the
-            // flags found below are ORed onto the cached value, so a bit seen on an earlier read
-            // stays set even if the wrapped object no longer has it.
+            // The cached flags are reset on every read and rebuilt from the wrapped object's
+            // current search type, so they report only the bits it holds now.
+            _barcode1dSearchTypeFlags = Barcode1dSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcode1dSearchTypeFlags = Barcode1dSearchTypeFlags.None;
@@ -583,9 +583,9 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // The QR read group shares the combined toolkit value with every other group. Only the
-            // zero check resets the cached flags, and otherwise a found bit is ORed in and never
-            // removed.
+            // The QR read group shares the combined toolkit value with every other group. The
+            // cached flags are reset on every read and rebuilt from the current value.
+            _barcodeQrReadSearchTypeFlags = BarcodeQrReadSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodeQrReadSearchTypeFlags = BarcodeQrReadSearchTypeFlags.None;
@@ -629,7 +629,8 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // The cached write flags accumulate across reads; only a zero search type resets them.
+            // The cached write flags are reset on every read and rebuilt from the current value.
+            _barcodeQrWriteSearchTypeFlags = BarcodeQrWriteSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodeQrWriteSearchTypeFlags = BarcodeQrWriteSearchTypeFlags.None;
@@ -1004,8 +1005,9 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // The DataMatrix read flags accumulate on the cached field between reads, and only a
-            // zero search type resets them.
+            // The DataMatrix read flags are reset on every read and rebuilt from the current
+            // search type.
+            _barcodeDataMatrixReadSearchTypeFlags = BarcodeDataMatrixReadSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodeDataMatrixReadSearchTypeFlags = BarcodeDataMatrixReadSearchTypeFlags.None;
@@ -1055,7 +1057,8 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // Cached write flags only grow between reads, except when the search type is zero.
+            // Cached write flags are reset on every read and rebuilt from the current search type.
+            _barcodeDataMatrixWriteSearchTypeFlags = BarcodeDataMatrixWriteSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodeDataMatrixWriteSearchTypeFlags = BarcodeDataMatrixWriteSearchTypeFlags.None;
@@ -1295,8 +1298,8 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // The PDF417 flags accumulate on the cached field, and only a zero search type clears
-            // them.
+            // The PDF417 flags are reset on every read and rebuilt from the current search type.
+            _barcodePdfSearchTypeFlags = BarcodePdfSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodePdfSearchTypeFlags = BarcodePdfSearchTypeFlags.None;
@@ -1342,8 +1345,9 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // The Code One read flags accumulate between reads, and only a zero search type resets
-            // them.
+            // The Code One read flags are reset on every read and rebuilt from the current search
+            // type.
+            _barcodeCodeOneReadSearchTypeFlags = BarcodeCodeOneReadSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodeCodeOneReadSearchTypeFlags = BarcodeCodeOneReadSearchTypeFlags.None;
@@ -1403,8 +1407,9 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            // The Code One write flags accumulate between reads, and only a zero search type
-            // resets them.
+            // The Code One write flags are reset on every read and rebuilt from the current search
+            // type.
+            _barcodeCodeOneWriteSearchTypeFlags = BarcodeCodeOneWriteSearchTypeFlags.None;
             if (_theObject.SearchType == 0)
             {
                _barcodeCodeOneWriteSearchTypeFlags = BarcodeCodeOneWriteSearchTypeFlags.None;
