@@ -71,9 +71,9 @@ namespace PelbeTix
       try
       {
         int i = destinationIndex;
-        // Length is compared with j directly, so it marks an end position in source; sourceIndex 1
-        // and length 4 copy entries 1, 2 and 3.
-        for (int j = sourceIndex; j < length; j++)
+        // Length is a count of source entries; sourceIndex 1 and length 4 copy entries 1, 2, 3
+        // and 4.
+        for (int j = sourceIndex; j < sourceIndex + length; j++)
         {
           // Null source entries are skipped without advancing i, so later layers shift down to
           // fill the gap.
@@ -102,7 +102,7 @@ namespace PelbeTix
       try
       {
         int i = destinationIndex;
-        for (int j = sourceIndex; j < length; j++)
+        for (int j = sourceIndex; j < sourceIndex + length; j++)
         {
           // Unlike the indexer, this wraps null elements without checking, so destination receives
           // a wrapper around null.
