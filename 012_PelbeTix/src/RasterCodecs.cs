@@ -1260,11 +1260,11 @@ namespace PelbeTix
             {
                //We cannot send IntPtr events to VB so data needs to be copied
                IntPtr srcPointer = e.Buffer;
-               // For writes, e.Written is used both as the size of the copy and as the value the
+               // For writes, e.Count is used as the size of the copy, and e.Written is the value the
                // client may adjust. The client sees exactly the bytes the codec offers. The result
                // it returns replaces Written, which reports how many bytes were taken.
-               _redirectWriteBuffer = new byte[e.Written];
-               Marshal.Copy(srcPointer, _redirectWriteBuffer, 0, e.Written);
+               _redirectWriteBuffer = new byte[e.Count];
+               Marshal.Copy(srcPointer, _redirectWriteBuffer, 0, e.Count);
                int written = e.Written;
                OnRedirectWrite(ref written, e.Count);
                e.Written = written;
@@ -1284,13 +1284,14 @@ namespace PelbeTix
             {
                //We cannot send IntPtr events to VB so data needs to be copied
                IntPtr srcPointer = e.Buffer;
-               // For reads, the native buffer is copied out but never copied back. Bytes the
-               // client puts into RedirectReadBuffer therefore do not reach the codec. Only the
-               // Read count changes.
-               _redirectReadBuffer = new byte[e.Read];
-               Marshal.Copy(srcPointer, _redirectReadBuffer, 0, e.Read);
+               // For reads, RedirectReadBuffer is sized to the requested count. The bytes the
+               // client puts into it, up to the Read count it returns, are copied back to the
+               // native buffer for the codec.
+               _redirectReadBuffer = new byte[e.Count];
                int read = e.Read;
                OnRedirectRead(ref read, e.Count);
+               if (read > 0 && _redirectReadBuffer != null)
+                  Marshal.Copy(_redirectReadBuffer, 0, srcPointer, Math.Min(read, Math.Min(e.Count, _redirectReadBuffer.Length)));
                e.Read = read;
             }
             catch (Exception ex)
