@@ -79,8 +79,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is the exclusive end: sourceIndex 0, length 2 copies slots 0 and 1.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is a count from sourceIndex: sourceIndex 0, length 2 copies slots 0 and 1.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Nulls are skipped and the destination index holds, compacting the output.
 					if(source[sourceIdx] != null)
@@ -117,8 +117,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Bound is the end index length, not a count from sourceIndex.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// Bound is length items counted from sourceIndex.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// The destination array must be pre-sized; it is never grown.
 					destination[destinationJdx] = new IccChannelCoordinates(_channels[sourceIdx]);
