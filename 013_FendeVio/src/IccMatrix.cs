@@ -23,7 +23,7 @@ namespace FendeVio
 		
 		public IccMatrix()
 		{
-			_theObject = new Leadtools.ColorConversion.IccMatrix(_theObject.Element);
+			_theObject = new Leadtools.ColorConversion.IccMatrix(new int[0]);
 		}
 
 		#endregion
@@ -59,7 +59,7 @@ namespace FendeVio
 		{
 			try
 			{
-				_theObject = new Leadtools.ColorConversion.IccMatrix(_theObject.Element);
+				_theObject = new Leadtools.ColorConversion.IccMatrix(_theObject != null ? _theObject.Element : new int[0]);
 			}
 			catch(Exception ex)
 			{
