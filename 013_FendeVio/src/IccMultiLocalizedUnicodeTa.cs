@@ -113,6 +113,7 @@ namespace FendeVio
 
       public IccMultiLocalizedUnicode()
       {
+         _theObject = Leadtools.ColorConversion.IccMultiLocalizedUnicode.Empty;
       }
       internal IccMultiLocalizedUnicode(object theObject)
       {
