@@ -80,8 +80,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is the exclusive end: sourceIndex 1, length 4 reads slots 1 to 3.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is the item count: sourceIndex 1, length 4 reads slots 1 to 4.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Skipped nulls leave the destination index unchanged, packing the output.
 					if(source[sourceIdx] != null)
@@ -118,8 +118,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Runs to the end index length, not sourceIndex plus length.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// Runs to the end index sourceIndex plus length.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// The destination must be pre-sized; a too-short array ends in
 					// ArgumentException after partial writes.
