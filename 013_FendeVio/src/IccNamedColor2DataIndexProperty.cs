@@ -82,9 +82,9 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is an end index, not a count: sourceIndex 2, length 5 reads slots 2, 3
+				// length is a count: sourceIndex 2, length 3 reads slots 2, 3
 				// and 4.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Null source entries are skipped without advancing the destination, so later
 					// items move down to close the gap.
@@ -122,9 +122,9 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// As in CopyFrom, length is an exclusive end index; null library entries are still
+				// As in CopyFrom, length is a count; null library entries are still
 				// wrapped, not skipped.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// The destination must already be large enough; the ref array is written into,
 					// never resized.
