@@ -81,8 +81,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is an exclusive end index: sourceIndex 1, length 4 copies slots 1 to 3.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is an item count: sourceIndex 1, length 4 copies slots 1 to 4.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Null entries are skipped and the destination index holds, so the copied
 					// items end up packed together.
@@ -120,8 +120,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Loop bound is the end index length, not sourceIndex plus length.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// Loop bound is sourceIndex plus length.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// The destination array must already exist with enough room; it is never
 					// reallocated.
