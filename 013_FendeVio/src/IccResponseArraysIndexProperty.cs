@@ -80,8 +80,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length acts as the exclusive end: sourceIndex 0, length 3 reads slots 0 to 2.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is an item count: sourceIndex 1, length 3 reads slots 1 to 3.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Skipping null entries without moving destinationJdx compacts the output.
 					if(source[sourceIdx] != null)
@@ -118,8 +118,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Iterates up to the end index length; null entries are wrapped, not skipped.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// Iterates over length items; null entries are wrapped, not skipped.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// destination must be pre-sized by the caller.
 					destination[destinationJdx] = new IccResponseArrays(_IccResponseArr[sourceIdx]);
