@@ -79,8 +79,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is the exclusive end index: sourceIndex 2, length 5 gives slots 2 to 4.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is the number of source items: sourceIndex 2, length 3 gives slots 2 to 4.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Null entries are skipped without advancing the destination, closing gaps.
 					if(source[sourceIdx] != null)
@@ -117,9 +117,9 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Bound is the end index length; destination must have room from destinationIndex
+				// length is the item count; destination must have room from destinationIndex
 				// on.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Each slot gets a new wrapper around the library item.
 					destination[destinationJdx] = new IccXyzNumber(_IccXyzNum[sourceIdx]);
