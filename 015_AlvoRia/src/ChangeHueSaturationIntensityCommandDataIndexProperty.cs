@@ -83,9 +83,9 @@ namespace AlvoRia
 		{
 			try
 			{
-				// Length bounds the source index directly. With sourceIndex 1 and length 3 only
-				// slots 1 and 2 are read.
-				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < length; sourceIndexTemp++)
+				// Length counts source slots from sourceIndex. With sourceIndex 1 and length 3
+				// slots 1 to 3 are read.
+				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < sourceIndex + length; sourceIndexTemp++)
 				{
 					// Skipped nulls leave the destination index unchanged, so the destination
 					// receives a packed run of non-null entries.
@@ -110,9 +110,9 @@ namespace AlvoRia
 		{
 			try
 			{
-				// Writes one wrapper per source slot from sourceIndex up to length, with no null
+				// Writes one wrapper per source slot for length slots from sourceIndex, with no null
 				// skipping, unlike CopyFrom.
-				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < length; sourceIndexTemp++)
+				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < sourceIndex + length; sourceIndexTemp++)
 				{
 					destination[destinationIndexTemp] = new ChangeHueSaturationIntensityCommandData(_data[sourceIndexTemp]);
 					destinationIndexTemp++;
