@@ -80,9 +80,9 @@ namespace AlvoRia
 		{
 			try
 			{
-				// The loop stops when the source index reaches length, so the number copied is
-				// length minus sourceIndex, not length.
-				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < length; sourceIndexTemp++)
+				// The loop stops when the source index reaches sourceIndex plus length, so the
+				// number of entries read is length.
+				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < sourceIndex + length; sourceIndexTemp++)
 				{
 					// Null entries are dropped, and later entries move up to fill their
 					// destination slots.
@@ -105,9 +105,9 @@ namespace AlvoRia
 		{
 			try
 			{
-				// Copies every slot from sourceIndex up to length, wrapping each one; the
+				// Copies length slots starting at sourceIndex, wrapping each one; the
 				// destination must already be large enough.
-				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < length; sourceIndexTemp++)
+				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < sourceIndex + length; sourceIndexTemp++)
 				{
 					destination[destinationIndexTemp] = new ColorReplaceCommandColor(_colors[sourceIndexTemp]);
 					destinationIndexTemp++;
