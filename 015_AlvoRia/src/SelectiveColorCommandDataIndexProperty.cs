@@ -62,10 +62,10 @@ namespace AlvoRia
       {
          try
          {
-            // Copies while j is less than length, so length acts as an end index: source index 1
-            // with length 4 copies source entries 1 to 3. Null entries are skipped and the
+            // Copies while j is less than sourceIndex plus length, so length is a count: source index 1
+            // with length 3 copies source entries 1 to 3. Null entries are skipped and the
             // destination index advances only on a copy, so the results are packed together.
-            for (int i = destinationIndex, j = sourceIndex; j < length; j++)
+            for (int i = destinationIndex, j = sourceIndex; j < sourceIndex + length; j++)
             {
               if (source[j] != null)
                {
@@ -84,9 +84,9 @@ namespace AlvoRia
       {
          try
          {
-            // As in CopyFrom, length works as an end index. Each copied entry gets a new interop
+            // Here length is the number of entries to copy. Each copied entry gets a new interop
             // wrapper, and any failure is rethrown as ArgumentException.
-            for (int i = destinationIndex, j = sourceIndex; j < length; j++)
+            for (int i = destinationIndex, j = sourceIndex; j < sourceIndex + length; j++)
             {
                destination[i] = new SelectiveColorCommandData(_colorsData[j]);
                i++;
