@@ -448,7 +448,15 @@ namespace VALNODEXImageProcessingCoreInterop
         Bump = 0,
         Nick = 1,
     };
-    public delegate void SmoothCommandDelegate();
+    public delegate void SmoothCommandDelegate(
+                            ref RemoveStatus status,
+                            SmoothCommandDirectionType direction,
+                            int length,
+                            int startColumn,
+                            int startRow,
+                            SmoothCommandBumpNickType bumpNick,
+                            RasterImage image
+                            );
 
     [ComVisible(true), Guid("016520AF-B1BA-11CE-ABC6-F5B2E79D9E3F")]
     public enum SmoothCommandDirectionType

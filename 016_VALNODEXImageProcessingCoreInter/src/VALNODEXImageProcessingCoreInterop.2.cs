@@ -163,10 +163,15 @@ namespace VALNODEXImageProcessingCoreInterop
         }
         void MySmoothCommandEventHandler(object sender, Leadtools.ImageProcessing.Core.SmoothCommandEventArgs e)
         {
-            // The COM event carries no arguments, so the inner event data is not passed on to COM
-            // clients.
+            // The inner event data goes to COM clients; the status travels by ref and is written
+            // back, so the client decides per bump or nick whether to remove, keep or cancel.
             if (OnSmooth != null)
-                OnSmooth();
+            {
+                RemoveStatus status = (RemoveStatus)e.Status;
+                OnSmooth(ref status, (SmoothCommandDirectionType)e.Direction, e.Length, e.StartColumn, e.StartRow,
+                         (SmoothCommandBumpNickType)e.BumpNick, new RalteRex.RasterImage(e.Image));
+                e.Status = (Leadtools.ImageProcessing.Core.RemoveStatus)status;
+            }
         }
 
     }

@@ -577,6 +577,13 @@ namespace Leadtools.ImageProcessing.Core
 	public partial class SmoothCommandEventArgs : EventArgs
 	{
 		public SmoothCommandEventArgs() { }
+		public SmoothCommandBumpNickType BumpNick { get; internal set; }
+		public SmoothCommandDirectionType Direction { get; internal set; }
+		public RasterImage Image { get; internal set; }
+		public int Length { get; internal set; }
+		public int StartColumn { get; internal set; }
+		public int StartRow { get; internal set; }
+		public RemoveStatus Status { get; set; }
 	}
 
 	public partial class SubtractBackgroundCommand : RasterCommand

@@ -333,6 +333,18 @@ namespace Leadtools.ImageProcessing.Core
 		CutSlices = 0x0100
 	}
 
+	public enum SmoothCommandBumpNickType
+	{
+		Bump = 0,
+		Nick = 1
+	}
+
+	public enum SmoothCommandDirectionType
+	{
+		Horizontal = 0,
+		Vertical = 1
+	}
+
 	[Flags]
 	public enum SmoothCommandFlags
 	{
