@@ -27,8 +27,8 @@ namespace FendeNo
       private Leadtools.ImageProcessing.CombineWarpCommand  _theObject;
       private System.Drawing.Point[] _destinationPoints;
       /// <summary>
-      /// The count is only updated by the setter; GetDestinationPoints replaces the array without
-      /// changing it.
+      /// The count is updated by the setter and by GetDestinationPoints when it replaces the
+      /// array.
       /// </summary>
       private int _destinationPointsCount;
 
@@ -143,12 +143,13 @@ namespace FendeNo
 #endregion       
 #region ICombineWarpCommand member
       /// <summary>
-      /// Replaces the staged array with the command's points; DestinationPointsCount is not updated
+      /// Replaces the staged array with the command's points and updates DestinationPointsCount
       /// to match.
       /// </summary>
       void ICombineWarpCommand.GetDestinationPoints()
       {
          _destinationPoints = this._theObject.GetDestinationPoints();
+         _destinationPointsCount = _destinationPoints == null ? 0 : _destinationPoints.Length;
       }
       /// <summary>
       /// Sends the staged array, so edits made through DestinationPoints take effect only after
