@@ -65,9 +65,9 @@ namespace RalteRex
          try
          {
             int i = destinationIndex;
-            // The loop stops when j reaches length, so length works as an end index and not as a
-            // count. With sourceIndex 2 and length 5, source items 2, 3 and 4 are read.
-            for (int j = sourceIndex; j < length; j++)
+            // length is a count of source items. With sourceIndex 2 and length 5, source items 2
+            // to 6 are read.
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                // Null entries are skipped and i is not advanced, so later items close the gap.
                // With source {a, null, b} and destinationIndex 0, a goes to slot 0 and b to slot
@@ -92,9 +92,9 @@ namespace RalteRex
          try
          {
             int k = destinationIndex;
-            // As in CopyFrom, length is the end index of the source range. A source index at or
+            // As in CopyFrom, length is the count of the source range. A source index at or
             // past the collection size throws, and the error is reported as an ArgumentException.
-            for (int i = sourceIndex; i < length; i++)
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
                // Each item gets a new wrapper, so the destination never holds the same wrapper
                // object as another slot or an earlier call.
@@ -155,9 +155,9 @@ namespace RalteRex
          try
          {
             int i = destinationIndex;
-            // The loop bound is an end index and null source entries are skipped without advancing
+            // length is a count and null source entries are skipped without advancing
             // i. The rules are the same as for markers.
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                if (source[j] != null)
                {
@@ -177,9 +177,8 @@ namespace RalteRex
          try
          {
             int k = destinationIndex;
-            // The loop bound is an end index, so sourceIndex 1 with length 3 reads comments 1 and
-            // 2.
-            for (int i = sourceIndex; i < length; i++)
+            // length is a count, so sourceIndex 1 with length 3 reads comments 1 to 3.
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
                destination[k] = new RasterCommentMetadata(_comments[i]);
                k++;
@@ -241,7 +240,7 @@ namespace RalteRex
             int i = destinationIndex;
             // Null entries are skipped and later tags are packed forward, so the number of slots
             // written can be smaller than the range read.
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                if (source[j] != null)
                {
@@ -261,8 +260,8 @@ namespace RalteRex
          try
          {
             int k = destinationIndex;
-            // The loop bound is an end index, and every tag is wrapped in a new object.
-            for (int i = sourceIndex; i < length; i++)
+            // length is a count, and every tag is wrapped in a new object.
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
                destination[k] = new RasterTagMetadata(_tags[i]);
                k++;
@@ -345,8 +344,8 @@ namespace RalteRex
          try
          {
             int z = destinationIndex;
-            // The loop bound is an end index, so sourceIndex 0 with length 4 copies points 0 to 3.
-            for (int i = sourceIndex; i < length; i++)
+            // length is a count, so sourceIndex 1 with length 4 copies points 1 to 4.
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
                // A null wrapper is skipped and z is not advanced, so later points close the gap in
                // the target.
@@ -379,7 +378,7 @@ namespace RalteRex
             if (bFromRasterCollection)
             {
                int i = destinationIndex;
-               for (int j = sourceIndex; j < length; j++)
+               for (int j = sourceIndex; j < sourceIndex + length; j++)
                {
                   destination[i] = new Point(_rasterCollectionPoints[j]);
                   i++;
@@ -390,7 +389,7 @@ namespace RalteRex
                try
                {
                   int i = destinationIndex;
-                  for (int j = sourceIndex; j < length; j++)
+                  for (int j = sourceIndex; j < sourceIndex + length; j++)
                   {
                      destination[i] = new Point(_points[j]);
                      i++;
@@ -547,10 +546,9 @@ namespace RalteRex
          try
          {
             int z = destinationIndex;
-            for (int i = sourceIndex; i < length; i++)
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
-               // Null entries are skipped and z is not advanced. The loop bound works as an end
-               // index.
+               // Null entries are skipped and z is not advanced. length is a count.
                if (source[i] != null)
                {
                   _pointsF[z] = source[i].ToPoint();
@@ -571,8 +569,8 @@ namespace RalteRex
             try
             {
                int i = destinationIndex;
-               // The loop bound is an end index, and each point is wrapped in a new PointF object.
-               for (int j = sourceIndex; j < length; j++)
+               // length is a count, and each point is wrapped in a new PointF object.
+               for (int j = sourceIndex; j < sourceIndex + length; j++)
                {
                   destination[i] = new PointF(_pointsF[j]);
                   i++;
@@ -708,9 +706,10 @@ namespace RalteRex
          {
             if (bFromIntPtr)
             {
-               // In this mode the bytes go to the start of the native block, and destinationIndex
-               // is not used.
-               Marshal.Copy(source, sourceIndex, _ptrData, length);
+               // In this mode the bytes go destinationIndex bytes into the native block, and the
+               // snapshot is refreshed from it.
+               Marshal.Copy(source, sourceIndex, new IntPtr(_ptrData.ToInt64() + destinationIndex), length);
+               Marshal.Copy(_ptrData, _byteData, 0, _byteData.Length);
             }
             else
             {
@@ -732,8 +731,8 @@ namespace RalteRex
             if (bFromIntPtr)
             {
                // In this overload the third argument is the offset in the destination array. The
-               // read always starts at the beginning of the native block.
-               Marshal.Copy(_ptrData, destination, sourceIndex, length);
+               // read starts sourceIndex bytes into the native block.
+               Marshal.Copy(new IntPtr(_ptrData.ToInt64() + sourceIndex), destination, destinationIndex, length);
             }
             else
             {
@@ -846,8 +845,8 @@ namespace RalteRex
          try
          {
             int z = destinationIndex;
-            // Null entries are skipped and z is not advanced. The loop bound is an end index.
-            for (int i = sourceIndex; i < length; i++)
+            // Null entries are skipped and z is not advanced. length is a count.
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
                if (source[i] != null)
                {
@@ -867,8 +866,8 @@ namespace RalteRex
          try
          {
             int i = destinationIndex;
-            // Each color is wrapped in a new RasterColor, and the loop bound is an end index.
-            for (int j = sourceIndex; j < length; j++)
+            // Each color is wrapped in a new RasterColor, and length is a count.
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                destination[i] = new RasterColor(_rasterColorData[j]);
                i++;
@@ -1067,9 +1066,8 @@ namespace RalteRex
             if (_srcDataType == SourceDataType.INT32_COLLECTION)
             {
                int nRow = destinationIndex;
-               // In the list branch, length is an end index. In the Array.Copy branch below,
-               // length is a count.
-               for (int i = sourceIndex; i < length; i++)
+               // In both the list branch and the Array.Copy branch below, length is a count.
+               for (int i = sourceIndex; i < sourceIndex + length; i++)
                {
                   _int32CollectionData[nRow] = source[i];
                   nRow++;
@@ -1188,8 +1186,8 @@ namespace RalteRex
             try
             {
                int i = destinationIndex;
-               // The loop bound is an end index, and each color is wrapped in a new object.
-               for (int j = sourceIndex; j < length; j++)
+               // length is a count, and each color is wrapped in a new object.
+               for (int j = sourceIndex; j < sourceIndex + length; j++)
                {
                   destination[i] = new RasterColor(_rasterColorData[j]);
                   i++;
@@ -1303,7 +1301,7 @@ namespace RalteRex
             int z = destinationIndex;
             // There is no null check here, unlike the other CopyFrom methods. A null entry throws,
             // and the slots written before it stay written.
-            for (int i = sourceIndex; i < length; i++)
+            for (int i = sourceIndex; i < sourceIndex + length; i++)
             {
                _rasterImages[z] = (Leadtools.RasterImage)source[i].TheObject;
                z++;
@@ -1322,9 +1320,9 @@ namespace RalteRex
             try
             {
                int i = destinationIndex;
-               // The loop bound is an end index. Each image is wrapped in a new RasterImage, and
+               // length is a count. Each image is wrapped in a new RasterImage, and
                // the toolkit image itself is shared with the array.
-               for (int j = sourceIndex; j < length; j++)
+               for (int j = sourceIndex; j < sourceIndex + length; j++)
                {
                   destination[i] = new RasterImage(_rasterImages[j]);
                   i++;
