@@ -137,7 +137,7 @@ namespace RalteRex
 				// own memory.
 				if((flags & RasterMemoryFlags.User) == RasterMemoryFlags.User)
 				{
-					IntPtr userData = (IntPtr)0;
+					IntPtr userData = Marshal.AllocHGlobal(_userDataBuffer == null ? 0 : _userDataBuffer.Length);
 
 					Marshal.Copy(_userDataBuffer, 0, userData, _userDataBuffer == null ? 0 : _userDataBuffer.Length);
 
@@ -825,10 +825,9 @@ namespace RalteRex
 
 				System.Drawing.Region regionObj = _theObject.RegionToGdiPlusRegion(xformObj);
 				
-				// GetHrgn needs a Graphics. One is made over a bitmap of this image, so the region
-				// is converted in the image's own space.
-				Bitmap image = System.Drawing.Image.FromHbitmap(
-					_theObject.ToDib(Leadtools.RasterConvertToDibType.BitmapInfoHeader));
+				// GetHrgn needs a Graphics. One is made over a bitmap of this image's size, so the
+				// region is converted in the image's own space and no GDI bitmap handle is left behind.
+				Bitmap image = new Bitmap(_theObject.Width, _theObject.Height);
 
 				Graphics graphics = System.Drawing.Graphics.FromImage(image);
 
@@ -1338,7 +1337,7 @@ namespace RalteRex
 		{
 			try
 			{
-				IntPtr data = (IntPtr)0;
+				IntPtr data = Marshal.AllocHGlobal(_userDataBuffer == null ? 0 : _userDataBuffer.Length);
 				// The user data length passed on is the buffer length, or 0 when no buffer is set.
 				Marshal.Copy(_userDataBuffer, 0, data, _userDataBuffer == null ? 0 : _userDataBuffer.Length);
 				_theObject.SetUserData(data, (long)(_userDataBuffer == null ? 0 : _userDataBuffer.Length));
