@@ -29,6 +29,7 @@ namespace RalteRex
       public RasterImageResize()
       {
          _theObject = new Leadtools.RasterImageResize();
+         _theObject.Resize += MyRasterImageResizeEventHandler;
       }
 
       #endregion
@@ -41,6 +42,8 @@ namespace RalteRex
       internal RasterImageResize(object theObject)
       {
          _theObject = (Leadtools.RasterImageResize)theObject;
+         if (_theObject != null)
+            _theObject.Resize += MyRasterImageResizeEventHandler;
       }
 
       public virtual object TheObject
@@ -176,6 +179,7 @@ namespace RalteRex
             // afterwards; this is how a client's cancel reaches the library.
             bool tmpCancel = e.Cancel;
             _resizeEventRowBuffer = new byte[e.Bytes];
+            _resizeEventRowBufferCount = e.Bytes;
             e.Image.GetRowColumn(e.Row, e.Column, _resizeEventRowBuffer, 0, e.Bytes);
             // The row is read from the image and copied into the library's unmanaged event buffer,
             // so a client reading ResizeEventRowBuffer sees the same bytes.

@@ -2,6 +2,7 @@
 // RasterColorSpace, RasterRleCompressor). Real: size calculations, nearest-neighbour resizing of rows, byte-order swap of 24/32-bit
 // pixels, 1-bit run-length rows (runs of 16-bit lengths, starting with white=0 runs). Colour-space conversions copy the bytes.
 using System;
+using System.Runtime.InteropServices;
 
 namespace Leadtools
 {
@@ -46,10 +47,13 @@ namespace Leadtools
 		}
 	}
 
-	/// <summary>Reads resized rows from an image (nearest neighbour) into a buffer.</summary>
+	/// <summary>Reads resized rows from an image (nearest neighbour) into a buffer. Each call first copies the source row it
+	/// samples into a pinned buffer and raises Resize with it (column 0, the whole row), so a handler may replace the bytes;
+	/// Cancel leaves the output buffer as it is.</summary>
 	public class RasterImageResize
 	{
 		private RasterImage _image; private int _width, _height;
+		public event EventHandler<RasterImageResizeEventArgs> Resize;
 		public void Start(RasterImage image, int width, int height, int bitsPerPixel, RasterByteOrder order, RasterDitheringMethod ditheringMethod, RasterSizeFlags flags, RasterColor[] palette)
 		{
 			_image = image; _width = width; _height = height;
@@ -58,10 +62,18 @@ namespace Leadtools
 		{
 			var f = _image.Current; int n = Math.Max(1, f.BitsPerPixel / 8);
 			int sy = (int)((long)row * f.Height / _height);
+			var src = new byte[f.BytesPerLine]; Buffer.BlockCopy(f.Data, sy * f.BytesPerLine, src, 0, src.Length);
+			if (Resize != null)
+			{
+				var h = GCHandle.Alloc(src, GCHandleType.Pinned);
+				var e = new RasterImageResizeEventArgs { Image = _image, Row = sy, Column = 0, Buffer = h.AddrOfPinnedObject(), Bytes = src.Length };
+				try { Resize(this, e); } finally { h.Free(); }
+				if (e.Cancel) return;
+			}
 			for (int i = 0; i * n < bytes && column + i < _width; i++)
 			{
 				int sx = (int)((long)(column + i) * f.Width / _width);
-				Buffer.BlockCopy(f.Data, sy * f.BytesPerLine + sx * n, buffer, bufferOffset + i * n, n);
+				Buffer.BlockCopy(src, sx * n, buffer, bufferOffset + i * n, n);
 			}
 		}
 		public void Stop() { _image = null; }
