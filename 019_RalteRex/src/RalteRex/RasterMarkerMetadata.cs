@@ -213,9 +213,9 @@ namespace RalteRex
       {
          if(_theObject == null)
             return null;
-         // Wraps the same toolkit object with no copy, so changes through either wrapper show in
-         // both, while the staged data is not shared.
-         return new RasterMarkerMetadata(_theObject);
+         // Wraps a copy of the toolkit object, so changes through either wrapper do not show in
+         // the other, and the staged data is not shared.
+         return new RasterMarkerMetadata(_theObject.Clone());
       }
 
       //*********************************************************************
@@ -227,8 +227,9 @@ namespace RalteRex
       {  
 		  try
           {
-              // Staged in _data for reading through Data; DataCount keeps its old value.
+              // Staged in _data for reading through Data; DataCount reports its length.
               _data = _theObject.GetData();
+              _dataCount = (_data == null) ? 0 : _data.Length;
           }
           catch (Exception ee)
           {
