@@ -46,6 +46,8 @@ namespace RalteRex
                ctypeCompressRowOutputBuffer[i] = Convert.ToUInt16(this._compressRowOutputBuffer[i]);
 
             Leadtools.RasterRleCompressor.CompressRow(ctypeCompressRowOutputBuffer, this._compressRowInputBuffer, bufferOffset, column, width);
+            for (int i = 0; i < ctypeCompressRowOutputBuffer.Length; ++i)
+               this._compressRowOutputBuffer[i] = ctypeCompressRowOutputBuffer[i];
          }
          catch (Exception a)
          {
@@ -68,6 +70,8 @@ namespace RalteRex
                ctypeCompressRowOutputBuffer[i] = Convert.ToUInt16(this._compressRowOutputBuffer[i]);
 
             Leadtools.RasterRleCompressor.CompressRows(ctypeCompressRowOutputBuffer, this._compressRowInputBuffer, bufferOffset, width, rows);
+            for (int i = 0; i < ctypeCompressRowOutputBuffer.Length; ++i)
+               this._compressRowOutputBuffer[i] = ctypeCompressRowOutputBuffer[i];
          }
          catch (Exception a)
          {
