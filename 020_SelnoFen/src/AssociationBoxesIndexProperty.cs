@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the exclusive end position in source. For example, sourceIndex 0 and
+            // length is the count of entries read from source. For example, sourceIndex 0 and
             // length 2 read entries 0 and 1.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // A null entry is skipped and j is not advanced, so the next box takes that slot.
                if(source[i] != null)
@@ -77,9 +77,9 @@ namespace SelnoFen
       {
          try
          {
-            // i runs over the list to length. The destination must have room from
+            // i runs over length boxes of the list from sourceIndex. The destination must have room from
             // destinationIndex.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.AssociationBox(_boxes[i]);
                j++;
