@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the end position in source, not a count. For example, sourceIndex 3 and
-            // length 6 read entries 3, 4 and 5.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 3 and
+            // length 3 read entries 3, 4 and 5.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Null entries are skipped without moving j, so the copied run stays contiguous.
                if(source[i] != null)
@@ -77,8 +77,8 @@ namespace SelnoFen
       {
          try
          {
-            // length bounds i in the list. The destination array must be large enough already.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of boxes read from the list. The destination array must be large enough already.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.BinaryFilterBox(_boxes[i]);
                j++;
