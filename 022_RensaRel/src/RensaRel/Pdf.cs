@@ -66,11 +66,11 @@ namespace RensaRel
                 int i;
                 int j;
                 i = destinationIndex;
-                // The loop stops when j reaches length, not sourceIndex + length, so length acts
-                // as an end index into source. Null entries are skipped without advancing i, so
+                // The loop stops when j reaches sourceIndex + length, so length is a count of
+                // entries read from source. Null entries are skipped without advancing i, so
                 // the destination stays packed: source {A, null, B} with destinationIndex 0 fills
                 // slots 0 and 1.
-                for (j = sourceIndex; j < length; j++)
+                for (j = sourceIndex; j < sourceIndex + length; j++)
                 {
                     if (source[j] != null)
                     {
@@ -94,9 +94,9 @@ namespace RensaRel
                 int j;
 
                 i = destinationIndex;
-                // Same end-index rule as CopyFrom: j runs from sourceIndex up to length. Null
+                // Same count rule as CopyFrom: j runs from sourceIndex up to sourceIndex + length. Null
                 // slots are not skipped here; each one is still wrapped in a new object.
-                for (j = sourceIndex; j < length; j++)
+                for (j = sourceIndex; j < sourceIndex + length; j++)
                 {
                     // Each destination entry wraps the stored engine object rather than a copy, so
                     // edits through it change the segment held by this array.
