@@ -17,11 +17,11 @@ namespace VALNODEXTwainInterop
 		private Leadtools.Twain.TwainImageEffectsProperties _theObject;
 
 		/// <summary>
-		/// Leaves _theObject null; every member except Empty throws NullReferenceException until
-		/// TheObject is set.
+		/// Starts from the library's Empty settings so COM clients can use the properties directly.
 		/// </summary>
 		public TwainImageEffectsProperties()
 		{
+			_theObject = Leadtools.Twain.TwainImageEffectsProperties.Empty;
 		}
 
 		internal TwainImageEffectsProperties(object theObject)
