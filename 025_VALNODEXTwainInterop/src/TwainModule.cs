@@ -661,8 +661,7 @@ namespace VALNODEXTwainInterop {
 
 
         /// <summary>
-        /// Reading Tested is the only place that fills _tested, so TestedCount reflects the
-        /// collection from the most recent Tested read. Read Tested before TestedCount.
+        /// Reading Tested fills _tested with the toolkit's tested collection.
         /// </summary>
         IReadonlyTwainFastConfigurationInterface ITwainFindFastConfigurationResult.Tested {
             get {
@@ -678,10 +677,10 @@ namespace VALNODEXTwainInterop {
         }
 
         /// <summary>
-        /// Depends on _tested, which only the Tested getter assigns.
+        /// Reads the count from the toolkit's tested collection directly.
         /// </summary>
         int ITwainFindFastConfigurationResult.TestedCount {
-            get { return _tested.Count; }
+            get { return _theObject.Tested.Count; }
         }
 
         #endregion
