@@ -51,7 +51,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// Length acts as an exclusive end index on source: with sourceIndex 1 and length 4,
+        /// Length is a count of source items: with sourceIndex 1 and length 3,
         /// source[1..3] is copied. Null entries are dropped and the next item fills the gap,
         /// because j advances only on a copy. A partial copy is not rolled back.
         /// </summary>
@@ -60,7 +60,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     if (source[i] != null)
                     {
@@ -76,7 +76,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// Copies source positions sourceIndex up to but not including length. Each element is
+        /// Copies length source positions starting at sourceIndex. Each element is
         /// wrapped even if null. The destination must hold every slot from destinationIndex onward,
         /// or ArgumentException is thrown.
         /// </summary>
@@ -85,7 +85,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     destination[j] = new VelviBex.RasterSaveDialogBitsPerPixel(this.theObject[i]);
                     j++;
