@@ -140,9 +140,9 @@ namespace SytaRio
         {
             get
             {
-                // This casts the toolkit list to the interop RasterImageList instead of wrapping
-                // it, so it only succeeds when the underlying object is null.
-                return (RasterImageList)(object)_theObject.ImageList;
+                // The interop RasterImageList is itself the toolkit list, so the owner is returned
+                // as it is; an owner of another type (e.g. a thumbnail browser) or none gives null.
+                return _theObject.ImageList as RasterImageList;
             }
         }
 
