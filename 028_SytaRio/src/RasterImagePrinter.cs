@@ -168,9 +168,8 @@ namespace SytaRio
          // arguments. A null image is passed on to the printer as null.
          _image = ((null == image) ? null : (Leadtools.RasterImage)(image.TheObject));
          _page = page;
-         // An empty name keeps the system default printer. printerName must not be null, because
-         // Equals is called on it.
-         if (!printerName.Equals(""))
+         // An empty or null name keeps the system default printer.
+         if (!string.IsNullOrEmpty(printerName))
             doc.PrinterSettings.PrinterName = printerName;
          doc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintPage);
          // Print raises PrintPage with _image and _page as they are at this point. Another
