@@ -29,9 +29,10 @@ namespace de.syriRia.PatListClient
 
         public void AddItem(object item)
         {
-            // Keys are the next count as a string. After a Remove, this key can match an existing
-            // one, and Add then throws.
-            object key = (Count() + 1).ToString();
+            // Keys are the next count as a string, moved on past any key that is already in use.
+            int next = Count() + 1;
+            while (Entries.ContainsKey(next.ToString())) next++;
+            object key = next.ToString();
             object before = null;
             object after = null;
             Add(ref item, ref key, ref before, ref after);
