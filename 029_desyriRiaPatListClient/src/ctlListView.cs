@@ -50,7 +50,7 @@ namespace de.syriRia.PatListClient
 
           if ((nStyle & WS_HSCROLL) == WS_HSCROLL)      // horizontal scroll bar present
           {
-            SetWindowLong(this.Handle, GWL_STYLE, (nStyle & ~WS_HSCROLL));
+            SetWindowLong(this.Handle, GWL_STYLE, (nStyle & ~(WS_HSCROLL | WS_VSCROLL)));
           }
         }
       }
