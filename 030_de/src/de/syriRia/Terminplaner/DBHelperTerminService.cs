@@ -166,7 +166,7 @@ namespace de.syriRia.Terminplaner
                         if (reader.Read())
                         {
                             var name = reader.GetString(0);
-                            var title = reader.GetString(1);
+                            var title = reader.IsDBNull(1) ? "" : reader.GetString(1);
                             behandlerName = (String.IsNullOrEmpty(title) ? "" : title + " ") + name;
                         }
                     }
