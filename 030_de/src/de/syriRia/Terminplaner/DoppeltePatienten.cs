@@ -54,7 +54,7 @@ namespace de.syriRia.Terminplaner
             using (var conn = new SqlConnection(connStr))
             {
                 conn.Open();
-                Log("Datenbank '" + connStr + "' wurde geöffnet.", indent);
+                Log("Datenbank '" + conn.DataSource + "/" + conn.Database + "' wurde geöffnet.", indent);
 
                 var duplicateGroups = GetDuplicatePatientGroups(conn);
                 Log(string.Format("Es gibt {0} externe Patienten-Ids mit Doppelungen.", duplicateGroups.Count), indent);
