@@ -89,11 +89,11 @@ namespace de.syriRia.Terminplaner.PraxisConcierge
                     DateTime dt = flagTermin.Value;
 
                     TEST.PatientConciergeExportLetIfFailSingleKombiIf(kombiExceptionCounter);
-                    // The first item in input order with this flag supplies the line, not
-                    // necessarily the earliest part, and the stored start time dt is not used.
+                    // The first item in input order with this flag and the stored earliest start
+                    // time dt supplies the line.
                     foreach (PraxisConciergeTerminItem item in terminItems)
                     {
-                        if (item.KombiFlag == kombiFlag)
+                        if (item.KombiFlag == kombiFlag && item.DateTime == dt)
                         {
                             string masterMethode = GetMethodeMaster(conn, item);
                             allZeilen.Add(SetzeZeileZusammen(item.IdExt, item.Tag, item.Uhrzeit, masterMethode, item.Arzt));
