@@ -108,7 +108,7 @@ namespace de.syriRia.Terminplaner
         {
             int hour = 12;
             int minute = 00;
-            if (!string.IsNullOrEmpty(settings.VersendeZeitpunkt))
+            if (settings != null && !string.IsNullOrEmpty(settings.VersendeZeitpunkt))
             {
                 string[] stunden = settings.VersendeZeitpunkt.Split(new char[] { ':' });
                 if (stunden.Length != 0)
@@ -174,7 +174,8 @@ namespace de.syriRia.Terminplaner
             }
             finally
             {
-                // If reading settings failed, settings is still null here.
+                // If reading settings failed, settings is still null here and the default send
+                // time applies.
                 StartTimer(settings);
             }
         }
