@@ -34,6 +34,7 @@ namespace de.syriRia.Terminplaner.ServiceScheduler
         private Action<string> mMessageLoggerCallback;
 
         private Dictionary<string, JobInfo> mJobInfos;
+        private readonly object mJobLock = new object();
         private Timer mTimer;
 
         private bool mTimerSilentMode;
@@ -119,6 +120,7 @@ namespace de.syriRia.Terminplaner.ServiceScheduler
         public JobInfo GetJobInfo(string jobKey)
         {
             JobInfo singleJob = null;
+            lock (mJobLock)
             if (mJobInfos.ContainsKey(jobKey))
             {
                 singleJob = mJobInfos[jobKey];
@@ -185,14 +187,19 @@ namespace de.syriRia.Terminplaner.ServiceScheduler
             bool added = false;
             if (mAllowCustomTime)
             {
-                // Limit 1 makes the job run once and then be removed.
-                added = AddJob(jobFunction, jobKey, 1); // 1 -> CustomTimerJob
-                if (added || (!added && overWriteJob))
+                lock (mJobLock)
                 {
-                    // Without the time set, GetValue would give DateTime.MinValue and the job
-                    // would be due at once.
-                    GetJobInfo(jobKey).SetValue(CustomExecutionTimeKey, executionDate);
-                    added = true;
+                    if (overWriteJob)
+                        RemoveCustomTimerJob(jobKey);
+                    // Limit 1 makes the job run once and then be removed.
+                    added = AddJob(jobFunction, jobKey, 1); // 1 -> CustomTimerJob
+                    if (added || (!added && overWriteJob))
+                    {
+                        // Without the time set, GetValue would give DateTime.MinValue and the job
+                        // would be due at once.
+                        GetJobInfo(jobKey).SetValue(CustomExecutionTimeKey, executionDate);
+                        added = true;
+                    }
                 }
             }
             else
@@ -218,6 +225,7 @@ namespace de.syriRia.Terminplaner.ServiceScheduler
             bool removed = false;
             try
             {
+                lock (mJobLock)
                 if (mJobInfos != null && mJobInfos.ContainsKey(jobKey))
                 {
                     mJobInfos.Remove(jobKey);
@@ -242,6 +250,7 @@ namespace de.syriRia.Terminplaner.ServiceScheduler
         private bool AddJob(Func<JobInfo, bool, bool> jobFunction, string jobKey, int maxExecutions)
         {
             bool added = false;
+            lock (mJobLock)
             if (mJobInfos != null && !mJobInfos.ContainsKey(jobKey))
             {
                 // The job carries the timer's name as its TimerJobName.
@@ -327,6 +336,7 @@ namespace de.syriRia.Terminplaner.ServiceScheduler
         {
             try
             {
+                lock (mJobLock)
                 if (!TimerSilentMode)
                 {
                     List<string> removeJobs = new List<string>();
