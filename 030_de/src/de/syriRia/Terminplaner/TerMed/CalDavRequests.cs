@@ -202,7 +202,7 @@ namespace de.syriRia.Terminplaner.TerMed
             // A null or empty content sends no body, as for DELETE.
             if (!string.IsNullOrEmpty(content))
             {
-                request.Content = new StringContent(content);
+                request.Content = new StringContent(content, System.Text.Encoding.UTF8, method == "PUT" ? "text/calendar" : "application/xml");
             }
 
             if (headers != null)
