@@ -17,13 +17,14 @@ namespace de.syriRia.Terminplaner.TerMed
     {
 
         /// <summary>
-        /// The highest booking id handled is written to the database even if a later call throws,
-        /// so a restart resumes after the bookings already processed.
+        /// The highest booking id handled is written to the database only when all calls succeed,
+        /// so a restart after a failure handles the bookings again.
         /// </summary>
         public static void TermineBeiTerMedBlockierenUndDBAktualisieren(SqlConnection sqlConn, string pwd, int cmdTimeoutInSeconds, MOTerminbereicheFürTerMedNachDoktoren moTermine)
         {
             // Stays zero when nothing was processed, and then nothing is written.
             var maxBelTermineId = 0;
+            var erfolgreich = false;
             try
             {
                 foreach (var doctor in moTermine)
@@ -51,6 +52,7 @@ namespace de.syriRia.Terminplaner.TerMed
                         TerMedLog.TagesReport("Aktualisieren der freien Zeiten bei TerMed für den Online-Behandler {0}: {1} Std-Termine betroffen.", behandlerIdTerMed, counter);
                     }
                 }
+                erfolgreich = true;
             }
             catch
             {
@@ -58,9 +60,9 @@ namespace de.syriRia.Terminplaner.TerMed
             }
             finally
             {
-                // Runs on failure as well, so only bookings handled before the exception count
-                // towards the recorded id.
-                if (maxBelTermineId != 0)
+                // Records the id only when every booking was handled, so none with a lower id is
+                // skipped after a failure.
+                if (erfolgreich && maxBelTermineId != 0)
                 {
                     SyncStatus.LetzteBelTerminMasterIdEintragen(sqlConn, maxBelTermineId);
                 }
