@@ -51,7 +51,7 @@ namespace de.syriRia.Terminplaner.TerMed
 
         public static void LogString(string s)
         {
-            Log(s);
+            Log("{0}", s);
         }
 
         /// <summary>
