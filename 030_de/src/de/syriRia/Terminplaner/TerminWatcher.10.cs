@@ -419,14 +419,20 @@ namespace de.syriRia.Terminplaner
 
                 if (mLadeErfolg)
                 {
-                    // The state returned by saving is not checked, so a save counts as
-                    // "gespeichert" whatever state comes back.
+                    // A non-empty state returned by saving is reported as an error result.
                     mLadeStammdaten.SpeichereMethodenPraxis(0, out sState);
 
-                    tmpData.Add("OK");
-                    tmpData.Add("");
-                    mLadeErfolg = true;
-                    tmpData.Add("gespeichert");
+                    if (sState != "")
+                    {
+                        tmpData = CreateErrorResult(sState);
+                    }
+                    else
+                    {
+                        tmpData.Add("OK");
+                        tmpData.Add("");
+                        mLadeErfolg = true;
+                        tmpData.Add("gespeichert");
+                    }
                 }
                 else
                 {
