@@ -126,7 +126,7 @@ namespace de.syriRia.Terminplaner
             Verboser.WriteLineInfo(string.Format("StartePraxisServer - mServerName = {0}, Computername {1}", mServerName, Computername));
 
             fehler = string.Format("Service für {0} bereits gestartet.", praxisInfo.PraxisName);
-            if (IsServiceOnline(mServerName, Convert.ToInt16(mPort)))
+            if (IsServiceOnline(mServerName, Convert.ToInt32(mPort)))
             {
                 WatcherInfoOut(fehler);
                 return ServerStartFehler.ServerBereitsgestartet;
