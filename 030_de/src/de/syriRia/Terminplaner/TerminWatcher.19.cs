@@ -144,13 +144,11 @@ namespace de.syriRia.Terminplaner
 				ViomediAccountSettings account = Viomedi.ViomediAccount.Load();
 				if (account != null)
 				{
-					// Encodes with Encoding.Default, while SaveViomediAccount decodes with UTF-8.
-					// Both agree only for characters that the system code page maps the same way
-					// as UTF-8.
-					string base64EMail = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(account.EMail));
+					// Encodes with UTF-8, the same encoding SaveViomediAccount decodes with.
+					string base64EMail = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(account.EMail));
 
 					string password = account.GetUnsecurePassword();
-					string base64Password = Convert.ToBase64String(System.Text.Encoding.Default.GetBytes(password));
+					string base64Password = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(password));
 
 					result.Add(base64EMail);
 					result.Add(base64Password);
