@@ -205,13 +205,13 @@ namespace de.syriRia.Terminplaner
                 {
                    foreach(var termin in termine)
                     {
-                        // The gap is this appointment's PatVon minus the checked-in appointment's
-                        // PatBis. It is not an absolute value, so appointments that start before
-                        // the checked-in one ends also pass. Example: the checked-in one ends at
-                        // 600, another starts at 620, and the threshold is 30: 20 <= 30, so it is
-                        // checked in too.
+                        // The gap is measured from the end of the earlier appointment to the start
+                        // of the later one, in whichever order they fall, so overlapping
+                        // appointments also pass. Example: the checked-in one ends at 600, another
+                        // starts at 620, and the threshold is 30: 20 <= 30, so it is checked in too.
                         if (termin.BelegteTermineID != terminInQuestion.BelegteTermineID &&
-                             termin.Datum == currentDBDate && (termin.PatVon - terminInQuestion.PatBis) <= minutenAbstand)
+                             termin.Datum == currentDBDate &&
+                             Math.Max(termin.PatVon - terminInQuestion.PatBis, terminInQuestion.PatVon - termin.PatBis) <= minutenAbstand)
                         {
                             // Multi-CheckIn
                             HttpStatusCode status = 0;
