@@ -298,7 +298,7 @@ namespace de.syriRia.Terminplaner
 
                 // A time already passed today moves to tomorrow. For example, with a user time of
                 // 06:30, at 07:00 the next run is tomorrow at 06:30, a difference of 23 h 30 min.
-                if (DateTime.Now.Hour > mUserExecutionTime.Hours || (DateTime.Now.Hour == mUserExecutionTime.Hours && DateTime.Now.Minute > mUserExecutionTime.Minutes))
+                if (nextUserDate <= DateTime.Now)
                     nextUserDate = nextUserDate.AddDays(1);
                 return (nextUserDate - DateTime.Now);
             }
