@@ -197,7 +197,11 @@ namespace de.syriRia.Terminplaner
 					}
 					else
 					{
-						TerMedLog.Log("Kein TerMed konfiguriert.");
+						OnlineTerminOptions settings = OnlineTerminvergabeSettingsHelper.ReadOnlineTerminvergabeSettingsOrSetDefault(conn, false);
+						if (settings != null && settings.OnlineTerminModusInt == OnlineTerminModus.TerMed)
+							InitOnlineTermineSyncObjectsIf(settings, ausloeser);
+						else
+							TerMedLog.Log("Kein TerMed konfiguriert.");
 					}
 				}
 			}
@@ -520,6 +524,9 @@ namespace de.syriRia.Terminplaner
 					if (Settings.OnlineTerminModusInt == OnlineTerminModus.Terminland)
 					{
 						mMyMasterDatabase.SchreibeSystemReport("Die Terminland-Synchronisation wurde durch einen Service-Befehl ausgelöst.", true, false);
+
+						if (TLSyncCoordinator == null)
+							InitTLSyncCoordinator();
 
 						TLSyncErgebnis ergebnis = TLSyncCoordinator.TLSync(new TLSyncParams(mProviderString.NonADODBConnectionString, mMyMasterDatabase, true));
 						CreateBlockiertErrorResultIf(ergebnis, data);
