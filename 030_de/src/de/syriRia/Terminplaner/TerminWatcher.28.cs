@@ -427,7 +427,7 @@ namespace de.syriRia.Terminplaner
                                     // der auf uns verweist. Wir finden aber einen anderen.
                                     //konsistent, reunion!
                                     mDublicateToDeletePatid = Loeschid;
-                                    ReunionWritten = true;
+                                    ReunionWritten = (Loeschid != OkId);
                                 }
                                 else
                                 {
@@ -1319,8 +1319,8 @@ namespace de.syriRia.Terminplaner
 
         }
         /// <summary>
-        /// Updates the deletion flag and notes of an appointment already copied for this patient,
-        /// MVZ and service id. Otherwise it inserts a new one under the patient that Umzulegende
+        /// Updates the deletion flag and notes of an appointment already copied for this MVZ and
+        /// service id. Otherwise it inserts a new one under the patient that Umzulegende
         /// redirects to, if any.
         /// </summary>
         private bool InsertNeuenTermin(IDataRecord reader, int PatIdEigenePraxis, int MVZNummer)
@@ -1335,10 +1335,9 @@ namespace de.syriRia.Terminplaner
 
                     conn.Open();
 
-                    // The match includes the practice PatId. After a merge moved the appointment
-                    // to another patient, it is not found here and is inserted a second time.
-                    string sqlppt ="where PatID=" + PatIdEigenePraxis.ToString() +
-                        " and MVZlfdNummer=" + MVZNummer.ToString()  +
+                    // The match uses only the MVZ number and service appointment id, so an
+                    // appointment that a merge moved to another patient is still found here.
+                    string sqlppt ="where MVZlfdNummer=" + MVZNummer.ToString()  +
                     " and ExtTerminId=" + reader["BelegteTermineId"].ToString();
 
                     string sql = "Select * from PatientTermine " + sqlppt;
