@@ -290,8 +290,8 @@ namespace de.syriRia.Terminplaner
             int recAffected = 0;
 
             // Deletes every row of a duplicate group (same name, first name and birth date number)
-            // that has no external id and no booked appointment, so a group in which all rows
-            // qualify loses all of them.
+            // that has no external id and no booked appointment; a group in which all rows
+            // qualify keeps the row with the lowest PatId.
             string sqlRemove = "delete p from " + Environment.NewLine +
                 "(" + Environment.NewLine +
                 "select PatName, Vorname, GeburtsdatumZahl, Count(*) as cnt from Patienten" + Environment.NewLine +
@@ -302,7 +302,9 @@ namespace de.syriRia.Terminplaner
                 "where isnull(p.IdExtern,0)= 0 and p.PatId not in" + Environment.NewLine +
                 "(" + Environment.NewLine +
                 "select PatientenId from BelTermineMaster" + Environment.NewLine +
-                ")";
+                ")" + Environment.NewLine +
+                "and exists (select 1 from Patienten as q where q.PatName = p.PatName and q.Vorname = p.Vorname and q.GeburtsdatumZahl = p.GeburtsdatumZahl" + Environment.NewLine +
+                "and (q.PatId < p.PatId or isnull(q.IdExtern,0) <> 0 or q.PatId in (select PatientenId from BelTermineMaster)))";
 
             using (SqlCommand sqlRemoveCommand = new SqlCommand(sqlRemove, sqlConn))
             {
