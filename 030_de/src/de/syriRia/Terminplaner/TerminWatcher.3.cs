@@ -225,7 +225,7 @@ namespace de.syriRia.Terminplaner
                     termins.Add(t);
                 }
 
-                if (termins.Count >= (maxResults - 1)) break;
+                if (termins.Count >= maxResults) break;
             }
 
             return termins;
