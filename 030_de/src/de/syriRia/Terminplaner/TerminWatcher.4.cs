@@ -28,9 +28,10 @@ namespace de.syriRia.Terminplaner
             StringBuilder responses = new StringBuilder();
             string x = parts[0];
             if (x == null) x = "";
+            x = x.Replace("\r\n", "\n");
             if (x.EndsWith("\n")) x = x.Substring(0, x.Length - 1);
             string tmp = 
-                parts[0].EndsWith("\r\n")
+                x.EndsWith("\r\n")
                 ? ""
                 : "\r\n";
 
