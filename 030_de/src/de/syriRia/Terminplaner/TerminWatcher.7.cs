@@ -60,7 +60,7 @@ namespace de.syriRia.Terminplaner
             }
             finally
             {
-                if (rs != null)
+                if (rs != null && rs.State != 0)
                 {
                     rs.Close();
                 }
@@ -135,7 +135,7 @@ namespace de.syriRia.Terminplaner
             }
             finally
             {
-                if (rs != null)
+                if (rs != null && rs.State != 0)
                 {
                     rs.Close();
                 }
@@ -487,9 +487,10 @@ namespace de.syriRia.Terminplaner
                 mclAdminTool.SwitchTerminvergabe(ref mMyMasterDatabase);
 
                 var loeschen = mclAdminTool.ByteLoescheTermin(ref belTermin, ref letztNameExt, ref vornameExt, ref patID, ref nochNichtErschienenĹöschen, ref FallUnbekannt, ref ArtBuchung);
-                // Runs whether or not ByteLoescheTermin succeeded, so the entry is removed from
-                // mDates in both cases.
-                mDates.DeleteTermin(belTermin.get_BelegteTermineID());
+                // Runs only when ByteLoescheTermin succeeded, so mDates keeps entries that still
+                // exist in the database.
+                if (loeschen)
+                    mDates.DeleteTermin(belTermin.get_BelegteTermineID());
 
                 if (!loeschen)
                 {
