@@ -236,6 +236,7 @@ namespace de.syriRia.Terminplaner
 
                                             }
                                         }
+                                        else TypInfoplaner = false;
                                         Systeminfo = mclSystemInfo;
                                         InfOData = XmlUmwandler.WandleObjectInXMLStringNew(ref Systeminfo, true);
                                         mMyMasterDatabase.SchreibeSystemReport("Wizard Datenbank erstellt: " + DateTime.Now.ToString("HH:mm:ss tt"), false, false);
