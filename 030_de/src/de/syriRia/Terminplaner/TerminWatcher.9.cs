@@ -565,7 +565,8 @@ namespace de.syriRia.Terminplaner
                 ausgabe.Add(mMyMasterDatabase.DarfManuellenTerminVergeben.ToString());
                 ausgabe.Add(mMyMasterDatabase.DarfNeuPatAutomatischAnlegen.ToString());
 
-                ausgabe.Add(mMyMasterDatabase.mErlaubteMethodenInFremdPraxis.Count.ToString());
+                int methodenAnzahlIndex = ausgabe.Count;
+                ausgabe.Add("");
                 foreach (clMethode methode in mMyMasterDatabase.mErlaubteMethodenInFremdPraxis)
                 {
                     if (!methode.geloescht)
@@ -587,6 +588,7 @@ namespace de.syriRia.Terminplaner
 
                     }
                 }
+                ausgabe[methodenAnzahlIndex] = (ausgabe.Count - methodenAnzahlIndex - 1).ToString();
                 ausgabe.Add(mMyMasterDatabase.colMethodenPlaeneInFremdPraxis.Count().ToString());
                 foreach (var ma in mMyMasterDatabase.colMethodenPlaeneInFremdPraxis)
                 {
