@@ -332,7 +332,7 @@ namespace de.syriRia.Terminplaner
                     // moves forward by blockSize after each block.
                     int cntOfData = int.Parse(e.State.ToDo[2].ToString());     // Wenn die Meldung von mehr als einem Termin stammt, steht hier die Anzahl der Datenblöcke
                     int offset = 3;                                               // die Datenblöcke beginnen hier
-                    int blockSize = 5;                                          // eine Meldung hat diese Anzahl an Elementen
+                    int blockSize = 6;                                          // eine Meldung hat diese Anzahl an Elementen
                     for (int i = 0; i < cntOfData; i++)                     // Für jede Nachricht, die von mehr als einem Termin stammt
                     {
                         string uuidTermin = e.State.ToDo[offset].ToString();
