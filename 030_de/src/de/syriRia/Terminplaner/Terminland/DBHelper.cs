@@ -530,6 +530,8 @@ namespace de.syriRia.Terminplaner.Terminland
                     {
                         string tlTermID = termin.Source;
 
+                        try
+                        {
                         using (MemoryStream stream = new MemoryStream())
                         {
                             var cfgTLConfig = TerminlandCFG.FromFile();
@@ -541,9 +543,9 @@ namespace de.syriRia.Terminplaner.Terminland
                             int methodeIdMO = 0;
                             int behandlerIdMO = 0;
 
-                            // Enum.Parse throws on an unknown status string. The outer catch then
-                            // ends processing of all remaining events, and the client is still
-                            // notified in finally.
+                            // Enum.Parse throws on an unknown status string. The catch around this
+                            // event then logs it and skips only this event; the rest are still
+                            // processed.
                             TLTerminStatus statusTL = (TLTerminStatus)Enum.Parse(typeof(TLTerminStatus), termin.Status);
 
                             // Cancelled events carry no date or mapping data, so they are stored
@@ -554,7 +556,7 @@ namespace de.syriRia.Terminplaner.Terminland
                                 methodeIdTL = TerminlandAttributeHelper.GetMethodeAttributeValue(termin, cfgTLConfig).SourceID;
                                 calendarSourceID = termin.Calendar.Source;
                                 // The dictionary indexers throw when the method or calendar has no
-                                // match. That also ends the whole batch through the outer catch.
+                                // match. That also skips only this event.
                                 methodeIdMO = cfgTLMatching.Matching[methodeIdTL].ID;
                                 behandlerIdMO = cfgTLMatching.MatchingCalendar[calendarSourceID].ID;
                             }
@@ -577,6 +579,11 @@ namespace de.syriRia.Terminplaner.Terminland
                             {
                                 InsertTerminlandTermin(conn, tlTermID, sqlXMLData, datum, methodeIdTL, calendarSourceID, methodeIdMO, behandlerIdMO, statusMOStr, status, updateTime);
                             }
+                        }
+                        }
+                        catch (Exception exc)
+                        {
+                            TLLog.LogIf(string.Format("Der Online-Termin '{0}' konnte nicht gespeichert werden:{1}{2}", tlTermID, Environment.NewLine, exc));
                         }
                     }
                 }
