@@ -433,12 +433,12 @@ namespace de.syriRia.Terminplaner.Terminland
             // die to-Do-Liste bestimmen, die überwacht werden soll
             TLUpDownFile todo = sessionInfo.LastUpDownFile;
             var mapReplaceTodoList = new List<TLMapReplace>();
-            // This assumes the previous file has non-null Map and Replace arrays.
-            foreach (TLMap m in todo.Body.Map)
+            // Missing Map or Replace arrays in the previous file are treated as empty.
+            foreach (TLMap m in todo.Body.Map ?? new TLMap[0])
             {
                 mapReplaceTodoList.Add(new TLMapReplace(m.CmdID, m.VEvent, TerminlandCmd.Map, TerminlandTerminStatus.Hinzugefuegt));
             }
-            foreach (TLReplace r in todo.Body.Replace)
+            foreach (TLReplace r in todo.Body.Replace ?? new TLReplace[0])
             {
                 TerminlandTerminStatus terminStatus = TerminlandTerminStatus.Storniert;
                 // A replace that was sent as ACCEPTED confirms the appointment as added. Any other
@@ -519,7 +519,7 @@ namespace de.syriRia.Terminplaner.Terminland
         {
             bool erfolgreichBestätigt = true;
             // die to-Do-Liste bestimmen, die überwacht werden soll
-            foreach (TLReplace r in sessionInfo.LastUpDownFile.Body.Replace)
+            foreach (TLReplace r in sessionInfo.LastUpDownFile.Body.Replace ?? new TLReplace[0])
             {
                 TLCommand cmd = new TLCommand(r.CmdID, TerminlandCmd.Replace);
 
