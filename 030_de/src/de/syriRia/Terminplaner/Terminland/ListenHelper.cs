@@ -144,10 +144,12 @@ namespace de.syriRia.Terminplaner.Terminland
                 termineContainer.ZuBestätigendeOnlineTermineAnfragen.Remove(item);
             }
 
-            // Entries from both source lists are removed only from VonTerminlandStornierteTermine.
+            // Entries from both source lists are removed from both VonTerminlandStornierteTermine
+            // and VonTerminlandGelöschteTermine.
             foreach (TLStornoUndLöschungsBestätigung item in unnEntf5)
             {
                 termineContainer.VonTerminlandStornierteTermine.Remove(item);
+                termineContainer.VonTerminlandGelöschteTermine.Remove(item);
             }
         }
 
