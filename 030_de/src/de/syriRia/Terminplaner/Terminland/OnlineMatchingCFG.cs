@@ -276,7 +276,7 @@ namespace de.syriRia.Terminplaner.Terminland
                         in_matching = false;
                         in_matching_calendar = true;
                     }
-                    else
+                    else if (aktuelle_zeile.Length > 0)
                     {
                         if (in_matching)
                         {
@@ -362,8 +362,8 @@ namespace de.syriRia.Terminplaner.Terminland
 
         /// <summary>
         /// Splits at the first underscore. For example "ItemIDext_3 = 7" gives ["ItemIDext_", "3",
-        /// "7"]. A line without "=" makes parts[1] throw, and that includes a blank line inside a
-        /// section. Text after a second "=" is dropped.
+        /// "7"]. A line without "=" makes parts[1] throw; blank lines are dropped before they get
+        /// here. Text after a second "=" is dropped.
         /// </summary>
         private static string[] ZerlegeZeile(string line)
         {
