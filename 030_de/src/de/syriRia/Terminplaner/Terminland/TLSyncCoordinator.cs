@@ -425,7 +425,7 @@ namespace de.syriRia.Terminplaner.Terminland
         private void communicator_AnfrageFreieZeiten(object sender, TLFreieZeitenEventArgs e)
         {
             // eventuell "holen" die freien Zeiten im Stack hoch
-            AnfrageFreieZeiten(sender, e);
+            if (AnfrageFreieZeiten != null) AnfrageFreieZeiten(sender, e);
         }
 
         private void communicator_OnlineTermineAutomatischSpeichern(object sender, OnlineTermineAutomatischSpeichernEventArgs e)
