@@ -68,6 +68,7 @@ namespace de.syriRia.Terminplaner.Terminland
 			catch (Exception ex)
 			{
 				ausnahmeMsg = ex.Message;
+				tlCommandResult = TLCommandResult.Error;
 			}
 			finally
 			{
