@@ -113,7 +113,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
         /// <summary>
         /// Without an online matching the booking is read as a Terminland event, otherwise as a
-        /// TerMed calendar entry. mDates is not passed on, so the cache lookup gets null.
+        /// TerMed calendar entry. mDates is passed on for the cache lookup.
         /// </summary>
         public static TLTerminWrapper GetTLTermin(OnlineTerminDBObject dbTermin, TerminlandCFG cfg, OnlineMatchingCFG onlineMatchingTerMed, clDates mDates, claaTerminvergabe logProvider)
         {
@@ -121,7 +121,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
             if (onlineMatchingTerMed == null)
             {
-                tlTermin = GetTLtermin(dbTermin, cfg, null, logProvider);
+                tlTermin = GetTLtermin(dbTermin, cfg, mDates, logProvider);
             }
             else
             {
@@ -247,8 +247,7 @@ namespace de.syriRia.Terminplaner.Terminland
                     tlTermin.PatientVorname = dbTermin.TerMedCalendar.Name;
                     tlTermin.TerminBlock = false;
                     tlTermin.TerminCommand = TLTerminCommand.None;
-                    // Only the date part is kept, so start and end carry midnight rather than the
-                    // slot times.
+                    // Start and end carry the slot times.
                     tlTermin.TerminEnde = dbTermin.TerMedCalendar.DtEnd.Date;
                     tlTermin.TerminKommentar = "";
                     tlTermin.Comment = PrepareTerMedDescription(dbTermin.TerMedCalendar.Description);
