@@ -182,7 +182,7 @@ namespace de.syriRia.Terminplaner
 
         public clDate Add(Int64 datum, clDate date)
         {
-            clDate res = new clDate();
+            clDate res = date ?? new clDate();
             mDates.Add(datum, res);
             return res;
         }
@@ -393,7 +393,7 @@ namespace de.syriRia.Terminplaner
                 mBehandler.set_lfdNummer((Int32)GibReaderInhaltZuFeldName("lfdNummer", reader));
                 mBehandler.set_PersonBis((Int32)GibReaderInhaltZuFeldName("PersonBis", reader));
                 mBehandler.set_PersonId((Int32)GibReaderInhaltZuFeldName("PersonId", reader));
-                mBehandler.set_PersonVon((Int32)GibReaderInhaltZuFeldName("lfdNummer", reader));
+                mBehandler.set_PersonVon((Int32)GibReaderInhaltZuFeldName("PersonVon", reader));
 
                 blnSucc = true;
             }
@@ -418,7 +418,7 @@ namespace de.syriRia.Terminplaner
 
             Type xxx1Typ = reader.GetFieldType(ix);
             xxreadin = reader[ix];
-            if (xxreadin == null)
+            if (xxreadin == null || xxreadin == DBNull.Value)
             {
                 switch (xxx1Typ.Name.ToString())
                 {
@@ -487,6 +487,8 @@ namespace de.syriRia.Terminplaner
                 aclBelegteTermine.set_KombMasterId(GibReaderInhaltZuFeldName("MethodeMaster", reader).ToString());
                 aclBelegteTermine.set_Notiz(GibReaderInhaltZuFeldName("Notiz", reader).ToString());
                 aclBelegteTermine.set_PersonID(0);
+
+                blnSucc = true;
             }
             catch (Exception e)
             {
@@ -591,6 +593,8 @@ namespace de.syriRia.Terminplaner
                 mclBelegterfuerTag.set_Aufgerufen((short)GibReaderInhaltZuFeldName("Aufgerufen", reader));
                 mclBelegterfuerTag.set_AufrufModus((short)GibReaderInhaltZuFeldName("AufrufModus", reader));
                 mclBelegterfuerTag.set_NotizETerminal((string)GibReaderInhaltZuFeldName("NotizETerminal", reader));
+
+                blnSucc = true;
             }
             catch (Exception e)
             {
