@@ -236,8 +236,8 @@ namespace de.syriRia.Terminplaner
             Email = mRecordSets.Fields["email"].Value.ToString();
             GeburtsdatumZahl = (int)(mRecordSets.Fields["GeburtsDatumZahl"].Value);
             Geschlecht = mRecordSets.Fields["Geschlecht"].Value.ToString();
-            // dummy holds BevorzugterBehandler when FirmenPointer is read below. If FirmenPointer
-            // is DBNull, FirmenPointer takes the preferred-practitioner value, not 0.
+            // dummy is reset to 0 before FirmenPointer is read below. If FirmenPointer
+            // is DBNull, FirmenPointer is 0.
             int dummy = (int)(mRecordSets.Fields["BevorzugterBehandler"].Value);
             BevorzugterBehandler = dummy;
             Fax = mRecordSets.Fields["Fax"].Value.ToString();
@@ -246,6 +246,7 @@ namespace de.syriRia.Terminplaner
             // Only FirmenPointer, OffsetinTagen and KeineSMSVersenden are checked for DBNull. The
             // other int, short and bool casts throw InvalidCastException on a NULL column.
             // ToString on a DBNull string column gives "", not null.
+            dummy = 0;
             if (!Convert.IsDBNull(mRecordSets.Fields["FirmenPointer"].Value))
             {
                 dummy = (int)(mRecordSets.Fields["FirmenPointer"].Value);
