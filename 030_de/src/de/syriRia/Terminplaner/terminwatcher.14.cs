@@ -147,7 +147,8 @@ namespace de.syriRia.Terminplaner
                                     }
                                 }
 
-                                UpdatePraxisTable(((string)e.State.ToDo[4]), ((string)e.State.ToDo[5]), ((string)e.State.ToDo[6]));
+                                if (e.State.ToDo.Count > 6)
+                                    UpdatePraxisTable(((string)e.State.ToDo[4]), ((string)e.State.ToDo[5]), ((string)e.State.ToDo[6]));
                             }
                         }
                     }
