@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data.Common;
+using System.Globalization;
 using Leadtools.Medical.Workstation.DataAccessLayer;
 using Leadtools.Dicom.Scu.Common;
 using Workstation.DataAccessLayer.Example.Properties;
@@ -308,8 +309,8 @@ namespace Workstation.DataAccessLayer.Example
             study.IsStudyDescriptionNull()? String.Empty: study.StudyDescription,
             study.IsAdminDiagDescNull()? String.Empty: study.AdminDiagDesc,
             study.IsPatientAgeNull()? String.Empty: study.PatientAge,
-            study.IsPatientSizeNull()? -1: study.PatientSize,
-            study.IsPatientWeightNull()? -1: study.PatientWeight,
+            (study.IsPatientSizeNull()? -1: study.PatientSize).ToString(CultureInfo.InvariantCulture),
+            (study.IsPatientWeightNull()? -1: study.PatientWeight).ToString(CultureInfo.InvariantCulture),
             study.IsOccupationNull()? String.Empty: study.Occupation,
             study.IsAddPatientHistoryNull()? String.Empty: study.AddPatientHistory,
             study.IsInterpAuthNull()? String.Empty: study.InterpAuth,
