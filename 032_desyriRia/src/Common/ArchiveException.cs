@@ -81,6 +81,13 @@ namespace de.syriRia.Common
 		protected ArchiveException( SerializationInfo info, StreamingContext context)
 			:base( info, context)
 		{
+			mReason = (Cause)info.GetInt32( "ArchiveException.Reason" );
+		}
+
+		public override void GetObjectData( SerializationInfo info, StreamingContext context )
+		{
+			base.GetObjectData( info, context );
+			info.AddValue( "ArchiveException.Reason", (int)mReason );
 		}
 		#endregion
 
