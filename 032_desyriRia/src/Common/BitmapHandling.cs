@@ -1131,18 +1131,21 @@ namespace de.syriRia.Common
         }
 
         /// <summary>
-        /// Managed overload that encodes the file name as ASCII bytes and forwards to the byte[]
-        /// import. The compiler picks between the two overloads by the type of the last argument,
+        /// Managed overload that encodes the file name in the system ANSI code page, adds a
+        /// terminating zero byte and forwards to the byte[] import. The compiler picks between
+        /// the two overloads by the type of the last argument,
         /// so a string always lands here.
         /// </summary>
         public static int WriteBitmapToFile(IntPtr header, IntPtr bitmap, uint size, string fileName)
         {
-            // Encoding.ASCII turns every character outside 7-bit ASCII into '?', so a path with
-            // umlauts or other non-ASCII letters names a different file on the native side.
-            // GetBytes also adds no trailing zero byte: the array length equals the character
-            // count, and only the pointer crosses the boundary, not the length. A null fileName
-            // throws ArgumentNullException before the native call is made.
-            return WriteBitmapToFile(header, bitmap, size, Encoding.ASCII.GetBytes(fileName));
+            // Encoding.Default is the system ANSI code page, the same one a narrow native char*
+            // path is read in, so umlauts and other letters of that code page are kept. Only the
+            // pointer crosses the boundary, not the length, so one zero byte is appended to end
+            // the string. A null fileName throws ArgumentNullException before the native call is
+            // made.
+            byte[] name = Encoding.Default.GetBytes(fileName);
+            Array.Resize(ref name, name.Length + 1);
+            return WriteBitmapToFile(header, bitmap, size, name);
         }
     }
 }
