@@ -434,7 +434,7 @@ namespace de.syriRia.Common
         private BulkData(BulkData data)
             : this()
         {
-            Trace.WriteLine(string.Format(">BulkData[{0}] Get Data from BulkData[{1}}", mOrdinal, data.Ordinal));
+            Trace.WriteLine(string.Format(">BulkData[{0}] Get Data from BulkData[{1}]", mOrdinal, data.Ordinal));
             mVersion = data.mVersion;
             mType = data.mType;
             mOriginalSize = data.mOriginalSize;
@@ -537,7 +537,8 @@ namespace de.syriRia.Common
             {
                 if (extension.HasValue)
                 {
-                    using (Stream inStream = extension.GetStream())
+                    Stream inStream = extension.GetStream();
+                    try
                     {
                         if (inStream != null)
                         {
@@ -564,6 +565,13 @@ namespace de.syriRia.Common
                             {
                                 DeserializeStrippedData(inStream, (int)inStream.Length, false);
                             }
+                        }
+                    }
+                    finally
+                    {
+                        if ((extension.OwnsStream) && (inStream != null))
+                        {
+                            inStream.Close();
                         }
                     }
                 }
@@ -1258,7 +1266,7 @@ namespace de.syriRia.Common
             if (stream.CanSeek)
             {
                 int oldpos = (int)stream.Position;
-                stream.Seek(-(FooterSize - 1), SeekOrigin.End);
+                stream.Seek(-FooterSize, SeekOrigin.End);
                 DeserializeFooter(stream);
                 stream.Seek(oldpos, SeekOrigin.Begin);
             }
@@ -2190,6 +2198,8 @@ namespace de.syriRia.Common
 
             Verboser.WriteLineInfo(VCAT, string.Format("BulkData[{0}] = (BulkData){1}", result.Ordinal, (buffer == null) ? "null" : "byte[" + buffer.Length + "]"));
             result.Joined = true;
+            if (buffer != null)
+                result.LookupHeader(buffer);
             result.Buffer = buffer;
             if (buffer != null)
             {
