@@ -15,8 +15,7 @@ namespace de.syriRia.Common
         #region Properties
 
         /// <summary>
-        /// Defaults to HashCodeMissmatch, so a deserialized instance keeps this value unless the
-        /// base restores it; the serialization constructor does not set it.
+        /// Defaults to HashCodeMissmatch; the serialization constructor restores the stored value.
         /// </summary>
         private Cause mReason = Cause.HashCodeMissmatch;
 
@@ -55,6 +54,18 @@ namespace de.syriRia.Common
         /// <param name="context">Der Kontext der Deserialisierung.</param>
         protected BulkDataException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
+            mReason = (Cause)info.GetValue("Reason", typeof(Cause));
+        }
+
+        /// <summary>
+        /// Schreibt die Daten der Exception einschlieþlich des Grundes.
+        /// </summary>
+        /// <param name="info">Die zu serialisierenden Daten.</param>
+        /// <param name="context">Der Kontext der Serialisierung.</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("Reason", mReason);
         }
 
         #endregion
