@@ -116,7 +116,9 @@ namespace de.syriRia.Common.Cache
 				
 			}
 			catch 
-			{  			}
+			{
+				throw;
+			}
 			finally
 			{
 				// The file is closed on every path, including after a failed write.
