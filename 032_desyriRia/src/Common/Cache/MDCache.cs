@@ -30,7 +30,7 @@ namespace de.syriRia.Common.Cache
 
                         // A cache file under the old name is renamed so the cache opens it instead
                         // of starting empty.
-                        if (File.Exists(System.IO.Path.Combine(path, "ImageDataCache.sys")))
+                        if (File.Exists(System.IO.Path.Combine(path, "ImageDataCache.sys")) && !File.Exists(System.IO.Path.Combine(path, "ImageDataCache.cache")))
                         {
                             File.Move(System.IO.Path.Combine(path, "ImageDataCache.sys"), System.IO.Path.Combine(path, "ImageDataCache.cache"));
                         }
