@@ -11,6 +11,8 @@ namespace de.syriRia.Common.Cache
     {
         protected Dictionary<TKey, WeakReference> mCache = new Dictionary<TKey, WeakReference>();
 
+        private readonly object mSync = new object();
+
         public event EventHandler<EventArgs<TKey>> ItemRemoved;
 
         public event EventHandler<EventArgs<TKey>> ItemAdded;
@@ -41,7 +43,7 @@ namespace de.syriRia.Common.Cache
             {
                 WeakReference weakRef = new WeakReference(item);
 
-                lock (mCache)
+                lock (mSync)
                 {
                     if (mCache.ContainsKey(key))
                     {
@@ -69,7 +71,7 @@ namespace de.syriRia.Common.Cache
         {
             T item = null;
 
-            lock (mCache)
+            lock (mSync)
             {
                 if (mCache.ContainsKey(key))
                 {
@@ -91,7 +93,7 @@ namespace de.syriRia.Common.Cache
 
         public void Remove(TKey key)
         {
-            lock (mCache)
+            lock (mSync)
             {
                 if (mCache.Remove(key))
                 {
@@ -102,7 +104,7 @@ namespace de.syriRia.Common.Cache
 
         private void Clean()
         {
-            lock (mCache)
+            lock (mSync)
             {
                 Queue<TKey> cleanup = new Queue<TKey>();
 
@@ -121,20 +123,19 @@ namespace de.syriRia.Common.Cache
 
         public void Clear()
         {
-            lock (mCache)
+            lock (mSync)
             {
                 this.mCache.Clear();
+                // The dictionary is replaced while the lock is held.
+                this.mCache = new Dictionary<TKey, WeakReference>();
             }
-            // The dictionary is replaced after the lock is released, so later locks take the new
-            // object as their lock.
-            this.mCache = new Dictionary<TKey, WeakReference>();
 
             this.OnListCleared(new EventArgs());
         }
 
         public bool Contains(TKey key)
         {
-            lock (mCache)
+            lock (mSync)
             {
                 return this.mCache.ContainsKey(key);
             }
