@@ -252,11 +252,30 @@ namespace de.syriRia.Common
                 try
                 {
                     outStream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None, 1048576);
-                    // Write errors are swallowed; a partially written file can stay in the cache.
+                    // Write errors are swallowed; a partially written file is deleted.
                     data.ForwardAll(outStream);
                 }
                 catch
                 {
+                    // A partially written file is removed so that it is not served later.
+                    try
+                    {
+                        if (outStream != null)
+                        {
+                            outStream.Close();
+                        }
+                    }
+                    catch
+                    {
+                    }
+                    outStream = null;
+                    try
+                    {
+                        File.Delete(path);
+                    }
+                    catch
+                    {
+                    }
                 }
                 finally
                 {
@@ -411,6 +430,12 @@ namespace de.syriRia.Common
                         System.Threading.Thread.Sleep(SleepTime);
                     }
                 }
+                else
+                {
+                    // The file could not be deleted; it is skipped in this run.
+                    sortedFiles.Remove(currentKey);
+                    totalSizeKB -= (BeforeInfo.Length / 1024);
+                }
             }
             return Success;
         }
@@ -447,9 +472,19 @@ namespace de.syriRia.Common
             }
             finally
             {
-                // Always re-arms the timer, even after an error; it throws if StopWhiper has
-                // already set the timer to null.
-                mWhipeTimer.Change(Period, new TimeSpan(-1));
+                // Always re-arms the timer, even after an error, unless StopWhiper has
+                // already stopped it.
+                var timer = mWhipeTimer;
+                if (timer != null)
+                {
+                    try
+                    {
+                        timer.Change(Period, new TimeSpan(-1));
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                }
             }
         }
         #endregion
