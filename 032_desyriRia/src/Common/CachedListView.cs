@@ -1239,15 +1239,19 @@ namespace de.syriRia.Common
                                 // Get previous item from prev cache
                                 if (cacheIndex - 1 > -1)
                                 {
-                                    lock (this.mCaches[cacheIndex - 1].SyncRoot)
+                                    // Release the current cache first so caches are only taken in ascending order
+                                    int prevIndex = cacheIndex - 1;
+                                    this.MonitorExit(cacheIndex);
+                                    cacheIndex = -1;
+                                    lock (this.mCaches[prevIndex].SyncRoot)
                                     {
-                                        if (this.mCaches[cacheIndex - 1].Count > 0)
+                                        if (this.mCaches[prevIndex].Count > 0)
                                         {
-                                            o = this.mCaches[cacheIndex - 1][this.mCaches[cacheIndex - 1].Count - 1];
+                                            o = this.mCaches[prevIndex][this.mCaches[prevIndex].Count - 1];
                                         } // if
 
                                         // Wake up thread since we changed cache index
-                                        System.Threading.Monitor.PulseAll(this.mCaches[cacheIndex - 1].SyncRoot);
+                                        System.Threading.Monitor.PulseAll(this.mCaches[prevIndex].SyncRoot);
                                     }
                                 } // if
                             } // else
@@ -1328,6 +1332,7 @@ namespace de.syriRia.Common
                 if (value != null)
                 {
                     int offset = 0;
+                    bool reload = false;
                     try
                     {
                         // Enter mutex
@@ -1419,8 +1424,8 @@ namespace de.syriRia.Common
                         }
                         else
                         {
-                            // Refresh caches
-                            value = this.Reload(value);
+                            // Refresh caches once all locks are released
+                            reload = true;
                         } // else
                     }
                     finally
@@ -1430,6 +1435,11 @@ namespace de.syriRia.Common
                         this.UnlockAll();
                         this.mMutex.ReleaseMutex();
                     }
+
+                    if (reload)
+                    {
+                        value = this.Reload(value);
+                    } // if
 
                     if (offset != 0)
                     {
@@ -1813,6 +1823,12 @@ namespace de.syriRia.Common
                                 } // if
                             } // if
                         } // if
+                    }
+                    catch
+                    {
+                        // A failed fetch ends paging in both directions so waiting callers return
+                        this.mBOF = true;
+                        this.mEOF = true;
                     }
                     finally
                     {
