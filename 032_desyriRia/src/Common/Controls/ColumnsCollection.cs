@@ -197,13 +197,15 @@ namespace de.syriRia.Common.Controls
 
         public void ResetOriginals()
         {
-            // Passes mOriginalValues as it stands; it stays null until KeepOriginals has run.
-            SetValues(this.mOriginalValues);
+            // Does nothing until KeepOriginals has run, since mOriginalValues stays null until then.
+            if (this.mOriginalValues != null)
+                SetValues(this.mOriginalValues);
         }
 
         public void ResetSavedSettings()
         {
-            SetValues(this.mSavedValues);
+            if (this.mSavedValues != null)
+                SetValues(this.mSavedValues);
         }
 
         public void KeepOriginals()
@@ -351,7 +353,7 @@ namespace de.syriRia.Common.Controls
 
         public bool Contains(Column item)
         {
-            return TryGetValue(item.Key, out item);
+            return TryGetValue(item.Key ?? item.Title, out item);
         }
 
         public void CopyTo(Column[] array, int arrayIndex)
