@@ -123,10 +123,15 @@ namespace de.syriRia.Common.Controls
             item.SortPosition = -1;
             if (Columns.Remove(item))
             {
-                // Renumbers the remaining columns so positions stay 0, 1, 2… with no gap.
+                // Renumbers the remaining columns so each position equals its index again; null
+                // padding keeps its slot.
                 int position = 0;
                 foreach (Column column in Columns)
-                    column.SortPosition = position++;
+                {
+                    if (column != null)
+                        column.SortPosition = position;
+                    position++;
+                }
                 return true;
             }
             return false;
