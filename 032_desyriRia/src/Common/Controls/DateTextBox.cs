@@ -247,9 +247,15 @@ namespace de.syriRia.Common.Controls
         [Category("Data")]
         public DateTime Date
         {
-            // Throws if the parts form no valid date, for example day 31 in a month whose limit
-            // was only lowered after the day was typed.
-            get { return new DateTime(textBox3.NumericValue, textBox2.NumericValue, textBox1.NumericValue); }
+            // Parts that form no valid date are brought into range, for example day 31 in a month
+            // whose limit was only lowered after the day was typed becomes the last day.
+            get
+            {
+                int year = System.Math.Min(9999, System.Math.Max(1, (int)textBox3.NumericValue));
+                int month = System.Math.Min(12, System.Math.Max(1, (int)textBox2.NumericValue));
+                int day = System.Math.Min(DateTime.DaysInMonth(year, month), System.Math.Max(1, (int)textBox1.NumericValue));
+                return new DateTime(year, month, day);
+            }
             set
             {
                 // Day is written before month and year. The day limit is only recalculated by
