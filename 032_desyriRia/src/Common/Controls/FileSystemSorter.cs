@@ -129,7 +129,7 @@ namespace de.syriRia.Common.Controls
                     if (subItemX.Tag == null || subItemY.Tag == null)
                     {
                         //Sort folders first when sorting these columns
-                        if (subItemX.Text != Resources.strings.strFileChooserFolder && subItemY.Text != Resources.strings.strFileChooserFolder)
+                        if ((subItemX.Text != Resources.strings.strFileChooserFolder && subItemY.Text != Resources.strings.strFileChooserFolder) || subItemX.Text == subItemY.Text)
                             compareResult = (string.Compare(subItemX.Text, subItemY.Text) * mDirection);
                         else if (subItemX.Text == Resources.strings.strFileChooserFolder)
                             compareResult = -mDirection;
