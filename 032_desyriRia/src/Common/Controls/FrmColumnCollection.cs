@@ -288,6 +288,7 @@ namespace de.syriRia.Common.Controls
             {
                 GridView.ResumePaint();
             }
+            this.DialogResult = DialogResult.OK;
             Close();
         }
 
