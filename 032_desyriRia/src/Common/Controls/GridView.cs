@@ -419,15 +419,22 @@ namespace de.syriRia.Common.Controls
       get
       {
         if (this.mColumns == null)
+        {
           this.mColumns = new ColumnsCollection();
+          this.mColumns.Changed += new EventHandler<EventArgs<bool>>(this.mColumns_Changed);
+        }
         return this.mColumns;
       }
       private set
       {
         // Reset drops the columns and the data source. The Columns getter creates a new empty
         // collection on next access.
+        if (this.mColumns != null)
+          this.mColumns.Changed -= new EventHandler<EventArgs<bool>>(this.mColumns_Changed);
         this.Reset();
         this.mColumns = value;
+        if (this.mColumns != null)
+          this.mColumns.Changed += new EventHandler<EventArgs<bool>>(this.mColumns_Changed);
       }
     }
 
