@@ -56,6 +56,7 @@ namespace de.syriRia.Common.Controls
 			{
 				// Writes base.Text directly, so the line-ending normalization in Text is skipped.
 				base.Text = string.Join("\n", value);
+				this.Invalidate();
 			}
 		}
 
@@ -165,8 +166,9 @@ namespace de.syriRia.Common.Controls
 		protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs pevent)
 		{
 			base.OnPaintBackground (pevent);
-			// Fills the whole client area with BackColor before the optional border is drawn.
-			pevent.Graphics.Clear(this.BackColor);
+			// Fills the whole client area with an opaque BackColor before the optional border is drawn.
+			if (this.BackColor.A == 255)
+				pevent.Graphics.Clear(this.BackColor);
 
 			if (BorderColor != Color.Transparent && mDrawBorder)
 			{
