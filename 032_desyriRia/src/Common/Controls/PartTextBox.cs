@@ -247,7 +247,7 @@ namespace de.syriRia.Common.Controls
 				// after a character is removed.
 				if (!Char.IsDigit(Text, i))
 				{
-					Text = Text.Substring(0, i) + Text.Substring(i + 1, Text.Length - i - 1);
+					base.Text = Text.Substring(0, i) + Text.Substring(i + 1, Text.Length - i - 1);
 					--i;
 				}
 			}
@@ -319,7 +319,7 @@ namespace de.syriRia.Common.Controls
 							if (this.NumericValue < this.mMaxValue)
 							{
 								
-								this.NumericValue++;
+								this.NumericValue = System.Math.Max(this.NumericValue + 1, this.mMinValue);
 							}
 							return true;
 						case Keys.Down:
