@@ -118,6 +118,7 @@ namespace de.syriRia.Common.Controls
 					if(HandleNCLButtonDown((int)m.WParam, mOffset))
 					{
 						m.Result = (IntPtr) 1;
+						return;
 					}
 					break;
 				case Window.WM_LBUTTONUP:
@@ -166,7 +167,7 @@ namespace de.syriRia.Common.Controls
 				}
                 mActionState = ActionState.Moving;
 			}
-			return true;
+			return htConstant == Window.HTCAPTION;
 		}
 
 		private void ProcessMoving(Point pos)
@@ -246,19 +247,23 @@ namespace de.syriRia.Common.Controls
                     this.mStickedList[frm] = false;
                     // Judged from Bounds before this move is applied, and true only on exact edge
                     // contact.
-                    if (this.Bounds.Left == rect.Left + rect.Width)
+                    if (this.Bounds.Left == rect.Left + rect.Width
+                     && this.Bounds.Bottom >= rect.Top && this.Bounds.Top <= rect.Bottom)
                     {
                         this.mStickedList[frm] = true;
                     }
-                    else if (this.Bounds.Left + this.Bounds.Width == rect.Left)
+                    else if (this.Bounds.Left + this.Bounds.Width == rect.Left
+                     && this.Bounds.Bottom >= rect.Top && this.Bounds.Top <= rect.Bottom)
                     {
                         this.mStickedList[frm] = true;
                     }
-                    else if (this.Bounds.Top == rect.Top + rect.Height)
+                    else if (this.Bounds.Top == rect.Top + rect.Height
+                     && this.Bounds.Right >= rect.Left && this.Bounds.Left <= rect.Right)
                     {
                         this.mStickedList[frm] = true;
                     }
-                    else if (this.Bounds.Top + this.Bounds.Height == rect.Top)
+                    else if (this.Bounds.Top + this.Bounds.Height == rect.Top
+                     && this.Bounds.Right >= rect.Left && this.Bounds.Left <= rect.Right)
                     {
                         this.mStickedList[frm] = true;
                     }
@@ -301,7 +306,7 @@ namespace de.syriRia.Common.Controls
                 // Moves this window by the same delta the stuck window moved since the last event.
                 // mStickedFormMovingRect holds its previous bounds, taken at ResizeBegin, which
                 // also fires when a user move starts.
-                Point offsetPoint = new Point(rect.X - this.mStickedFormMovingRect.X, rect.Y - this.mStickedFormMovingRect.Y);
+                Point offsetPoint = this.mStickedFormMovingRect.IsEmpty ? Point.Empty : new Point(rect.X - this.mStickedFormMovingRect.X, rect.Y - this.mStickedFormMovingRect.Y);
                 this.mStickedFormMovingRect = rect;
                 Rectangle bounds = this.Bounds;
                 bounds.Offset(offsetPoint);
