@@ -1269,8 +1269,8 @@ namespace de.syriRia.Common.Controls
 		/// <param name="e"></param>
 		private void rtb1_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// A typed Tab character is marked handled, so the text box does not insert it.
-			if (e.KeyChar == '\t')
+			// A Tab character produced with Ctrl held (Ctrl+I) is marked handled, so the text box does not insert it.
+			if (e.KeyChar == '\t' && (Control.ModifierKeys & Keys.Control) == Keys.Control)
 				e.Handled = true;
 		}	// private void richTextControl_KeyPress
 	}
