@@ -171,6 +171,7 @@ namespace de.syriRia.Common.Database
 				mTransactionFinished.Reset();
 			}
 			mTransactionState = TransactionStateConstant.Open;
+			mCommited = false;
 			this.mTransactionNumber = Interlocked.Increment(ref mTransactionCounter);            
            
             Verboser.WriteLineInfo("SQL", string.Format(CultureInfo.CurrentCulture, "### NEW TRNSACTION {0}", mTransactionNumber));
@@ -278,8 +279,8 @@ namespace de.syriRia.Common.Database
 				mDbConnection.Dispose();
 				mDbConnection = null;
 			}
-			// After any successful commit, including one by Flush, Dispose skips the rollback
-			// handlers even if a later transaction is abandoned.
+			// Dispose skips the rollback handlers only if the current transaction was committed;
+			// NewTransaction resets the flag, so a transaction abandoned after Flush is aborted.
 			if (mCommited == false)
 			{
 				Rollback();
