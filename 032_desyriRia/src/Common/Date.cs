@@ -63,6 +63,10 @@ namespace de.syriRia.Common
       {
         Date d = new Date(fromCulture);
         d.UserString = user;
+        if (!d.DateIsValid)
+        {
+          return user;
+        }
         long db = d.DBDate;
         d = new Date();
         d.DBDate = db;
