@@ -123,7 +123,7 @@ namespace de.syriRia.Common
 			DataColumn col = new DataColumn("RowNumber", typeof(int));
 			this.Table.Columns.Add(col);
 
-			col				= new DataColumn("RowDeleted", typeof(int));
+			col				= new DataColumn("RowDeleted", typeof(bool));
 			this.Table.Columns.Add(col);
 
 			byte[] colData = new byte[32];
@@ -189,7 +189,7 @@ namespace de.syriRia.Common
 			RowData							= new byte[RowSize-1];
 			RowValues.Clear();
 
-			byte markerByte					= (byte)Stream.ReadByte();
+			int markerByte					= Stream.ReadByte();
 
 			if (!ReadDeletedItems)
 			{
@@ -199,13 +199,13 @@ namespace de.syriRia.Common
 				{
 					Stream.Seek((RowSize-1), SeekOrigin.Current);
 
-					markerByte				= (byte)Stream.ReadByte();
+					markerByte				= Stream.ReadByte();
 
 					RowNumber++;
 				}
 			}
 
-			if (markerByte != EndOfFile)
+			if (markerByte != EndOfFile && markerByte != -1)
 			{
 				RowData						= new byte[RowSize-1];
 				RowValues.Clear();
@@ -497,8 +497,7 @@ namespace de.syriRia.Common
 		{
 			if (this.Table.Columns[i].DataType == typeof(string))
 			{
-				// Index 1 holds a bool (the deleted flag), even though Table declares that column
-				// as int.
+				// Index 1 holds a bool (the deleted flag).
 				return (this.RowValues[i] as string);
 			}
 			else
