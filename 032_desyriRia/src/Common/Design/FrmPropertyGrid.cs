@@ -53,6 +53,7 @@ namespace de.syriRia.Common.Design
                     Verboser.WriteLineError(exc);
                     if (ms != null)
                         ms.Close();
+                    NewValue = mValue;
                     this.propertyGrid1.SelectedObject = mValue;
                 }
             }
