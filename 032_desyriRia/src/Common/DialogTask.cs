@@ -43,7 +43,7 @@ namespace de.syriRia.Common
              */
             System.Windows.Forms.DialogResult result = MsgBox.Show
             (
-                OwnerFun(),
+                OwnerFun != null ? OwnerFun() : null,
                 mMessage,
                 mTitle,
                 mButtons,
