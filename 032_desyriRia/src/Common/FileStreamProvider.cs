@@ -64,9 +64,9 @@ namespace de.syriRia.Common
                 mOwnsStream = takeOwnerShip;
                 mJoined = joined;
                 FileInfo info = new FileInfo(path);
-                // The cast to int truncates files of 2 GB or more before the value is stored in
-                // the long field.
-                mLength = (int)info.Length;
+                // The length is stored as a 64-bit value, so files of 2 GB or more keep their
+                // full size.
+                mLength = info.Length;
             }
         }
         #endregion
