@@ -115,9 +115,9 @@ namespace de.syriRia.Common
 				return true;
 			}
 
-			path += lGuid.ToString();
+			string lPath = path + lGuid.ToString();
 			IUserSettingsProvider lProvider = null;
-			if (this.Providers.TryGetValue(path, out lProvider))
+			if (this.Providers.TryGetValue(lPath, out lProvider))
 			{
 				if (!lProvider.LoadSettings(this.Formatter, this.Stream))
 				{
@@ -128,8 +128,11 @@ namespace de.syriRia.Common
 			{
 				return false;
 			}
-			this.Load(path);
-			return true;
+			if (!this.Load(lPath))
+			{
+				return false;
+			}
+			return this.Load(path);
 		}
 
 		public Dictionary<string, IUserSettingsProvider> Providers
