@@ -10,7 +10,7 @@ namespace de.syriRia.Common.Functional
 
         public Range(T min, T max)
         {
-            Min = min;
+            mMin = min;
             Max = max;
         }
 
@@ -20,7 +20,7 @@ namespace de.syriRia.Common.Functional
             set
             {
                 mMin = value;
-                if (mMin.CompareTo(mMax) > 1)
+                if (mMin.CompareTo(mMax) > 0)
                     Utility.Swap(ref mMin, ref mMax);
             }
         }
