@@ -205,7 +205,7 @@ namespace de.syriRia.Common
       finally
       {
         // Closes the base stream only when it is owned, but always drops the reference.
-        if (OwnsStream)
+        if (OwnsStream && BaseStream != null)
           BaseStream.Close();
         BaseStream = null;
       }
