@@ -419,7 +419,7 @@ namespace de.syriRia.Common.IO
 				catch (IOException)
 				{
 					// Stream defekt, Writer reopenen, Position wiederherstellen...
-					Close();
+					CloseWriter();
 					ReOpenWriter();
 					WriterStream.Seek(reOpenPos, SeekOrigin.Begin);
 				}
@@ -571,7 +571,7 @@ namespace de.syriRia.Common.IO
 			UncommitedEndPosition = writePosition;
 
 			CommitedItems = items;
-			UncommitedItems = items;
+			UncommitedItems = 0;
 		}
 		#endregion
 
