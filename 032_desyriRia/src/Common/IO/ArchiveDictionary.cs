@@ -42,7 +42,8 @@ namespace de.syriRia.Common.IO
         {
             // The header is always written at offset 0 and overwrites the first 64 bytes.
             stream.Position = 0;
-            Serialize(stream);
+            if (Serialize(stream) < 0)
+                throw new IOException("The archive dictionary header could not be written.");
         }
 
         public void Lookup(Stream stream)
@@ -357,7 +358,8 @@ namespace de.syriRia.Common.IO
                     // FileShare.Read lets other readers open the file while it is written here;
                     // the read-only attribute is removed first so it can be opened for writing.
                     Stream = new FileStream(mFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-                    Deserialize(Stream);
+                    if (mRoot == null)
+                        Deserialize(Stream);
                 }
             }
             catch (Exception ex)
@@ -489,14 +491,13 @@ namespace de.syriRia.Common.IO
             ArchiveDictionaryNode node = null;
             mHeader = new ArchiveDictionaryHeader(mDomain);
             mHeader.Deserialize(stream);
-            // After reopening, committed and uncommitted positions are equal. Nodes are still read
-            // up to the physical end of the file, including any that were appended but never
-            // committed.
+            // After reopening, committed and uncommitted positions are equal. Nodes are read only
+            // up to the committed end; any that were appended but never committed are ignored.
             CommittedEndPosition = mHeader.WritePosition;
             UncommittedEndPosition = mHeader.WritePosition;
-            // Reads nodes until the end of the file; parents must come before their children,
+            // Reads nodes until the committed end; parents must come before their children,
             // because AddNode looks them up by offset.
-            while (stream.Position < stream.Length)
+            while (stream.Position < stream.Length && stream.Position < CommittedEndPosition)
             {
                 node = new ArchiveDictionaryNode();
                 node.Deserialize(stream);
@@ -591,13 +592,13 @@ namespace de.syriRia.Common.IO
                         {
                             // Patients can be written again when their data changes; a later
                             // record with the same key updates the node already in the tree
-                            // instead of adding a duplicate. The map then points at the new
-                            // record's offset.
+                            // instead of adding a duplicate. The new record's offset then maps
+                            // to that tree node, so later children find it.
                             ArchiveDictionaryNode eh = parentNode.Find(node.Key);
                             if (eh != null)
                             {
                                 eh.UpdateProperties(node);
-                                mNodesByPosition[node.Offset] = node;
+                                mNodesByPosition[node.Offset] = eh;
                             }
                             else
                             {
