@@ -133,8 +133,7 @@ namespace de.syriRia.Common.IO
 		}
 
 		/// <summary>
-		/// Returns the passed node even when a child with the same key already exists, so the
-		/// caller may get a node that is not in the tree.
+		/// Returns the existing child with the same key, or adds and returns the passed node.
 		/// </summary>
 		public ArchiveDictionaryNode GetOrAdd(ArchiveDictionaryNode node)
 		{
@@ -142,7 +141,7 @@ namespace de.syriRia.Common.IO
 			if (other == null)
 				Add(node);
 
-			return node;
+			return other ?? node;
 		}
 
 		public void UpdateProperties(ArchiveDictionaryNode node)
