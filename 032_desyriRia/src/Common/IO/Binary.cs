@@ -46,9 +46,9 @@ namespace de.syriRia.Common.IO
         public static DateTime ReadDate(System.IO.Stream stream)
         {
             byte[] bytes = new byte[DateLength];
-            // The count Read returns is not checked, so a short read leaves zero bytes, which
-            // DateTime rejects with an ArgumentOutOfRangeException.
-            stream.Read(bytes, 0, DateLength);
+            // Short reads are continued until all bytes arrive; end of stream throws an
+            // EndOfStreamException.
+            Binary.ReadFully(stream, bytes, DateLength);
 
             return Binary.ReadDate(bytes);
         }
@@ -81,7 +81,7 @@ namespace de.syriRia.Common.IO
         public static TimeSpan ReadTime(System.IO.Stream stream)
         {
             byte[] bytes = new byte[TimeLength];
-            stream.Read(bytes, 0, TimeLength);
+            Binary.ReadFully(stream, bytes, TimeLength);
 
             return Binary.ReadTime(bytes);
         }
@@ -108,7 +108,7 @@ namespace de.syriRia.Common.IO
         public static Guid ReadGuid(System.IO.Stream stream)
         {
             byte[] bytes = new byte[GuidLength];
-            stream.Read(bytes, 0, GuidLength);
+            Binary.ReadFully(stream, bytes, GuidLength);
 
             return Binary.ReadGuid(bytes);
         }
@@ -137,7 +137,7 @@ namespace de.syriRia.Common.IO
         public static short ReadInt16(System.IO.Stream stream)
         {
             byte[] bytes = new byte[2];
-            stream.Read(bytes, 0, 2);
+            Binary.ReadFully(stream, bytes, 2);
 
             return Binary.ReadInt16(bytes);
         }
@@ -166,7 +166,7 @@ namespace de.syriRia.Common.IO
         public static int ReadInt32(System.IO.Stream stream)
         {
             byte[] bytes = new byte[4];
-            stream.Read(bytes, 0, 4);
+            Binary.ReadFully(stream, bytes, 4);
 
             return Binary.ReadInt32(bytes);
         }
@@ -199,7 +199,7 @@ namespace de.syriRia.Common.IO
         public static long ReadInt64(System.IO.Stream stream)
         {
             byte[] bytes = new byte[8];
-            stream.Read(bytes, 0, 8);
+            Binary.ReadFully(stream, bytes, 8);
 
             return Binary.ReadInt64(bytes);
         }
@@ -219,7 +219,7 @@ namespace de.syriRia.Common.IO
             if (strLen >= 0)
             {
                 byte[] buffer = new byte[strLen];
-                stream.Read(buffer, 0, strLen);
+                Binary.ReadFully(stream, buffer, strLen);
                 bytesRead += strLen;
                 return enc.GetString(buffer, 0, strLen);
             }
@@ -261,8 +261,22 @@ namespace de.syriRia.Common.IO
         public static byte[] ReadBytes(Stream stream, int length)
         {
             byte[] buffer = new byte[length];
-            stream.Read(buffer, 0, length);
+            Binary.ReadFully(stream, buffer, length);
             return buffer;
+        }
+
+        private static void ReadFully(Stream stream, byte[] buffer, int count)
+        {
+            int total = 0;
+            while (total < count)
+            {
+                int n = stream.Read(buffer, total, count - total);
+                if (n <= 0)
+                {
+                    throw new EndOfStreamException();
+                }
+                total += n;
+            }
         }
 
         public static byte[] ReadBytes(Byte[] buffer, ref int offset, int length)
@@ -388,8 +402,11 @@ namespace de.syriRia.Common.IO
             if (value != null)
             {
                 byte[] bytes = enc.GetBytes(value);
-                // Lengths above 32767 wrap when cast to short, so such a prefix no longer matches
-                // the bytes written after it.
+                // Lengths above 32767 do not fit the 2-byte prefix and are rejected.
+                if (bytes.Length > short.MaxValue)
+                {
+                    throw new ArgumentException();
+                }
                 Binary.WriteInt16(stream, (short)bytes.Length);
                 stream.Write(bytes, 0, bytes.Length); 
                 return 2 + bytes.Length;
@@ -411,6 +428,10 @@ namespace de.syriRia.Common.IO
             }
             
             Byte[] bytes = enc.GetBytes(value);
+            if (bytes.Length > short.MaxValue)
+            {
+                throw new ArgumentException();
+            }
             if (buffer.Length < (offset + 2 + bytes.Length))
             {
                 throw new ArgumentException(strings.strBinaryEndOfBuffer);
