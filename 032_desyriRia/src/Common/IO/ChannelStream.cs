@@ -363,7 +363,7 @@ namespace de.syriRia.Common.IO {
 						if(Content == 0) {
                             mLettingOut.Reset();
                         }
-                    } else {
+                    } else if(Content == 0) {
                         mLettingOut.Reset();
                     }
 				}
