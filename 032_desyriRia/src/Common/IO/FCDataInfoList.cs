@@ -51,7 +51,7 @@ namespace de.syriRia.Common.IO
         /// <summary>
         /// The size check assumes the outer header length was set beforehand. Example: with a 0
         /// header length and one existing 100-byte item, the running total is 4 + 33 + 153 = 190,
-        /// so adding a 50-byte item needs a limit of at least 293. A duplicate id makes
+        /// so adding a 50-byte item needs a limit of at least 326. A duplicate id makes
         /// SortedList.Add throw.
         /// </summary>
         public bool Add(IFCDataInfo item, long fileSizeLimit)
@@ -63,7 +63,7 @@ namespace de.syriRia.Common.IO
             {
                 actsize += mFileHeaderLength + mItemList.Values[i].CompressedSize;
             }
-            if ((actsize + mFileHeaderLength + item.CompressedSize) <= fileSizeLimit)
+            if ((actsize + mTopFileHeaderLength + mFileHeaderLength + item.CompressedSize) <= fileSizeLimit)
             {
                 mAddSequence.Add(item.ID);
                 mItemList.Add(item.ID, item);
