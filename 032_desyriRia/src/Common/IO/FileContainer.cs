@@ -183,7 +183,7 @@ namespace de.syriRia.Common.IO
                     mDataInfos[i].AlreadyCompressed = true;
                 }
 
-                FileStream fs = new FileStream(fileToRepair, FileMode.Create, FileAccess.ReadWrite, FileShare.None, 65536);
+                FileStream fs = new FileStream(repairedFile, FileMode.Create, FileAccess.ReadWrite, FileShare.None, 65536);
                 fs.Close();
                 Close();
                 OnProgessEvent(true, 1, ResourceManager.GetResourceString("strFileContainerProgressRepairEnd"));
@@ -326,6 +326,7 @@ namespace de.syriRia.Common.IO
             catch (Exception e)
             {
                 de.syriRia.Diagnostics.Verboser.WriteLineError(e.Message);
+                dataInfos = null;
             }
             finally
             {
@@ -874,7 +875,7 @@ namespace de.syriRia.Common.IO
 
 
         public WriteableRegionStream(Stream stream, long offset, long length, bool isOwner)
-            : base(stream, offset, length, isOwner, true)
+            : base(stream, offset, length, isOwner, false)
         {
             if (offset + length > m_Stream.Length)
             {
