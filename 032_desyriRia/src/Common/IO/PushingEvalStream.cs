@@ -53,9 +53,19 @@ namespace de.syriRia.Common.IO
             }
             catch (Exception e)
             {
-                // Exceptions are only logged here, because an unhandled exception on a pool thread
-                // would end the process.
+                // Exceptions are logged and the rest of the channel is discarded, because an unhandled
+                // exception on a pool thread would end the process and an undrained channel would block Write.
                 Verboser.WriteLineError(e);
+                try
+                {
+                    while (Channel.ReadByte() != -1)
+                    {
+                    }
+                }
+                catch (Exception drainError)
+                {
+                    Verboser.WriteLineError(drainError);
+                }
             }
         }
 
