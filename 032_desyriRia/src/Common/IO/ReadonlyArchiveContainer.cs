@@ -64,9 +64,9 @@ namespace de.syriRia.Common.IO
 				if (id == "DICTIONARY")
 				{
 					int size = StreamFormatter.ReadInt32(ReaderStream);
-					// The dictionary is accepted only when it ends before the file does; a missing
+					// The dictionary is accepted only when it ends within the file; a missing
 					// marker or a bad size returns null.
-					if (size >= 0 && ReaderStream.Position + size < ReaderStream.Length)
+					if (size >= 0 && ReaderStream.Position + size <= ReaderStream.Length)
 					{
 						ReadableRegionStream section = new ReadableRegionStream(ReaderStream, ReaderStream.Position, size);
 						dictionary = new ArchiveDictionary();
