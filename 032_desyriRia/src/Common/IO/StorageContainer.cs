@@ -470,11 +470,11 @@ namespace de.syriRia.Common.IO
 						ID, id, Header.InsertPosition, itemSize));
 					// The item is written at the header's current insert position. UpdateHeader
 					// then records its size so the next item is appended after it.
-					result	= new StorageItem(new StorageItemHeader(Header.InsertPosition, id, itemSize, null), data);
 					using (SyncToken syncToken = SyncToken.Acquire(FilePath))
 					{
 						if (syncToken != null)
 						{
+							result	= new StorageItem(new StorageItemHeader(Header.InsertPosition, id, itemSize, null), data);
 							result.Save(Stream);
 							data.Extension	= new StorageStreamProvider(ID, result.Header, FilePath);
 							UpdateHeader(StorageItemStatus.Invalid, StorageItemStatus.Undefined, result.Size);
@@ -505,7 +505,8 @@ namespace de.syriRia.Common.IO
 
 			try
 			{
-				if (EnsureOpen(out exOut))
+				result	= EnsureOpen(out exOut);
+				if (result)
 				{
 					using(SyncToken syncToken = SyncToken.Acquire(FilePath))
 					{
