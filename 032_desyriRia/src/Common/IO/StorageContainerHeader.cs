@@ -208,7 +208,6 @@ namespace de.syriRia.Common.IO
                     else if (oldStatus == StorageItemStatus.Purged)
                     {
                         Members++;
-                        UsedBytes += itemSize;
                     }
                     break;
 
@@ -223,6 +222,7 @@ namespace de.syriRia.Common.IO
                     }
                     else if (oldStatus == StorageItemStatus.Valid)
                     {
+                        UsedBytes -= itemSize;
                         Members--;
                     }
                     break;
