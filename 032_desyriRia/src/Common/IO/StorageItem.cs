@@ -53,7 +53,7 @@ namespace de.syriRia.Common.IO
 
         /// <summary>
         /// The null cast selects the BulkData overload, so the Data property is read there and a
-        /// null value throws at data.SerializedSize.
+        /// null value gives a data length of 0.
         /// </summary>
         public StorageItem(StorageItemHeader header)
             : this(header, null)
@@ -75,7 +75,7 @@ namespace de.syriRia.Common.IO
         {
             Header = header;
             Data = data;
-            DataLength = data.SerializedSize;
+            DataLength = data != null ? data.SerializedSize : 0;
         }
 
         internal static void Seek(FileStream stream, int position)
