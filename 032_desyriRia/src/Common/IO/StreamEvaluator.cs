@@ -65,10 +65,15 @@ namespace de.syriRia.Common.IO
 
         public void Invoke(Stream stream)
         {
-            OnInvoke(stream);
-            // The event is set only after OnInvoke returns; if OnInvoke throws, GetValue waits
-            // forever.
-            mValueAvailabe.Set();
+            try
+            {
+                OnInvoke(stream);
+            }
+            finally
+            {
+                // The event is set once OnInvoke has finished, whether it returned or threw.
+                mValueAvailabe.Set();
+            }
         }
     }
 
