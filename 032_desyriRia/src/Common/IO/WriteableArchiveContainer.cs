@@ -155,10 +155,8 @@ namespace de.syriRia.Common.IO
 				header.OwnerID = ownerID;
 				header.ID = dataID;
 
-				// This writes at the writer's current position; the loaded header's position is
-				// not used.
-				header.Serialize(WriterStream);
-				Flush();
+				// This writes at the loaded header's position and restores the writer's position.
+				SaveItemHeader(header);
 			}
 			else
 				throw new Exception();
