@@ -25,7 +25,7 @@ namespace de.syriRia.Common
         /// </summary>
         public string Name
         {
-            get { return "ReportSource"; }
+            get { return mName; }
             set { mName = value; }
         }
 
