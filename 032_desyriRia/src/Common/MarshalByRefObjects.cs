@@ -159,9 +159,11 @@ namespace de.syriRia.Common
 		{
 			get
 			{
-				// This is the live value collection, not a copy, and it is read without the lock.
-				// A Register or Unregister during enumeration makes the enumerator throw.
-				return mTerminals.Values;
+				// This is a copy of the value collection, taken under the lock.
+				lock (mSyncRoot)
+				{
+					return new List<ChannelTerminal>(mTerminals.Values);
+				}
 			}
 		}
 		//----------------------------------------------------------------------------------
@@ -172,9 +174,12 @@ namespace de.syriRia.Common
 		{
 			get
 			{
-				// This is the same live collection as Terminals, exposed as a non-generic
+				// This is a copy taken under the lock like Terminals, exposed as a non-generic
 				// IEnumerable.
-				return mTerminals.Values;
+				lock (mSyncRoot)
+				{
+					return new List<ChannelTerminal>(mTerminals.Values);
+				}
 			}
 		}
 		//----------------------------------------------------------------------------------
