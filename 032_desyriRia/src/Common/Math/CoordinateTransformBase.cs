@@ -41,7 +41,7 @@ namespace de.syriRia.Common.Math
          List<PointF> Result = new List<PointF>();
          PointF I = PointF.Empty;
 
-         if (P1 == PointF.Empty || P2 == PointF.Empty || P1 == P2)
+         if (P1 == P2)
             return null;
 
          // check if endpoints inside rec
