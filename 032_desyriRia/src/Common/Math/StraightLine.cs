@@ -106,7 +106,7 @@ namespace de.syriRia.Common.Math
             // component pair is found.
             Vector s = sl1.P - sl2.P;
 
-            if (sl2.V.X2 != 0) v = sl1.V.X1 / sl2.V.X2;
+            if (sl2.V.X1 != 0) v = sl1.V.X1 / sl2.V.X1;
             else v = 1;
 
             // Vector >= double compares the length of the difference vector with 0.01. When the
