@@ -39,7 +39,7 @@ namespace de.syriRia.Common.PlugIn
 				using (StreamReader reader = new StreamReader(pathConfigFile, System.Text.Encoding.Default))
 				{
 					line = reader.ReadLine();
-					while (!String.IsNullOrEmpty(line))
+					while (line != null)
 					{
 						//erst mal in aller ruhe die gueltige[db]sectionheadtail suchen
 						if (line.ToUpper() == "[DB]")
