@@ -86,7 +86,11 @@ namespace de.syriRia.Common.PlugIn
 	    {
 	        var selectString = string.Format("PatientId = {0}",
 	            patientID);
-	        DataRow[] rowList = PatientRegistryDT.Select(selectString);
+	        DataRow[] rowList;
+	        lock (PatientRegistryDT)
+	        {
+	            rowList = PatientRegistryDT.Select(selectString);
+	        }
 
 	        return rowList.Length > 0;
 	    }
