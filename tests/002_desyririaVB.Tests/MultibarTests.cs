@@ -76,4 +76,36 @@ public class MultibarTests
 		}
 		Directory.Delete(folder, true);
 	}
+
+	/// <summary>CtlmdMultibar.cs:306-308 inserted a toolbar item without order ID at -1.</summary>
+	[Fact]
+	public void ToolbarItemWithoutOrderId_IsAppended()
+	{
+		using (var bar = new CtlmdMultibar())
+		{
+			AddButton(bar, "btnNeu", "Neu", 0);
+			typeof(CtlmdMultibar).GetMethod("AddMenuItem").Invoke(bar, new object[] { "mToolbar", "", "", "btnDrucken", MenuItemType.Button, "Drucken", true, true, true, mdKeys.None, "", true, null, true });
+			Assert.Equal(new[] { "btnNeu", "btnDrucken" }, Toolbar(bar).Items.Cast<ToolStripItem>().Select(i => i.Name));
+			Assert.Contains(bar.ExtendedInfo.ItemCollection, i => i.Key == "btnDrucken");
+		}
+	}
+
+	/// <summary>CtlCustomizeToolbar.cs:65-66 stopped at a saved key without extended info.</summary>
+	[Fact]
+	public void Customize_SavedKeyWithoutExtendedInfo_KeepsOtherItems()
+	{
+		var saved = new MultibarSettings();
+		var toolbar = new ToolbarSettings("mToolbar");
+		toolbar.AddElement(0, "", "btnAlt");
+		toolbar.AddElement(1, "", "btnNeu");
+		saved.Settings.Add(toolbar);
+		var extended = new ToolbarSettings("ExtendedInfo");
+		extended.AddElement(new ExtendedMenuItemHolder("", "btnNeu", "Neu", null, true, true));
+
+		using (var dialog = new FrmCustomize())
+		{
+			dialog.Init(saved, extended, null);
+			Assert.Equal(new[] { "btnNeu" }, dialog.GetConfiguration().Select(i => i.Key));
+		}
+	}
 }

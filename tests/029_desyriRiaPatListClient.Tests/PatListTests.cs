@@ -128,5 +128,18 @@ namespace Tests
 			collection.AddItem("Anna");
 			Assert.Equal(new object[] { "Anna" }, ((IEnumerable)collection).Cast<object>().ToArray());
 		}
+
+		/// <summary>VB6_Collection.cs:34-44 reused a key still in use after a Remove.</summary>
+		[Fact]
+		public void VB6_Collection_AddItemAfterRemove()
+		{
+			VB6_Collection collection = new VB6_Collection();
+			collection.AddItem("Anna");
+			collection.AddItem("Eva");
+			object index = 1;
+			collection.Remove(ref index);
+			collection.AddItem("Jan");
+			Assert.Equal(new object[] { "Eva", "Jan" }, ((IEnumerable)collection).Cast<object>().ToArray());
+		}
 	}
 }
