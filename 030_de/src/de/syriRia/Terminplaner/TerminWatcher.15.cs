@@ -390,10 +390,10 @@ namespace de.syriRia.Terminplaner
         {
             var result = new List<clBelegteTermine>();
             
-            // Each record takes at least three list entries: the appointment XML, its master XML,
-            // then a count of extra entries to skip. The loop header adds only one step beyond the
-            // two inside the body. Example: with a count of 2, one record spans entries 0 to 4 and
-            // the next record starts at entry 5.
+            // Each record is the appointment XML, its master XML, a count, that many extra entries
+            // and one remark entry. The loop header's two steps move from the last extra entry past
+            // the remark. Example: with a count of 2, one record spans entries 0 to 5 and the next
+            // record starts at entry 6.
             for (int i = 0; i < currentDates.Count; i++, i++)
             {
                 string xml = currentDates[i];

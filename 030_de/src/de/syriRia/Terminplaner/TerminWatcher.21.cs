@@ -48,7 +48,8 @@ public partial class TerminWatcher : IDisposable, IServiceProviderWrapperPropert
 					SendToClient(EnmServerToClientAction.SingleParameter, new string[] { msg }, null);
 				}
 				// Keys are compared as strings, so the old cursor only advances until it meets the
-				// current new key; old keys skipped on the way are absent from the new table.
+				// current new key. If the new key is missing from the old table, all old rows from
+				// there on are deleted; the append pass below adds them again with their keys.
 				if ((!OldDataSheetT.BOF && !OldDataSheetT.EOF) || (OldDataSheetT.BOF && OldDataSheetT.EOF))
 				{
 					while (!OldDataSheetT.EOF && NewDataSheetT.Fields[clmPrimKeyName].Value.ToString() != OldDataSheetT.Fields[clmPrimKeyName].Value.ToString())
