@@ -399,7 +399,7 @@ namespace de.syriRia.Terminplaner
             }
             catch (Exception ex)
             {
-                TerMedLog.Log(ex.ToString());
+                TerMedLog.LogString(ex.ToString());
                 resultParameterList = CreateErrorResult(ex);
                 WatcherInfoOut(ex.Message);
             }
@@ -442,7 +442,7 @@ namespace de.syriRia.Terminplaner
             }
             catch (Exception ex)
             {
-                TerMedLog.Log(ex.ToString());
+                TerMedLog.LogString(ex.ToString());
                 resultParameterList = CreateErrorResult(ex);
                 WatcherInfoOut(ex.Message);
             }
@@ -482,7 +482,7 @@ namespace de.syriRia.Terminplaner
             }
             catch (Exception ex)
             {
-                TerMedLog.Log(ex.ToString());
+                TerMedLog.LogString(ex.ToString());
                 resultParameterList = CreateErrorResult(ex);
                 WatcherInfoOut(ex.Message);
             }
@@ -514,7 +514,7 @@ namespace de.syriRia.Terminplaner
             }
             catch (Exception ex)
             {
-                TerMedLog.Log(ex.ToString());
+                TerMedLog.LogString(ex.ToString());
             }
         }
 

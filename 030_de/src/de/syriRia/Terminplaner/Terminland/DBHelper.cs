@@ -652,7 +652,7 @@ namespace de.syriRia.Terminplaner.Terminland
                         InsertTerminlandTermin(sqlConn, eventId, sqlXMLData, datum, methodeIdTLStr, calendarSourceID, methodeIdMO, behandlerIdMO, statusMOStr, status, updateTime);
                     }
 
-                    TerMedLog.Report(logStr);
+                    TerMedLog.Report("{0}", logStr);
                 }
                 catch (Exception exc)
                 {

@@ -61,7 +61,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
             if (OnlineTerminModus == OnlineTerminModus.OnlineTerminvergabe)
             {
-                TerMed.TerMedLog.Log(msg);
+                TerMed.TerMedLog.LogString(msg);
             }
 
             else if (OnlineTerminModus == OnlineTerminModus.Terminland && Enabled)
