@@ -106,6 +106,98 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void RepairFromHeaderKeepsTheFileToRepair()
+        {
+            string file = TempFile("repair-source.fc");
+            string repaired = TempFile("repair-target.fc");
+            byte[] b = new byte[] { 1, 2, 3, 4, 5 };
+            FCDataInfoList list = new FCDataInfoList();
+            list.NeedDataItem += (s, e) => e.Data = new MemoryStream(b);
+            list.Add(new DataInfo(2, b.Length, CompressionTypes.None, false, b.Length), long.MaxValue);
+            using (FileContainer writer = new FileContainer(list))
+                Assert.NotNull(writer.SaveDataToFile(file, Guid.NewGuid()));
+
+            using (FileContainer repairer = new FileContainer(new FCDataInfoList()))
+                Assert.True(repairer.RepairFileFromHeader(file, repaired));
+
+            // the damaged file is only read, never truncated; the result goes to the other file
+            FCDataInfoList readList = new FCDataInfoList();
+            using (FileContainer reader = new FileContainer(readList))
+            {
+                List<IFCDataInfo> infos = reader.OpenFile(file);
+                Assert.NotNull(infos);
+                Assert.Equal(b, reader.ReadFileData(readList, 2));
+            }
+            Assert.True(File.Exists(repaired));
+        }
+
+        /// <summary>A stream that, like a network or pipe stream, hands out one byte per Read.</summary>
+        private class TrickleStream : MemoryStream
+        {
+            public TrickleStream(byte[] data) : base(data) { }
+            public override int Read(byte[] buffer, int offset, int count) { return base.Read(buffer, offset, Math.Min(count, 1)); }
+        }
+
+        [Fact]
+        public void BinaryReadsFieldsFromAStreamThatDeliversInPieces()
+        {
+            MemoryStream written = new MemoryStream();
+            Binary.WriteInt32(written, 123456789);
+            Binary.WriteString(written, "Befund", Encoding.ASCII);
+            Binary.WriteInt64(written, 9876543210L);
+            Stream stream = new TrickleStream(written.ToArray());
+            Assert.Equal(123456789, Binary.ReadInt32(stream));
+            Assert.Equal("Befund", Binary.ReadString(stream, Encoding.ASCII));
+            Assert.Equal(9876543210L, Binary.ReadInt64(stream));
+            // a stream that ends early is an error, not a value made of zero bytes
+            Assert.Throws<EndOfStreamException>(() => Binary.ReadInt32(new MemoryStream(new byte[] { 1, 2 })));
+        }
+
+        private class FailingEvaluator : StreamEvaluator
+        {
+            protected override void OnInvoke(Stream stream)
+            {
+                stream.ReadByte();
+                throw new IOException("evaluation failed");
+            }
+        }
+
+        [Fact]
+        public void EvalStreamsGoOnWhenTheEvaluatorFails()
+        {
+            byte[] data = new byte[4096];
+            FailingEvaluator pushEvaluator = new FailingEvaluator();
+            PushingEvalStream push = new PushingEvalStream(pushEvaluator, new MemoryStream(), 64);
+            try
+            {
+                Thread writer = new Thread(() => { try { push.Write(data, 0, data.Length); } catch (ObjectDisposedException) { } });
+                writer.Start();
+                Assert.True(writer.Join(10000), "Write blocked on the undrained channel");
+            }
+            finally
+            {
+                push.Dispose();
+            }
+            object value;
+            Assert.True(pushEvaluator.TryGetValue(10000, out value), "the failed evaluator never reported its end");
+
+            FailingEvaluator pullEvaluator = new FailingEvaluator();
+            PullingEvalStream pull = new PullingEvalStream(new MemoryStream(data), pullEvaluator, 64);
+            try
+            {
+                int total = 0;
+                Thread reader = new Thread(() => { try { int n; byte[] buffer = new byte[256]; while ((n = pull.Read(buffer, 0, buffer.Length)) > 0) total += n; } catch (ObjectDisposedException) { } });
+                reader.Start();
+                Assert.True(reader.Join(10000), "Read blocked on the undrained channel");
+                Assert.Equal(data.Length, total);
+            }
+            finally
+            {
+                pull.Dispose();
+            }
+        }
+
+        [Fact]
         public void MimeParserReadsAnAttachment()
         {
             string mail =
