@@ -142,5 +142,81 @@ namespace Part032.Tests
             }
             Assert.Equal(new DateTime(2026, 12, 24), date.Date);
         }
+
+        /// <summary>A left click as the message loop hands it to <paramref name="control"/>.</summary>
+        private static void Click(Control control, int x, int y)
+        {
+            foreach (int msg in new[] { 0x201, 0x202 })
+            {
+                Message m = Message.Create(control.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((y << 16) | x));
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
+            }
+        }
+
+        [Fact]
+        public void ModalColumnDialogTakesSavedValuesLinkBeforeAnySaveAndAnswersOk()
+        {
+            GridView grid = new GridView { Dock = DockStyle.Fill };
+            grid.Columns.Add(new Column("Name", 120F));
+            grid.Columns.Add(new Column("Vorname", 120F));
+            DialogResult result = DialogResult.None;
+            Exception error = null;
+            using (Form form = new Form { Width = 400, Height = 300 })
+            using (FrmColumnCollection dialog = new FrmColumnCollection())
+            {
+                form.Controls.Add(grid);
+                dialog.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        // nothing was saved yet: the link restored a null snapshot and threw
+                        Click(dialog.Controls.Find("lnkSavedValues", true).Single(), 10, 8);
+                        ListView list = dialog.Controls.Find("lvColumns", true).OfType<ListView>().Single();
+                        list.Items[1].Checked = false;
+                        // OK closed the modal dialog as Cancel
+                        dialog.Controls.Find("btnOK", true).OfType<Button>().Single().PerformClick();
+                    }
+                    catch (Exception ex) { error = ex; }
+                    if (dialog.Visible) dialog.Close();
+                };
+                form.Shown += (s, e) =>
+                {
+                    result = dialog.ShowDialog(grid.Columns, grid);
+                    form.Close();
+                };
+                Application.Run(form);
+            }
+            Assert.Null(error);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.False(grid.Columns["Vorname"].Visible);
+        }
+
+        [Fact]
+        public void SpinButtonAfterYearZeroStepsFromTheFirstValidDate()
+        {
+            DateTextBox date = new DateTextBox { Dock = DockStyle.Top, AdditionalButtons = DateTextBox.AdditionButtonsEnum.UpDownButtons };
+            Exception error = null;
+            using (Form form = new Form())
+            {
+                form.Controls.Add(date);
+                form.Shown += (s, e) =>
+                {
+                    try
+                    {
+                        date.Date = new DateTime(2000, 1, 1);
+                        date.Controls.Find("textBox1", true)[0].Focus();
+                        foreach (char key in "01010000")
+                            KeyInput.Press(FocusedIn(date), key);
+                        // year 0 forms no date: the spin's mouse handler threw
+                        Click(date.Controls.Find("xpThemeControl1", true)[0], 2, 2);
+                    }
+                    catch (Exception ex) { error = ex; }
+                    form.Close();
+                };
+                Application.Run(form);
+            }
+            Assert.Null(error);
+            Assert.Equal(new DateTime(1, 1, 2), date.Date);
+        }
     }
 }

@@ -50,3 +50,63 @@ namespace Part032.Tests
         }
     }
 }
+
+namespace Part032.Tests
+{
+    using System.Collections.Generic;
+    using System.Text;
+    using de.syriRia.Common;
+
+    /// <summary>Bulk data and table files of 032's common library, read and copied as the services do.</summary>
+    public class CommonDataSlipTests
+    {
+        [Fact]
+        public void BulkDataWithAFileExtensionCopiesAndComesBackFromItsJoinedBytes()
+        {
+            BulkData data = BulkData.FromBuffers(DataTypeConstants.Image, new byte[] { 1, 2, 3 }, new byte[] { 4, 5 });
+            data.FileExtension = "dcm";
+            // the copy constructor's trace text had an unmatched brace, so every Copy threw
+            Assert.Equal(new byte[] { 4, 5 }, BulkData.Copy(data)[1]);
+            // the joined header holds the extension; the part walk has to start behind it
+            BulkData back = (BulkData)(byte[])data;
+            Assert.Equal("dcm", back.FileExtension);
+            Assert.Equal(2, back.Count);
+            Assert.Equal(new byte[] { 4, 5 }, back[1]);
+        }
+
+        [Fact]
+        public void DbfTableWithoutEndMarkerStopsAfterItsLastRecord()
+        {
+            byte[] header = new byte[32];
+            header[0] = 0x03;
+            BitConverter.GetBytes(2).CopyTo(header, 4);
+            BitConverter.GetBytes((short)65).CopyTo(header, 8);
+            BitConverter.GetBytes((short)6).CopyTo(header, 10);
+            byte[] field = new byte[32];
+            Encoding.ASCII.GetBytes("NAME").CopyTo(field, 0);
+            field[11] = (byte)'C';
+            field[16] = 5;
+            List<byte> file = new List<byte>(header);
+            file.AddRange(field);
+            file.Add(0x0D);
+            file.AddRange(Encoding.ASCII.GetBytes(" Anna *Bernd"));
+            string path = Path.Combine(Path.GetTempPath(), "h032-" + Guid.NewGuid() + ".dbf");
+            File.WriteAllBytes(path, file.ToArray());
+
+            List<string> names = new List<string>();
+            List<bool> deleted = new List<bool>();
+            using (DbfDataAccessor reader = new DbfDataAccessor(path, true))
+            {
+                // the file ends without 0x1A: the reader went on with blank rows for ever
+                while (names.Count < 5 && reader.Read())
+                {
+                    names.Add(reader.GetString(2));
+                    deleted.Add(reader.GetBoolean(1));
+                }
+            }
+            File.Delete(path);
+            Assert.Equal(new[] { "Anna", "Bernd" }, names);
+            Assert.Equal(new[] { false, true }, deleted);
+        }
+    }
+}
