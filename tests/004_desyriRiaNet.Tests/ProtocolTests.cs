@@ -42,7 +42,39 @@ namespace Tests004
 		protected EchoResult(SerializationInfo info, StreamingContext context) : base(info, context) { }
 	}
 
-	/// <summary>The server's plug-in: grants "anna", answers echo requests and opens/releases channels.</summary>
+	[Serializable]
+	public class ListRequest : CommandRequest
+	{
+		public int[] Keys;
+		public ListRequest(int[] keys) { Keys = keys; }
+		protected ListRequest(SerializationInfo info, StreamingContext context) : base(info, context) { }
+		public override CommandResult CreateResult() { return new ListResult(this); }
+	}
+
+	[Serializable]
+	public class ListResult : CommandResult
+	{
+		public ListResult(ListRequest request) : base(request) { }
+		protected ListResult(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	[Serializable]
+	public class KeyedEvent : CommandEvent
+	{
+		public int Key;
+		public KeyedEvent(CommandRequest request, int key) : base(request) { Key = key; }
+		protected KeyedEvent(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	/// <summary>A client's queue of the events of a list request, keyed by KeyedEvent.Key.</summary>
+	public class KeyedQueue : ReceiverListQueue<CommandEvent, ListResult>
+	{
+		public KeyedQueue(IServiceProviderBase sp) : base(sp) { }
+		public override int GetKeyOf(CommandEvent item) { return ((KeyedEvent)item).Key; }
+		public override bool InsertInQueueFirst(CommandEvent item) { return false; }
+	}
+
+	/// <summary>The server's plug-in: grants "anna", answers echo and list requests and opens/releases channels.</summary>
 	[Pluggable("6F1D2C83-0E1B-4E53-9F1C-1B2A3C4D5E6F")]
 	public class ServerPlugin : PluginBase
 	{
@@ -64,6 +96,17 @@ namespace Tests004
 			EchoResult result = new EchoResult(request);
 			result.Answer = "echo: " + request.Text;
 			return result;
+		}
+
+		/// <summary>Sends one event per key, all in one multi event, then the result.</summary>
+		[PluggableCall]
+		public ListResult List(ListRequest request)
+		{
+			MultiCommandEvent multi = new MultiCommandEvent(request);
+			foreach (int key in request.Keys)
+				multi.EventList.Add(new KeyedEvent(request, key));
+			SendMessage(multi);
+			return new ListResult(request);
 		}
 
 		[PluggableCall]
@@ -198,6 +241,31 @@ namespace Tests004
 				Assert.Equal("Server faehrt herunter", aborted.Message);
 				Assert.True(client.Disconnecting.WaitOne(10000));
 				Assert.True(client.IsAborted);
+			}
+		}
+
+		/// <summary>ReceiverListQueue.cs:161: the events of a multi event went in without their keys.</summary>
+		[Fact]
+		public void ReceiverListQueueMovesAndDequeuesTheEventsOfAMultiEvent()
+		{
+			using (TestServer server = new TestServer())
+			{
+				TestProvider client = Net.Associate(server);
+				client.HideExceptionInfo = true;
+				LogOnInformation logon = new LogOnInformation("test", "domain", "Domain", new RSAParameters(), 0);
+				Assert.Equal(AccessConstants.Granted, client.LogIn(System.Text.Encoding.UTF8.GetBytes("anna"), null, false, logon, "client"));
+				KeyedQueue queue = new KeyedQueue(client);
+				AutoResetEvent filled = new AutoResetEvent(false);
+				queue.ExternQueueFilledWaitHandle = filled;
+				queue.Start(new ListRequest(new int[] { 5, 7, 9 }));
+				Assert.True(filled.WaitOne(10000));
+
+				Assert.True(queue.MoveItemAtFirst(9));
+				List<int> keys = new List<int>();
+				CommandEvent item;
+				while (queue.Dequeue(out item))
+					keys.Add(((KeyedEvent)item).Key);
+				Assert.Equal(new int[] { 9, 5, 7 }, keys);
 			}
 		}
 

@@ -3,6 +3,7 @@
 using System;
 using System.Configuration;
 using System.Data.Common;
+using System.Globalization;
 using System.IO;
 using Leadtools.Dicom.Scu.Common;
 using Leadtools.Medical.Workstation.DataAccessLayer;
@@ -11,10 +12,8 @@ using Xunit;
 
 public class AgentTests
 {
-   [Fact]
-   public void StoredImageIsFoundByPatientQuery()
+   static ConnectionStringSettings CreateDatabase(string file)
    {
-      string file = Path.Combine(Path.GetTempPath(), "ws031_" + Guid.NewGuid().ToString("N") + ".db");
       var settings = new ConnectionStringSettings("ws", "Data Source=" + file, "Mono.Data.Sqlite");
       DbProviderFactory factory = DbProviderFactories.GetFactory(settings.ProviderName);
       using (DbConnection c = factory.CreateConnection())
@@ -32,6 +31,14 @@ public class AgentTests
             cmd.ExecuteNonQuery();
          }
       }
+      return settings;
+   }
+
+   [Fact]
+   public void StoredImageIsFoundByPatientQuery()
+   {
+      string file = Path.Combine(Path.GetTempPath(), "ws031_" + Guid.NewGuid().ToString("N") + ".db");
+      var settings = CreateDatabase(file);
       try
       {
          var agent = new MsAccessDataAccessAgent(settings);
@@ -56,5 +63,31 @@ public class AgentTests
          Assert.Equal("O'Brien", agent.QueryPatients(new FindQuery { PatientId = "P1" }).Rows[0]["FamilyName"]);
       }
       finally { File.Delete(file); }
+   }
+
+   /// <summary>MSAccessDataAccessAgent.cs:311: a fractional size or weight went into the SQL with the culture's decimal comma.</summary>
+   [Fact]
+   public void StudyWithFractionalSizeAndWeightIsStoredUnderADecimalCommaCulture()
+   {
+      string file = Path.Combine(Path.GetTempPath(), "ws031_" + Guid.NewGuid().ToString("N") + ".db");
+      var settings = CreateDatabase(file);
+      CultureInfo culture = CultureInfo.CurrentCulture;
+      try
+      {
+         CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+         var agent = new MsAccessDataAccessAgent(settings);
+         var ds = new DicomInformation();
+         var patient = ds.Patients.NewRow();
+         patient.PatientID = "P1";
+         agent.InsertPatient(patient);
+         var study = ds.Studies.NewRow();
+         study.StudyInstanceUID = "1.2.3"; study.PatientID = "P1"; study.PatientSize = 1.75; study.PatientWeight = 72.5;
+         agent.InsertStudy(study);
+
+         var studies = agent.QueryStudies(new FindQuery { PatientId = "P1" });
+         Assert.Equal(1.75, Convert.ToDouble(studies.Rows[0]["PatientSize"], CultureInfo.InvariantCulture));
+         Assert.Equal(72.5, Convert.ToDouble(studies.Rows[0]["PatientWeight"], CultureInfo.InvariantCulture));
+      }
+      finally { CultureInfo.CurrentCulture = culture; File.Delete(file); }
    }
 }
