@@ -63,9 +63,9 @@ namespace  LorraVan
          try
          {
             Int32 destinationCounter = destinationIndex;
-            // length is the end index in the source, so sourceIndex 1 and length 4 read source
+            // length is a count of source items, so sourceIndex 1 and length 3 read source
             // items 1 to 3.
-            for( Int32 sourceCounter = sourceIndex; sourceCounter < length; sourceCounter++ )
+            for( Int32 sourceCounter = sourceIndex; sourceCounter < sourceIndex + length; sourceCounter++ )
             {
                // Null sources are skipped and destinationCounter does not move, so the items
                // written afterwards are packed together with no gaps.
@@ -89,8 +89,8 @@ namespace  LorraVan
          try
          {
             Int32 destinationCounter = destinationIndex;
-            // Here too the loop runs up to index length, not for length items.
-            for( Int32 sourceCounter = sourceIndex; sourceCounter < length; sourceCounter++ )
+            // Here too the loop runs for length items from sourceIndex.
+            for( Int32 sourceCounter = sourceIndex; sourceCounter < sourceIndex + length; sourceCounter++ )
             {
                destination[destinationCounter] = new AnnObject( _objects[sourceCounter] );
                destinationCounter++;

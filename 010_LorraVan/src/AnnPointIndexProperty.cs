@@ -84,7 +84,7 @@ namespace LorraVan
 
       /// <summary>
       /// Writes source points into the store starting at destinationIndex. The loop runs index from
-      /// sourceIndex while index is below length. For example, sourceIndex 2 and length 5 reads
+      /// sourceIndex for length items. For example, sourceIndex 2 and length 3 reads
       /// source[2..4].
       /// </summary>
       void IAnnPointIndexProperty.CopyFrom(ref AnnPoint[] source, int sourceIndex, int destinationIndex, int length)
@@ -92,7 +92,7 @@ namespace LorraVan
          try 
          {
             int i = destinationIndex;
-            for (int index = sourceIndex; index < length; index++)
+            for (int index = sourceIndex; index < sourceIndex + length; index++)
             {
                // Null entries are skipped and do not advance the destination index. With source
                // [p, null, q] and destinationIndex 0, p lands at 0 and q at 1.
@@ -115,7 +115,7 @@ namespace LorraVan
       }
 
       /// <summary>
-      /// Fills destination with new wrappers, from sourceIndex while index is below length, writing
+      /// Fills destination with new wrappers, length items from sourceIndex, writing
       /// from destinationIndex on. The destination array must already be large enough.
       /// </summary>
       void IAnnPointIndexProperty.CopyTo(ref IAnnPoint[] destination, int sourceIndex, int destinationIndex,
@@ -126,7 +126,7 @@ namespace LorraVan
             if (_collection)
             {
                int i = destinationIndex;
-               for (int index = sourceIndex; index < length; index++)
+               for (int index = sourceIndex; index < sourceIndex + length; index++)
                {
                   // Each slot gets a new wrapper, so the caller's entries are detached copies of
                   // the wrapper, not the store itself.
@@ -137,7 +137,7 @@ namespace LorraVan
             else
             {
                int i = destinationIndex;
-               for (int index = sourceIndex; index < length; index++)
+               for (int index = sourceIndex; index < sourceIndex + length; index++)
                {
                   destination[i] = new AnnPoint(_controlPointsLocation[index]);
                   i++;

@@ -44,8 +44,8 @@ namespace  LorraVan
          try
          {
             Int32 destinationCounter = destinationIndex;
-            // length is the end index in the source: sourceIndex 0 and length 3 copy three items.
-            for( Int32 sourceCounter = sourceIndex; sourceCounter < length; sourceCounter++ )
+            // length is a count of source items: sourceIndex 0 and length 3 copy three items.
+            for( Int32 sourceCounter = sourceIndex; sourceCounter < sourceIndex + length; sourceCounter++ )
             {
                destination[destinationCounter] = new AnnAutomationObject( _objects[sourceCounter] );
                destinationCounter++;

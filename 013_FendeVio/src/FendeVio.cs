@@ -59,11 +59,10 @@ namespace FendeVio
       {
          try
          {
-            // The loop bound is compared with the source index itself, so length acts as an end
-            // index in source, not a count: sourceIndex 2 with length 5 reads source[2] to
+            // length is a count of source entries: sourceIndex 2 with length 3 reads source[2] to
             // source[4]. Null entries in source are skipped and do not advance k, so later entries
             // close up in the wrapped array.
-            for(int i = sourceIndex, k = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, k = destinationIndex; i < sourceIndex + length; i++)
             {
                if((object)source[i] != null)
                {
@@ -82,10 +81,10 @@ namespace FendeVio
       {
          try
          {
-            // Length is an end index in the wrapped array, not a count: sourceIndex 1 with length
-            // 4 writes three wrappers into destination starting at destinationIndex. Every slot is
+            // Length is a count in the wrapped array: sourceIndex 1 with length
+            // 3 writes three wrappers into destination starting at destinationIndex. Every slot is
             // wrapped, nulls included, and destination keeps its own index k.
-            for(int i = sourceIndex, k = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, k = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[k] = new IccTagTypeBase(_curveType[i]);
                k++;
@@ -149,9 +148,9 @@ namespace FendeVio
       {
          try
          {
-            // Length is an end index in source, as in the other CopyFrom methods; null entries are
+            // Length is a count of source entries, as in the other CopyFrom methods; null entries are
             // skipped without advancing k, so the copied descriptions land next to each other.
-            for(int i = sourceIndex, k = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, k = destinationIndex; i < sourceIndex + length; i++)
             {
                if ((object)source[i] != null)
                {
@@ -170,9 +169,9 @@ namespace FendeVio
       {
          try
          {
-            // Length is an end index into the wrapped array; each element, null or not, gets a new
+            // Length is a count of entries in the wrapped array; each element, null or not, gets a new
             // wrapper in destination at k.
-            for(int i = sourceIndex, k = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, k = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[k] = new IccProfileDescription(_profileDesc[i]);
                k++;
@@ -236,9 +235,9 @@ namespace FendeVio
       {
          try
          {
-            // Length bounds i directly, so it is an end index in source; null tags are skipped and
+            // Length is a count of source entries from sourceIndex; null tags are skipped and
             // k moves only on a copy.
-            for(int i = sourceIndex, k = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, k = destinationIndex; i < sourceIndex + length; i++)
             {
                if ((object)source[i] != null)
                {
@@ -257,9 +256,9 @@ namespace FendeVio
       {
          try
          {
-            // Length is an end index into the wrapped array; each element, null or not, gets a new
+            // Length is a count of entries in the wrapped array; each element, null or not, gets a new
             // wrapper in destination at k.
-            for(int i = sourceIndex, k = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, k = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[k] = new IccTag(_tags[i]);
                k++;

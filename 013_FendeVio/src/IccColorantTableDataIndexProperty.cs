@@ -80,8 +80,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is an exclusive end index: sourceIndex 3, length 6 reads slots 3 to 5.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is an item count: sourceIndex 3, length 3 reads slots 3 to 5.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Null entries are skipped without advancing the destination, so items shift
 					// down.
@@ -119,8 +119,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Iterates to the end index length; nulls are wrapped, not skipped.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// Iterates over length items; nulls are wrapped, not skipped.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// destination must already have room from destinationIndex on.
 					destination[destinationJdx] = new IccColorantTableData(_colorantsData[sourceIdx]);

@@ -78,8 +78,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// length is the exclusive end index: sourceIndex 1, length 3 reads slots 1 and 2.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// length is an item count: sourceIndex 1, length 2 reads slots 1 and 2.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Skipped nulls leave destinationJdx unchanged, so items are packed together.
 					if(source[sourceIdx] != null)
@@ -116,8 +116,8 @@ namespace FendeVio
 			try
 			{
 				int destinationJdx = destinationIndex;
-				// Runs to the end index length; destination must be large enough.
-				for(int sourceIdx = sourceIndex; sourceIdx < length; sourceIdx++)
+				// Runs over length items; destination must be large enough.
+				for(int sourceIdx = sourceIndex; sourceIdx < sourceIndex + length; sourceIdx++)
 				{
 					// Null library entries are still wrapped, not skipped.
 					destination[destinationJdx] = new IccCurveStructure(_IccCurveStruct[sourceIdx]);

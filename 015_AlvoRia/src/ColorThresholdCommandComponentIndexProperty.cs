@@ -89,10 +89,10 @@ namespace AlvoRia
 		{
 			try
 			{
-				// The loop runs while the source index is below length, so length works as an end
-				// index and not a count. For example, sourceIndex 2 and length 5 visit source
+				// The loop runs while the source index is below sourceIndex plus length, so length is
+				// a count. For example, sourceIndex 2 and length 3 visit source
 				// slots 2, 3 and 4.
-				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < length; sourceIndexTemp++)
+				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < sourceIndex + length; sourceIndexTemp++)
 				{
 					// Null source entries are skipped and do not advance the destination index, so
 					// non-null entries are packed together in the destination.
@@ -118,9 +118,9 @@ namespace AlvoRia
 		{
 			try
 			{
-				// Length is an end index here too. Every visited slot is written, nulls included,
+				// Length is a count here too. Every visited slot is written, nulls included,
 				// and each gets a new wrapper around the stored element.
-				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < length; sourceIndexTemp++)
+				for(int sourceIndexTemp = sourceIndex,destinationIndexTemp = destinationIndex;sourceIndexTemp < sourceIndex + length; sourceIndexTemp++)
 				{
 					destination[destinationIndexTemp] = new ColorThresholdCommandComponent(_colorComponent[sourceIndexTemp]);
 					destinationIndexTemp++;

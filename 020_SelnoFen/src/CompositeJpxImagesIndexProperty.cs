@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length acts as the exclusive end position in source, not a count. For example,
-            // sourceIndex 2 and length 5 read three entries.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example,
+            // sourceIndex 2 and length 3 read three entries.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Null entries are skipped and j does not advance, so non-null items land in
                // consecutive list slots.
@@ -78,9 +78,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the exclusive end in the list. The destination must have room from
+            // length is the count of boxes read from the list. The destination must have room from
             // destinationIndex onward.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.CompositeJpxImages(_compositeImages[i]);
                j++;

@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length works as the exclusive end position in source. For example, sourceIndex 1 and
-            // length 4 read entries 1, 2 and 3.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 1 and
+            // length 3 read entries 1, 2 and 3.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Nulls are skipped and j stays put, so following boxes are packed into consecutive
                // list positions.
@@ -78,9 +78,9 @@ namespace SelnoFen
       {
          try
          {
-            // i runs over the list up to length. The destination must be preallocated from
+            // i runs over length boxes of the list from sourceIndex. The destination must be preallocated from
             // destinationIndex.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.DigitalSignatureBox(_boxes[i]);
                j++;

@@ -56,9 +56,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the end position in source, not a count. For example, sourceIndex 2 and
-            // length 4 read entries 2 and 3.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 2 and
+            // length 2 read entries 2 and 3.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Skipped nulls leave j unchanged, so later fragments fill the gap.
                if(source[i] != null)
@@ -78,8 +78,8 @@ namespace SelnoFen
       {
          try
          {
-            // length bounds i in the list. The destination array must be preallocated.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of boxes read from the list. The destination array must be preallocated.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.Fragment(_fragments[i]);
                j++;

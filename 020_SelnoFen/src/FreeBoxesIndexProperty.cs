@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the end position in source. For example, sourceIndex 2 and length 5 read
+            // length is the count of entries read from source. For example, sourceIndex 2 and length 3 read
             // entries 2 to 4.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Skipped nulls do not advance j, so the written items stay contiguous.
                if(source[i] != null)
@@ -77,8 +77,8 @@ namespace SelnoFen
       {
          try
          {
-            // length bounds i in the list. The destination must already have enough slots.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of boxes read from the list. The destination must already have enough slots.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.FreeBox(_boxes[i]);
                j++;

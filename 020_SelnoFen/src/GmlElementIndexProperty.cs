@@ -56,9 +56,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the end position in source. For example, sourceIndex 0 and length 3 read
+            // length is the count of entries read from source. For example, sourceIndex 0 and length 3 read
             // entries 0, 1 and 2.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Null source entries are skipped without moving j, which compacts the written run.
                if(source[i] != null)
@@ -78,9 +78,9 @@ namespace SelnoFen
       {
          try
          {
-            // i runs over the list from sourceIndex to length. The destination array must already
+            // i runs over length boxes of the list from sourceIndex. The destination array must already
             // be large enough.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.GmlElement(_data[i]);
                j++;

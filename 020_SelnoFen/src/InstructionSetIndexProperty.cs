@@ -58,9 +58,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is treated as the end position in source, not a count. For example,
-            // sourceIndex 2 and length 5 read source[2], source[3] and source[4].
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example,
+            // sourceIndex 2 and length 3 read source[2], source[3] and source[4].
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Null entries are skipped without advancing j, so the following items close up in
                // the list.
@@ -81,9 +81,9 @@ namespace SelnoFen
       {
          try
          {
-            // Here too length is the end position, and it applies to the list. The destination
+            // Here too length is a count, and it applies to the list. The destination
             // array must already have room from destinationIndex onward.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.InstructionSet(_instructions[i]);
                j++;

@@ -57,9 +57,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is an end position in source, not a count. For example, sourceIndex 1 and
-            // length 4 read entries 1 to 3.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 1 and
+            // length 3 read entries 1 to 3.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Nulls are skipped and j stays put, so later items shift down to close the gap.
                if(source[i] != null)
@@ -79,9 +79,9 @@ namespace SelnoFen
       {
          try
          {
-            // length bounds i in the list. The destination must already be sized to hold every
+            // length is the count of boxes read from the list. The destination must already be sized to hold every
             // write starting at destinationIndex.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.InstructionSetParameter(_instructions[i]);
                j++;

@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the exclusive end position in source, not a count. For example,
+            // length is the count of entries read from source. For example,
             // sourceIndex 0 and length 3 read entries 0, 1 and 2.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Null entries are skipped without advancing j, so later boxes close up.
                if(source[i] != null)
@@ -77,8 +77,8 @@ namespace SelnoFen
       {
          try
          {
-            // i runs over the list up to length. The destination must be sized to hold all writes.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // i runs over length boxes of the list from sourceIndex. The destination must be sized to hold all writes.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.MediaDataBox(_boxes[i]);
                j++;

@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the end position in source. For example, sourceIndex 1 and length 3 read
+            // length is the count of entries read from source. For example, sourceIndex 1 and length 2 read
             // entries 1 and 2.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Nulls are skipped and j is unchanged, which compacts the copied run.
                if(source[i] != null)
@@ -77,8 +77,8 @@ namespace SelnoFen
       {
          try
          {
-            // length bounds i in the list. The destination must already be allocated.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of boxes read from the list. The destination must already be allocated.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.Mpeg7Box(_boxes[i]);
                j++;

@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the exclusive end position in source. For example, sourceIndex 2 and
-            // length 4 read entries 2 and 3.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 2 and
+            // length 2 read entries 2 and 3.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // A null entry is skipped without moving j, so the next box takes that slot.
                if(source[i] != null)
@@ -77,9 +77,9 @@ namespace SelnoFen
       {
          try
          {
-            // i runs over the list up to length. The destination must have room from
+            // i runs over length boxes of the list from sourceIndex. The destination must have room from
             // destinationIndex.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.UuidBox(_boxes[i]);
                j++;

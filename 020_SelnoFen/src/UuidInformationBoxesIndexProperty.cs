@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the end position in source, not a count. For example, sourceIndex 1 and
-            // length 4 read entries 1, 2 and 3.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 1 and
+            // length 3 read entries 1, 2 and 3.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Nulls are skipped and j does not advance, so the copied boxes stay contiguous.
                if(source[i] != null)
@@ -77,8 +77,8 @@ namespace SelnoFen
       {
          try
          {
-            // length bounds i in the list. The destination array must be preallocated.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of boxes read from the list. The destination array must be preallocated.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.UuidInformationBox(_boxes[i]);
                j++;

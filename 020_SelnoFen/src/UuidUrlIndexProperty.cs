@@ -55,9 +55,9 @@ namespace SelnoFen
       {
          try
          {
-            // length is the exclusive end position in source. For example, sourceIndex 1 and
-            // length 3 read entries 1 and 2.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // length is the count of entries read from source. For example, sourceIndex 1 and
+            // length 2 read entries 1 and 2.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                // Nulls are skipped without advancing j.
                if(source[i] != null)
@@ -77,8 +77,8 @@ namespace SelnoFen
       {
          try
          {
-            // i runs over the list up to length. The destination must already be sized.
-            for(int i = sourceIndex, j = destinationIndex; i < length; i++)
+            // i runs over length boxes of the list from sourceIndex. The destination must already be sized.
+            for(int i = sourceIndex, j = destinationIndex; i < sourceIndex + length; i++)
             {
                destination[j] = new SelnoFen.UuidUrl(_urls[i]);
                j++;

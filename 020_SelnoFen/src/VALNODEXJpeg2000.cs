@@ -70,7 +70,7 @@ namespace SelnoFen
       #region IXmlBoxesIndexProperty Implementations
 
       /// <summary>
-      /// Source and destination indexes and the end bound follow the rules noted in the loop below.
+      /// Source and destination indexes and the count follow the rules noted in the loop below.
       /// </summary>
       void IXmlBoxesIndexProperty.CopyFrom(ref XmlBox[] source, int sourceIndex, int destinationIndex, int length)
       {
@@ -80,10 +80,10 @@ namespace SelnoFen
             // is rolled back. The list indexer cannot append, so the last written index must stay
             // below the list's Count.
             int i = destinationIndex;
-            // The loop bound is the end index in the source, not a count. Starting at sourceIndex
-            // 2 with length 5 reads source[2], source[3] and source[4]. A length at or below
-            // sourceIndex copies nothing.
-            for (int s = sourceIndex; s < length; s++)
+            // length is a count of source entries. Starting at sourceIndex
+            // 2 with length 3 reads source[2], source[3] and source[4]. A length of 0
+            // copies nothing.
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                // Null entries are skipped and do not use up a destination slot. Writes are
                // therefore packed together from destinationIndex onward, and later entries shift
@@ -108,9 +108,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Uses the same end-index rule as CopyFrom: sourceIndex 1 with length 4 writes three
+            // Uses the same count rule as CopyFrom: sourceIndex 1 with length 3 writes three
             // items. The destination then needs room for destinationIndex + 3 entries.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                // Each item gets a new wrapper around the same library object, so callers can edit
                // the underlying box through it. A null list entry produces a wrapper around null
@@ -185,9 +185,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Same end-index and null-skipping rules as the XML box version: nulls are skipped
+            // Same count and null-skipping rules as the XML box version: nulls are skipped
             // without advancing the destination index.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -207,9 +207,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // The end index is exclusive, and every copied entry is wrapped afresh around the
+            // length entries are copied, and every copied entry is wrapped afresh around the
             // shared library object.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new CompositionBox(_boxes[s]);
                i += 1;
@@ -280,9 +280,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Stops before index length, and a null source entry does not consume a destination
+            // Stops after length source entries, and a null source entry does not consume a destination
             // slot.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -303,8 +303,8 @@ namespace SelnoFen
          {
             int i = destinationIndex;
             // Writes destination[destinationIndex] onward, one slot for each index from
-            // sourceIndex up to length exclusive.
-            for (int s = sourceIndex; s < length; s++)
+            // sourceIndex up to sourceIndex + length exclusive.
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new GtsoBox(_boxes[s]);
                i += 1;
@@ -375,9 +375,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Entries from sourceIndex up to length exclusive; nulls are dropped and the rest are
+            // length entries from sourceIndex; nulls are dropped and the rest are
             // packed together.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -398,7 +398,7 @@ namespace SelnoFen
          {
             int i = destinationIndex;
             // The wrappers share the library boxes with this list instead of copying them.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new IprBox(_boxes[s]);
                i += 1;
@@ -469,8 +469,8 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Same exclusive end bound and null packing as the other box lists.
-            for (int s = sourceIndex; s < length; s++)
+            // Same length count and null packing as the other box lists.
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -490,9 +490,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // The destination array must hold destinationIndex plus (length - sourceIndex)
+            // The destination array must hold destinationIndex plus length
             // entries.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new ResolutionBox(_boxes[s]);
                i += 1;
@@ -570,7 +570,7 @@ namespace SelnoFen
             int i = destinationIndex;
             // A null source entry is skipped and the destination index stays put, so later frames
             // move down one slot.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -591,7 +591,7 @@ namespace SelnoFen
          {
             int i = destinationIndex;
             // A null frame in the array is wrapped rather than skipped.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new Jpeg2000FrameInformation(_frameInfo[s]);
                i += 1;
@@ -666,8 +666,8 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Exclusive end index; null entries are skipped without advancing the destination.
-            for (int s = sourceIndex; s < length; s++)
+            // length entries from sourceIndex; null entries are skipped without advancing the destination.
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -688,7 +688,7 @@ namespace SelnoFen
          {
             int i = destinationIndex;
             // Each destination entry wraps the same library element held in this array.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new BoxInformationElement(_boxInfoElement[s]);
                i += 1;
@@ -763,8 +763,8 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // Copies from sourceIndex up to length exclusive, packing the non-null ids together.
-            for (int s = sourceIndex; s < length; s++)
+            // Copies length entries from sourceIndex, packing the non-null ids together.
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                if (source[s] != null)
                {
@@ -784,9 +784,9 @@ namespace SelnoFen
          try
          {
             int i = destinationIndex;
-            // The destination needs destinationIndex + (length - sourceIndex) slots, or the copy
+            // The destination needs destinationIndex + length slots, or the copy
             // stops partway with earlier slots already written.
-            for (int s = sourceIndex; s < length; s++)
+            for (int s = sourceIndex; s < sourceIndex + length; s++)
             {
                destination[i] = new UuidId(_ids[s]);
                i += 1;

@@ -47,9 +47,9 @@ public class ReadonlyTwainFastConfiguration : IReadonlyTwainFastConfigurationInt
 			{
 				int i = DestinationIndex;
 
-				// Length is an exclusive end index on the source, not a count. With SourceIndex 1
-				// and Length 3, items 1 and 2 are copied.
-				for (int j = SourceIndex; j < Length; j++)
+				// Length is a count of source items. With SourceIndex 1
+				// and Length 2, items 1 and 2 are copied.
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					// The destination must already be large enough. Overrunning it becomes an
 					// ArgumentException.

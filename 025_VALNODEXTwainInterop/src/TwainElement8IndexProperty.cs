@@ -59,9 +59,9 @@ public class TwainElement8IndexProperty : ITwainElement8IndexPropertyInterface
 			{
 				int i = DestinationIndex;
 
-				// The loop runs while the source position is below Length, so Length works as an
-				// end position.
-				for (int j = SourceIndex; j < Length; j++)
+				// The loop runs while the source position is below SourceIndex + Length, so Length
+				// is a count.
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					// Nulls are skipped without moving the destination index, so later items shift
 					// down to fill the gap.
@@ -85,9 +85,9 @@ public class TwainElement8IndexProperty : ITwainElement8IndexPropertyInterface
 			{
 				int i = DestinationIndex;
 
-				// Copies source items SourceIndex to Length-1 into consecutive destination slots
+				// Copies source items SourceIndex to SourceIndex+Length-1 into consecutive destination slots
 				// starting at DestinationIndex.
-				for (int j = SourceIndex; j < Length; j++)
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					Destination[i] = new TwainElement8(_twainElement8[j]);
 					i++;

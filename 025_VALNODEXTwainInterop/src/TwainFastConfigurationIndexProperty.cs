@@ -62,8 +62,7 @@ public class TwainFastConfigurationIndexProperty : ITwainFastConfigurationIndexP
 		} //this
 
 		/// <summary>
-		/// Length is compared with the source position, so it acts as an exclusive end index rather
-		/// than a count.
+		/// Length is a count of source entries from SourceIndex.
 		/// </summary>
 		void ITwainFastConfigurationIndexPropertyInterface.CopyFrom(ref TwainFastConfiguration[] Source, int SourceIndex, int DestinationIndex, int Length)
 		{
@@ -71,7 +70,7 @@ public class TwainFastConfigurationIndexProperty : ITwainFastConfigurationIndexP
 			{
 				int i = DestinationIndex;
 
-				for (int j = SourceIndex; j < Length; j++)
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					// Null entries are skipped and do not use a destination slot. For example,
 					// Source {a, null, b} with DestinationIndex 3 writes a to 3 and b to 4.
@@ -94,9 +93,9 @@ public class TwainFastConfigurationIndexProperty : ITwainFastConfigurationIndexP
 			{
 				int i = DestinationIndex;
 
-				// Length ends the loop at that source index: SourceIndex 2 and Length 5 copy items
+				// Length is a count of source items: SourceIndex 2 and Length 3 copy items
 				// 2, 3 and 4 to Destination[DestinationIndex..].
-				for (int j = SourceIndex; j < Length; j++)
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					Destination[i] = new TwainFastConfiguration(_twainFastConfig[j]);
 					i++;

@@ -64,9 +64,9 @@ public class TwainMemoryDataIndexProperty: ITwainMemoryDataIndexPropertyInterfac
 			{
 				int i = DestinationIndex;
 
-				// Length bounds the source position, not the number copied: SourceIndex 1 and
-				// Length 4 read items 1 to 3.
-				for (int j = SourceIndex; j < Length; j++)
+				// Length is the number copied: SourceIndex 1 and
+				// Length 3 read items 1 to 3.
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					// A null source entry leaves its destination slot unused, and the next
 					// non-null item takes that slot.
@@ -89,7 +89,7 @@ public class TwainMemoryDataIndexProperty: ITwainMemoryDataIndexPropertyInterfac
 			{
 				int i = DestinationIndex;
 
-				for (int j = SourceIndex; j < Length; j++)
+				for (int j = SourceIndex; j < SourceIndex + Length; j++)
 				{
 					// Each copied item is a new wrapper around the same toolkit block.
 					Destination[i] = new TwainMemoryData(_memoryData[j]);

@@ -930,10 +930,10 @@ namespace VALNODEXTwainInterop {
 
             try {
                 dIndex = destinationIndex;
-                // The loop runs from sourceIndex up to, but not including, length, so length is an
-                // end position. sourceIndex 1 and length 4 copies source[1..3] to destinationIndex
+                // The loop runs from sourceIndex for length entries, so length is a
+                // count. sourceIndex 1 and length 3 copies source[1..3] to destinationIndex
                 // onward.
-                for (sIndex = sourceIndex; sIndex < length; sIndex++) {
+                for (sIndex = sourceIndex; sIndex < sourceIndex + length; sIndex++) {
                     _capabilityType[dIndex] = (Leadtools.Twain.TwainCapabilityType)source[sIndex];
                     dIndex++;
                 }
@@ -948,9 +948,9 @@ namespace VALNODEXTwainInterop {
 
             try {
                 dIndex = destinationIndex;
-                // The same end-position rule as CopyFrom applies here. Source indexes run up to
-                // length, and each copied item advances the destination index by one.
-                for (sIndex = sourceIndex; sIndex < length; sIndex++) {
+                // The same count rule as CopyFrom applies here. Source indexes run up to
+                // sourceIndex + length, and each copied item advances the destination index by one.
+                for (sIndex = sourceIndex; sIndex < sourceIndex + length; sIndex++) {
                     destination[dIndex] = (TwainCapabilityType)_capabilityType[sIndex];
                     dIndex++;
                 }
@@ -1015,9 +1015,9 @@ namespace VALNODEXTwainInterop {
 
             try {
                 dIndex = destinationIndex;
-                // length acts as an end position in source, not as a count. With sourceIndex 2 and
-                // length 5, entries 2, 3 and 4 are copied, three in all.
-                for (sIndex = sourceIndex; sIndex < length; sIndex++) {
+                // length is a count of source entries. With sourceIndex 2 and
+                // length 3, entries 2, 3 and 4 are copied, three in all.
+                for (sIndex = sourceIndex; sIndex < sourceIndex + length; sIndex++) {
                     if (source[sIndex] != null) {
                         _sourceInformation[dIndex] = (Leadtools.Twain.TwainSourceInformation)source[sIndex].TheObject;
                         dIndex++;
@@ -1034,7 +1034,7 @@ namespace VALNODEXTwainInterop {
 
             try {
                 dIndex = destinationIndex;
-                for (sIndex = sourceIndex; sIndex < length; sIndex++) {
+                for (sIndex = sourceIndex; sIndex < sourceIndex + length; sIndex++) {
                     // Each destination slot receives a new COM wrapper around the toolkit entry.
                     // Slots before destinationIndex and after the last copied one are left
                     // untouched.

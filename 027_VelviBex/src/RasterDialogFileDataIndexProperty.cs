@@ -40,7 +40,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// Copies indices sourceIndex up to length, exclusive, so length is an end position. An
+        /// Copies length indices starting at sourceIndex, so length is a count. An
         /// out-of-range index in either array surfaces as ArgumentException.
         /// </summary>
         void VelviBex.IRasterDialogFileDataIndexProperty.CopyTo(ref VelviBex.IRasterDialogFileData[] destination, System.Int32 sourceIndex, System.Int32 destinationIndex, System.Int32 length)
@@ -48,7 +48,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     destination[j] = new VelviBex.RasterDialogFileData(rasterDialogFileData[i]);
                     j++;

@@ -53,7 +53,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// The loop bound is the end index length, not a count. Null entries are skipped and j
+        /// The loop bound is sourceIndex plus length, so length is a count. Null entries are skipped and j
         /// advances only on a copy, so later formats fill the gaps. Slots written before a failure
         /// remain set.
         /// </summary>
@@ -62,7 +62,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     if (source[i] != null)
                     {
@@ -78,7 +78,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// Wraps each filter from sourceIndex up to, but not including, length. Null filters are
+        /// Wraps length filters starting at sourceIndex. Null filters are
         /// still wrapped.
         /// </summary>
         void VelviBex.IRasterOpenDialogLoadFormatIndexProperty.CopyTo(ref VelviBex.IRasterOpenDialogLoadFormat[] destination, System.Int32 sourceIndex, System.Int32 destinationIndex, System.Int32 length)
@@ -86,7 +86,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     destination[j] = new VelviBex.RasterOpenDialogLoadFormat(rasterDialogLoadFormat[i]);
                     j++;

@@ -53,8 +53,8 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// The loop runs while i &lt; length, so length is an end index into source, not a count.
-        /// For example, sourceIndex 2 with length 5 copies source[2..4]. Null source entries are
+        /// The loop runs while i &lt; sourceIndex + length, so length is a count of source items.
+        /// For example, sourceIndex 2 with length 3 copies source[2..4]. Null source entries are
         /// skipped without advancing j, so later items shift down to close the gaps. Items copied
         /// before a failure stay written.
         /// </summary>
@@ -63,7 +63,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     if (source[i] != null)
                     {
@@ -79,7 +79,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// The bound here is also i &lt; length, measured from sourceIndex. Every element is
+        /// The bound here is also i &lt; sourceIndex + length. Every element is
         /// wrapped, nulls included, and the destination array must have room from destinationIndex
         /// on.
         /// </summary>
@@ -88,7 +88,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     destination[j] = new VelviBex.RasterSaveDialogFileFormat(this.theObject[i]);
                     j++;

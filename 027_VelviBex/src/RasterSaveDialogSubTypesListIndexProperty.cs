@@ -51,8 +51,8 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// The loop stops at length, not at sourceIndex + length. For example, sourceIndex 3 with
-        /// length 3 copies nothing. Null sources are skipped and j stays put, so destination slots
+        /// The loop stops at sourceIndex + length. For example, sourceIndex 3 with
+        /// length 3 copies source[3..5]. Null sources are skipped and j stays put, so destination slots
         /// are filled contiguously. Writes made before a failure remain.
         /// </summary>
         void VelviBex.IRasterSaveDialogSubTypesListIndexProperty.CopyFrom(ref VelviBex.RasterSaveDialogFileSubType[] source, System.Int32 sourceIndex, System.Int32 destinationIndex, System.Int32 length)
@@ -60,7 +60,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     if (source[i] != null)
                     {
@@ -76,7 +76,7 @@ namespace VelviBex
         }
 
         /// <summary>
-        /// Uses the same exclusive end index as CopyFrom. Every element is wrapped unconditionally,
+        /// Uses the same count as CopyFrom. Every element is wrapped unconditionally,
         /// and the destination must be large enough from destinationIndex.
         /// </summary>
         void VelviBex.IRasterSaveDialogSubTypesListIndexProperty.CopyTo(ref VelviBex.IRasterSaveDialogFileSubType[] destination, System.Int32 sourceIndex, System.Int32 destinationIndex, System.Int32 length)
@@ -84,7 +84,7 @@ namespace VelviBex
             try
             {
                 int j = destinationIndex;
-                for (int i = sourceIndex; i < length; i++)
+                for (int i = sourceIndex; i < sourceIndex + length; i++)
                 {
                     destination[j] = new VelviBex.RasterSaveDialogFileSubType(this.theObject[i]);
                     j++;
