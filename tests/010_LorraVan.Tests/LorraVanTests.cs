@@ -68,4 +68,30 @@ public class LorraVanTests
 		IAnnUnitConverter converter = new AnnUnitConverter();
 		Assert.Equal(Math.PI, converter.Convert(180f, AnnAngularUnit.Degree, AnnAngularUnit.Radian), 5);
 	}
+
+	[Fact]
+	public void Objects_CopyTo_CopiesLengthItemsFromSourceIndex()
+	{
+		IAnnContainer container = Container();
+		var copied = new IAnnObject[2];
+		container.Objects.CopyTo(ref copied, 1, 0, 2);
+		Assert.NotNull(copied[0]);
+		Assert.NotNull(copied[1]); // objects 1 and 2, not only object 1
+	}
+
+	[Fact]
+	public void Transformer_And_SolidBrush_WorkAsDocumented()
+	{
+		IAnnTransformer transformer = new AnnTransformer();
+		transformer.Ctor(new AnnUnitConverter());
+		RalteRex.ITransformer net = transformer.Transformer; // wrapped the annotation transformer itself and threw
+		Assert.Equal(new RectangleF(1, 2, 3, 4), net.RectangleToPhysical(RalteRex.RectangleF.FromRectangleF(new RectangleF(1, 2, 3, 4))).ToRectangleF());
+
+		var red = new RalteRex.RasterColor();
+		red.Ctor(255, 0, 0);
+		IAnnSolidBrush brush = new AnnSolidBrush();
+		brush.Ctor(red);
+		using (var created = brush.Create(null, null)) // both arguments optional
+			Assert.Equal(Color.Red.ToArgb(), Assert.IsType<SolidBrush>(created).Color.ToArgb());
+	}
 }

@@ -81,4 +81,20 @@ public class FendeVioTests
 		IIccLookupTableAToBTagType table = new FendeVio.IccLookupTableAToBTagType();
 		Assert.Equal(2, table.PadCount);
 	}
+
+	[Fact]
+	public void MatrixAndLocalizedText_CreatedByCom_AreUsable()
+	{
+		IIccMatrix matrix = new IccMatrix(); // the constructor read the unset wrapped matrix and threw
+		matrix.ElementCount = 12;
+		matrix.Element[0] = 65536;
+		matrix.Ctor();
+		Assert.Equal(65536, matrix.Element[0]);
+
+		IIccMultiLocalizedUnicode text = new IccMultiLocalizedUnicode();
+		text.NameRecordsDataCount = 3;
+		var copied = new IIccNameRecord[2];
+		text.NameRecordsData.CopyTo(ref copied, 1, 0, 2);
+		Assert.NotNull(copied[1]); // records 1 and 2, not only record 1
+	}
 }

@@ -160,4 +160,14 @@ public class AlvoRiaTests
 		Assert.Equal(new[] { 200, 0, 0 }, Rgb(merge.DestinationImage, 0, 0));
 		Assert.Equal(new[] { 100, 100, 100 }, Rgb(merge.DestinationImage, 0, 7));
 	}
+
+	[Fact]
+	public void ColorReplace_ColorsCopyTo_CopiesLengthItemsFromSourceIndex()
+	{
+		IColorReplaceCommand command = new ColorReplaceCommand();
+		command.ColorsCount = 3;
+		var copied = new IColorReplaceCommandColor[2];
+		command.Colors.CopyTo(ref copied, 1, 0, 2);
+		Assert.NotNull(copied[1]); // colours 1 and 2, not only colour 1
+	}
 }

@@ -24,4 +24,14 @@ public class Jpeg2000EngineTests
 		e = Assert.Throws<Leadtools.RasterException>(() => engine.Load(codecs, file, 0, PelbeTix.CodecsLoadByteOrder.Bgr));
 		Assert.Equal((int)RasterExceptionCode.J2kLocked, (int)e.Code);
 	}
+
+	[Fact]
+	public void AssociationBoxes_CopyTo_CopiesLengthItemsFromSourceIndex()
+	{
+		IJpeg2000Engine engine = new Jpeg2000Engine();
+		engine.AssociationBoxesCount = 3;
+		var copied = new IAssociationBox[2];
+		engine.AssociationBoxes.CopyTo(ref copied, 1, 0, 2);
+		Assert.NotNull(copied[1]); // boxes 1 and 2, not only box 1
+	}
 }

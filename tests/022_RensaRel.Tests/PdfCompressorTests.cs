@@ -24,4 +24,15 @@ public class PdfCompressorTests
 		pdf.Dispose();
 		Assert.False(File.Exists(file));
 	}
+
+	[Fact]
+	public void SegmentsInfo_CopyTo_CopiesLengthItemsFromSourceIndex()
+	{
+		IPdfCompressor pdf = new PdfCompressor();
+		pdf.SegmentsInfoCount = 3;
+		var copied = new IPdfCompressorSegmentsInfo[2];
+		pdf.SegmentsInfo.CopyTo(ref copied, 1, 0, 2);
+		Assert.NotNull(copied[1]); // segments 1 and 2, not only segment 1
+		pdf.Dispose();
+	}
 }

@@ -26,4 +26,19 @@ public class TwainSessionTests
 		Assert.Equal(255, ((IRasterColor)page.GetPixelColor(10, 10)).R);      // the white sheet
 		Assert.Equal(0, ((IRasterColor)page.GetPixelColor(825 / 20, 320)).R);  // its frame
 	}
+
+	[Fact]
+	public void TestedCount_AndNewEffectsProperties_ReadWithoutAnEarlierStep()
+	{
+		ITwainSession twain = new TwainSession();
+		twain.Startup(0, "syriRia", "Tests", "1.0", "TwainSessionTests", TwainStartupFlags.None);
+		Assert.Equal(DialogResult.OK, twain.SelectSource(null));
+		ITwainFindFastConfigurationResult result = twain.FindFastConfiguration(System.IO.Path.GetTempPath(), Leadtools.Twain.TwainFastUserInterfaceFlags.None, 24, 1);
+		Assert.True(result.TestedCount > 0); // threw until Tested had been read
+		twain.Shutdown();
+
+		ITwainImageEffectsProperties effects = new TwainImageEffectsProperties(); // wrapped nothing, so every property threw
+		effects.Brightness = 10;
+		Assert.Equal(10, effects.Brightness);
+	}
 }

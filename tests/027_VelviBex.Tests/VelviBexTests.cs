@@ -76,4 +76,17 @@ public class VelviBexTests
 		Assert.Equal(RalteRex.RasterImageFormat.Bmp, dialog.Format);
 		Assert.Equal(30, ((RalteRex.IRasterImage)codecs.Load(dialog.FileName)).Height);
 	}
+
+	[Fact]
+	public void BitsPerPixelItems_CopyTo_CopiesLengthItemsFromSourceIndex()
+	{
+		IRasterSaveDialogBitsPerPixelList list = new RasterSaveDialogBitsPerPixelList();
+		list.Ctor(RasterDialogFileTypesIndex.WindowsBitmap, RasterDialogBitsPerPixelDataContent.User);
+		foreach (int bpp in new[] { 1, 8, 24 }) list.Add(RasterDialogFileTypesIndex.WindowsBitmap, bpp, RasterDialogFileSubTypeDataContent.Default);
+		var copied = new IRasterSaveDialogBitsPerPixel[2];
+		list.Items.CopyTo(ref copied, 1, 0, 2);
+		Assert.Equal(8, copied[0].BitsPerPixel);
+		Assert.NotNull(copied[1]); // entries 1 and 2, not only entry 1
+		Assert.Equal(24, copied[1].BitsPerPixel);
+	}
 }

@@ -99,4 +99,26 @@ public class SytaRioTests
 		((System.Windows.Forms.Control)list).BackColor = Color.Navy;
 		Assert.Equal(Color.Navy.ToArgb(), ((RalteRex.IRasterColor)list.BackColor).ToArgb());
 	}
+
+	[Fact]
+	public void Printer_NullName_TakesTheDefaultPrinter()
+	{
+		IRasterImagePrinter printer = new RasterImagePrinter();
+		try { printer.PrintImage(null, Load(Path.Combine(Folder(), "a.png")), 1); } catch (InvalidPrinterException) { } // no printer here; a null name threw NullReferenceException
+	}
+
+	[Fact]
+	public void ItemImageList_GivesTheOwningListAndDoesNotThrowForABrowserItem()
+	{
+		string dir = Folder();
+		IRasterImageList list = new RasterImageList();
+		IRasterImageListItem item = new RasterImageListItem();
+		item.Ctor(Load(Path.Combine(dir, "a.png")), 1, "a");
+		((IRasterImageListItemCollection)list.Items).Add((RasterImageListItem)item);
+		Assert.Same(list, ((IRasterImageListItem)((IRasterImageListItemCollection)list.Items).GetAt(0)).ImageList);
+
+		IRasterThumbnailBrowser browser = new RasterThumbnailBrowser();
+		browser.LoadThumbnails(dir, "*.*", RasterThumbnailBrowserLoadFlags.OnlyValidImageFiles);
+		Assert.Null(((IRasterImageListItem)((IRasterImageListItemCollection)browser.Items).GetAt(0)).ImageList); // threw InvalidCastException
+	}
 }
