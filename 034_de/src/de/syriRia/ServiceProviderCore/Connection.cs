@@ -25,6 +25,7 @@ namespace de.syriRia.ServiceProviderCore
     public class Connection
     {
         private ArrayList m_Messages;
+        private readonly object mMessagesLock = new object();
         // Standard connection constants
         public int m_MessagePort;
         string m_StartUpPath = "";
@@ -235,13 +236,14 @@ namespace de.syriRia.ServiceProviderCore
                 return;
             // RunWorkerAsync throws while the worker is still busy. A running receiver is
             // therefore cancelled, and this waits for the completion handler to signal before it
-            // restarts.
+            // restarts. The signal left by a run that ended with nobody waiting is cleared first.
             if (mReceiver.IsBusy)
             {
                 mReceiver.CancelAsync();
                 WaitHandler(mReceiverCancelled);
             }
             Trace.WriteLine("AssociationAccept -> Starting receiver thread");
+            mReceiverCancelled.Reset();
             mReceiver.RunWorkerAsync(mServiceProvider);
         }
 
@@ -261,8 +263,13 @@ namespace de.syriRia.ServiceProviderCore
             Trace.WriteLine(string.Format("MEDorg - C mServiceProvider_NonQueuedCommandReceived"));
 
             // This runs on a thread-pool thread so the provider's event is not blocked. The
-            // returned bytes are discarded.
-            new NonQueuedCommandHandler(ExecuteCommand).BeginInvoke(e.Request, null, null);
+            // returned bytes are discarded; an exception is logged.
+            NonQueuedCommandHandler handler = new NonQueuedCommandHandler(ExecuteCommand);
+            handler.BeginInvoke(e.Request, ar =>
+            {
+                try { handler.EndInvoke(ar); }
+                catch (Exception ex) { Verboser.WriteLineError(ex); }
+            }, null);
         }
 
         #region Reciver
@@ -334,10 +341,12 @@ namespace de.syriRia.ServiceProviderCore
 
         /// <summary>
         /// This runs both on the receiver thread and on pool threads started for non-queued
-        /// commands, and both touch the same m_Messages list.
+        /// commands; the lock lets one request at a time use the m_Messages list.
         /// </summary>
         private byte[] ExecuteCommand(CommandRequest request)
         {
+            lock (mMessagesLock)
+            {
             byte[] returnCommand = new byte[0];
             bool okRequest = false;
             string tCommand = "";
@@ -356,7 +365,7 @@ namespace de.syriRia.ServiceProviderCore
                 tCommand = FillMessages(dataPacket);
                 state.CommandRequest = request;
                 // A string request raises ConChanged only when its last line starts with "<EOF>".
-                // Otherwise its lines stay queued in m_Messages for the next request.
+                // Otherwise its lines stay in m_Messages for the next request of this connection.
                 state.Status = StateChangedEnum.EOF;
             }
             else if (request != null)
@@ -390,18 +399,16 @@ namespace de.syriRia.ServiceProviderCore
                 returnCommand = ByteUtil.GetAsciiBytes(string.Empty);
             }
             return returnCommand;
+            }
         }
 
         #region Reciver
 
         private void mReceiver_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
-            {
-                // The wait in the association handler is released only when the run ended through
-                // cancellation.
-                mReceiverCancelled.Set();
-            }
+            // The wait in the association handler is released whenever the run ends, also when it
+            // ended because the connection dropped.
+            mReceiverCancelled.Set();
         }
         #endregion
 
