@@ -178,8 +178,9 @@ namespace RalteRex
           try
           {
               // COM cannot return a byte array here, so the result is staged in _data for the
-              // client to read through Data; DataCount is not updated and keeps its old value.
+              // client to read through Data; DataCount reports its length.
               _data = _theObject.GetData();
+              _dataCount = (_data == null) ? 0 : _data.Length;
           }
           catch (Exception ee)
           {
