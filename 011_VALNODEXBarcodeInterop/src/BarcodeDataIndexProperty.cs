@@ -66,9 +66,8 @@ private void CopyFrom( ref BarcodeData [] source, int sourceIndex, int destinati
 try
 {
 int j=destinationIndex;
-// The loop stops at length as an absolute index, not sourceIndex plus length: sourceIndex 2 with
-// length 5 copies items 2 to 4.
-for(int i=sourceIndex;i < length;i++)
+// length is a count: sourceIndex 2 with length 5 copies items 2 to 6.
+for(int i=sourceIndex;i < sourceIndex + length;i++)
 {
 if(source[i]!=null)
 {
@@ -88,7 +87,7 @@ throw new ArgumentException(ex.Message);
 }
 
 /// <summary>
-/// Each result gets a new wrapper, and the same absolute end index rule applies; a null slot is
+/// Each result gets a new wrapper, and length is a count as in CopyFrom; a null slot is
 /// still wrapped.
 /// </summary>
 private void CopyTo(ref IBarcodeData [] destination, int sourceIndex, int destinationIndex, int length )
@@ -96,7 +95,7 @@ private void CopyTo(ref IBarcodeData [] destination, int sourceIndex, int destin
 try
 {
 int j=destinationIndex;
-for(int i=sourceIndex;i < length;i++)
+for(int i=sourceIndex;i < sourceIndex + length;i++)
 {
 destination[j]=new BarcodeData(_barcodeData[i]);
 j++;

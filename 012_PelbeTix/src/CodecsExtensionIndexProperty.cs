@@ -69,9 +69,8 @@ namespace PelbeTix
       try
       {
         int i = destinationIndex;
-        // The bound is j < length, so length is an end index in source and not a count of
-        // elements.
-        for (int j = sourceIndex; j < length; j++)
+        // length is a count of source elements, starting at sourceIndex.
+        for (int j = sourceIndex; j < sourceIndex + length; j++)
         {
           // Null entries are skipped and i advances only on a copy, so the copied items sit next
           // to each other in the target.
@@ -100,9 +99,9 @@ namespace PelbeTix
       try
       {
         int i = destinationIndex;
-        // Destination must have room from destinationIndex for length minus sourceIndex items, or
-        // the copy stops partway with an ArgumentException.
-        for (int j = sourceIndex; j < length; j++)
+        // Destination must have room from destinationIndex for length items, or the copy stops
+        // partway with an ArgumentException.
+        for (int j = sourceIndex; j < sourceIndex + length; j++)
         {
           destination[i] = new CodecsExtension(_codecsExtension[j]);
           i++;

@@ -72,9 +72,9 @@ namespace PelbeTix
       try
       {
         int i = destinationIndex;
-        // The loop runs until j reaches length, so length acts as an end index in source, not a
-        // count; with sourceIndex 2 and length 5, entries 2 to 4 are read.
-        for (int j = sourceIndex; j < length; j++)
+        // length is a count of source entries; with sourceIndex 2 and length 5, entries 2 to 6
+        // are read.
+        for (int j = sourceIndex; j < sourceIndex + length; j++)
         {
           // Null entries are skipped and do not advance i, so the remaining entries are packed
           // together in the destination.
@@ -103,9 +103,9 @@ namespace PelbeTix
       try
       {
         int i = destinationIndex;
-        // Here too length is an end index, so destination needs room for length minus sourceIndex
-        // entries starting at destinationIndex.
-        for (int j = sourceIndex; j < length; j++)
+        // Here too length is a count, so destination needs room for length entries starting at
+        // destinationIndex.
+        for (int j = sourceIndex; j < sourceIndex + length; j++)
         {
           // A null element in the wrapped array is still wrapped; unlike the PSD layer indexer, no
           // null check is made here.

@@ -61,15 +61,14 @@ namespace VALNODEXImageProcessingCoreInterop
 
       #region Methods
       /// <summary>
-      /// length is used as an end index, not a count. For sourceIndex 2 and length 5, source[2..4]
-      /// are copied.
+      /// length is a count. For sourceIndex 2 and length 5, source[2..6] are copied.
       /// </summary>
       void IColorizeGrayCommandDataIndexProperty.CopyFrom(ref ColorizeGrayCommandData[] source, int sourceIndex, int destinationIndex, int length)
       {
          try
          {
             int i = destinationIndex;
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                // Null entries are skipped without advancing i, so later items pack together. For
                // source [a, null, b] with destinationIndex 0, slots 0 and 1 receive a and b.
@@ -87,7 +86,7 @@ namespace VALNODEXImageProcessingCoreInterop
       }
 
       /// <summary>
-      /// Same end-index rule as CopyFrom. Null entries are not skipped here, and the caller's
+      /// length is a count as in CopyFrom. Null entries are not skipped here, and the caller's
       /// destination must be large enough.
       /// </summary>
       void IColorizeGrayCommandDataIndexProperty.CopyTo(ref IColorizeGrayCommandData[] destination, int sourceIndex, int destinationIndex, int length)
@@ -95,7 +94,7 @@ namespace VALNODEXImageProcessingCoreInterop
          try
          {
             int i = destinationIndex;
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                destination[i] = new ColorizeGrayCommandData(_graycolors[j]);
                i++;

@@ -59,14 +59,14 @@ namespace VALNODEXImageProcessingCoreInterop
       #region Methods
 
       /// <summary>
-      /// length is the end index. For sourceIndex 1 and length 4, elements 1 to 3 are read.
+      /// length is a count. For sourceIndex 1 and length 4, elements 1 to 4 are read.
       /// </summary>
       void IComplexIndexProperty.CopyFrom(ref Complex[] source, int sourceIndex, int destinationIndex, int length)
       {
          try
          {
             int i = destinationIndex;
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                // Nulls are skipped and i advances only on a copy, so the written items stay
                // contiguous.
@@ -84,15 +84,15 @@ namespace VALNODEXImageProcessingCoreInterop
       }
 
       /// <summary>
-      /// Copies _data[sourceIndex..length-1] into destination starting at destinationIndex. An
-      /// overrun comes out as ArgumentException.
+      /// Copies _data[sourceIndex..sourceIndex+length-1] into destination starting at
+      /// destinationIndex. An overrun comes out as ArgumentException.
       /// </summary>
       void IComplexIndexProperty.CopyTo(ref IComplex[] destination, int sourceIndex, int destinationIndex, int length)
       {
          try
          {
             int i = destinationIndex;
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                destination[i] = new Complex(_data[j]);
                i++;

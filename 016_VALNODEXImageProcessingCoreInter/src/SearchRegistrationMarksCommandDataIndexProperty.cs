@@ -59,8 +59,8 @@ namespace VALNODEXImageProcessingCoreInterop
 
       #region Methods
       /// <summary>
-      /// length acts as an exclusive end index. With sourceIndex 0 and length 3, source[0],
-      /// source[1] and source[2] are considered.
+      /// length is a count. With sourceIndex 1 and length 3, source[1], source[2] and source[3]
+      /// are considered.
       /// </summary>
       void ISearchRegistrationMarksCommandDataIndexProperty.CopyFrom(ref SearchRegistrationMarksCommandData[] source,
                                                                      int sourceIndex, int destinationIndex, int length)
@@ -68,7 +68,7 @@ namespace VALNODEXImageProcessingCoreInterop
          try
          {
             int i = destinationIndex;
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                // Null entries are skipped and do not use a destination slot. For [m, null, n] with
                // destinationIndex 2, slots 2 and 3 are filled.
@@ -86,7 +86,7 @@ namespace VALNODEXImageProcessingCoreInterop
       }
 
       /// <summary>
-      /// Copies every entry from sourceIndex up to length, each wrapped anew. The destination must
+      /// Copies length entries from sourceIndex, each wrapped anew. The destination must
       /// have room for all of them.
       /// </summary>
       void ISearchRegistrationMarksCommandDataIndexProperty.CopyTo(ref ISearchRegistrationMarksCommandData[] destination,
@@ -95,7 +95,7 @@ namespace VALNODEXImageProcessingCoreInterop
          try
          {
             int i = destinationIndex;
-            for (int j = sourceIndex; j < length; j++)
+            for (int j = sourceIndex; j < sourceIndex + length; j++)
             {
                destination[i] = new SearchRegistrationMarksCommandData(_searchmarks[j]);
                i++;
