@@ -1,6 +1,7 @@
 // 007: the OCR engine's start-up stops at the licence check; the zone and word XML serialisers round-trip.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Leadtools;
 using Leadtools.Forms;
 using Leadtools.Forms.Ocr;
@@ -51,5 +52,32 @@ public class OcrTests
       WordsSerializer.Save(null, stream, words);
       stream.Position = 0;
       Assert.Equal(words, WordsSerializer.Load(null, stream));
+   }
+
+   // Mend: a space flagged as the end of a word dropped the word, and a space inside a word cut the letters before it
+   // from the text while the bounds kept them.
+   [Fact]
+   public void Mend_WordsKeepTheirLettersAroundSpaces()
+   {
+      var zone = new OcrZoneCharacters(0);
+      string text = "ab c d";
+      for (int i = 0; i < text.Length; i++)
+         zone.Add(new OcrCharacter { Code = text[i], Bounds = new LogicalRectangle(10 * i, 0, 8, 10, LogicalUnit.Pixel),
+            Position = i == 2 || i == 5 ? OcrCharacterPosition.EndOfWord : OcrCharacterPosition.None });
+      var words = zone.GetWords(300, 300, LogicalUnit.Pixel).ToList();
+      Assert.Equal(new[] { "ab", "cd" }, words.Select(w => w.Value));
+   }
+
+   // Mend: confidence 0 was stored as 128, which set the word-certain bit and read back as confidence 100.
+   [Fact]
+   public unsafe void Mend_ZeroConfidenceLetterReadsBackUncertain()
+   {
+      var letter = new tagLETTER();
+      var character = new OcrCharacter { Code = 'a', Confidence = 0, Bounds = new LogicalRectangle(0, 0, 8, 10, LogicalUnit.Pixel),
+         Base = new LogicalLength(8, LogicalUnit.Pixel) };
+      LettersHelper.Convert(character, &letter, 0, 300, 300);
+      OcrCharacter back = LettersHelper.Convert(&letter, 300, null, 0);
+      Assert.False(back.WordIsCertain);
+      Assert.True(back.Confidence <= 1);
    }
 }

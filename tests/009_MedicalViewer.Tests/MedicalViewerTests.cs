@@ -56,4 +56,22 @@ public class MedicalViewerTests
          Assert.Equal(90, level.Center);
       }
    }
+
+   // Mend: moving a cell back (higher index to lower target) without swap moved the cell at the lower index instead.
+   [Fact]
+   public void Mend_RepositionMovesTheRequestedCellBack()
+   {
+      using (var form = new Form { ClientSize = new Size(400, 200) })
+      {
+         var viewer = new MedicalViewer(1, 3) { Dock = DockStyle.Fill };
+         form.Controls.Add(viewer);
+         form.Show();
+         var cells = new[] { new MedicalViewerCell { Image = Frames(1) }, new MedicalViewerCell { Image = Frames(1) }, new MedicalViewerCell { Image = Frames(1) } };
+         foreach (var cell in cells) viewer.Cells.Add(cell);
+         viewer.Cells.Reposition(2, 0, false);
+         Assert.Same(cells[2], viewer.Cells[0]);
+         Assert.Same(cells[0], viewer.Cells[1]);
+         Assert.Same(cells[1], viewer.Cells[2]);
+      }
+   }
 }

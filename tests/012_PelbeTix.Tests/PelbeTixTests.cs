@@ -62,4 +62,20 @@ public class PelbeTixTests
 		Assert.Equal("TiffCcittG4Fax", ((Leadtools.Codecs.CodecsCompression)PelbeTix.CodecsCompression.TiffCcittG4Fax).ToString());
 		Assert.Equal("TiffCcitt", ((Leadtools.Codecs.CodecsCompression)PelbeTix.CodecsCompression.TiffCcitt).ToString());
 	}
+
+	// Mend: CopyFrom and CopyTo treated the element count as an end index, so a copy from a nonzero index came up short.
+	[Fact]
+	public void Mend_PsdLayerCopiesTakeTheRequestedCount()
+	{
+		IRasterCodecs codecs = new PelbeTix.RasterCodecs();
+		codecs.PsdLayerInfoCount = 3;
+		var source = new PelbeTix.CodecsPsdLayerInfo[4];
+		for (int i = 0; i < source.Length; i++) { source[i] = new PelbeTix.CodecsPsdLayerInfo(); ((ICodecsPsdLayerInfo)source[i]).Name = "layer" + i; }
+		codecs.PsdLayerInfo.CopyFrom(ref source, 1, 0, 3);
+		var copied = new ICodecsPsdLayerInfo[2];
+		codecs.PsdLayerInfo.CopyTo(ref copied, 1, 0, 2);
+		Assert.Equal("layer1", ((ICodecsPsdLayerInfo)codecs.PsdLayerInfo[0]).Name);
+		Assert.Equal("layer2", copied[0].Name);
+		Assert.Equal("layer3", copied[1].Name);
+	}
 }

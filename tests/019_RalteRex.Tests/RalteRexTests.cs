@@ -194,4 +194,67 @@ public class RalteRexTests
 		curve.CurvePointsCount = 3;
 		Assert.Equal(3, curve.CurvePointsCount);
 	}
+
+	// Mend: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
+	[Fact]
+	public void Mend_ImageResizeRaisesOnResizeWithTheRow()
+	{
+		var image = MakeImage();
+		var resize = new RalteRex.RasterImageResize();
+		int calls = 0, rowBytes = 0;
+		resize.OnResize += (ref bool cancel, int bytes, int column, int row, RalteRex.RasterImage source) => { calls++; rowBytes = bytes; };
+		IRasterImageResize r = resize;
+		r.Start((RalteRex.RasterImage)image, 4, 2, 24, RalteRex.RasterByteOrder.Bgr, RalteRex.RasterDitheringMethod.None, RasterSizeFlags.None);
+		r.ResizeBufferCount = 12;
+		r.ResizeBuffer(1, 0, 0, 12);
+		r.Stop();
+		Assert.Equal(1, calls);
+		Assert.Equal(24, rowBytes);
+		Assert.Equal(24, r.ResizeEventRowBufferCount);
+		Assert.Equal(255, r.ResizeBufferProperty[2]);
+		Assert.Equal(255, r.ResizeBufferProperty[9]);
+	}
+
+	// Mend: CompressRow wrote the runs into a temporary array, so CompressRowOutputBuffer stayed empty.
+	[Fact]
+	public void Mend_RleCompressRowFillsTheOutputBuffer()
+	{
+		IRasterRleCompressor rle = new RalteRex.RasterRleCompressor();
+		rle.CompressRowInputBufferCount = 1;
+		rle.CompressRowInputBuffer[0] = 0x0F;
+		rle.CompressRowOutputBufferCount = 4;
+		rle.CompressRow(0, 0, 8);
+		Assert.Equal(4, rle.CompressRowOutputBuffer[0]);
+		Assert.Equal(4, rle.CompressRowOutputBuffer[1]);
+	}
+
+	// Mend: Clone shared the toolkit marker, and GetData left DataCount at its old value.
+	[Fact]
+	public void Mend_MarkerCloneIsACopyAndGetDataSetsTheCount()
+	{
+		IRasterMarkerMetadata marker = new RalteRex.RasterMarkerMetadata();
+		marker.DataCount = 3;
+		marker.Data[2] = 7;
+		marker.Ctor(marker.App1);
+		IRasterMarkerMetadata clone = marker.Clone();
+		clone.Id = marker.Com;
+		Assert.Equal(marker.App1, marker.Id);
+		clone.GetData();
+		Assert.Equal(3, clone.DataCount);
+		Assert.Equal(7, clone.Data[2]);
+	}
+
+	// Mend: the user data were copied to a null pointer, so Ctor with the User flag and SetUserData always failed.
+	[Fact]
+	public void Mend_UserDataBuildAndFillTheImage()
+	{
+		IRasterImage image = new RalteRex.RasterImage();
+		image.UserDataBufferCount = 12;
+		image.UserDataBuffer[2] = 255;
+		image.Ctor(RalteRex.RasterMemoryFlags.User, 4, 1, 24, RalteRex.RasterByteOrder.Bgr, RasterViewPerspective.TopLeft);
+		Assert.Equal(0xFF0000, Rgb(image, 0, 0));
+		image.UserDataBuffer[3] = 255;
+		image.SetUserData();
+		Assert.Equal(0x0000FF, Rgb(image, 0, 1));
+	}
 }
