@@ -16,7 +16,7 @@ namespace AlvoRia
 	/// which COM clients cannot call.
 	/// </summary>
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[ComVisible(false)]
+	[ComVisible(true)]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IIntensityDetectCommand
 	{
