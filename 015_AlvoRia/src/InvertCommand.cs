@@ -16,7 +16,7 @@ namespace AlvoRia
 	/// command view.
 	/// </summary>
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[ComVisible(false)]
+	[ComVisible(true)]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface IInvertCommand
 	{
