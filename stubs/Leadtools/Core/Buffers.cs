@@ -47,7 +47,7 @@ namespace Leadtools
 		}
 	}
 
-	/// <summary>Reads resized rows from an image (nearest neighbour) into a buffer. Each call first copies the source row it
+	/// <summary>Reads resized rows from an image (nearest neighbour) into a buffer. With a Resize handler, each call first copies the source row it
 	/// samples into a pinned buffer and raises Resize with it (column 0, the whole row), so a handler may replace the bytes;
 	/// Cancel leaves the output buffer as it is.</summary>
 	public class RasterImageResize
@@ -62,9 +62,10 @@ namespace Leadtools
 		{
 			var f = _image.Current; int n = Math.Max(1, f.BitsPerPixel / 8);
 			int sy = (int)((long)row * f.Height / _height);
-			var src = new byte[f.BytesPerLine]; Buffer.BlockCopy(f.Data, sy * f.BytesPerLine, src, 0, src.Length);
+			byte[] src = f.Data; int start = sy * f.BytesPerLine;
 			if (Resize != null)
 			{
+				src = new byte[f.BytesPerLine]; Buffer.BlockCopy(f.Data, start, src, 0, src.Length); start = 0;
 				var h = GCHandle.Alloc(src, GCHandleType.Pinned);
 				var e = new RasterImageResizeEventArgs { Image = _image, Row = sy, Column = 0, Buffer = h.AddrOfPinnedObject(), Bytes = src.Length };
 				try { Resize(this, e); } finally { h.Free(); }
@@ -73,7 +74,7 @@ namespace Leadtools
 			for (int i = 0; i * n < bytes && column + i < _width; i++)
 			{
 				int sx = (int)((long)(column + i) * f.Width / _width);
-				Buffer.BlockCopy(src, sx * n, buffer, bufferOffset + i * n, n);
+				Buffer.BlockCopy(src, start + sx * n, buffer, bufferOffset + i * n, n);
 			}
 		}
 		public void Stop() { _image = null; }

@@ -381,6 +381,20 @@ namespace de.syriRia.Common.IO {
 			return accu;
 		}
 
+		/// <summary>
+		/// Reads and discards the rest of the channel until the writer ends it, so a writer is not
+		/// left blocked by a reader that gave up. An error while draining is logged.
+		/// </summary>
+		internal void Drain() {
+			try {
+				byte[] buffer = new byte[4096];
+				while(Read(buffer, 0, buffer.Length) > 0) {
+				}
+			} catch(Exception e) {
+				de.syriRia.Diagnostics.Verboser.WriteLineError(e);
+			}
+		}
+
 		public override void Write(byte[] buffer, Int32 offset, Int32 count) {
 			Int32 accu = 0;
 			if(count == 0) return;

@@ -37,16 +37,7 @@ namespace de.syriRia.Common.IO
             {
                 // The rest of the channel is discarded, because an undrained channel would block Read.
                 Verboser.WriteLineError(e);
-                try
-                {
-                    while (mChannel.ReadByte() != -1)
-                    {
-                    }
-                }
-                catch (Exception drainError)
-                {
-                    Verboser.WriteLineError(drainError);
-                }
+                mChannel.Drain();
             }
         }
 

@@ -56,16 +56,7 @@ namespace de.syriRia.Common.IO
                 // Exceptions are logged and the rest of the channel is discarded, because an unhandled
                 // exception on a pool thread would end the process and an undrained channel would block Write.
                 Verboser.WriteLineError(e);
-                try
-                {
-                    while (Channel.ReadByte() != -1)
-                    {
-                    }
-                }
-                catch (Exception drainError)
-                {
-                    Verboser.WriteLineError(drainError);
-                }
+                Channel.Drain();
             }
         }
 
