@@ -133,7 +133,7 @@ namespace de.syriRia.Common.PlugIn
 					PluginState.State = PluginStateConstant.StoppedUnsafe;
 			}
 			else
-				PluginState.State = PluginStateConstant.StoppedRemotely;
+				PluginState.State = PluginStateConstant.Stopped;
 		}
 
 		/// <summary></summary>
