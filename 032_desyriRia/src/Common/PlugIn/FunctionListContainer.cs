@@ -354,7 +354,7 @@ namespace de.syriRia.Common.PlugIn
 
             PluginStateConstant parentState = PluginStateConstant.Success;
             if (dependencies.Count > 0)
-               parentState = dependencies[dependencies.Count - 1].State;
+               parentState = dependencies[0].State;
 
             switch (parentState)
             {
