@@ -79,10 +79,10 @@ namespace de.syriRia.Common
             get { return mAutomatic; }
             set
             {
-                // The flag can be switched only when neither Automatic nor Manual is set, so a
+                // The flag can be switched only when both Automatic and Manual are set, so a
                 // fixed mode stays fixed. A change raises ValueChanged with the unchanged
                 // CurrentValue so listeners re-read the mode.
-                if (((ValControl & (ValueControl.Automatic | ValueControl.Manual)) == 0) &&
+                if (((ValControl & (ValueControl.Automatic | ValueControl.Manual)) == (ValueControl.Automatic | ValueControl.Manual)) &&
                     value != mAutomatic)
                 {
                     mAutomatic = value;
