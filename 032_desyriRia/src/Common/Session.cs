@@ -820,6 +820,10 @@ namespace de.syriRia.Common {
                }
                UnregisterThreads(key);
                KeyRegistry.Remove(key);
+               Session registered = null;
+               if (session != null && session.ProcessKey != null && ProcessKeyRegistry.TryGetValue(session.ProcessKey, out registered) && object.ReferenceEquals(registered, session)) {
+                  ProcessKeyRegistry.Remove(session.ProcessKey);
+               }
             }
          }
       }
@@ -1188,7 +1192,7 @@ namespace de.syriRia.Common {
             // Only an unnamed thread is named, because a thread name can be set only once.
             if (System.Threading.Thread.CurrentThread.Name == null) {
                if (sp != null) {
-                  System.Threading.Thread.CurrentThread.Name = string.Format("{0} {1} -> {2}:{3}", name, sp.LocalEndPoint.Port.ToString(), sp.RemoteOpMode, sp.RemoteEndPoint.Port);
+                  System.Threading.Thread.CurrentThread.Name = string.Format("{0} {1} -> {2}:{3}", name, sp.LocalEndPoint != null ? sp.LocalEndPoint.Port.ToString() : "?", sp.RemoteOpMode, sp.RemoteEndPoint.Port);
                } else {
                   System.Threading.Thread.CurrentThread.Name = name;
                }
