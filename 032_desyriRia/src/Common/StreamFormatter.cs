@@ -19,9 +19,9 @@ namespace de.syriRia.Common
     /// </summary>
     public static int WriteObject(Stream stream, object value)
     {
-      // Starts at sizeof(short), i.e. 2, although the type code itself is written as one byte.
-      // Callers that add up these results get one more byte than the stream receives.
-      int bytesWritten = sizeof(short);
+      // Starts at sizeof(byte), the one byte of the type code.
+      // Callers that add up these results get exactly the bytes the stream receives.
+      int bytesWritten = sizeof(byte);
 
       if (value is short)
       {
