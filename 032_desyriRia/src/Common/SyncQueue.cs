@@ -82,6 +82,7 @@ namespace de.syriRia.Common {
         /// </summary>
         public bool Dequeue(out T item) {
             bool success = true;
+            bool retry = false;
             item = default(T);
 
             // WaitAny reports the lowest signalled index. Cancel therefore wins over pending
@@ -103,6 +104,9 @@ namespace de.syriRia.Common {
                     if (this.Queue.Count > 0) {
                         item = this.Queue.Dequeue();
                     }
+                    else {
+                        retry = true;
+                    }
 
                     // QueueFilled is reset only under the lock, so a concurrent Enqueue cannot be
                     // missed.
@@ -111,6 +115,8 @@ namespace de.syriRia.Common {
                     success = true;
                 }
             }
+            if (retry)
+                return Dequeue(out item);
             return success;
         }
 
