@@ -13,8 +13,7 @@ namespace de.syriRia.Common {
     public class TNode2 : INode, IList<INode>, ICollection<INode>, IEnumerable<INode>, System.Collections.IEnumerable, ICloneable, IEquatable<INode>, IEqualityComparer<INode>, ISerializable {
 
         /// <summary>
-        /// Kept in step with the children lists by Add, Insert, Remove and Clear; setting a child
-        /// through the indexer does not update it.
+        /// Kept in step with the children lists by Add, Insert, Remove, Clear and the indexer.
         /// </summary>
         protected INode mParent;        // backref to parent node
         protected string mDisplayName;
@@ -140,8 +139,16 @@ namespace de.syriRia.Common {
             }
             set {
                 lock (mChildren) {
-                    // The new value replaces the old one without changing either node's parent
-                    // reference.
+                    // The new value replaces the old one; the old node loses its parent and the
+                    // new node gets this node as parent.
+                    TNode2 old = mChildren[index] as TNode2;
+                    if (old != null) {
+                        old.mParent = null;
+                    }
+                    TNode2 node = value as TNode2;
+                    if (node != null) {
+                        node.mParent = this;
+                    }
                     mChildren[index] = value;
                 }
             }
@@ -578,9 +585,8 @@ namespace de.syriRia.Common {
         /// A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table. 
         /// </returns>
         public override int GetHashCode() {
-            // Uses reference identity while Equals uses the key, so two equal nodes with different
-            // references can hash differently.
-            return base.GetHashCode();
+            // Uses the key, as Equals does, so equal nodes hash alike.
+            return mKey.GetHashCode();
         }
 
 
@@ -803,7 +809,7 @@ namespace de.syriRia.Common {
         protected T mValue;
         /// <summary>
         /// Set only by the constructors that take a comparer or a value alone; Sort by value and
-        /// Find by value need it.
+        /// Find by value use the default comparer when it is not set.
         /// </summary>
         protected Comparer<T> mComparer;
 
@@ -922,7 +928,7 @@ namespace de.syriRia.Common {
             } else if (n2 == null) {
                 return 1;
             } else {
-                return this.mComparer.Compare(n1.Value, n2.Value);
+                return (this.mComparer ?? Comparer<T>.Default).Compare(n1.Value, n2.Value);
             }
         }
 
@@ -956,7 +962,7 @@ namespace de.syriRia.Common {
         public TNode2<T> Find(T value) {
             // Checks this node first, then the children depth-first, returning the first node
             // whose value compares equal.
-            if (this.mComparer.Compare(this.Value, value) == 0) {
+            if ((this.mComparer ?? Comparer<T>.Default).Compare(this.Value, value) == 0) {
                 return this;
             }
             lock (mChildren) {
@@ -1002,9 +1008,8 @@ namespace de.syriRia.Common {
         #region Implementation of ICloneable
 
         public override object Clone() {
-            // Unlike the base Clone, this copy shares the children list with the original and does
-            // not set IsClone.
-            return MemberwiseClone();
+            // The base Clone gives the copy its own children list with cloned children.
+            return base.Clone();
         }
 
         #endregion
