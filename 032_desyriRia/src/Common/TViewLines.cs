@@ -23,6 +23,7 @@ namespace de.syriRia.Common
 				int lmaxZ = 0;
 				foreach(TViewLine line in this.mLines)
 				{
+					line.Children = null;
 					this.AddToTree(line);
 					lmaxZ = System.Math.Max(lmaxZ, line.Level);
 				}
