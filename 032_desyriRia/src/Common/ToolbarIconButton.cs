@@ -65,12 +65,16 @@ namespace de.syriRia.Common {
 					}
 				}
 				else {
-					g.DrawString(this.Text, new Font("Tahoma", 12, FontStyle.Regular), Brushes.White, displayRectangle);	
+					using (Font textFont = new Font("Tahoma", 12, FontStyle.Regular)) {
+						g.DrawString(this.Text, textFont, Brushes.White, displayRectangle);
+					}
 				}
 
 				// A disabled button gets no hover or pressed tint, only the grayscale image.
 				if (Enabled && !schema.IsEmpty){
-					g.FillRectangle(new SolidBrush(Color.FromArgb(100, schema)), displayRectangle);
+					using (SolidBrush tintBrush = new SolidBrush(Color.FromArgb(100, schema))) {
+						g.FillRectangle(tintBrush, displayRectangle);
+					}
 				}
 			}
 		}
