@@ -261,11 +261,11 @@ namespace de.syriRia.Common {
 			try{
 				byte grayScale1 = 0;
 				// lock the entire image for reading
-				pSrc = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height),ImageLockMode.ReadOnly, bmp.PixelFormat);
+				pSrc = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height),ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
 
-				// The copy has the pixel format of the source; reading x*4 per pixel assumes a
-				// 4-byte-per-pixel format.
-				grayScale = new Bitmap(bmp.Width, bmp.Height, bmp.PixelFormat);
+				// The source is read and the copy is created as 32bpp ARGB; reading x*4 per pixel
+				// assumes this 4-byte-per-pixel format.
+				grayScale = new Bitmap(bmp.Width, bmp.Height, PixelFormat.Format32bppArgb);
 
 				pDst = grayScale.LockBits(new Rectangle(0, 0, grayScale.Width, grayScale.Height), ImageLockMode.WriteOnly, grayScale.PixelFormat);
 
