@@ -73,7 +73,7 @@ namespace de.syriRia.Common.ValueTypes
                         // A holder never assigned has nothing to remember, so its first assignment
                         // does not make it dirty. Once dirty, a further different value keeps the
                         // first original.
-                        if (HasValue && Comparer<T>.Default.Compare((T)value, (T)mValue) != 0)
+                        if (HasValue && XValue.Compare<T>(value, mValue) != 0)
                         {
                             mIsDirty = true;
                             mOriginal = mValue;
@@ -182,8 +182,8 @@ namespace de.syriRia.Common.ValueTypes
         public NValue(ValueType value)
         {
             this = default;
-            mHasValue = true;
             this = default(NValue<T>);
+            mHasValue = true;
             if (value == null) return;
             // Types are matched exactly, not converted. A boxed int passed to NValue<long> leaves
             // the value at its default.
@@ -290,7 +290,7 @@ namespace de.syriRia.Common.ValueTypes
         public override bool Equals(object obj)
         {
             // Only another NValue<T> can be equal; it is compared through its current XValue<T>.
-            return (obj is NValue<T> ? mValue.Equals((XValue<T>)obj) : false);
+            return (obj is NValue<T> ? mValue.Equals(((NValue<T>)obj).mValue) : false);
         }
         public override string ToString()
         {
@@ -567,12 +567,13 @@ namespace de.syriRia.Common.ValueTypes
 
         public override bool Equals(object obj)
         {
-            return mValue.Equals(obj);
+            if (obj is NString) return this == (NString)obj;
+            return mValue != null && mValue.Equals(obj);
         }
 
         public override int GetHashCode()
         {
-            return mValue.GetHashCode();
+            return mValue != null ? mValue.GetHashCode() : 0;
         }
         public override string ToString()
         {
@@ -757,7 +758,7 @@ namespace de.syriRia.Common.ValueTypes
                         }
                     }
                     else
-                        if (value == mValue)
+                        if (value == mOriginal)
                     {
                         mIsDirty = false;
                         mOriginal = null;
@@ -1052,7 +1053,7 @@ namespace de.syriRia.Common.ValueTypes
                         }
                     }
                     else
-                        if (ReferenceEquals(value, mValue))
+                        if (ReferenceEquals(value, mOriginal))
                     {
                         mIsDirty = false;
                         mOriginal = null;
