@@ -112,7 +112,8 @@ namespace de.syriRia.Common
             }
             else
             {
-                // Build is not assigned on this path and stays 0.
+                // Build is taken from the fourth component on this path.
+                this.Build = version.Revision;
                 this.HotFix = value % 100;
                 value /= 100;
                 this.ServicePack = (value % 10);
@@ -164,7 +165,7 @@ namespace de.syriRia.Common
         public static MdVersion CreateRevision(int revision, int build)
         {
             // The revision goes to the thousands of the third component and build to the fourth,
-            // e.g. (7, 12) gives 2.0.7000.12. The fourth component is not decoded back into Build.
+            // e.g. (7, 12) gives 2.0.7000.12. The fourth component is decoded back into Build.
             return new MdVersion(new Version(2, 0, revision * 1000, build));
         }
 
