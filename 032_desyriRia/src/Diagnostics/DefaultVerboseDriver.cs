@@ -157,7 +157,7 @@ namespace de.syriRia.Diagnostics
                     if (list.Contains(category.OriginalName) == false)
                     {
                         list.Add(category.OriginalName);
-                        mSessionLogs.Add(category.OriginalName, log as FileVerboseLog);
+                        mSessionLogs[category.OriginalName] = log as FileVerboseLog;
                     }
                 }
             }
@@ -585,7 +585,11 @@ namespace de.syriRia.Diagnostics
 
         private void Application_ThreadExit(object sender, EventArgs e)
         {
-            StopVerbose();
+            // Other UI threads may end while forms are still open; only stop when none remain.
+            if (Application.OpenForms.Count == 0)
+            {
+                StopVerbose();
+            }
         }
         #endregion
 
