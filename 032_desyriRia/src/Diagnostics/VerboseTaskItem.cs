@@ -79,9 +79,9 @@ namespace de.syriRia.Diagnostics
 		{
             string category = Category;
 
-			// An unregistered or empty category is redirected to the default category of the same
-			// session.
-			if (string.IsNullOrEmpty(category) || !logs.ContainsKey(category))
+			// An empty category, or one registered neither under its name nor its base name, is
+			// redirected to the default category of the same session.
+			if (string.IsNullOrEmpty(category) || (!logs.ContainsKey(category) && !logs.ContainsKey(category.Split(new char[] { ':' })[0])))
 			{
 				category = DefaultCategory;
 			}
