@@ -61,7 +61,7 @@ namespace de.syriRia.Net
         {
             SysAttachment _att;
 
-            _att = new SysAttachment(ea.ContentStream, ea.ContentType.MediaType);
+            _att = new SysAttachment(ea.ContentStream, new System.Net.Mime.ContentType(ea.ContentType.MediaType));
             // This conversion skips CreationDate, ModificationDate and ReadDate while they are
             // still DateTime.MinValue.
             SysContentDisposition cd = ea.contentDisposition;
