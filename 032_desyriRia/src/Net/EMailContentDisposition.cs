@@ -147,7 +147,7 @@ namespace de.syriRia.Net
             // been set.
             foreach (string key in cd.Parameters.Keys)
             {
-                _cd.Parameters.Add(key, cd.Parameters[key]);
+                _cd.Parameters[key] = cd.Parameters[key];
             }
             _cd.Size = cd.Size;
             return _cd;
