@@ -156,7 +156,7 @@ namespace de.syriRia.Net
             _ct.Name = ct.Name;
             foreach (string key in ct.Parameters.Keys)
             {
-                _ct.Parameters.Add(key, ct.Parameters[key]);
+                _ct.Parameters[key] = ct.Parameters[key];
             }
             return _ct;
         }
