@@ -383,9 +383,9 @@ namespace de.syriRia.Net
             // save attachments
             foreach (EMailAttachment attach in Attachments)
             {
-                // Attachments with the same file name overwrite one another; a null file name
-                // makes MakeRegularFilename throw.
-                filename = MakeRegularFilename(attach.ContentDisposition.FileName);
+                // Attachments with the same file name overwrite one another; an attachment
+                // without a file name is saved under the message id and the next index.
+                filename = MakeRegularFilename(attach.ContentDisposition.FileName ?? MessageId + "_" + (index++).ToString());
                 fullPath = Path.Combine(folder, filename);
                 File.WriteAllBytes(fullPath, attach.ContentBytes);
             }
@@ -727,9 +727,8 @@ namespace de.syriRia.Net
             mContentStream = new MemoryStream();
             mContentStream.Write(bodydecoded, 0, bodydecoded.Length);
             mContentStream.Position = 0;
-            // Body is decoded with the system default code page rather than BodyEncoding, so
-            // non-ASCII text may differ from the declared charset.
-            this.Body = System.Text.Encoding.Default.GetString(bodydecoded);
+            // Body is decoded with BodyEncoding, the declared charset of the part.
+            this.Body = BodyEncoding.GetString(bodydecoded);
         }
 
         private bool IsStartingBoundary(string line, string boundary)
