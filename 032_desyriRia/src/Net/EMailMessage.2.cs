@@ -286,6 +286,10 @@ namespace de.syriRia.Net
             {
                 eMsg.CC.Add((EMailAddress)ma);
             }
+            foreach (System.Net.Mail.MailAddress ma in msg.Bcc)
+            {
+                eMsg.Bcc.Add((EMailAddress)ma);
+            }
             eMsg.Body = msg.Body;
             eMsg.BodyEncoding = msg.BodyEncoding;
             eMsg.DeliveryNotificationOptions = msg.DeliveryNotificationOptions;
