@@ -133,8 +133,9 @@ namespace de.syriRia.Net
         {
             mDisplayNameEncoding = displayNameEncoding;
             // This constructor does not catch errors, so a bad or null address throws from
-            // MailAddress and IsValid keeps its default false.
+            // MailAddress.
             Copy(new MailAddress(address, displayName, displayNameEncoding));
+            IsValid = true;
         }
 
         private void Copy(MailAddress ma)
