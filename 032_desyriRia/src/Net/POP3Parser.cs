@@ -215,8 +215,8 @@ namespace de.syriRia.Net
             // cannot read.
             DateTime d = DateTime.Parse(dateString);
             //nach GMT übertragen.
-            d.AddHours(hoursDiff);
-            d.AddMinutes(minsDiff);
+            d = d.AddHours(-hoursDiff);
+            d = d.AddMinutes(-minsDiff);
             return d;
         }
 
@@ -224,7 +224,7 @@ namespace de.syriRia.Net
         /// Überprüft ob die Datumszeit-Zeichenkette mit einem obsoleten Wert aus der Spalte '822 code' endet und wandelt es um.
         /// </summary>
         /// <remarks>
-        /// Soll es EDT am Ende stehen, dass braucht man nur zu streichen, wohl jedoch in "-5" wandeln.
+        /// Soll es EDT am Ende stehen, dass braucht man nur zu streichen, wohl jedoch in "-4" wandeln.
         /// </remarks>
         /// <param name="dateStr">Darstellungszeichenkette</param>
         /// <param name="hourDiff">up or down -GMT in hours</param>
@@ -248,12 +248,12 @@ namespace de.syriRia.Net
             }
             else if (dateStr.EndsWith("EST"))
             {
-                hourDiff = -4;
+                hourDiff = -5;
                 dateStr = dateStr.Substring(0, dateStr.Length - 3);
             }
             else if (dateStr.EndsWith("EDT"))
             {
-                hourDiff = -5;
+                hourDiff = -4;
                 dateStr = dateStr.Substring(0, dateStr.Length - 3);
             }
             else if (dateStr.EndsWith("CST"))
@@ -749,11 +749,16 @@ namespace de.syriRia.Net
                 if (i + 1 < sb.Length)
                     if (IsQuoted_pair(i, out qpLen, sb))
                         i += qpLen;
-                if (sb[i] == '"')
+                if (i < sb.Length && sb[i] == '"')
                     i += LengthOfQuotedString(i, sb);
+                if (i >= sb.Length)
+                    break;
                 if (sb[i] == '(')
                 {
-                    sb.Remove(i, DeleteComment(i, sb) + 1 - i);
+                    int nestedEnd = DeleteComment(i, sb);
+                    if (nestedEnd < 0)
+                        break;
+                    sb.Remove(i, nestedEnd + 1 - i);
                     // After a removal the following character has moved to index i, so i is
                     // decremented to compensate for the loop's increment.
                     i--; // here we have to care about, otherwise the for-loop will miss one char.
@@ -852,6 +857,8 @@ namespace de.syriRia.Net
                             outbytes[j++] = k;
                             i += 2;
                         }
+                        else if (sb[i].Equals('_'))
+                            outbytes[j++] = (byte)SP;
                         else
                             outbytes[j++] = (byte)sb[i];
                     }
