@@ -65,13 +65,16 @@ namespace de.syriRia.Net
                         // 64 KiB is enough for any UDP datagram.
                         byte[] buffer = new byte[65536];
 
-                        mSocket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, Receiving, buffer);
+                        mSocket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, Receiving, new object[] { mSocket, buffer });
 
                         Verboser.WriteLineInfo("NET", "@@@ UdpDispatcher started. Listening on: " + LocalEndPoint.ToString());
                     }
                     catch (Exception ex)
                     {
                         Verboser.WriteLineError(ex);
+                        if (mSocket != null)
+                            mSocket.Close();
+                        mSocket = null;
                         return false;
                     }
                 }
@@ -307,12 +310,14 @@ namespace de.syriRia.Net
         /// </summary>
         private static void Receiving(IAsyncResult aresult)
         {
+            object[] state = (object[])aresult.AsyncState;
+            Socket socket = (Socket)state[0];
             try
             {
                 SocketError error;
-                byte[] buffer = (byte[])aresult.AsyncState;
+                byte[] buffer = (byte[])state[1];
 
-                int read = mSocket.EndReceive(aresult, out error);
+                int read = socket.EndReceive(aresult, out error);
                 // Packets of 8 bytes or fewer are ignored; 8 is the header plus the length field,
                 // so a packet with neither key nor payload is dropped.
                 if (read > 8)
@@ -323,26 +328,29 @@ namespace de.syriRia.Net
                 if (error != SocketError.ConnectionReset && error != SocketError.Success)
                     throw new SocketException((int)error);
 
-                while (mSocket.Available > 0)
+                while (socket.Available > 0)
                 {
-                    read = mSocket.Receive(buffer);
+                    read = socket.Receive(buffer);
                     if (read > 8)
                         Receiving(buffer, read);
                 }
 
-                Verboser.WriteLineInfo("NET", "@@@ UdpDispatcher::Receiving: continued " + LocalEndPoint.ToString());
-                mSocket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, Receiving, buffer);
+                Verboser.WriteLineInfo("NET", "@@@ UdpDispatcher::Receiving: continued " + socket.LocalEndPoint.ToString());
+                socket.BeginReceive(buffer, 0, buffer.Length, SocketFlags.None, Receiving, state);
             }
             catch (Exception ex)
             {
                 Verboser.WriteLineInfo("NET", "§§§ UdpDispatcher::Receiving. " + ex.ToString());
                 Verboser.WriteLineError(ex);
                 // On any failure the socket is rebuilt on the default endpoint unless a stop is
-                // under way.
-                if (!mStopping)
+                // under way or this socket has already been replaced.
+                lock (mSyncObject)
                 {
-                    StopReceiving();
-                    StartReceiving();
+                    if (!mStopping && socket == mSocket)
+                    {
+                        StopReceiving();
+                        StartReceiving();
+                    }
                 }
             }
         }
