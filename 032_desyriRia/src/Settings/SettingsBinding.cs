@@ -59,11 +59,16 @@ namespace de.syriRia.Settings {
         }
 
         /// <summary>
-        /// Returns the reference-based hash, so bindings that are equal under Equals can still have
-        /// different hash codes.
+        /// Combines the three ids. The name is left out so that names equal under string.Compare
+        /// always give the same hash code.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            unchecked {
+                int hash = this.ArbeitsstationId;
+                hash = hash * 31 + this.BenutzerId;
+                hash = hash * 31 + this.GeraetId;
+                return hash;
+            }
         }
 
         #endregion
