@@ -143,9 +143,9 @@ namespace de.syriRia.Settings {
 
                 return mBinding;
             }
-            // Once settings are present, the binding may only be set again to an equal value. The
-            // accepted value is passed through SettingsTrustee.CheckBinding, so the stored binding
-            // may differ from the value assigned.
+            // Once settings are present, the binding may only be set again to a value that equals
+            // it after SettingsTrustee.CheckBinding. The accepted value is passed through
+            // CheckBinding, so the stored binding may differ from the value assigned.
             set {
                 // der wert kann nie null sein
                 if(value == null)
@@ -153,7 +153,7 @@ namespace de.syriRia.Settings {
 
                 // wenn wir bereits einstellungen durch load geholt wurden und es bereits
                 // einen eigenen binder gibt, so darf der nicht geändert werden
-                if(this.Settings != null && this.Binding != null && this.Binding != value) {
+                if(this.Settings != null && this.Binding != null && !this.Binding.Equals(SettingsTrustee.CheckBinding(this.SettingsProviderUsage, value))) {
                     throw new InvalidOperationException();
                 }
 
