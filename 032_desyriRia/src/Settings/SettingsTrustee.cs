@@ -459,6 +459,11 @@ namespace de.syriRia.Settings
             /// </summary>
             public bool UnloadSettings<T>(ISettingsBinding binding) where T : class, ICloneable
             {
+                SettingsTrustee.HandlerValue usage;
+                if (SettingsTrustee.SettingsTypeCreatorRegistry.TryGetValue(typeof (T), out usage))
+                {
+                    binding = CheckBinding(usage.SettingsProviderUsage, binding);
+                }
                 return Remove(binding, typeof (T));
             }
 
@@ -631,9 +636,8 @@ namespace de.syriRia.Settings
            where S : class, ISettingsProvider, new()
            where T : class, ICloneable
         {
-            // This search includes inherited attributes, whereas HandlerValue looks only at
-            // attributes declared on S itself.
-            object[] settingsProviderAttributes = typeof(S).GetCustomAttributes(typeof (SettingsProviderUsageAttribute), true);
+            // Like HandlerValue, this search looks only at attributes declared on S itself.
+            object[] settingsProviderAttributes = typeof(S).GetCustomAttributes(typeof (SettingsProviderUsageAttribute), false);
             bool bAllowed = true;
 
             SettingsProviderUsageAttribute usage = null;
