@@ -238,9 +238,9 @@ namespace de.syriRia.MVZAdministrationClasses
         {
             get
             {
-                // Needs an entry selected in cmbIPAdd: when FillIPCombo resolved no address,
-                // SelectedItem is null and ToString throws.
-                return string.Format("{0}:{1}", cmbIPAdd.SelectedItem.ToString(), txtPortAdd.Text);
+                // Uses the entry selected in cmbIPAdd: when FillIPCombo resolved no address,
+                // SelectedItem is null and the IP part stays empty.
+                return string.Format("{0}:{1}", Convert.ToString(cmbIPAdd.SelectedItem), txtPortAdd.Text);
             }
         }
 
