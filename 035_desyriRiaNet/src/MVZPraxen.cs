@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using System.Runtime.InteropServices;
+using System.Security;
 using de.syriRia.Diagnostics;
 
 namespace de.syriRia.Net
@@ -125,12 +126,12 @@ namespace de.syriRia.Net
                     else
                     {
                         // Bestehenden Datensatz ändern
-                        rowsFilter[0]["PraxisName"] = praxis.PraxisName;
+                        rowsFilter[0]["PraxisName"] = praxis.PraxisName ?? string.Empty;
                         rowsFilter[0]["AusfuehrungPointer"] = praxis.MVZNummer;
-                        rowsFilter[0]["Strasse"] = praxis.Servername;
-                        rowsFilter[0]["PLZ"] = praxis.Port;
-                        rowsFilter[0]["Ort"] = praxis.Guid;
-                        rowsFilter[0]["Telefon"] = praxis.IpAdresse;
+                        rowsFilter[0]["Strasse"] = praxis.Servername ?? string.Empty;
+                        rowsFilter[0]["PLZ"] = praxis.Port ?? string.Empty;
+                        rowsFilter[0]["Ort"] = praxis.Guid ?? string.Empty;
+                        rowsFilter[0]["Telefon"] = praxis.IpAdresse ?? string.Empty;
                     }
 
                     mDaAdapter.Update(mDsPraxen, "Praxis");
@@ -181,10 +182,10 @@ namespace de.syriRia.Net
                     // delete
                     row[0].Delete();
 
-                    result = true;
-
                     // update database table
                     mDaAdapter.Update(mDsPraxen, "Praxis");
+
+                    result = true;
 
                 }
 
@@ -315,16 +316,20 @@ namespace de.syriRia.Net
             System.Collections.Generic.List<String> xmllist = new System.Collections.Generic.List<String>(max);
             for (int i = 0; i < max; i++)
             {
-                // Values go into the attributes without escaping, so quotes or ampersands in them
-                // yield malformed XML.
+                // Text values are escaped before they go into the attributes.
                 xmllist.Add(string.Format("<MVZPraxis praxisid=\"{0}\" praxisname=\"{1}\" mvznummer=\"{2}\" servername=\"{3}\" port=\"{4}\" " +
                                             "guid=\"{5}\" ipadresse=\"{6}\"/>",
-                    mDsPraxen.Tables[0].Rows[i]["PraxisId"], mDsPraxen.Tables[0].Rows[i]["PraxisName"],
-                    mDsPraxen.Tables[0].Rows[i]["AusfuehrungPointer"], mDsPraxen.Tables[0].Rows[i]["Strasse"],
-                    mDsPraxen.Tables[0].Rows[i]["PLZ"], mDsPraxen.Tables[0].Rows[i]["Ort"], mDsPraxen.Tables[0].Rows[i]["Telefon"]));
+                    mDsPraxen.Tables[0].Rows[i]["PraxisId"], XmlText(mDsPraxen.Tables[0].Rows[i]["PraxisName"]),
+                    mDsPraxen.Tables[0].Rows[i]["AusfuehrungPointer"], XmlText(mDsPraxen.Tables[0].Rows[i]["Strasse"]),
+                    XmlText(mDsPraxen.Tables[0].Rows[i]["PLZ"]), XmlText(mDsPraxen.Tables[0].Rows[i]["Ort"]), XmlText(mDsPraxen.Tables[0].Rows[i]["Telefon"])));
             }
 
             return xmllist;
+        }
+
+        private static string XmlText(object value)
+        {
+            return SecurityElement.Escape(Convert.ToString(value));
         }
 
         /// <summary>
