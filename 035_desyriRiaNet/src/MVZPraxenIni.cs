@@ -84,9 +84,9 @@ namespace de.syriRia.Net
                 {
                     try
                     {
-                        // FileMode.Open with no share mode given requests write sharing too, so
-                        // the open fails while another process is writing the file.
-                        using (FileStream fileStream = new FileStream(iniPath, FileMode.Open))
+                        // Only read access is asked for; with no share mode given, the open
+                        // fails while another process is writing the file.
+                        using (FileStream fileStream = new FileStream(iniPath, FileMode.Open, FileAccess.Read))
                         {
                             XmlSerializer serializer = new XmlSerializer(typeof(MVZPraxenIni));    
                             settings = (MVZPraxenIni)serializer.Deserialize(fileStream);
