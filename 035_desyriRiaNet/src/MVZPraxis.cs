@@ -221,17 +221,17 @@ namespace de.syriRia.Net
             string returnValue = "";
             try
             {
-                // Values are inserted without XML escaping, so a name containing a quote or "<"
-                // gives a string that FillFromXML cannot read back. The attribute names match the
+                // Text values are XML escaped, so a name containing a quote or "<" can still be
+                // read back by FillFromXML. The attribute names match the
                 // property names ignoring case, which lets FillFromXML read the output back.
                 returnValue = string.Format("<MVZPraxis praxisid=\"{0}\" praxisname=\"{1}\" mvznummer=\"{2}\" servername=\"{3}\" port=\"{4}\" guid=\"{5}\" ipadresse=\"{6}\"/>",
                     this.PraxisId,
-                    this.PraxisName,
+                    System.Security.SecurityElement.Escape(this.PraxisName),
                     this.MVZNummer,
-                    this.Servername,
-                    this.Port,
-                    this.Guid,
-                    this.IpAdresse
+                    System.Security.SecurityElement.Escape(this.Servername),
+                    System.Security.SecurityElement.Escape(this.Port),
+                    System.Security.SecurityElement.Escape(this.Guid),
+                    System.Security.SecurityElement.Escape(this.IpAdresse)
                 );
             }
             catch (Exception ex)
