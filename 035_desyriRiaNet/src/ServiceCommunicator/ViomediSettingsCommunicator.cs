@@ -11,6 +11,8 @@ namespace de.syriRia.Net.ServiceCommunicator
             string emailBase64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(settings.EMail));
             string passwordBase64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(settings.GetUnsecurePassword()));
             ServerResponse response = this.SendAndReceive("SAVE_VIOMEDI_ACCOUNT", new string[] { emailBase64, passwordBase64 });
+            if (response == null || response.Status != ResponseStatus.OK)
+                throw new InvalidOperationException("Saving the Viomedi account settings failed.");
         }
         public Settings.Viomedi.ViomediAccountSettings LoadSettings()
         {
