@@ -162,6 +162,10 @@ namespace de.syriRia.Net
 		private void mProvider_Disconnected(object sender, EventArgs e)
 		{
 			StopThreadServerRequestsIf();
+			// an upload cut off by the disconnect gets no last chunk: release its file
+			foreach (FileStream stream in outStreamList.Values)
+				stream.Close();
+			outStreamList.Clear();
 			RaiseOnDisconnected(0, string.Empty);
 		}
 
@@ -243,7 +247,10 @@ MEDorg - C mProvider_DataReceived - EXCEPTION {ex.Message}");
 				}
 
 				//Asynchronous Messages
-				mMessageQueue.Enqueue(request);
+				lock (mMessageQueue)
+				{
+					mMessageQueue.Enqueue(request);
+				}
 				if (request is StringCommandRequest)
                 {
 					Trace.WriteLine($"MEDorg - C mProvider_DataReceived: StringCommandRequest - Data = {((StringCommandRequest)request).Data}");
@@ -437,7 +444,10 @@ MEDorg - C mProvider_DataReceived - EXCEPTION {ex.Message}");
 					Trace.WriteLine($"SPW ServiceProviderWrapper: OnServerRequest Enqueue {args.Action}");
 				else
 					Trace.WriteLine($"SPW ServiceProviderWrapper: OnServerRequest Enqueue args = null!");
-				mServerRequests.Enqueue(args);
+				lock (mServerRequests)
+				{
+					mServerRequests.Enqueue(args);
+				}
 				if (!mBlockServerRequests)
 					mProcessServerRequests.Set();
 			}
@@ -491,9 +501,16 @@ MEDorg - C mProvider_DataReceived - EXCEPTION {ex.Message}");
             {
                 while (WaitHandle.WaitAny(new WaitHandle[] { mStopServerRequestThread, mProcessServerRequests }) == 1)
                 {
-                    while (mServerRequests.Count > 0)
+                    while (true)
                     {
-                        FireServerRequestIf(mServerRequests.Dequeue());
+                        ServerToClientEventArgs next;
+                        lock (mServerRequests)
+                        {
+                            if (mServerRequests.Count == 0)
+                                break;
+                            next = mServerRequests.Dequeue();
+                        }
+                        FireServerRequestIf(next);
                     }
                 }
             }
@@ -712,6 +729,11 @@ MEDorg - C mProvider_DataReceived - EXCEPTION {ex.Message}");
 			{
 				if (request.First)
 				{
+					if (outStreamList.ContainsKey(request.Path))
+					{
+						outStreamList[request.Path].Close();
+						outStreamList.Remove(request.Path);
+					}
 					fileStream = File.Open(request.Path, FileMode.Create, FileAccess.Write);
 					outStreamList.Add(request.Path, fileStream);
 				}
@@ -1104,10 +1126,13 @@ MEDorg - C  Send EXCEPTION {ex.Message}");
 					while (true)
 					{
 						request = null;
-						if (mMessageQueue.Count > 0)
+						lock (mMessageQueue)
 						{
-							request = mMessageQueue.Dequeue();
-							break;
+							if (mMessageQueue.Count > 0)
+							{
+								request = mMessageQueue.Dequeue();
+								break;
+							}
 						}
 						//
 						if (timedout)
