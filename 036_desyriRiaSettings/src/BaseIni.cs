@@ -60,7 +60,7 @@ namespace de.syriRia.Settings
                 var lines = File.ReadAllLines(filePath);
                 foreach (var line in lines)
                 {
-                    var parts = line.Split('=');
+                    var parts = line.Split(new[] { '=' }, 2);
 
                     if (parts.Length >= 2)
                     {
