@@ -267,10 +267,10 @@ namespace de.syriRia.Settings
                 {
                     try
                     {
-                        // FileMode.Open without a FileShare argument gives read access only and
+                        // FileAccess.Read with FileShare.Read gives read access only and
                         // lets others read at the same time, but it fails while another process is
                         // writing. The retry waits this out.
-                        using (FileStream oFileStream = new FileStream(strPath, FileMode.Open))
+                        using (FileStream oFileStream = new FileStream(strPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                         {
                             XmlSerializer oSer = new XmlSerializer(typeof(MEDorganizerLayoutSettings));
                             oSettings = (MEDorganizerLayoutSettings)oSer.Deserialize(oFileStream);
