@@ -200,7 +200,7 @@ namespace de.syriRia.Settings
                 {
                     try
                     {
-                        using (FileStream oFileStream = new FileStream(strPath, FileMode.Open))
+                        using (FileStream oFileStream = new FileStream(strPath, FileMode.Open, FileAccess.Read))
                         {
                             XmlSerializer oSer = new XmlSerializer(typeof(MEDorganizerUserSettings));
                             oSettings = (MEDorganizerUserSettings)oSer.Deserialize(oFileStream);
