@@ -59,10 +59,15 @@ namespace de.syriRia.Settings.TerMed.JsonObjects
             get
             {
                 // Null fields are written as empty values, so every key is always present. The
-                // values are inserted as they are, without URL escaping.
+                // values are URL escaped before they are inserted.
                 return string.Format("username={0}&password={1}&scope={2}&grant_type={3}&client_id={4}&client_secret={5}&refresh_token={6}",
-                    username, password, scope, grant_type, client_id, client_secret, refresh_token);
+                    Escape(username), Escape(password), Escape(scope), Escape(grant_type), Escape(client_id), Escape(client_secret), Escape(refresh_token));
             }
+        }
+
+        private static string Escape(string value)
+        {
+            return value == null ? string.Empty : System.Uri.EscapeDataString(value);
         }
     }
 
