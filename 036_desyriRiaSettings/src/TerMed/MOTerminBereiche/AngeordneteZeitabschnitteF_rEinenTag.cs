@@ -106,8 +106,8 @@ namespace de.syriRia.Settings.TerMed.MOTerminBereiche
         }
         else
         {
-          // Compared only with the previous entry. If an earlier entry ends later, as 09:00-12:00
-          // before 10:00-10:30, the gap 10:30-11:00 before an 11:00 entry counts as free.
+          // Compared with the entry that ends latest so far, so time still occupied by an earlier
+          // entry is not counted as free.
           if (appInfoProxy.Von > letzterBereichDemAppInfoGezogenWurde.Bis)
           {
             zeitAbschnitte.Add(new Zeitabschnitt(letzterBereichDemAppInfoGezogenWurde.Bis, appInfoProxy.Von));
@@ -125,7 +125,10 @@ namespace de.syriRia.Settings.TerMed.MOTerminBereiche
           }
         }
 
-        letzterBereichDemAppInfoGezogenWurde = appInfoProxy;
+        if (letzterBereichDemAppInfoGezogenWurde == null || appInfoProxy.Bis > letzterBereichDemAppInfoGezogenWurde.Bis)
+        {
+          letzterBereichDemAppInfoGezogenWurde = appInfoProxy;
+        }
         iter++;
       }
       return zeitAbschnitte;
