@@ -78,8 +78,8 @@ namespace de.syriRia.Settings.TerMed
           case "dtstamp":
           case "dtstart":
           case "dtend":
-          // Matches only the literal text with spaces around the dash.
-          case "last - modified":
+          // Matches the standard key, written without spaces around the dash.
+          case "last-modified":
           case "summary":
           case "surname":
           case "name":
@@ -148,8 +148,9 @@ namespace de.syriRia.Settings.TerMed
           case "dtend":
             calendar.DtEnd = new TimeZoneDate(suffix, val);
             break;
-          case "last - modified":
-            calendar.LastModified = new TimeZoneDate(suffix, val);
+          case "last-modified":
+            // The standard value is UTC and ends in Z, which TimeZoneDate does not take.
+            calendar.LastModified = new TimeZoneDate(suffix, val.TrimEnd('Z'));
             break;
           case "summary":
             calendar.Summary = val;
