@@ -80,6 +80,10 @@ namespace de.syriRia.Settings
                             {
                                 info.Run = parts[1];
                             }
+                            else if (String.Compare(parts[0], "Patch", true) == 0)
+                            {
+                                info.Patch = parts[1];
+                            }
                         }
                     }
                 }
