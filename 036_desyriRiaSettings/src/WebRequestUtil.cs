@@ -129,9 +129,9 @@ namespace de.syriRia.Settings
             {
                 using (var streamReader = new StreamReader(response.GetResponseStream()))
                 {
-                    // A response without a Content-Length header reports -1 and yields an empty
-                    // string even if a body follows.
-                    if (response.ContentLength > 0)
+                    // A response without a Content-Length header reports -1; its body is still
+                    // read to the end.
+                    if (response.ContentLength != 0)
                         responseString = streamReader.ReadToEnd();
                 }
             }
