@@ -56,7 +56,7 @@ namespace de.syriRia.Settings
                 {
                     try
                     {
-                        using (FileStream stream = new FileStream(filePath, FileMode.Open))
+                        using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                         {
                             XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
                             settings = (T)xmlSerializer.Deserialize(stream);
