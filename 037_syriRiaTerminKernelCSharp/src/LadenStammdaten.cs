@@ -1357,7 +1357,7 @@ namespace syriRia.TerminKernelCSharp
             try
             {
                 int termineZero = GibIdfuerTermine0();
-                if(dirMVZPraxen.Items.Count > termineZero)
+                if(dirMVZPraxen.Items.ContainsKey(termineZero))
                 {
                     // A connection string already present is never overwritten. The callback is
                     // asked only when the field is empty.
