@@ -168,15 +168,15 @@ namespace syriRia.TerminKernelCSharp
                     // If the room slot found does not end its preparation exactly at the
                     // practitioner's start, the practitioner is searched again from that room slot
                     // plus preparation. Example: room at 35 and preparation 10 gives a new search
-                    // from 45. Both branches break, so there is at most one realignment, and it
-                    // counts as success when both searches return a position.
+                    // from 45. The realignment repeats until both line up, and fails as soon as
+                    // either search returns no position.
                     while (RaumStartpos + DauerVorbereitung != BehandlerStartpos)
                     {
                         BehandlerStartpos = LadeStamm.SucheInBitKette(HauptBehandlerBitKette, DauerBehandlung, RaumStartpos + DauerVorbereitung);
                         RaumStartpos = LadeStamm.SucheInBitKette(RaumBittKette, GesamtDauer, BehandlerStartpos - DauerVorbereitung);
                         if ((RaumStartpos != -1) && (BehandlerStartpos != -1))
                         {
-                            break;
+                            continue;
                         }
                         else
                         {
@@ -424,9 +424,9 @@ namespace syriRia.TerminKernelCSharp
                                                     if (gefundenePos != -1)
                                                     {
                                                         // Turns the aftercare person's later free position
-                                                        // back into a candidate search start, using the same
-                                                        // arithmetic.
-                                                        alleKoBehandlerAlsHauptBehandlerZeilen.Add(gefundenePos - DauerVorBehandlung - DauerBehandlung + DauerNachBehandlung);
+                                                        // back into a candidate practitioner start: that
+                                                        // position minus the treatment time.
+                                                        alleKoBehandlerAlsHauptBehandlerZeilen.Add(gefundenePos - DauerBehandlung);
                                                     }
 
                                                 }
