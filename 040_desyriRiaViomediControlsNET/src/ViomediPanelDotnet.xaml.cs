@@ -1,6 +1,7 @@
 using syriRia.ViomediAccessLib;
 using syriRia.ViomediControls;
 using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.Wpf;
 using System;
 using System.Net;
 using System.Windows;
@@ -83,8 +84,7 @@ namespace de.syriRia.ViomediControls.NET
 		{
 			if (!String.IsNullOrEmpty(userDataFolder))
 			{
-				var task = CoreWebView2Environment.CreateAsync(null, userDataFolder);
-				webBrowser1.EnsureCoreWebView2Async(task.Result);
+				webBrowser1.CreationProperties = new CoreWebView2CreationProperties { UserDataFolder = userDataFolder };
 			}
 		}
 
