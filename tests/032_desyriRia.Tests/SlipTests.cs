@@ -110,3 +110,108 @@ namespace Part032.Tests
         }
     }
 }
+
+namespace Part032.Tests
+{
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Net;
+    using System.Threading;
+    using de.syriRia.Common;
+    using de.syriRia.Common.IO;
+    using de.syriRia.Common.PlugIn;
+    using de.syriRia.Net;
+
+    [Pluggable("6a1d0c3e-0000-4000-8000-000000000001")]
+    public class H032PlugTop { }
+
+    [Pluggable("6a1d0c3e-0000-4000-8000-000000000002", Dependencies = new[] { "6a1d0c3e-0000-4000-8000-000000000001" })]
+    public class H032PlugFailing
+    {
+        [PluggableStart]
+        public static void Start(PluginState state) { throw new InvalidOperationException("no database"); }
+    }
+
+    [Pluggable("6a1d0c3e-0000-4000-8000-000000000003", Dependencies = new[] { "6a1d0c3e-0000-4000-8000-000000000002" })]
+    public class H032PlugChild { }
+
+    /// <summary>Mends of 032's common classes (plugins, sessions, queue, archive nodes, versions); each test failed before its mend.</summary>
+    public class CommonMendSlipTests
+    {
+        [Fact]
+        public void PluginStartFollowsTheDirectParentAndAStopWithoutStopMethodIsNormal()
+        {
+            Trustee trustee = new Trustee();
+            trustee.AddType(typeof(H032PlugTop));
+            trustee.AddType(typeof(H032PlugFailing));
+            trustee.AddType(typeof(H032PlugChild));
+            trustee.StartAllPluggables(new List<Guid>());
+            Assert.Contains("H032PlugChild --> CannotBeStarted", trustee.Dump());
+            trustee.StopAllPluggables();
+            Assert.Contains("H032PlugTop --> Stopped" + Environment.NewLine, trustee.Dump());
+        }
+
+        [Fact]
+        public void DeletedSessionLeavesItsProcessKeyToTheNextSession()
+        {
+            HostInformation host = new HostInformation("H032", "client", ModeOfOperation.Client, IPAddress.Loopback);
+            Session first = Sessions.GetSession("h032-first", true);
+            first.AddHost(ModeOfOperation.Client, host, true);
+            Sessions.DeleteSession(first);
+            Session next = Sessions.GetSession("h032-next", true);
+            next.AddHost(ModeOfOperation.Client, host, true);
+            Assert.Same(next, Sessions.GetSessionByProcessKey(next.ProcessKey));
+            Sessions.DeleteSession(next);
+        }
+
+        private class GatedQueue : SyncQueue<string>
+        {
+            public object Gate { get { return Queue; } }
+        }
+
+        [Fact]
+        public void QueueEmptiedAfterAConsumerWokeGivesNoPhantomItem()
+        {
+            GatedQueue queue = new GatedQueue();
+            bool got = true;
+            Thread consumer = new Thread(() => { string item; got = queue.Dequeue(out item); });
+            consumer.Start();
+            Thread.Sleep(200);
+            lock (queue.Gate)
+            {
+                queue.Enqueue("a");
+                Thread.Sleep(300);
+                queue.Clear();
+                queue.Complete();
+            }
+            Assert.True(consumer.Join(5000));
+            Assert.False(got);
+        }
+
+        [Fact]
+        public void ArchiveNodeLengthIsTheBytesItWrites()
+        {
+            ArchiveDictionaryNode node = new ArchiveDictionaryNode(ArchiveDictionaryNode.NodeType.Series, "1.2.3");
+            node.Properties["Description"] = "CT";
+            node.Properties["KKID"] = 7;
+            MemoryStream stream = new MemoryStream();
+            int written = node.Serialize(stream);
+            Assert.Equal(stream.Length, written);
+            Assert.Equal(stream.Length, node.Length);
+        }
+
+        [Fact]
+        public void VersionOfARevisionKeepsItsBuild()
+        {
+            Assert.Equal("R7 (Build: 12)", MdVersion.CreateRevision(7, 12).RevisionString);
+        }
+
+        [Fact]
+        public void RangeWithBothModesSwitchesToAutomatic()
+        {
+            RangeSDValue<long> gain = new RangeSDValue<long>(0, 10, 1, 5, RangeSDValue<long>.ValueControl.Automatic | RangeSDValue<long>.ValueControl.Manual);
+            gain.Automatic = true;
+            Assert.True(gain.Automatic);
+        }
+    }
+}
