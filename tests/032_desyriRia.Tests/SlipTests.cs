@@ -215,3 +215,113 @@ namespace Part032.Tests
         }
     }
 }
+
+
+namespace Part032.Tests
+{
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.Windows.Forms;
+    using de.syriRia.Common;
+    using de.syriRia.Common.ValueTypes;
+
+    /// <summary>Tree nodes, toolbar buttons and database value holders of 032's common library.</summary>
+    public class TreeAndValueSlipTests
+    {
+        [Fact]
+        public void ClonedNodeOwnsItsChildren()
+        {
+            TNode2<int> root = new TNode2<int>(1);
+            root.Add(new TNode2<int>(2));
+            TNode2<int> copy = (TNode2<int>)root.Clone();
+            copy.Add(new TNode2<int>(3));
+            Assert.Equal(1, root.Count);
+            Assert.Same(copy, copy[0].Parent);
+        }
+
+        [Fact]
+        public void NodeWithoutComparerSortsAndFindsByValue()
+        {
+            TNode2<int> root = new TNode2<int>();
+            TNode2<int> two = new TNode2<int>(Guid.NewGuid(), 2), one = new TNode2<int>(Guid.NewGuid(), 1);
+            root.Add(two);
+            root.Add(one);
+            root.Sort();
+            Assert.Same(one, root[0]);
+            Assert.Same(two, root.Find(2));
+        }
+
+        [Fact]
+        public void DetachedCopyIsFoundInAHashSet()
+        {
+            TNode2<int> node = new TNode2<int>(5);
+            Assert.Contains(node.CloneAndDetach(), new HashSet<INode> { node });
+        }
+
+        [Fact]
+        public void ChildSetThroughTheIndexerCanBeRemovedByKey()
+        {
+            TNode2<int> root = new TNode2<int>(0);
+            root.Add(new TNode2<int>(1));
+            TNode2<int> other = new TNode2<int>(2);
+            root[0] = other;
+            root.Remove(other.Key);
+            Assert.Equal(0, root.Count);
+        }
+
+        [Fact]
+        public void DisabledIconButtonDrawsA24BitImageInGray()
+        {
+            Bitmap image = new Bitmap(8, 8, PixelFormat.Format24bppRgb);
+            using (Graphics g = Graphics.FromImage(image)) g.Clear(Color.FromArgb(200, 100, 50));
+            ToolbarIconButton button = new ToolbarIconButton(8, 8, image) { Enabled = false };
+            Bitmap target = new Bitmap(8, 8, PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(target)) button.Draw(g, Point.Empty, Keys.None);
+            for (int x = 1; x < 7; x++)
+            {
+                Color c = target.GetPixel(x, 4);
+                Assert.True(c.R == c.G && c.G == c.B, c.ToString());
+            }
+        }
+
+        [Fact]
+        public void LoadedZeroSetToDBNullIsDirty()
+        {
+            NValue<int> value = new NValue<int>(0);
+            value.Unmemorize(true);
+            value.SetDBNull();
+            Assert.True(value.IsDirty);
+        }
+
+        [Fact]
+        public void ValueHoldersAreFoundInCollections()
+        {
+            Assert.Contains(new NValue<int>(5), new List<NValue<int>> { new NValue<int>(5) });
+            HashSet<NString> strings = new HashSet<NString> { new NString("a"), new NString((string)null) };
+            Assert.Contains(new NString("a"), strings);
+            Assert.Contains(new NString((string)null), strings);
+        }
+
+        [Fact]
+        public void ByteAndBulkHoldersStayDirtyUntilSetBack()
+        {
+            byte[] loaded = { 1 }, changed = { 2 };
+            NBytes bytes = new NBytes(loaded);
+            bytes.Unmemorize(true);
+            bytes.Current = changed;
+            bytes.Current = changed;
+            Assert.True(bytes.IsDirty);
+            bytes.Current = loaded;
+            Assert.False(bytes.IsDirty);
+
+            BulkData first = BulkData.FromBuffers(DataTypeConstants.Image, new byte[] { 1 });
+            BulkData second = BulkData.FromBuffers(DataTypeConstants.Image, new byte[] { 2 });
+            NBulkData bulk = new NBulkData(first);
+            bulk.Unmemorize(true);
+            bulk.Current = second;
+            bulk.Current = second;
+            Assert.True(bulk.IsDirty);
+        }
+    }
+}
