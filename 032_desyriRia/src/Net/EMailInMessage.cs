@@ -501,6 +501,8 @@ namespace de.syriRia.Net
                 {
                     int commentStart = i;
                     int commentEnd = POP3Parser.DeleteComment(i, header);
+                    if (commentEnd < 0)
+                        break;
                     header.Remove(commentStart, commentEnd + 1 - commentStart);
                     // Moves back one place so the loop increment lands on the character that moved
                     // into the removed comment's position.
