@@ -399,11 +399,11 @@ namespace de.syriRia.Net
             att.ContentDisposition.ReadDate = eAtt.ContentDisposition.ReadDate;
             att.ContentDisposition.Size = eAtt.ContentDisposition.Size;
 
-            // Parameters are copied after the individual properties; a key already set above makes
-            // Add throw.
+            // Parameters are copied after the individual properties; a key already set above is
+            // overwritten.
             foreach (string key in eAtt.ContentDisposition.Parameters.Keys)
             {
-                att.ContentDisposition.Parameters.Add(key, eAtt.ContentDisposition.Parameters[key]);
+                att.ContentDisposition.Parameters[key] = eAtt.ContentDisposition.Parameters[key];
             }
             att.NameEncoding = eAtt.NameEncoding;
             // Name is set after NameEncoding so the name is encoded with it.
