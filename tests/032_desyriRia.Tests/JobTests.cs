@@ -285,5 +285,27 @@ namespace Part032.Tests
             RunOnForm(grid, f => { shown = grid.Visible && grid.Height > 0; });
             Assert.True(shown);
         }
+
+        private class LinesLog : VerboseLog
+        {
+            public readonly List<string> Lines = new List<string>();
+            public override void WriteLine(string msg) { Lines.Add(msg); }
+        }
+
+        [Fact]
+        public void VerboseWriteOfADerivedSessionReachesItsBaseLog()
+        {
+            Session session = new Session("H032");
+            session.Connections[ModeOfOperation.MasterServer] = new HostInformation(ModeOfOperation.MasterServer);
+            session.InstigatorKey = ModeOfOperation.MasterServer;
+            VerboseCategory derived = new VerboseCategory(VerboseCategoryType.DerivedSession, "H032D", session);
+            LinesLog baseLog = new LinesLog(), defaultLog = new LinesLog();
+            Dictionary<string, VerboseLog> logs = new Dictionary<string, VerboseLog>();
+            logs.Add("H032D", baseLog);
+            logs.Add(new VerboseCategory(VerboseCategoryType.DerivedSession, "__DEFAULT__", session).Name, defaultLog);
+            new VerboseWriteLine(derived, "Befund", EventLogEntryType.Information).Perform(logs);
+            Assert.Single(baseLog.Lines);
+            Assert.Empty(defaultLog.Lines);
+        }
     }
 }
