@@ -50,6 +50,8 @@ namespace de.syriRia.Net
         {
             string[] setingsArray = settings.GetParametersList();
             ServerResponse response = this.SendAndReceive("SAVESMSSETTINGS", setingsArray);
+            if (response.Status != ResponseStatus.OK)
+                throw new InvalidOperationException("Saving the SMS settings failed.");
         }
         #endregion
 

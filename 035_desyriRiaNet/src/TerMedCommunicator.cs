@@ -32,7 +32,9 @@ namespace de.syriRia.Net
         public void Save(TerMedAccountSettings settings)
         {
             // Settings mit Parametern versehehen
-            this.SendAndReceive("SAVETERMEDSETTINGS", settings.GetParametersList());
+            ServerResponse response = this.SendAndReceive("SAVETERMEDSETTINGS", settings.GetParametersList());
+            if (response.Status != ResponseStatus.OK)
+                throw new InvalidOperationException("Saving the TerMed settings failed.");
         }
 
         public void EinstellungenTesten(TerMedAccountSettings settings)
