@@ -79,6 +79,18 @@ namespace Part032.Tests
             Assert.Equal(3, loaded.Count);
         }
 
+        /// <summary>Mend SettingsProvider.cs:156: a provider holding settings takes the binding it has again.</summary>
+        [Fact]
+        public void SettingsProviderTakesItsBindingAgain()
+        {
+            FileSettingsProvider provider = new FileSettingsProvider(new XmlSettingsSerializer<DemoSettings>(), TempFile("binding.xml"));
+            de.syriRia.Common.Interfaces.ISettingsProvider bound = provider;
+            bound.Binding = new SettingsBinding(3, 5, 7);
+            provider.CommitClone(new DemoSettings { Name = "Praxis" });
+            bound.Binding = new SettingsBinding(3, 5, 7);
+            Assert.Equal(3, bound.Binding.ArbeitsstationId);
+        }
+
         [Fact]
         public void FileContainerWritesAndReadsBack()
         {
