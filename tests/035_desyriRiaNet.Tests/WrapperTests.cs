@@ -167,6 +167,39 @@ namespace Tests035
 			}
 		}
 
+		/// <summary>Mend ServiceProviderWrapper.cs:716: an upload cut off by a disconnect must not keep its file locked.</summary>
+		[Fact]
+		public void UploadAgainAfterInterruptedUpload()
+		{
+			using (TestDataService service = new TestDataService())
+			{
+				ServiceProviderWrapper first = new ServiceProviderWrapper();
+				first.Connect("dataservice", "127.0.0.1", service.Port);
+				// the first chunk of an upload whose last chunk never comes
+				first.SendCommand(new RemoteFileWriteAsyncRequest { Filename = "retry.bin", Buffer = new byte[10], First = true });
+				first.Disconnect();
+
+				string local = Path.Combine(service.Folder, "local.bin");
+				File.WriteAllBytes(local, new byte[] { 1, 2, 3 });
+				ServiceProviderWrapper second = new ServiceProviderWrapper();
+				second.Connect("dataservice", "127.0.0.1", service.Port);
+				second.UploadFile(FileTypeConstants.DBBackup, local, "retry.bin", 100);
+				Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(service.Folder, "retry.bin")));
+				second.Disconnect();
+			}
+		}
+
+		/// <summary>Mend MVZPraxis.cs:227: a name with an ampersand goes through ToXML and FillFromXML unchanged.</summary>
+		[Fact]
+		public void MVZPraxisXmlKeepsAmpersandInName()
+		{
+			MVZPraxis praxis = new MVZPraxis();
+			praxis.PraxisName = "Dr. Weber & Partner";
+			MVZPraxis gelesen = new MVZPraxis();
+			gelesen.FillFromXML(praxis.ToXML());
+			Assert.Equal("Dr. Weber & Partner", gelesen.PraxisName);
+		}
+
 		private class CollectingLog : VerboseLog
 		{
 			public readonly List<string> Lines = new List<string>();
