@@ -524,9 +524,12 @@ namespace de.syriRia.MVZAdministrationClasses
                     Object outpatient = this.mMVZPraxis;
                     Boolean xmlOption = true;
                     String outxml = this.mMyMasterDatabase.WandleObjectInXMLString(ref outpatient, ref xmlOption);
-                    // The return value depends only on SaveOrt; the answer to this send is not
-                    // read.
                     this.mCommunicatorMVZ.SendAndReceive(out myException, "SPEICHEREPRAXIS", outxml, "-1");
+                    if (myException != null)
+                    {
+                        result = false;
+                        msg = myException.Message;
+                    }
                 }
             }
             catch (Exception ex)
