@@ -114,20 +114,20 @@ namespace de.syriRia.Settings.TerMed.MOTerminBereiche
           }
         }
 
-        // Im letzten Schleifendurchlauf, ist die letzte Lücke zwischen dem Ende des Termins und dem Ende des Tages zu beachten.
-        if (iter == this.Count - 1)
-        {
-          // The last gap starts at the end of the last-starting entry, not the latest end. An
-          // entry past midnight leaves no closing gap.
-          if (appInfoProxy.Bis < endeDesTagesDemGezeichnetWerdenSoll)
-          {
-            zeitAbschnitte.Add(new Zeitabschnitt(appInfoProxy.Bis, endeDesTagesDemGezeichnetWerdenSoll));
-          }
-        }
-
         if (letzterBereichDemAppInfoGezogenWurde == null || appInfoProxy.Bis > letzterBereichDemAppInfoGezogenWurde.Bis)
         {
           letzterBereichDemAppInfoGezogenWurde = appInfoProxy;
+        }
+
+        // Im letzten Schleifendurchlauf, ist die letzte Lücke zwischen dem Ende des Termins und dem Ende des Tages zu beachten.
+        if (iter == this.Count - 1)
+        {
+          // The last gap starts at the latest end of all entries. An entry past midnight leaves
+          // no closing gap.
+          if (letzterBereichDemAppInfoGezogenWurde.Bis < endeDesTagesDemGezeichnetWerdenSoll)
+          {
+            zeitAbschnitte.Add(new Zeitabschnitt(letzterBereichDemAppInfoGezogenWurde.Bis, endeDesTagesDemGezeichnetWerdenSoll));
+          }
         }
         iter++;
       }
