@@ -68,9 +68,9 @@ namespace de.syriRia.Settings
                 {
                     try
                     {
-                        // FileMode.Open with default sharing; a concurrent writer or reader
-                        // holding the file makes this attempt fail and retry.
-                        using (FileStream fs = new FileStream(path, FileMode.Open))
+                        // Read access with default sharing; a concurrent writer holding the
+                        // file makes this attempt fail and retry.
+                        using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
                         {
                             XmlSerializer mySer = new XmlSerializer(typeof(MVZUserSettings));
                             res = (MVZUserSettings)mySer.Deserialize(fs);

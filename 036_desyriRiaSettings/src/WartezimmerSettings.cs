@@ -129,7 +129,7 @@ namespace de.syriRia.Settings
 
 				if (File.Exists(filePath))
 				{
-					using (Stream stream = new FileStream(filePath, FileMode.Open))
+					using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
 					{
 						result = (WartezimmerSettings)serializer.Deserialize(stream);
 					}

@@ -60,7 +60,7 @@ namespace de.syriRia.Settings.Viomedi
 
 				if (File.Exists(filePath))
 				{
-					using (Stream stream = new FileStream(filePath, FileMode.Open))
+					using (Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
 					{
 						result = (ViomediPanelDialogSettings)serializer.Deserialize(stream);
 					}
