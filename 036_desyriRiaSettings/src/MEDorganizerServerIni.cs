@@ -105,9 +105,8 @@ namespace de.syriRia.Settings
                         oSettings = new MEDorganizerServerIni();
                         foreach (string line in lines)
                         {
-                            // Split cuts at every "=", so only the text between the first and the
-                            // second "=" is kept as the value: "Server=a=b" gives "a".
-                            string[] iLines = line.Split('=');
+                            // Only the first "=" separates key and value: "Server=a=b" gives "a=b".
+                            string[] iLines = line.Split(new[] { '=' }, 2);
                             // Split always returns at least one element, so this test is always
                             // true. An empty line yields the key "".
                             if (iLines.Length > 0)

@@ -98,8 +98,8 @@ namespace de.syriRia.Settings
         }
 
         /// <summary>
-        /// Matches keys without regard to case. A line with no '=' is skipped. For "A=b=c" only "b"
-        /// is taken, because anything after a second '=' is dropped.
+        /// Matches keys without regard to case. A line with no '=' is skipped. For "A=b=c" the value
+        /// is "b=c", because only the first '=' separates key and value.
         /// </summary>
         public static PraxisInfo FromLines(string[] lines)
         {
@@ -107,7 +107,7 @@ namespace de.syriRia.Settings
 
             foreach (var line in lines)
             {
-                var parts = line.Split('=');
+                var parts = line.Split(new[] { '=' }, 2);
 
                 if (parts.Length >= 2)
                 {

@@ -47,9 +47,9 @@ namespace de.syriRia.Settings
                     {
                         // Only the whole line is trimmed. Spaces around '=' stay in the key and
                         // the value, so "Version = 1" does not match.
-                        var parts = line.Trim().Split('=');
+                        var parts = line.Trim().Split(new[] { '=' }, 2);
 
-                        // Lines that contain more than one '=' are ignored entirely.
+                        // Only the first '=' separates key and value.
                         if (parts.Length == 2)
                         {
                             if (String.Compare(parts[0], "Version", true) == 0)
