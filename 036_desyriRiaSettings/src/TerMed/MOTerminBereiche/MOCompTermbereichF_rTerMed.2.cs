@@ -139,8 +139,8 @@ namespace de.syriRia.Settings.TerMed.MOTerminBereiche
             {
                 GeordneteZeitabschnitteFürTerMed geordneteZeitAbschnitte = new GeordneteZeitabschnitteFürTerMed(terMedEvent.Uid);
                 bool belegter_Zeitabschnitt_gefunden = false;
-                // The cursor starts at the event's date boundary, so a gap before the first booked
-                // range becomes an Open section.
+                // The cursor starts at the event's start (TimeZoneDate.Date holds the time too), so a
+                // gap before the first booked range becomes an Open section.
                 DateTime ende_des_letzten_belegten_Zeitabschnitts = terMedEvent.DtStart.Date;
 
                 foreach (KeyValuePair<int, MOTerminbereichFürTerMed> keyvaluePair in termineAmTag)
