@@ -9,6 +9,7 @@ using System.Text;
 using System.Threading;
 using de.syriRia.Settings;
 using de.syriRia.Settings.TerMed;
+using de.syriRia.Settings.TerMed.MOTerminBereiche;
 using de.syriRia.Settings.Viomedi;
 using Xunit;
 
@@ -183,5 +184,80 @@ public class SettingsTests : IDisposable
 		Assert.Equal(new DateTime(2026, 12, 14, 8, 30, 0), DB_BEN_Utility.GetDateTimeMitUhrzeit(tag, 511));
 		Assert.Equal("8:30", DB_BEN_Utility.GetUserDate(511, DB_BEN_Utility.DBDatenArt.Uhrzeit));
 		Assert.Equal(511, DB_BEN_Utility.GetDBDate("08:30", garviLin.dbDatenArt.mdlUhrzeit));
+	}
+
+	public class VerbindungIni : BaseIni { public string Verbindung { get; set; } }
+
+	[Fact]
+	public void Ini_Werte_mit_Gleichheitszeichen_und_Patch()
+	{
+		string ini = Path.Combine(dir, "a.ini");
+		File.WriteAllLines(ini, new[] { "Verbindung=Data Source=srv;Initial Catalog=MO", "Patch=patch.exe" });
+		Assert.Equal("Data Source=srv;Initial Catalog=MO", BaseIni.ReadFromFile<VerbindungIni>(ini).Verbindung);
+		string err;
+		Assert.Equal("patch.exe", UpdateIni.FromFile(ini, out err).Patch);
+	}
+
+	[Fact]
+	public void Settings_laden_waehrend_ein_anderer_sie_liest()
+	{
+		new MEDorganizerLayoutSettings().Save(dir);
+		new MEDorganizerUserSettings().Save(dir);
+		string xml = Path.Combine(dir, "Beispiel.xml");
+		XmlSettingsCreator.Save(new WartezimmerSettings { AmpelGruenbisMinuten = 7 }, xml);
+		using (File.Open(Path.Combine(dir, "LayoutSettings.xml"), FileMode.Open, FileAccess.Read, FileShare.Read))
+		using (File.Open(Path.Combine(dir, "UserSettings.xml"), FileMode.Open, FileAccess.Read, FileShare.Read))
+		using (File.Open(xml, FileMode.Open, FileAccess.Read, FileShare.Read))
+		{
+			Assert.NotNull(MEDorganizerLayoutSettings.Load(dir));
+			Assert.NotNull(MEDorganizerUserSettings.Load(dir));
+			Assert.Equal(7, XmlSettingsCreator.Load<WartezimmerSettings>(xml).AmpelGruenbisMinuten);
+		}
+	}
+
+	[Fact]
+	public void TerMed_Luecken_beachten_eine_frueher_begonnene_laengere_Belegung()
+	{
+		DateTime tag = new DateTime(2026, 3, 2);
+		Func<double[], string[]> lücken = belegungen =>
+		{
+			var belegt = AngeordneteZeitabschnitteFürEinenTag.GibAngeordneteTerMedEventsFürEinenTag(tag, new List<TerMedCalendar>());
+			for (int i = 0; i < belegungen.Length; i += 2)
+				belegt.AddItem(tag.AddHours(belegungen[i]), tag.AddHours(belegungen[i + 1]));
+			return belegt.GibLücken(new Zeitabschnitt(tag.AddHours(8), tag.AddHours(18))).ConvertAll(z => z.Von.ToString("HH:mm") + "-" + z.Bis.ToString("HH:mm")).ToArray();
+		};
+		Assert.Equal(new[] { "08:00-09:00", "13:00-18:00" }, lücken(new[] { 9, 12, 10, 10.5, 11, 13 }));
+		Assert.Equal(new[] { "08:00-09:00", "12:00-18:00" }, lücken(new[] { 9, 12, 10, 10.5 }));
+	}
+
+	[Fact]
+	public void TerMedCalendar_liest_LastModified()
+	{
+		TerMedCalendar cal = TerMedCalendar.FromCalendarData(new TerMedCalendarData(1, "BEGIN:VEVENT\r\nUID:a1\r\n" +
+			"DTSTART;TZID=Europe/Berlin:20260302T090000\r\nLAST-MODIFIED:20260301T081500Z\r\nEND:VEVENT"), s => { });
+		Assert.Equal(new DateTime(2026, 3, 1, 8, 15, 0), cal.LastModified.Date);
+	}
+
+	[Fact]
+	public void WebRequestUtil_liest_Antwort_ohne_ContentLength()
+	{
+		int port = 19000 + new Random().Next(1000);
+		var listener = new HttpListener();
+		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		listener.Start();
+		var t = new Thread(() =>
+		{
+			HttpListenerContext ctx = listener.GetContext();
+			ctx.Response.SendChunked = true;
+			byte[] antwort = Encoding.UTF8.GetBytes("[1,2]");
+			ctx.Response.OutputStream.Write(antwort, 0, antwort.Length);
+			ctx.Response.Close();
+		});
+		t.Start();
+		WebRequestUtil.TimeoutInSekunden = 10;
+		string res = WebRequestUtil.PerformCommand("GET", "http://127.0.0.1:" + port + "/termine", "application/json", null, null);
+		t.Join();
+		listener.Stop();
+		Assert.Equal("[1,2]", res);
 	}
 }
