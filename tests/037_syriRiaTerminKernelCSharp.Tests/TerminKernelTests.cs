@@ -75,4 +75,45 @@ public class TerminKernelTests
 		Assert.Equal(3, vergabe.GibAnzahlTermine(Montag, 1, out zeiten, out fehler));
 		Assert.Equal("08:30", zeiten.Values[0].Substring(0, 5));
 	}
+
+	// Free ('1') from each start to each end (exclusive), in a day of 1440 minutes.
+	static string Frei(params int[] grenzen)
+	{
+		var c = new string('0', 1440).ToCharArray();
+		for (int i = 0; i < grenzen.Length; i += 2)
+			for (int m = grenzen[i]; m < grenzen[i + 1]; m++) c[m] = '1';
+		return new string(c);
+	}
+
+	[Fact]
+	public void GibRaumundHauptbehandlerStartpos_gibt_nur_zueinander_passende_Positionen()
+	{
+		var vergabe = new TerminVergabe(new LadenStammdaten());
+		int behandler, raum;
+		// Treatment 2, room 4 with 2 of preparation: the practitioner is free at 10, 20 and from 31.
+		Assert.True(vergabe.GibRaumundHauptbehandlerStartpos(Frei(14, 20, 28, 40), Frei(10, 12, 20, 22, 31, 40), 2, 4, 2, 0, out behandler, out raum));
+		Assert.Equal(31, behandler);
+		Assert.Equal(29, raum);
+	}
+
+	[Fact]
+	public void GibAnzahlTermine_mit_spaeter_freiem_Nachbehandler_endet_und_findet_dessen_Zeiten()
+	{
+		var s = new LadenStammdaten();
+		s.dirMethoden = new Directory<MethodenItem>();
+		s.dirMethoden.Items.Add(1, new MethodenItem { ID = 1, Vorbereitung = 10, Dauer = 20, Nachbehandlung = 5, Gesamtdauer = 35,
+			AnzahlVorbereitung = 1, AnzahlBehandlung = 1, AnzahlNachbehandlung = 1 });
+		s.dirBelegungNeu = new Directory<BelegungNeuItem>();
+		// Room, practitioner, preparation person, and an aftercare person free only from 530.
+		var zeilen = new[] { Tuple.Create(0, 0, Frei(400, 700)), Tuple.Create(1, 1201, Frei(480, 600)),
+			Tuple.Create(1, 1101, Frei(400, 700)), Tuple.Create(1, 1301, Frei(530, 700)) };
+		for (int i = 0; i < zeilen.Length; i++)
+			s.dirBelegungNeu.Items.Add(i + 1, new BelegungNeuItem { LfdNummer = i + 1, Datum = Montag, RaumId = 5, PersonID = i + 1,
+				MakroJoinId = i + 1, MethodeId = zeilen[i].Item1, Rang = zeilen[i].Item2, Belegung = zeilen[i].Item3 });
+		var vergabe = new TerminVergabe(s);
+		SortedList<string, string> zeiten = null;
+		string fehler = null;
+		Assert.True(System.Threading.Tasks.Task.Run(() => vergabe.GibAnzahlTermine(Montag, 1, out zeiten, out fehler)).Wait(10000));
+		Assert.Equal(new[] { "08:20", "08:55", "09:30" }, zeiten.Values.Select(z => z.Substring(0, 5)));
+	}
 }
