@@ -363,13 +363,13 @@ namespace de.syriRia.Terminplaner.Terminland
         /// <summary>
         /// Splits at the first underscore. For example "ItemIDext_3 = 7" gives ["ItemIDext_", "3",
         /// "7"]. A line without "=" makes parts[1] throw; blank lines are dropped before they get
-        /// here. Text after a second "=" is dropped.
+        /// here. The value keeps any further "=".
         /// </summary>
         private static string[] ZerlegeZeile(string line)
         {
             string[] result = new string[3];
 
-            string[] parts = line.Split('=');
+            string[] parts = line.Split(new[] { '=' }, 2);
 
             string key = parts[0].Trim();
             int pos = key.IndexOf('_');

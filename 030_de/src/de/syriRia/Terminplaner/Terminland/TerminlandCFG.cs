@@ -57,7 +57,7 @@ namespace de.syriRia.Terminplaner.Terminland
 
         /// <summary>
         /// Returns null if the file is missing or LastSessionID is not an integer. Keys are
-        /// compared case-insensitively but not trimmed, and any text after a second "=" is lost.
+        /// compared case-insensitively but not trimmed; a value keeps any further "=".
         /// </summary>
         public static TerminlandCFG FromFile()
         {
@@ -69,7 +69,7 @@ namespace de.syriRia.Terminplaner.Terminland
                 instance = new TerminlandCFG();
                 foreach (string zeile in arrLines)
                 {
-                    string[] item = zeile.Split('=');
+                    string[] item = zeile.Split(new[] { '=' }, 2);
                     
                     if (item.Length > 1)
                     {
