@@ -468,8 +468,7 @@ namespace de.syriRia.Common
 
         public static BulkData Copy(BulkData data)
         {
-            BulkData result = new BulkData(data);
-            return result;
+            return new BulkData(data);
         }
 
         public static BulkData FromBuffer(DataTypeConstants type, byte[] buffer)

@@ -320,8 +320,7 @@ namespace de.syriRia.Common
 		/// </summary>
 		public bool Read()
 		{
-			bool result							= ReadRow(-1);
-			return result;
+			return ReadRow(-1);
 		}
 
 		/// <summary>

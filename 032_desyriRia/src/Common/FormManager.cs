@@ -509,8 +509,7 @@ namespace de.syriRia.Common
             {
                 // Priority order: the current top modal dialog, then the explicitly set owner,
                 // then the application's active form.
-                Form tmw = (GetTopModalWindow() ?? mModalOwner ?? Form.ActiveForm);
-                return tmw;
+                return GetTopModalWindow() ?? mModalOwner ?? Form.ActiveForm;
             }
             set
             {

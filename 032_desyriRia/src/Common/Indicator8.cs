@@ -47,8 +47,7 @@ namespace de.syriRia.Common
         /// <returns>Indicator8 with the given member set if range-test successed.</returns>
         public static implicit operator Indicator8(int member)
         {
-            Indicator8 ind = NewFromMembers(member);
-            return ind;
+            return NewFromMembers(member);
         }
 
 
@@ -58,20 +57,17 @@ namespace de.syriRia.Common
         /// </summary>
         public static bool operator <(Indicator8 left, Indicator8 right)
         {
-            bool ret = (left.mMask & right.mMask) == left.mMask;
-            return ret;
+            return (left.mMask & right.mMask) == left.mMask;
         }
         public static bool operator <(int left, Indicator8 right)
         {
             Indicator8 l = new Indicator8(left);
-            bool ret = (l.mMask & right.mMask) == l.mMask;
-            return ret;
+            return (l.mMask & right.mMask) == l.mMask;
         }
         public static bool operator >(int left, Indicator8 right)
         {
             Indicator8 l = new Indicator8(left);
-            bool ret = (l.mMask & right.mMask) == right.mMask;
-            return ret;
+            return (l.mMask & right.mMask) == right.mMask;
         }
 
         /// <summary>
@@ -79,28 +75,24 @@ namespace de.syriRia.Common
         /// </summary>
         public static bool operator >(Indicator8 left, Indicator8 right)
         {
-            bool ret = (left.mMask & right.mMask) == right.mMask;
-            return ret;
+            return (left.mMask & right.mMask) == right.mMask;
         }
 
         public static bool operator >(Indicator8 left, int right)
         {
             Indicator8 r = new Indicator8(right);
-            bool ret = (left.mMask & r.mMask) == r.mMask;
-            return ret;
+            return (left.mMask & r.mMask) == r.mMask;
         }
 
         public static bool operator <(Indicator8 left, int right)
         {
             Indicator8 r = new Indicator8(right);
-            bool ret = (left.mMask & r.mMask) == left.mMask;
-            return ret;
+            return (left.mMask & r.mMask) == left.mMask;
         }
 
         public static Indicator8 operator |(Indicator8 left, Indicator8 right)
         {
-            Indicator8 ret = NewFromMask((byte)(left.mMask | right.mMask));
-            return ret;
+            return NewFromMask((byte)(left.mMask | right.mMask));
         }
 
 
@@ -111,21 +103,18 @@ namespace de.syriRia.Common
         public static Indicator8 operator |(Indicator8 left, int right)
         {
             Indicator8 cR = NewFromMembers(right);
-            Indicator8 ret = NewFromMask((byte)(left.mMask | cR.mMask));
-            return ret;
+            return NewFromMask((byte)(left.mMask | cR.mMask));
         }
 
         public static Indicator8 operator &(Indicator8 left, Indicator8 right)
         {
-            Indicator8 ret = NewFromMask((byte)(left.mMask & right.mMask));
-            return ret;
+            return NewFromMask((byte)(left.mMask & right.mMask));
         }
 
         public static Indicator8 operator &(Indicator8 left, int right)
         {
             Indicator8 cR = NewFromMembers(right);
-            Indicator8 ret = NewFromMask((byte)(left.mMask & cR.mMask));
-            return ret;
+            return NewFromMask((byte)(left.mMask & cR.mMask));
         }
 
         /// <summary>
@@ -133,8 +122,7 @@ namespace de.syriRia.Common
         /// </summary>
         public static Indicator8 operator ~(Indicator8 left)
         {
-            Indicator8 ret = NewFromMask((byte)(~left.mMask));
-            return ret;
+            return NewFromMask((byte)(~left.mMask));
         }
 
         public static bool operator ==(Indicator8 left, Indicator8 right)

@@ -273,8 +273,7 @@ namespace de.syriRia.Common.IO
 		{
 			// Combining with an empty string leaves the name unchanged, for example id 7 gives
 			// "MDAR7".
-			string path = Path.Combine("", "MDAR" + id.ToString());
-			return path;
+			return Path.Combine("", "MDAR" + id.ToString());
 		}
 		#endregion
 

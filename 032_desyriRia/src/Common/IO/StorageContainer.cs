@@ -100,14 +100,12 @@ namespace de.syriRia.Common.IO
 		#region Static methods
 		public static string GetPath(string root, string name, int id)
 		{
-			string result = Path.Combine(root, GetPath(name, id));
-			return result;
+			return Path.Combine(root, GetPath(name, id));
 		}
 		public static string GetPath(string name, int id)
 		{
 			// Example: name "vol1", id 7 gives "vol1\MDSC7" on Windows.
-			string result = Path.Combine(name, "MDSC" + id.ToString()) ;
-			return result;
+			return Path.Combine(name, "MDSC" + id.ToString());
 		}
 		public static StorageContainer Create(int volumeID, DataTypeConstants type, int sizeInMB, string path, out Exception exOut)
 		{

@@ -61,15 +61,13 @@ namespace de.syriRia.Common.PlugIn
 		/// <summary></summary>
 		public bool StartAllPluggables(List<Guid> disabled)
 		{
-			bool allright = mFunctionLists.StartAllPluggables(disabled);
-			return allright;
+			return mFunctionLists.StartAllPluggables(disabled);
 		}
 
 		/// <summary></summary>
 		public bool StopAllPluggables()
 		{
-			bool allright = mFunctionLists.StopAllPluggables();
-			return allright;
+			return mFunctionLists.StopAllPluggables();
 		}
 
 		/// <summary></summary>
@@ -120,15 +118,13 @@ namespace de.syriRia.Common.PlugIn
 		/// <summary></summary>
 		public bool StartAllPluggables(List<PluginBase> instances)
 		{
-			bool allright = mFunctionLists.StartAllPluggables(instances);
-			return allright;
+			return mFunctionLists.StartAllPluggables(instances);
 		}
 
 		/// <summary></summary>
 		public bool StopAllPluggables(List<PluginBase> instances)
 		{
-			bool allright = mFunctionLists.StopAllPluggables(instances);
-			return allright;
+			return mFunctionLists.StopAllPluggables(instances);
 		}
 
 		/// <summary></summary>

@@ -394,8 +394,7 @@ namespace de.syriRia.Common.Settings
             // MemberwiseClone is shallow: the clone shares the same Firmen dictionary instance, so
             // changes to its entries are seen by both objects, while reassigning the property on
             // one does not affect the other.
-            ToolSessionSettings tss = (ToolSessionSettings)this.MemberwiseClone();
-            return tss;
+            return this.MemberwiseClone();
         }
 
         #endregion

@@ -226,8 +226,7 @@ namespace de.syriRia.Common.ValueTypes
         //  T   <-->    NValue<T>
         public static implicit operator NValue<T>(T value)
         {
-            NValue<T> result = new NValue<T>(value);
-            return result;
+            return new NValue<T>(value);
         }
 
         public static implicit operator T(NValue<T> value)
@@ -248,8 +247,7 @@ namespace de.syriRia.Common.ValueTypes
 
         public static implicit operator NValue<T>(T? value)
         {
-            NValue<T> result = new NValue<T>(value);
-            return result;
+            return new NValue<T>(value);
         }
 
         public static bool operator ==(NValue<T> a, NValue<T> b)
@@ -589,8 +587,7 @@ namespace de.syriRia.Common.ValueTypes
 
         public static implicit operator NString(string value)
         {
-            var ns = new NString(value);
-            return ns;
+            return new NString(value);
         }
 
         public static implicit operator string(NString value)
@@ -895,8 +892,7 @@ namespace de.syriRia.Common.ValueTypes
 
         public static implicit operator NBytes(byte[] value)
         {
-            var ns = new NBytes(value);
-            return ns;
+            return new NBytes(value);
         }
 
         public static implicit operator byte[](NBytes value)
@@ -1183,8 +1179,7 @@ namespace de.syriRia.Common.ValueTypes
 
         public static implicit operator NBulkData(BulkData value)
         {
-            var ns = new NBulkData(value);
-            return ns;
+            return new NBulkData(value);
         }
 
         public static implicit operator BulkData(NBulkData value)
