@@ -238,7 +238,7 @@ namespace de.syriRia.Common.Controls
 
                 // A non-zero SortOrder means the column is sorted. Hiding such a column drops it
                 // from the sort, and listeners are notified once after the rebuild.
-                if (!column.Visible && (int)column.SortOrder != 0)
+                if (!column.Visible && column.SortOrder != SortOrder.None)
                 {
                     Columns.SortOrder.Remove(column);
                     foundRemoved = true;

@@ -137,7 +137,7 @@ namespace de.syriRia.Common.Controls
 					if(mActionState == ActionState.Moving)
 					{
 						// Escape puts the window back where the drag started.
-						if((int)(IntPtr)m.WParam == (int)Keys.Escape)
+						if((int)m.WParam == (int)Keys.Escape)
 						{
 							this.Bounds = mOrgRect;
 							mActionState = ActionState.None;

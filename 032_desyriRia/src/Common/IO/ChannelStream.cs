@@ -58,7 +58,7 @@ namespace de.syriRia.Common.IO {
 		/// Default buffer is 4 * 0x200 = 2048 bytes with no transfer limit.
 		/// </summary>
 		public ChannelStream()
-			: this(0, (int)4 * 0x200, ChannelMode.Undefined ) { }
+			: this(0, 4 * 0x200, ChannelMode.Undefined ) { }
 
 		#endregion
 

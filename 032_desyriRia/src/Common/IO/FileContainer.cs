@@ -372,7 +372,7 @@ namespace de.syriRia.Common.IO
             // same value.
             int syriRiaHeaderLength = 14 + guidBytes.Length;
             stream.Write(BitConverter.GetBytes(syriRiaHeaderLength), 0, 4);
-            mIFCDataInfoList.syriRiaHeaderLength = (int)syriRiaHeaderLength;
+            mIFCDataInfoList.syriRiaHeaderLength = syriRiaHeaderLength;
 
         }
 

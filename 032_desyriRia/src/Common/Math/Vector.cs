@@ -107,7 +107,7 @@ namespace de.syriRia.Common.Math
 		/// </summary>
 		public static Vector operator +(Vector v)
 		{
-			return new Vector((double)v.X1,(double)v.X2,(double)v.X3);
+			return new Vector(v.X1,v.X2,v.X3);
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace de.syriRia.Common.Math
 		/// </summary>
 		public static Vector operator -(Vector v)
 		{
-			return new Vector(-(double)v.X1,-(double)v.X2,-(double)v.X3);
+			return new Vector(-v.X1,-v.X2,-v.X3);
 		}
 
 		/// <summary>
