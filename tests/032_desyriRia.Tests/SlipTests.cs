@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Part032.Tests
 {
-    /// <summary>Slips of the first commit (survey G2 §8) that are mended; each test failed before the mend.</summary>
+    /// <summary>Slips of the first commit that are mended; each test failed before the mend.</summary>
     public class SlipTests
     {
         [Fact]

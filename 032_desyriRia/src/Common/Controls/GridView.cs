@@ -1269,9 +1269,9 @@ namespace de.syriRia.Common.Controls
           Column column = this.Columns[this.mColumnHot];
           // With the Control modifier and multi-sort enabled, a header click cycles only this
           // column (none → ascending → descending → removed) and keeps the other sort columns.
-          bool flag = this.mMultiSortOrder && (Control.ModifierKeys == Keys.Control);
+          bool multiSort = this.mMultiSortOrder && (Control.ModifierKeys == Keys.Control);
 
-          if (flag)
+          if (multiSort)
           {
             if (column.SortOrder == SortOrder.Ascending)
             {
