@@ -27,7 +27,7 @@ namespace de.syriRia.Common
     {
       switch(m.Msg)
       {
-        case 0x200: // WM_MOUSEMOVE
+        case Controls.Window.WM_MOUSEMOVE:
           lock(this)
           {
             if (this.mHandle != m.HWnd)
