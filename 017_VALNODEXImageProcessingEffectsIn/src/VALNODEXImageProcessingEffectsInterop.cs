@@ -373,7 +373,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		{
 			// Wraps the current _curve reference. Setting CurveCount later replaces the array, so
 			// an index property obtained earlier keeps pointing at the old one.
-			get { return (IInt32IndexProperty) new Int32IndexProperty(_curve); }
+			get { return new Int32IndexProperty(_curve); }
 		}
 
 		int IEffectsUtilities.CurveCount
@@ -411,7 +411,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 			{ 
 				try
 				{
-					return (IInt32IndexProperty) new Int32IndexProperty(_functionalLookupTable); 
+					return new Int32IndexProperty(_functionalLookupTable); 
 				}
 				catch (ArgumentException ta)
 				{
@@ -455,7 +455,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 			{ 
 				try
 				{
-					return (IInt32IndexProperty) new Int32IndexProperty(_userLookupTable); 
+					return new Int32IndexProperty(_userLookupTable); 
 				}
 				catch (ArgumentException ta)
 				{
@@ -483,7 +483,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 			{ 
 				try
 				{
-					return (IPointsIndexProperty) new RalteRex.Points(_userPoints); 
+					return new RalteRex.Points(_userPoints); 
 				}
 				catch (ArgumentException ta)
 				{
@@ -1025,7 +1025,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		{
 			// Builds a new index-property view over the library command's current Points array on
 			// each read.
-			get { return (IPointsIndexProperty) new Points(_theObject.Points); }
+			get { return new Points(_theObject.Points); }
 		}
 
 		int IFeretsDiameterCommand.SecondIndex
@@ -1075,7 +1075,7 @@ namespace VALNODEXImageProcessingEffectsInterop
 		IPointsIndexProperty IFeretsDiameterCommand.UserPoints
 		{
 			// If UserPointsCount was never set, this wraps a null array.
-			get { return (IPointsIndexProperty) new Points(_userpoints); }
+			get { return new Points(_userpoints); }
 		}
 		int IFeretsDiameterCommand.UserPointsCount
 		{
