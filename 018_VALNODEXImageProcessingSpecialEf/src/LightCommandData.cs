@@ -47,7 +47,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       /// </summary>
       void ILightCommandData.Ctor(RalteRex.Point centerPoint, int width, int height, int angle, int brightness, int edge, RalteRex.RasterColor fillColor, int opacity, LightCommandType type)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.LightCommandData(centerPoint.ToPoint(), width, height, angle, brightness, edge, (Leadtools.RasterColor)fillColor.TheObject, opacity, (Leadtools.ImageProcessing.SpecialEffects.LightCommandType)((LightCommandType)(type)));
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.LightCommandData(centerPoint.ToPoint(), width, height, angle, brightness, edge, (Leadtools.RasterColor)fillColor.TheObject, opacity, (Leadtools.ImageProcessing.SpecialEffects.LightCommandType)type);
       }
       LightCommandType ILightCommandData.Type
       {

@@ -48,7 +48,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
       /// </summary>
       void IPerlinCommand.Ctor(int seed, int frequency, int iteration, int opacity, RalteRex.RasterColor backColor, RalteRex.RasterColor perlinColor, int xCircle, int yCircle, int freqLayout, int denLayout, NoiseLayoutType perlinFlags)
       {
-         _theObject = new Leadtools.ImageProcessing.SpecialEffects.PerlinCommand(seed, frequency, iteration, opacity, (Leadtools.RasterColor)backColor.TheObject, (Leadtools.RasterColor)perlinColor.TheObject, xCircle, yCircle, freqLayout, denLayout, (Leadtools.ImageProcessing.SpecialEffects.NoiseLayoutType)((NoiseLayoutType)perlinFlags));
+         _theObject = new Leadtools.ImageProcessing.SpecialEffects.PerlinCommand(seed, frequency, iteration, opacity, (Leadtools.RasterColor)backColor.TheObject, (Leadtools.RasterColor)perlinColor.TheObject, xCircle, yCircle, freqLayout, denLayout, (Leadtools.ImageProcessing.SpecialEffects.NoiseLayoutType)perlinFlags);
       }
       NoiseLayoutType IPerlinCommand.PerlinFlags
       {

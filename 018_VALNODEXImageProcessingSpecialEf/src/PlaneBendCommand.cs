@@ -163,7 +163,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (int)_theObject.PyramidAngle;
+				return _theObject.PyramidAngle;
 			}
 			set
 			{

@@ -148,7 +148,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (int)_theObject.PyramidAngle;
+				return _theObject.PyramidAngle;
 			}
 			set
 			{

@@ -45,7 +45,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			// Other wrappers in the assembly can swap the wrapped command. The cast means only a
@@ -89,12 +89,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Angle;
+				return _theObject.Angle;
 			}
 			
 			set
 			{
-				_theObject.Angle = (Int32)value;
+				_theObject.Angle = value;
 			}
 			
 		}
@@ -120,12 +120,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Randomize;
+				return _theObject.Randomize;
 			}
 			
 			set
 			{
-				_theObject.Randomize = (Int32)value;
+				_theObject.Randomize = value;
 			}
 			
 		}
@@ -133,12 +133,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.RingCount;
+				return _theObject.RingCount;
 			}
 			
 			set
 			{
-				_theObject.RingCount = (Int32)value;
+				_theObject.RingCount = value;
 			}
 			
 		}
@@ -146,12 +146,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Radius;
+				return _theObject.Radius;
 			}
 			
 			set
 			{
-				_theObject.Radius = (Int32)value;
+				_theObject.Radius = value;
 			}
 			
 		}
@@ -221,7 +221,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -291,12 +291,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Attenuation;
+				return _theObject.Attenuation;
 			}
 			
 			set
 			{
-				_theObject.Attenuation = (Int32)value;
+				_theObject.Attenuation = value;
 			}
 			
 		}
@@ -304,12 +304,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Phase;
+				return _theObject.Phase;
 			}
 			
 			set
 			{
-				_theObject.Phase = (Int32)value;
+				_theObject.Phase = value;
 			}
 			
 		}
@@ -317,12 +317,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Frequency;
+				return _theObject.Frequency;
 			}
 			
 			set
 			{
-				_theObject.Frequency = (Int32)value;
+				_theObject.Frequency = value;
 			}
 			
 		}
@@ -330,12 +330,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Amplitude;
+				return _theObject.Amplitude;
 			}
 			
 			set
 			{
-				_theObject.Amplitude = (Int32)value;
+				_theObject.Amplitude = value;
 			}
 			
 		}
@@ -379,7 +379,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -429,12 +429,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.ShadowThresh;
+				return _theObject.ShadowThresh;
 			}
 			
 			set
 			{
-				_theObject.ShadowThresh = (Int32)value;
+				_theObject.ShadowThresh = value;
 			}
 			
 		}
@@ -458,12 +458,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Border;
+				return _theObject.Border;
 			}
 			
 			set
 			{
-				_theObject.Border = (Int32)value;
+				_theObject.Border = value;
 			}
 			
 		}
@@ -471,12 +471,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.TileHeight;
+				return _theObject.TileHeight;
 			}
 			
 			set
 			{
-				_theObject.TileHeight = (Int32)value;
+				_theObject.TileHeight = value;
 			}
 			
 		}
@@ -484,12 +484,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.TileWidth;
+				return _theObject.TileWidth;
 			}
 			
 			set
 			{
-				_theObject.TileWidth = (Int32)value;
+				_theObject.TileWidth = value;
 			}
 			
 		}
@@ -529,7 +529,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -564,12 +564,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Threshold;
+				return _theObject.Threshold;
 			}
 			
 			set
 			{
-				_theObject.Threshold = (Int32)value;
+				_theObject.Threshold = value;
 			}
 			
 		}
@@ -626,7 +626,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -694,12 +694,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Value;
+				return _theObject.Value;
 			}
 			
 			set
 			{
-				_theObject.Value = (Int32)value;
+				_theObject.Value = value;
 			}
 			
 		}
@@ -739,7 +739,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -777,12 +777,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Angle;
+				return _theObject.Angle;
 			}
 			
 			set
 			{
-				_theObject.Angle = (Int32)value;
+				_theObject.Angle = value;
 			}
 			
 		}
@@ -822,7 +822,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -886,12 +886,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.BrightLength;
+				return _theObject.BrightLength;
 			}
 			
 			set
 			{
-				_theObject.BrightLength = (Int32)value;
+				_theObject.BrightLength = value;
 			}
 			
 		}
@@ -899,12 +899,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.EndBright;
+				return _theObject.EndBright;
 			}
 			
 			set
 			{
-				_theObject.EndBright = (Int32)value;
+				_theObject.EndBright = value;
 			}
 			
 		}
@@ -912,12 +912,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.StartBright;
+				return _theObject.StartBright;
 			}
 			
 			set
 			{
-				_theObject.StartBright = (Int32)value;
+				_theObject.StartBright = value;
 			}
 			
 		}
@@ -925,12 +925,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Stretch;
+				return _theObject.Stretch;
 			}
 			
 			set
 			{
-				_theObject.Stretch = (Int32)value;
+				_theObject.Stretch = value;
 			}
 			
 		}
@@ -938,12 +938,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.RotationOffset;
+				return _theObject.RotationOffset;
 			}
 			
 			set
 			{
-				_theObject.RotationOffset = (Int32)value;
+				_theObject.RotationOffset = value;
 			}
 			
 		}
@@ -951,12 +951,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Repeat;
+				return _theObject.Repeat;
 			}
 			
 			set
 			{
-				_theObject.Repeat = (Int32)value;
+				_theObject.Repeat = value;
 			}
 			
 		}
@@ -964,12 +964,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Radius;
+				return _theObject.Radius;
 			}
 			
 			set
 			{
-				_theObject.Radius = (Int32)value;
+				_theObject.Radius = value;
 			}
 			
 		}
@@ -977,12 +977,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Distance;
+				return _theObject.Distance;
 			}
 			
 			set
 			{
-				_theObject.Distance = (Int32)value;
+				_theObject.Distance = value;
 			}
 			
 		}
@@ -990,12 +990,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.ZValue;
+				return _theObject.ZValue;
 			}
 			
 			set
 			{
-				_theObject.ZValue = (Int32)value;
+				_theObject.ZValue = value;
 			}
 			
 		}
@@ -1057,7 +1057,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -1114,12 +1114,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Height;
+				return _theObject.Height;
 			}
 			
 			set
 			{
-				_theObject.Height = (Int32)value;
+				_theObject.Height = value;
 			}
 			
 		}
@@ -1127,12 +1127,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Width;
+				return _theObject.Width;
 			}
 			
 			set
 			{
-				_theObject.Width = (Int32)value;
+				_theObject.Width = value;
 			}
 			
 		}
@@ -1140,12 +1140,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.FadingRate;
+				return _theObject.FadingRate;
 			}
 			
 			set
 			{
-				_theObject.FadingRate = (Int32)value;
+				_theObject.FadingRate = value;
 			}
 			
 		}
@@ -1153,12 +1153,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Fading;
+				return _theObject.Fading;
 			}
 			
 			set
 			{
-				_theObject.Fading = (Int32)value;
+				_theObject.Fading = value;
 			}
 			
 		}
@@ -1216,7 +1216,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -1265,12 +1265,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.VerticalFactor;
+				return _theObject.VerticalFactor;
 			}
 			
 			set
 			{
-				_theObject.VerticalFactor = (Int32)value;
+				_theObject.VerticalFactor = value;
 			}
 			
 		}
@@ -1278,12 +1278,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.HorizontalFactor;
+				return _theObject.HorizontalFactor;
 			}
 			
 			set
 			{
-				_theObject.HorizontalFactor = (Int32)value;
+				_theObject.HorizontalFactor = value;
 			}
 			
 		}
@@ -1291,12 +1291,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Angle;
+				return _theObject.Angle;
 			}
 			
 			set
 			{
-				_theObject.Angle = (Int32)value;
+				_theObject.Angle = value;
 			}
 			
 		}
@@ -1304,12 +1304,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.WaveLength;
+				return _theObject.WaveLength;
 			}
 			
 			set
 			{
-				_theObject.WaveLength = (Int32)value;
+				_theObject.WaveLength = value;
 			}
 			
 		}
@@ -1317,12 +1317,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Amplitude;
+				return _theObject.Amplitude;
 			}
 			
 			set
 			{
-				_theObject.Amplitude = (Int32)value;
+				_theObject.Amplitude = value;
 			}
 			
 		}
@@ -1362,7 +1362,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -1384,12 +1384,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Opacity;
+				return _theObject.Opacity;
 			}
 			
 			set
 			{
-				_theObject.Opacity = (Int32)value;
+				_theObject.Opacity = value;
 			}
 			
 		}
@@ -1397,12 +1397,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Angle;
+				return _theObject.Angle;
 			}
 			
 			set
 			{
-				_theObject.Angle = (Int32)value;
+				_theObject.Angle = value;
 			}
 			
 		}
@@ -1410,12 +1410,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Dimension;
+				return _theObject.Dimension;
 			}
 			
 			set
 			{
-				_theObject.Dimension = (Int32)value;
+				_theObject.Dimension = value;
 			}
 			
 		}
@@ -1455,7 +1455,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return 	(Object)_theObject;
+				return _theObject;
 			}
 			
 			internal set
@@ -1523,12 +1523,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Phase;
+				return _theObject.Phase;
 			}
 			
 			set
 			{
-				_theObject.Phase = (Int32)value;
+				_theObject.Phase = value;
 			}
 			
 		}
@@ -1536,12 +1536,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Frequency;
+				return _theObject.Frequency;
 			}
 			
 			set
 			{
-				_theObject.Frequency = (Int32)value;
+				_theObject.Frequency = value;
 			}
 			
 		}
@@ -1549,12 +1549,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Attenuation;
+				return _theObject.Attenuation;
 			}
 			
 			set
 			{
-				_theObject.Attenuation = (Int32)value;
+				_theObject.Attenuation = value;
 			}
 			
 		}
@@ -1562,12 +1562,12 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 		{
 			get
 			{
-				return (Int32)_theObject.Amplitude;
+				return _theObject.Amplitude;
 			}
 			
 			set
 			{
-				_theObject.Amplitude = (Int32)value;
+				_theObject.Amplitude = value;
 			}
 			
 		}

@@ -71,7 +71,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 			{
 				// The point is converted from the interop type on every write. Reading CenterPoint
 				// back gives a new interop Point, not the instance that was assigned.
-				this._theObject.CenterPoint = (System.Drawing.Point)value.ToPoint();
+				this._theObject.CenterPoint = value.ToPoint();
 			}
 		}
 		int IZoomBlurCommand.Stress

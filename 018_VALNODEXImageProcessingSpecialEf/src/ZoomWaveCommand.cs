@@ -94,7 +94,7 @@ namespace VALNODEXImageProcessingSpecialEffectsInterop
 			{
 				// The cast repeats the conversion result type explicitly. Reading the property
 				// back gives a new interop Point.
-				this._theObject.CenterPoint = (System.Drawing.Point)value.ToPoint();
+				this._theObject.CenterPoint = value.ToPoint();
 			}
 		}
 		int IZoomWaveCommand.ZoomFactor
