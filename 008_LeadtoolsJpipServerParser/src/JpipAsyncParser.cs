@@ -18,7 +18,7 @@ namespace Leadtools.Jpip.Server.Parser
 		/// <summary>
 		/// Stops and releases the native parser once.
 		/// </summary>
-		private unsafe void adj()
+		private unsafe void ReleaseParser()
 		{
 			if (_parser != null)
 			{
@@ -36,7 +36,7 @@ namespace Leadtools.Jpip.Server.Parser
 		protected virtual void Dispose(bool disposing)
 		{
 			//Dispose unmanaged resources.
-			adj();
+			ReleaseParser();
 		}
 
 		/// <summary>

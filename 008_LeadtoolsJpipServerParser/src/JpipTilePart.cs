@@ -58,9 +58,9 @@ namespace Leadtools.Jpip.Server.Parser
 		internal unsafe void FromUnmanaged(cTilePart* unmanaged)
 		{
 			// Each part is copied by value into this struct; the unmanaged tile part is not kept.
-			_offsetSize.FromUnmanaged(Module1.aco(unmanaged));
-			_sot.FromUnmanaged(Module1.ade(unmanaged));
-			_dataOffset	= Module1.adf(unmanaged);
+			_offsetSize.FromUnmanaged(Module1.TilePartOffsetSize(unmanaged));
+			_sot.FromUnmanaged(Module1.TilePartSot(unmanaged));
+			_dataOffset	= Module1.TilePartDataOffset(unmanaged);
 		}
 	}
 }

@@ -56,14 +56,14 @@ namespace Leadtools.Jpip.Server.Parser
 
 	/// <summary>The list of a tile's parts.</summary>
 	[StructLayout(LayoutKind.Sequential)]
-	internal unsafe struct ac
+	internal unsafe struct cTilePartListHead
 	{
 		public cListElement* First;
 	}
 
 	/// <summary>The list of the map's precincts.</summary>
 	[StructLayout(LayoutKind.Sequential)]
-	internal unsafe struct ab
+	internal unsafe struct cPrecinctListHead
 	{
 		public cListElement* First;
 	}
@@ -71,7 +71,7 @@ namespace Leadtools.Jpip.Server.Parser
 	[StructLayout(LayoutKind.Sequential)]
 	internal struct cTilePartList
 	{
-		public ac List;
+		public cTilePartListHead List;
 	}
 
 	[StructLayout(LayoutKind.Sequential)]
@@ -100,7 +100,7 @@ namespace Leadtools.Jpip.Server.Parser
 		public int TileCount;
 		public sTileInfo* TileInfos;
 		public cTilePartList* TileParts;
-		public ab Precincts;
+		public cPrecinctListHead Precincts;
 	}
 
 	/// <summary>The native parser objects; their contents belong to the missing indexer.</summary>
@@ -112,20 +112,20 @@ namespace Leadtools.Jpip.Server.Parser
 	{
 		private const string Indexer = "Leadtools.Jpip.Server.Parser.Native";
 
-		internal static sOffsetSize* acq(cMap* map) { return &map->Header; }
-		internal static sSIZ* acv(cMap* map) { return &map->Siz; }
-		internal static int act(cMap* map) { return map->TileCount; }
-		internal static sTileInfo* acu(cMap* map, int tile) { return map->TileInfos + tile; }
-		internal static cTilePartList* acr(cMap* map, int tile) { return map->TileParts + tile; }
-		internal static ab* acs(cMap* map) { return &map->Precincts; }
-		internal static cListElement* acw(ac* list) { return list->First; }
-		internal static cPrecinct* abn(ab* list) { return (cPrecinct*)list->First; }
-		internal static cListElement* abj(cListElement* element) { return element->Next; }
-		internal static sOffsetSize* aco(cTilePart* part) { return &part->OffsetSize; }
-		internal static sSOT* ade(cTilePart* part) { return &part->Sot; }
-		internal static long adf(cTilePart* part) { return part->DataOffset; }
-		internal static sOffsetSize* ack(cPrecinct* precinct) { return &precinct->OffsetSize; }
-		internal static int* abk(cPrecinct* precinct) { return &precinct->Tile; }
+		internal static sOffsetSize* MapHeader(cMap* map) { return &map->Header; }
+		internal static sSIZ* MapSiz(cMap* map) { return &map->Siz; }
+		internal static int MapTileCount(cMap* map) { return map->TileCount; }
+		internal static sTileInfo* MapTileInfo(cMap* map, int tile) { return map->TileInfos + tile; }
+		internal static cTilePartList* MapTileParts(cMap* map, int tile) { return map->TileParts + tile; }
+		internal static cPrecinctListHead* MapPrecincts(cMap* map) { return &map->Precincts; }
+		internal static cListElement* FirstTilePart(cTilePartListHead* list) { return list->First; }
+		internal static cPrecinct* FirstPrecinct(cPrecinctListHead* list) { return (cPrecinct*)list->First; }
+		internal static cListElement* NextElement(cListElement* element) { return element->Next; }
+		internal static sOffsetSize* TilePartOffsetSize(cTilePart* part) { return &part->OffsetSize; }
+		internal static sSOT* TilePartSot(cTilePart* part) { return &part->Sot; }
+		internal static long TilePartDataOffset(cTilePart* part) { return part->DataOffset; }
+		internal static sOffsetSize* PrecinctOffsetSize(cPrecinct* precinct) { return &precinct->OffsetSize; }
+		internal static int* PrecinctPosition(cPrecinct* precinct) { return &precinct->Tile; }
 
 		[DllImport(Indexer)] internal static extern void abb(cParser* parser, uint flags);
 		[DllImport(Indexer)] internal static extern void abc(cMap* map, uint flags);

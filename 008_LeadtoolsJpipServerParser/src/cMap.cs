@@ -131,11 +131,11 @@ namespace Leadtools.Jpip.Server.Parser
 		/// <param name="unmanaged">Unmanaged structure</param>
 		internal unsafe void FromUnmanaged(cMap* unmanaged)
 		{
-			_headerOffsetSize.FromUnmanaged(Module1.acq(unmanaged));
+			_headerOffsetSize.FromUnmanaged(Module1.MapHeader(unmanaged));
 			// Writes into the existing marker, so SizMarker must not be null here; the constructor
 			// and setter ensure this.
-			_sizMarker.FromUnmanaged(Module1.acv(unmanaged));
-			int nTileCount = (int)Module1.act(unmanaged);
+			_sizMarker.FromUnmanaged(Module1.MapSiz(unmanaged));
+			int nTileCount = (int)Module1.MapTileCount(unmanaged);
 			_tileInfo = new JpipTileInfo[nTileCount];
 			// Tile parts are rebuilt on every call; the index in _tiles matches the index in
 			// _tileInfo.
@@ -143,12 +143,12 @@ namespace Leadtools.Jpip.Server.Parser
 
 			for (int i = 0; i < nTileCount; i++)
 			{
-				_tileInfo[i].FromUnmanaged(Module1.acu(unmanaged, i));
+				_tileInfo[i].FromUnmanaged(Module1.MapTileInfo(unmanaged, i));
 
 				List<JpipTilePart> lstTileParts = new List<JpipTilePart>();
 
-				cTilePartList* pTileParts = Module1.acr(unmanaged, i);
-				cTilePart* ptp = (cTilePart*)Module1.acw((ac*)pTileParts);
+				cTilePartList* pTileParts = Module1.MapTileParts(unmanaged, i);
+				cTilePart* ptp = (cTilePart*)Module1.FirstTilePart((cTilePartListHead*)pTileParts);
 				// Walks the native linked list until the next element is null; an empty list
 				// leaves an empty entry for that tile.
 				while (ptp != null)
@@ -157,7 +157,7 @@ namespace Leadtools.Jpip.Server.Parser
 					tp.FromUnmanaged(ptp);
 					lstTileParts.Add(tp);
 
-					ptp = (cTilePart*)Module1.abj((cListElement*)ptp);
+					ptp = (cTilePart*)Module1.NextElement((cListElement*)ptp);
 				}
 
 				_tiles.Add(lstTileParts);
@@ -165,14 +165,14 @@ namespace Leadtools.Jpip.Server.Parser
 
 			//Precinct List
 			_precincts = new List<JpipPrecinct>();
-			cPrecinct* ppr = Module1.abn((ab*)Module1.acs(unmanaged));
+			cPrecinct* ppr = Module1.FirstPrecinct((cPrecinctListHead*)Module1.MapPrecincts(unmanaged));
 			while (ppr != null)
 			{
 				JpipPrecinct p = new JpipPrecinct();
 				p.FromUnmanaged(ppr);
 				_precincts.Add(p);
 
-				ppr = (cPrecinct*)Module1.abj((cListElement*)ppr);
+				ppr = (cPrecinct*)Module1.NextElement((cListElement*)ppr);
 			}
 		}
 

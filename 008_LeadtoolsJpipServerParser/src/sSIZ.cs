@@ -413,12 +413,12 @@ namespace Leadtools.Jpip.Server.Parser
 		{
 			// All five position fields come from the same block returned by abk, read as
 			// consecutive 32-bit values.
-			_offsetSize.FromUnmanaged(Module1.ack(unmanaged));
-			_tile      = *((Int32*)Module1.abk(unmanaged) + 0);
-			_component = *((Int32*)Module1.abk(unmanaged) + 1);
-			_resolution = *((Int32*)Module1.abk(unmanaged) + 2);
-			_layer     = *((Int32*)Module1.abk(unmanaged) + 3);
-			_sequenceNum = *((Int32*)Module1.abk(unmanaged) + 4);
+			_offsetSize.FromUnmanaged(Module1.PrecinctOffsetSize(unmanaged));
+			_tile      = *((Int32*)Module1.PrecinctPosition(unmanaged) + 0);
+			_component = *((Int32*)Module1.PrecinctPosition(unmanaged) + 1);
+			_resolution = *((Int32*)Module1.PrecinctPosition(unmanaged) + 2);
+			_layer     = *((Int32*)Module1.PrecinctPosition(unmanaged) + 3);
+			_sequenceNum = *((Int32*)Module1.PrecinctPosition(unmanaged) + 4);
 		}
 	}
 }
