@@ -68,7 +68,7 @@ namespace Leadtools.Jpip.Server.Parser
 				result = Module1.acx((cWorkerThread*)_parser, (uint)timeout);
 
 			// Only a result of 1 counts as complete; a null parser always returns false.
-			return (result == 1) ? true : false;
+			return result == 1;
 		}
 
 		/// <summary>
