@@ -35,8 +35,7 @@ namespace VALNODEXImageProcessingCoreInterop
             {
                // Each read wraps the element in a new object. An index out of range comes out as
                // ArgumentException.
-               ColorizeGrayCommandData thisdata = new ColorizeGrayCommandData(_graycolors[Index]);
-               return thisdata;
+               return new ColorizeGrayCommandData(_graycolors[Index]);
             }
             catch (Exception exc)
             {

@@ -32,8 +32,7 @@ namespace VALNODEXImageProcessingCoreInterop
             try
             {
                // Each read creates a new wrapper. A bad index is reported as ArgumentException.
-               Complex thisdata = new Complex(_data[Index]);
-               return thisdata;
+               return new Complex(_data[Index]);
             }
             catch (Exception exc)
             {

@@ -34,8 +34,7 @@ namespace VALNODEXImageProcessingCoreInterop
             {
                // Each read returns a new wrapper. An out-of-range index comes out as
                // ArgumentException.
-               SearchRegistrationMarksCommandData thisdata = new SearchRegistrationMarksCommandData(_searchmarks[Index]);
-               return thisdata;
+               return new SearchRegistrationMarksCommandData(_searchmarks[Index]);
             }
             catch (Exception exc)
             {
