@@ -24,8 +24,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint L_OsRead(L_HFILE__* fd, byte* pBuffer, uint nSize, void * pUserData)
     {
-        var result = LtKrnExports.L_OsRead(fd, pBuffer, nSize, pUserData);
-        return result;
+        return LtKrnExports.L_OsRead(fd, pBuffer, nSize, pUserData);
     }
 
     #endregion L_OsRead01
@@ -38,8 +37,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint L_OsReadBig(L_HFILE__* fd, byte* pBuffer, uint nSize, void * pUserData)
     {
-        var result = LtKrnExports.L_OsReadBig(fd, pBuffer, nSize, pUserData);
-        return result;
+        return LtKrnExports.L_OsReadBig(fd, pBuffer, nSize, pUserData);
     }
 
     #endregion L_OsReadBig02
@@ -51,8 +49,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_OsSeek(L_HFILE__* fd, int pos, int origin, void * pUserData)
     {
-        var result = LtKrnExports.L_OsSeek(fd, pos, origin, pUserData);
-        return result;
+        return LtKrnExports.L_OsSeek(fd, pos, origin, pUserData);
     }
 
     #endregion L_OsSeek03
@@ -61,8 +58,7 @@ internal partial class Module1
 
     internal static unsafe uint L_OsWrite(L_HFILE__* fd, byte* pBuffer, uint nSize, void * pUserData)
     {
-        var result = LtKrnExports.L_OsWrite(fd, pBuffer, nSize, pUserData);
-        return result;
+        return LtKrnExports.L_OsWrite(fd, pBuffer, nSize, pUserData);
     }
 
     #endregion L_OsWrite04
@@ -71,8 +67,7 @@ internal partial class Module1
 
     internal static unsafe uint L_OsWriteBig(L_HFILE__* fd, byte* pBuffer, uint nSize, void * pUserData)
     {
-        var result = LtKrnExports.L_OsWriteBig(fd, pBuffer, nSize, pUserData);
-        return result;
+        return LtKrnExports.L_OsWriteBig(fd, pBuffer, nSize, pUserData);
     }
 
     #endregion L_OsWriteBig05
@@ -85,8 +80,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_PutBitmapRowSegments(_BITMAPHANDLE* pBitmap, byte* pBuffer, int nRow, int nCol, uint* pSegments, uint uSegmentCount, int fPreserveAlpha)
     {
-        var result = LtKrnExports.L_PutBitmapRowSegments(pBitmap, pBuffer, nRow, nCol, pSegments, uSegmentCount, fPreserveAlpha);
-        return result;
+        return LtKrnExports.L_PutBitmapRowSegments(pBitmap, pBuffer, nRow, nCol, pSegments, uSegmentCount, fPreserveAlpha);
     }
 
     #endregion L_PutBitmapRowSegments06
@@ -99,8 +93,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_RedirectedClose(L_HFILE__* fd)
     {
-        var result = LtKrnExports.L_RedirectedClose(fd);
-        return result;
+        return LtKrnExports.L_RedirectedClose(fd);
     }
 
     #endregion L_RedirectedClose07
@@ -115,8 +108,7 @@ internal partial class Module1
     {
         // The cast only changes the static pointer type. The value is not tested here, so the
         // caller must check it before passing it to the read, seek, write or close wrappers.
-        var result = (L_HFILE__*)(LtKrnExports.L_RedirectedOpen(pFile, mode, share));
-        return result;
+        return (L_HFILE__*)(LtKrnExports.L_RedirectedOpen(pFile, mode, share));
     }
 
     #endregion L_RedirectedOpen08
@@ -125,8 +117,7 @@ internal partial class Module1
 
     internal static unsafe uint L_RedirectedRead(L_HFILE__* fd, byte* pBuffer, uint nSize)
     {
-        var result = LtKrnExports.L_RedirectedRead(fd, pBuffer, nSize);
-        return result;
+        return LtKrnExports.L_RedirectedRead(fd, pBuffer, nSize);
     }
 
     #endregion L_RedirectedRead09
@@ -138,8 +129,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint L_RedirectedReadBig(L_HFILE__* fd, byte* pBuffer, uint nSize)
     {
-        var result = LtKrnExports.L_RedirectedReadBig(fd, pBuffer, nSize);
-        return result;
+        return LtKrnExports.L_RedirectedReadBig(fd, pBuffer, nSize);
     }
 
     #endregion L_RedirectedReadBig010
@@ -148,8 +138,7 @@ internal partial class Module1
 
     internal static unsafe int L_RedirectedSeek(L_HFILE__* fd, int pos, int origin)
     {
-        var result = LtKrnExports.L_RedirectedSeek(fd, pos, origin);
-        return result;
+        return LtKrnExports.L_RedirectedSeek(fd, pos, origin);
     }
 
     #endregion L_RedirectedSeek011
@@ -158,8 +147,7 @@ internal partial class Module1
 
     internal static unsafe uint L_RedirectedWrite(L_HFILE__* fd, byte* pBuffer, uint nSize)
     {
-        var result = LtKrnExports.L_RedirectedWrite(fd, pBuffer, nSize);
-        return result;
+        return LtKrnExports.L_RedirectedWrite(fd, pBuffer, nSize);
     }
 
     #endregion L_RedirectedWrite012
@@ -171,8 +159,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint L_RedirectedWriteBig(L_HFILE__* fd, byte* pBuffer, uint nSize)
     {
-        var result = LtKrnExports.L_RedirectedWriteBig(fd, pBuffer, nSize);
-        return result;
+        return LtKrnExports.L_RedirectedWriteBig(fd, pBuffer, nSize);
     }
 
     #endregion L_RedirectedWriteBig013
@@ -185,8 +172,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CopyFile(char* pExistingFile, char* pNewFile, int bFailIfExists)
     {
-        var result = LtKrnExports.L_CopyFile(pExistingFile, pNewFile, bFailIfExists);
-        return result;
+        return LtKrnExports.L_CopyFile(pExistingFile, pNewFile, bFailIfExists);
     }
 
     #endregion L_CopyFile014
@@ -198,8 +184,7 @@ internal partial class Module1
     /// </summary>
     internal static int L_OsGetLastError(int nDefaultError)
     {
-        var result = LtKrnExports.L_OsGetLastError(nDefaultError);
-        return result;
+        return LtKrnExports.L_OsGetLastError(nDefaultError);
     }
 
     #endregion L_OsGetLastError015
@@ -208,8 +193,7 @@ internal partial class Module1
 
     internal static unsafe int L_ResampleBitmap(_BITMAPHANDLE* pBitmap, int nWidth, int nHeight)
     {
-        var result = LtKrnExports.L_ResampleBitmap(pBitmap, nWidth, nHeight);
-        return result;
+        return LtKrnExports.L_ResampleBitmap(pBitmap, nWidth, nHeight);
     }
 
     #endregion L_ResampleBitmap016
@@ -221,8 +205,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_ResampleBitmapInt(_BITMAPHANDLE* pBitmap, _BITMAPHANDLE* pNewBitmap, uint uStructSize)
     {
-        var result = LtKrnExports.L_ResampleBitmapInt(pBitmap, pNewBitmap, uStructSize);
-        return result;
+        return LtKrnExports.L_ResampleBitmapInt(pBitmap, pNewBitmap, uStructSize);
     }
 
     #endregion L_ResampleBitmapInt017
@@ -231,8 +214,7 @@ internal partial class Module1
 
     internal static unsafe int L_BicubicResampleBitmap(_BITMAPHANDLE * pBitmap, int nWidth, int nHeight)
     {
-        var result = LtKrnExports.L_BicubicResampleBitmap(pBitmap, nWidth, nHeight);
-        return result;
+        return LtKrnExports.L_BicubicResampleBitmap(pBitmap, nWidth, nHeight);
     }
 
     #endregion L_BicubicResampleBitmap018
@@ -241,8 +223,7 @@ internal partial class Module1
 
     internal static unsafe int L_BicubicResampleBitmapInt(_BITMAPHANDLE * pBitmap, _BITMAPHANDLE * pNewBitmap, uint uStructSize)
     {
-        var result = LtKrnExports.L_BicubicResampleBitmapInt(pBitmap, pNewBitmap, uStructSize);
-        return result;
+        return LtKrnExports.L_BicubicResampleBitmapInt(pBitmap, pNewBitmap, uStructSize);
     }
 
     #endregion L_BicubicResampleBitmapInt019
@@ -255,8 +236,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_RotateBuffer90(byte* pSrcBuffer, byte* pDstBuffer, int fClockwise, uint uWidth, uint uHeight, uint uBitsPerPixel)
     {
-        var result = LtKrnExports.L_RotateBuffer90(pSrcBuffer, pDstBuffer, fClockwise, uWidth, uHeight, uBitsPerPixel);
-        return result;
+        return LtKrnExports.L_RotateBuffer90(pSrcBuffer, pDstBuffer, fClockwise, uWidth, uHeight, uBitsPerPixel);
     }
 
     #endregion L_RotateBuffer90_020
@@ -268,8 +248,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_RotateBuffer180(byte* pSrcBuffer, byte* pDstBuffer, uint uWidth, uint uHeight, uint uBitsPerPixel)
     {
-        var result = LtKrnExports.L_RotateBuffer180(pSrcBuffer, pDstBuffer, uWidth, uHeight, uBitsPerPixel);
-        return result;
+        return LtKrnExports.L_RotateBuffer180(pSrcBuffer, pDstBuffer, uWidth, uHeight, uBitsPerPixel);
     }
 
     #endregion L_RotateBuffer180_021
@@ -278,8 +257,7 @@ internal partial class Module1
 
     internal static unsafe int L_TrimBitmapHeap(_BITMAPHANDLE * pBitmap)
     {
-        var result = LtKrnExports.L_TrimBitmapHeap(pBitmap);
-        return result;
+        return LtKrnExports.L_TrimBitmapHeap(pBitmap);
     }
 
     #endregion L_TrimBitmapHeap022
@@ -288,8 +266,7 @@ internal partial class Module1
 
     internal static int L_SetDefaultXResolution(int nXResolution)
     {
-        var result = LtKrnExports.L_SetDefaultXResolution(nXResolution);
-        return result;
+        return LtKrnExports.L_SetDefaultXResolution(nXResolution);
     }
 
     #endregion L_SetDefaultXResolution023
@@ -298,8 +275,7 @@ internal partial class Module1
 
     internal static int L_SetDefaultYResolution(int nYResolution)
     {
-        var result = LtKrnExports.L_SetDefaultYResolution(nYResolution);
-        return result;
+        return LtKrnExports.L_SetDefaultYResolution(nYResolution);
     }
 
     #endregion L_SetDefaultYResolution024
@@ -311,8 +287,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint L_SetPaletteEntries(HPALETTE__* hPalette, uint uStart, uint uColors, tagRGBQUAD* pPalette)
     {
-        var result = LtKrnExports.L_SetPaletteEntries(hPalette, uStart, uColors, pPalette);
-        return result;
+        return LtKrnExports.L_SetPaletteEntries(hPalette, uStart, uColors, pPalette);
     }
 
     #endregion L_SetPaletteEntries025
@@ -321,8 +296,7 @@ internal partial class Module1
 
     internal static int L_SinValue(int nAngle)
     {
-        var result = LtKrnExports.L_SinValue(nAngle);
-        return result;
+        return LtKrnExports.L_SinValue(nAngle);
     }
 
     #endregion L_SinValue026
@@ -331,8 +305,7 @@ internal partial class Module1
 
     internal static uint L_SQRT(uint ulValue)
     {
-        var result = LtKrnExports.L_SQRT(ulValue);
-        return result;
+        return LtKrnExports.L_SQRT(ulValue);
     }
 
     #endregion L_SQRT027
@@ -345,8 +318,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_StartDitheringExt(_BITMAPHANDLE * pBitmap, tagRGBQUAD * pPalette, uint uColors, int nBitsPerPixel, uint * pMatchTable)
     {
-        var result = LtKrnExports.L_StartDitheringExt(pBitmap, pPalette, uColors, nBitsPerPixel, pMatchTable);
-        return result;
+        return LtKrnExports.L_StartDitheringExt(pBitmap, pPalette, uColors, nBitsPerPixel, pMatchTable);
     }
 
     #endregion L_StartDitheringExt028
@@ -394,8 +366,7 @@ internal partial class Module1
 
     internal static unsafe int L_IsGrayScalePalette(tagRGBQUAD * pPalette, uint nColors)
     {
-        var result = LtKrnExports.L_IsGrayScalePalette(pPalette, nColors);
-        return result;
+        return LtKrnExports.L_IsGrayScalePalette(pPalette, nColors);
     }
 
     #endregion L_IsGrayScalePalette032
@@ -404,8 +375,7 @@ internal partial class Module1
 
     internal static unsafe int L_RotateBitmap90(_BITMAPHANDLE * pBitmap, int fClockwise, int nStatusStart, int nStatusStop)
     {
-        var result = LtKrnExports.L_RotateBitmap90(pBitmap, fClockwise, nStatusStart, nStatusStop);
-        return result;
+        return LtKrnExports.L_RotateBitmap90(pBitmap, fClockwise, nStatusStart, nStatusStop);
     }
 
     #endregion L_RotateBitmap90_033
@@ -414,8 +384,7 @@ internal partial class Module1
 
     internal static uint L_GetDefaultDithering()
     {
-        var result = LtKrnExports.L_GetDefaultDithering();
-        return result;
+        return LtKrnExports.L_GetDefaultDithering();
     }
 
     #endregion L_GetDefaultDithering034
@@ -429,8 +398,7 @@ internal partial class Module1
     {
         // phFile is cast to void** only to match the export's parameter type. The address itself
         // is unchanged, so any handle stored through it lands in the caller's L_HFILE__* variable.
-        var result = LtKrnExports.L_StartRedirectToBuffer(ppHandle, (void**)phFile, uFlags, pBuffer, dwBufferSize);
-        return result;
+        return LtKrnExports.L_StartRedirectToBuffer(ppHandle, (void**)phFile, uFlags, pBuffer, dwBufferSize);
     }
 
     #endregion L_StartRedirectToBuffer035
@@ -443,8 +411,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_StopRedirectToBuffer(void * pvData, byte** ppBuffer, uint * pBufferSize)
     {
-        var result = LtKrnExports.L_StopRedirectToBuffer(pvData, ppBuffer, pBufferSize);
-        return result;
+        return LtKrnExports.L_StopRedirectToBuffer(pvData, ppBuffer, pBufferSize);
     }
 
     #endregion L_StopRedirectToBuffer036
@@ -453,8 +420,7 @@ internal partial class Module1
 
     internal static unsafe int L_UpdateBitmapSize(_BITMAPHANDLE * pBitmap)
     {
-        var result = LtKrnExports.L_UpdateBitmapSize(pBitmap);
-        return result;
+        return LtKrnExports.L_UpdateBitmapSize(pBitmap);
     }
 
     #endregion L_UpdateBitmapSize037
@@ -467,8 +433,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CreateBitmapListOptPal(HBITMAPLIST__* hList, tagRGBQUAD * pPalette, uint * puColors, uint** ppMatchTable, int * pbGenerated)
     {
-        var result = LtKrnExports.L_CreateBitmapListOptPal(hList, pPalette, puColors, ppMatchTable, pbGenerated);
-        return result;
+        return LtKrnExports.L_CreateBitmapListOptPal(hList, pPalette, puColors, ppMatchTable, pbGenerated);
     }
 
     #endregion L_CreateBitmapListOptPal038
@@ -481,8 +446,7 @@ internal partial class Module1
     /// </summary>
     internal static uint L_TlsAlloc()
     {
-        var result = LtKrnExports.L_TlsAlloc();
-        return result;
+        return LtKrnExports.L_TlsAlloc();
     }
 
     #endregion L_TlsAlloc039
@@ -491,8 +455,7 @@ internal partial class Module1
 
     internal static unsafe int L_TlsSetValue(uint dwIndex, void* pValue)
     {
-        var result = LtKrnExports.L_TlsSetValue(dwIndex, pValue);
-        return result;
+        return LtKrnExports.L_TlsSetValue(dwIndex, pValue);
     }
 
     #endregion L_TlsSetValue040
@@ -504,8 +467,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* L_TlsGetValue(uint dwIndex)
     {
-        var result = LtKrnExports.L_TlsGetValue(dwIndex);
-        return result;
+        return LtKrnExports.L_TlsGetValue(dwIndex);
     }
 
     #endregion L_TlsGetValue041
@@ -514,8 +476,7 @@ internal partial class Module1
 
     internal static int L_TlsFree(uint dwIndex)
     {
-        var result = LtKrnExports.L_TlsFree(dwIndex);
-        return result;
+        return LtKrnExports.L_TlsFree(dwIndex);
     }
 
     #endregion L_TlsFree042
@@ -524,8 +485,7 @@ internal partial class Module1
 
     internal static unsafe int L_DeleteLeadRgn(void * pRgn)
     {
-        var result = LtKrnExports.L_DeleteLeadRgn(pRgn);
-        return result;
+        return LtKrnExports.L_DeleteLeadRgn(pRgn);
     }
 
     #endregion L_DeleteLeadRgn043
@@ -534,8 +494,7 @@ internal partial class Module1
 
     internal static unsafe int L_KrnSizeBitmapRgn(_BITMAPHANDLE * pBitmap, int nWidth, int nHeight)
     {
-        var result = LtKrnExports.L_KrnSizeBitmapRgn(pBitmap, nWidth, nHeight);
-        return result;
+        return LtKrnExports.L_KrnSizeBitmapRgn(pBitmap, nWidth, nHeight);
     }
 
     #endregion L_KrnSizeBitmapRgn044
@@ -544,8 +503,7 @@ internal partial class Module1
 
     internal static unsafe int L_GetDisDispatch(void * pDispatchPtr)
     {
-        var result = LtKrnExports.L_GetDisDispatch(pDispatchPtr);
-        return result;
+        return LtKrnExports.L_GetDisDispatch(pDispatchPtr);
     }
 
     #endregion L_GetDisDispatch045
@@ -554,8 +512,7 @@ internal partial class Module1
 
     internal static unsafe int L_SetDisDispatch(void * pDispatchPtr)
     {
-        var result = LtKrnExports.L_SetDisDispatch(pDispatchPtr);
-        return result;
+        return LtKrnExports.L_SetDisDispatch(pDispatchPtr);
     }
 
     #endregion L_SetDisDispatch046
@@ -602,8 +559,7 @@ internal partial class Module1
 
     internal static unsafe int L_AllocateBitmap(_BITMAPHANDLE * pBitmap, uint uMemory)
     {
-        var result = LtKrnExports.L_AllocateBitmap(pBitmap, uMemory);
-        return result;
+        return LtKrnExports.L_AllocateBitmap(pBitmap, uMemory);
     }
 
     #endregion L_AllocateBitmap050
@@ -612,8 +568,7 @@ internal partial class Module1
 
     internal static unsafe int L_ChangeBitmapHeight(_BITMAPHANDLE* pBitmap, int nHeight)
     {
-        var result = LtKrnExports.L_ChangeBitmapHeight(pBitmap, nHeight);
-        return result;
+        return LtKrnExports.L_ChangeBitmapHeight(pBitmap, nHeight);
     }
 
     #endregion L_ChangeBitmapHeight051
@@ -622,8 +577,7 @@ internal partial class Module1
 
     internal static unsafe int L_ChangeBitmapViewPerspective(_BITMAPHANDLE* pDstBitmap, _BITMAPHANDLE* pSrcBitmap, uint uStructSize, int ViewPerspective)
     {
-        var result = LtKrnExports.L_ChangeBitmapViewPerspective(pDstBitmap, pSrcBitmap, uStructSize, ViewPerspective);
-        return result;
+        return LtKrnExports.L_ChangeBitmapViewPerspective(pDstBitmap, pSrcBitmap, uStructSize, ViewPerspective);
     }
 
     #endregion L_ChangeBitmapViewPerspective052
@@ -632,8 +586,7 @@ internal partial class Module1
 
     internal static unsafe int L_ChangeFromDIB(_BITMAPHANDLE* pBitmap, uint uStructSize, void* hDIB)
     {
-        var result = LtKrnExports.L_ChangeFromDIB(pBitmap, uStructSize, hDIB);
-        return result;
+        return LtKrnExports.L_ChangeFromDIB(pBitmap, uStructSize, hDIB);
     }
 
     #endregion L_ChangeFromDIB053
@@ -645,8 +598,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* L_ChangeToDIB(_BITMAPHANDLE* pBitmap, uint uType)
     {
-        var result = LtKrnExports.L_ChangeToDIB(pBitmap, uType);
-        return result;
+        return LtKrnExports.L_ChangeToDIB(pBitmap, uType);
     }
 
     #endregion L_ChangeToDIB054
@@ -655,8 +607,7 @@ internal partial class Module1
 
     internal static unsafe int L_ClearBitmap(_BITMAPHANDLE* pBitmap)
     {
-        var result = LtKrnExports.L_ClearBitmap(pBitmap);
-        return result;
+        return LtKrnExports.L_ClearBitmap(pBitmap);
     }
 
     #endregion L_ClearBitmap055
@@ -665,8 +616,7 @@ internal partial class Module1
 
     internal static unsafe int L_ClearNegativePixels(_BITMAPHANDLE * pBitmap)
     {
-        var result = LtKrnExports.L_ClearNegativePixels(pBitmap);
-        return result;
+        return LtKrnExports.L_ClearNegativePixels(pBitmap);
     }
 
     #endregion L_ClearNegativePixels056
@@ -675,8 +625,7 @@ internal partial class Module1
 
     internal static unsafe int L_ColorResBitmapList(HBITMAPLIST__* hList, int nBitsPerPixel, uint uFlags, tagRGBQUAD* pPalette, HPALETTE__* hPalette, uint uColors)
     {
-        var result = LtKrnExports.L_ColorResBitmapList(hList, nBitsPerPixel, uFlags, pPalette, hPalette, uColors);
-        return result;
+        return LtKrnExports.L_ColorResBitmapList(hList, nBitsPerPixel, uFlags, pPalette, hPalette, uColors);
     }
 
     #endregion L_ColorResBitmapList057
@@ -689,8 +638,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CompressRow(ushort* pRunBuffer, byte* pBuffer, int nCol, int nWidth)
     {
-        var result = LtKrnExports.L_CompressRow(pRunBuffer, pBuffer, nCol, nWidth);
-        return result;
+        return LtKrnExports.L_CompressRow(pRunBuffer, pBuffer, nCol, nWidth);
     }
 
     #endregion L_CompressRow058
@@ -702,8 +650,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CompressRows(UInt16 * pRunBuffer, byte * pBuffer, uint nWidth, uint nRows)
     {
-        var result = LtKrnExports.L_CompressRows(pRunBuffer, pBuffer, nWidth, nRows);
-        return result;
+        return LtKrnExports.L_CompressRows(pRunBuffer, pBuffer, nWidth, nRows);
     }
 
     #endregion L_CompressRows059
@@ -712,8 +659,7 @@ internal partial class Module1
 
     internal static unsafe int L_ConvertBuffer(byte* pBuffer, int nWidth, int nBitsPerPixelSrc, int nBitsPerPixelDst, int nOrderSrc, int nOrderDst, tagRGBQUAD* pPaletteSrc, tagRGBQUAD* pPaletteDst)
     {
-        var result = LtKrnExports.L_ConvertBuffer(pBuffer, nWidth, nBitsPerPixelSrc, nBitsPerPixelDst, nOrderSrc, nOrderDst, pPaletteSrc, pPaletteDst);
-        return result;
+        return LtKrnExports.L_ConvertBuffer(pBuffer, nWidth, nBitsPerPixelSrc, nBitsPerPixelDst, nOrderSrc, nOrderDst, pPaletteSrc, pPaletteDst);
     }
 
     #endregion L_ConvertBuffer060
@@ -725,8 +671,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_ConvertBufferExt(byte* pBuffer, int nWidth, int nBitsPerPixelSrc, int nBitsPerPixelDst, int nOrderSrc, int nOrderDst, tagRGBQUAD* pPaletteSrc, tagRGBQUAD* pPaletteDst, uint uFlags, int uLowBit, int uHighBit)
     {
-        var result = LtKrnExports.L_ConvertBufferExt(pBuffer, nWidth, nBitsPerPixelSrc, nBitsPerPixelDst, nOrderSrc, nOrderDst, pPaletteSrc, pPaletteDst, uFlags, uLowBit, uHighBit);
-        return result;
+        return LtKrnExports.L_ConvertBufferExt(pBuffer, nWidth, nBitsPerPixelSrc, nBitsPerPixelDst, nOrderSrc, nOrderDst, pPaletteSrc, pPaletteDst, uFlags, uLowBit, uHighBit);
     }
 
     #endregion L_ConvertBufferExt061
@@ -735,8 +680,7 @@ internal partial class Module1
 
     internal static unsafe int L_ConvertFromDIB(_BITMAPHANDLE* pBitmap, uint uStructSize, tagBITMAPINFO* pInfo, byte* pBits)
     {
-        var result = LtKrnExports.L_ConvertFromDIB(pBitmap, uStructSize, pInfo, pBits);
-        return result;
+        return LtKrnExports.L_ConvertFromDIB(pBitmap, uStructSize, pInfo, pBits);
     }
 
     #endregion L_ConvertFromDIB062
@@ -748,8 +692,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* L_ConvertToDIB(_BITMAPHANDLE* pBitmap, uint uType)
     {
-        var result = LtKrnExports.L_ConvertToDIB(pBitmap, uType);
-        return result;
+        return LtKrnExports.L_ConvertToDIB(pBitmap, uType);
     }
 
     #endregion L_ConvertToDIB063
@@ -758,8 +701,7 @@ internal partial class Module1
 
     internal static unsafe int L_CopyBitmap(_BITMAPHANDLE* pBitmapDst, _BITMAPHANDLE* pBitmapSrc, uint uStructSize)
     {
-        var result = LtKrnExports.L_CopyBitmap(pBitmapDst, pBitmapSrc, uStructSize);
-        return result;
+        return LtKrnExports.L_CopyBitmap(pBitmapDst, pBitmapSrc, uStructSize);
     }
 
     #endregion L_CopyBitmap064
@@ -771,8 +713,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CopyBitmap2(_BITMAPHANDLE * pBitmapDst, _BITMAPHANDLE * pBitmapSrc, uint uStructSize, uint uMemory)
     {
-        var result = LtKrnExports.L_CopyBitmap2(pBitmapDst, pBitmapSrc, uStructSize, uMemory);
-        return result;
+        return LtKrnExports.L_CopyBitmap2(pBitmapDst, pBitmapSrc, uStructSize, uMemory);
     }
 
     #endregion L_CopyBitmap2065
@@ -781,8 +722,7 @@ internal partial class Module1
 
     internal static unsafe int L_CopyBitmapData(_BITMAPHANDLE* pBitmapDst, _BITMAPHANDLE* pBitmapSrc)
     {
-        var result = LtKrnExports.L_CopyBitmapData(pBitmapDst, pBitmapSrc);
-        return result;
+        return LtKrnExports.L_CopyBitmapData(pBitmapDst, pBitmapSrc);
     }
 
     #endregion L_CopyBitmapData066
@@ -791,8 +731,7 @@ internal partial class Module1
 
     internal static unsafe int L_CopyBitmapHandle(_BITMAPHANDLE * pBitmapDst, _BITMAPHANDLE * pBitmapSrc, uint uStructSize)
     {
-        var result = LtKrnExports.L_CopyBitmapHandle(pBitmapDst, pBitmapSrc, uStructSize);
-        return result;
+        return LtKrnExports.L_CopyBitmapHandle(pBitmapDst, pBitmapSrc, uStructSize);
     }
 
     #endregion L_CopyBitmapHandle067
@@ -806,8 +745,7 @@ internal partial class Module1
     {
         // As with L_StartRedirectToBuffer, the void** cast keeps the address, so a list handle
         // written through it lands in the caller's variable.
-        var result = LtKrnExports.L_CopyBitmapListItems((void**)phList, hList, uIndex, uCount);
-        return result;
+        return LtKrnExports.L_CopyBitmapListItems((void**)phList, hList, uIndex, uCount);
     }
 
     #endregion L_CopyBitmapListItems068
@@ -816,8 +754,7 @@ internal partial class Module1
 
     internal static unsafe int L_CopyBitmapRect(_BITMAPHANDLE* pBitmapDst, _BITMAPHANDLE* pBitmapSrc, uint uStructSize, int nCol, int nRow, uint uWidth, uint uHeight)
     {
-        var result = LtKrnExports.L_CopyBitmapRect(pBitmapDst, pBitmapSrc, uStructSize, nCol, nRow, uWidth, uHeight);
-        return result;
+        return LtKrnExports.L_CopyBitmapRect(pBitmapDst, pBitmapSrc, uStructSize, nCol, nRow, uWidth, uHeight);
     }
 
     #endregion L_CopyBitmapRect069
@@ -829,8 +766,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CopyBitmapRect2(_BITMAPHANDLE* pBitmapDst, _BITMAPHANDLE* pBitmapSrc, uint uStructSize, int nCol, int nRow, uint uWidth, uint uHeight, uint uMemory)
     {
-        var result = LtKrnExports.L_CopyBitmapRect2(pBitmapDst, pBitmapSrc, uStructSize, nCol, nRow, uWidth, uHeight, uMemory);
-        return result;
+        return LtKrnExports.L_CopyBitmapRect2(pBitmapDst, pBitmapSrc, uStructSize, nCol, nRow, uWidth, uHeight, uMemory);
     }
 
     #endregion L_CopyBitmapRect2070
@@ -843,8 +779,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_CreateBitmap(_BITMAPHANDLE* pBitmap, uint uStructSize, uint uMemory, uint uWidth, uint uHeight, uint uBitsPerPixel, uint uOrder, tagRGBQUAD* pPalette, uint uViewPerspective, byte* pData, uint dwSize)
     {
-        var result = LtKrnExports.L_CreateBitmap(pBitmap, uStructSize, uMemory, uWidth, uHeight, uBitsPerPixel, uOrder, pPalette, uViewPerspective, pData, dwSize);
-        return result;
+        return LtKrnExports.L_CreateBitmap(pBitmap, uStructSize, uMemory, uWidth, uHeight, uBitsPerPixel, uOrder, pPalette, uViewPerspective, pData, dwSize);
     }
 
     #endregion L_CreateBitmap071
@@ -855,8 +790,7 @@ internal partial class Module1
     {
         // The cast keeps the address of the caller's slot. The wrapper does not test what ends up
         // in it.
-        var result = LtKrnExports.L_CreateBitmapList((void**)phList);
-        return result;
+        return LtKrnExports.L_CreateBitmapList((void**)phList);
     }
 
     #endregion L_CreateBitmapList072
@@ -869,8 +803,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint* L_CreateUserMatchTable(tagRGBQUAD * pPalette, uint uColors)
     {
-        var result = LtKrnExports.L_CreateUserMatchTable(pPalette, uColors);
-        return result;
+        return LtKrnExports.L_CreateUserMatchTable(pPalette, uColors);
     }
 
     #endregion L_CreateUserMatchTable073
@@ -879,8 +812,7 @@ internal partial class Module1
 
     internal static int L_DefaultDithering(uint uMethod)
     {
-        var result = LtKrnExports.L_DefaultDithering(uMethod);
-        return result;
+        return LtKrnExports.L_DefaultDithering(uMethod);
     }
 
     #endregion L_DefaultDithering074
@@ -889,8 +821,7 @@ internal partial class Module1
 
     internal static unsafe int L_DeleteBitmapListItems(HBITMAPLIST__* hList, uint uIndex, uint uCount)
     {
-        var result = LtKrnExports.L_DeleteBitmapListItems(hList, uIndex, uCount);
-        return result;
+        return LtKrnExports.L_DeleteBitmapListItems(hList, uIndex, uCount);
     }
 
     #endregion L_DeleteBitmapListItems075
@@ -902,8 +833,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_DestroyBitmapList(HBITMAPLIST__* hList)
     {
-        var result = LtKrnExports.L_DestroyBitmapList(hList);
-        return result;
+        return LtKrnExports.L_DestroyBitmapList(hList);
     }
 
     #endregion L_DestroyBitmapList076
@@ -912,8 +842,7 @@ internal partial class Module1
 
     internal static unsafe int L_DitherLine(_BITMAPHANDLE * pBitmap, byte * pBufferSrc, byte * pBufferDst)
     {
-        var result = LtKrnExports.L_DitherLine(pBitmap, pBufferSrc, pBufferDst);
-        return result;
+        return LtKrnExports.L_DitherLine(pBitmap, pBufferSrc, pBufferDst);
     }
 
     #endregion L_DitherLine077
@@ -922,8 +851,7 @@ internal partial class Module1
 
     internal static unsafe int L_CopyBitmapPalette(_BITMAPHANDLE* pDstBitmap, _BITMAPHANDLE* pSrcBitmap)
     {
-        var result = LtKrnExports.L_CopyBitmapPalette(pDstBitmap, pSrcBitmap);
-        return result;
+        return LtKrnExports.L_CopyBitmapPalette(pDstBitmap, pSrcBitmap);
     }
 
     #endregion L_CopyBitmapPalette078
@@ -934,8 +862,7 @@ internal partial class Module1
     {
         // The cast only changes the static type. Any palette returned is not tracked or released
         // here.
-        var result = (HPALETTE__*)(LtKrnExports.L_DupBitmapPalette(pBitmap));
-        return result;
+        return (HPALETTE__*)(LtKrnExports.L_DupBitmapPalette(pBitmap));
     }
 
     #endregion L_DupBitmapPalette079
@@ -946,8 +873,7 @@ internal partial class Module1
     {
         // The cast only changes the static type, and the returned palette is the caller's to
         // release.
-        var result = (HPALETTE__*)(LtKrnExports.L_DupPalette(hPalette));
-        return result;
+        return (HPALETTE__*)(LtKrnExports.L_DupPalette(hPalette));
     }
 
     #endregion L_DupPalette080
@@ -959,8 +885,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_ExpandRow(UInt16 * pRunBuffer, byte * pBuffer, uint nCol, int nWidth)
     {
-        var result = LtKrnExports.L_ExpandRow(pRunBuffer, pBuffer, nCol, nWidth);
-        return result;
+        return LtKrnExports.L_ExpandRow(pRunBuffer, pBuffer, nCol, nWidth);
     }
 
     #endregion L_ExpandRow081
@@ -973,8 +898,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_ExpandRows(ushort* pRun, byte* pBuffer, uint nWidth, uint nRows)
     {
-        var result = LtKrnExports.L_ExpandRows(pRun, pBuffer, nWidth, nRows);
-        return result;
+        return LtKrnExports.L_ExpandRows(pRun, pBuffer, nWidth, nRows);
     }
 
     #endregion L_ExpandRows082
@@ -983,8 +907,7 @@ internal partial class Module1
 
     internal static unsafe int L_FillBitmap(_BITMAPHANDLE* pBitmap, uint crFill)
     {
-        var result = LtKrnExports.L_FillBitmap(pBitmap, crFill);
-        return result;
+        return LtKrnExports.L_FillBitmap(pBitmap, crFill);
     }
 
     #endregion L_FillBitmap083
@@ -993,8 +916,7 @@ internal partial class Module1
 
     internal static unsafe int L_FlipBitmap(_BITMAPHANDLE* pBitmap)
     {
-        var result = LtKrnExports.L_FlipBitmap(pBitmap);
-        return result;
+        return LtKrnExports.L_FlipBitmap(pBitmap);
     }
 
     #endregion L_FlipBitmap084
@@ -1019,8 +941,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_FreeUserMatchTable(uint* pTable)
     {
-        var result = LtKrnExports.L_FreeUserMatchTable(pTable);
-        return result;
+        return LtKrnExports.L_FreeUserMatchTable(pTable);
     }
 
     #endregion L_FreeUserMatchTable086
@@ -1032,8 +953,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_GetBitmapColors(_BITMAPHANDLE* pBitmap, int nIndex, int nCount, tagRGBQUAD* pPalette)
     {
-        var result = LtKrnExports.L_GetBitmapColors(pBitmap, nIndex, nCount, pPalette);
-        return result;
+        return LtKrnExports.L_GetBitmapColors(pBitmap, nIndex, nCount, pPalette);
     }
 
     #endregion L_GetBitmapColors087
@@ -1042,8 +962,7 @@ internal partial class Module1
 
     internal static unsafe int L_GetBitmapListCount(HBITMAPLIST__* hList, uint* puCount)
     {
-        var result = LtKrnExports.L_GetBitmapListCount(hList, puCount);
-        return result;
+        return LtKrnExports.L_GetBitmapListCount(hList, puCount);
     }
 
     #endregion L_GetBitmapListCount088
@@ -1052,8 +971,7 @@ internal partial class Module1
 
     internal static unsafe int L_GetBitmapListItem(HBITMAPLIST__* hList, uint uIndex, _BITMAPHANDLE* pBitmap, uint uStructSize)
     {
-        var result = LtKrnExports.L_GetBitmapListItem(hList, uIndex, pBitmap, uStructSize);
-        return result;
+        return LtKrnExports.L_GetBitmapListItem(hList, uIndex, pBitmap, uStructSize);
     }
 
     #endregion L_GetBitmapListItem089
@@ -1065,8 +983,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_GetBitmapRow(_BITMAPHANDLE* pBitmap, byte* pBuffer, int nRow, uint uBytes)
     {
-        var result = LtKrnExports.L_GetBitmapRow(pBitmap, pBuffer, nRow, uBytes);
-        return result;
+        return LtKrnExports.L_GetBitmapRow(pBitmap, pBuffer, nRow, uBytes);
     }
 
     #endregion L_GetBitmapRow090
@@ -1075,8 +992,7 @@ internal partial class Module1
 
     internal static unsafe int L_GetBitmapRowCol(_BITMAPHANDLE* pBitmap, byte* pBuffer, int nRow, int nCol, uint uBytes)
     {
-        var result = LtKrnExports.L_GetBitmapRowCol(pBitmap, pBuffer, nRow, nCol, uBytes);
-        return result;
+        return LtKrnExports.L_GetBitmapRowCol(pBitmap, pBuffer, nRow, nCol, uBytes);
     }
 
     #endregion L_GetBitmapRowCol091
@@ -1088,8 +1004,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_GetBitmapRowColCompressed(_BITMAPHANDLE* pBitmap, byte* pWorkBuffer, ushort* pRunBuffer, int nRow, int nCol, uint uWidth)
     {
-        var result = LtKrnExports.L_GetBitmapRowColCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nCol, uWidth);
-        return result;
+        return LtKrnExports.L_GetBitmapRowColCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nCol, uWidth);
     }
 
     #endregion L_GetBitmapRowColCompressed092
@@ -1101,8 +1016,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_GetBitmapRowCompressed(_BITMAPHANDLE* pBitmap, byte* pWorkBuffer, ushort* pRunBuffer, uint nRow, uint nLines)
     {
-        var result = LtKrnExports.L_GetBitmapRowCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nLines);
-        return result;
+        return LtKrnExports.L_GetBitmapRowCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nLines);
     }
 
     #endregion L_GetBitmapRowCompressed093
@@ -1111,8 +1025,7 @@ internal partial class Module1
 
     internal static unsafe int L_GetFixedPalette(tagRGBQUAD* pPalette, int nBitsPerPixel)
     {
-        var result = LtKrnExports.L_GetFixedPalette(pPalette, nBitsPerPixel);
-        return result;
+        return LtKrnExports.L_GetFixedPalette(pPalette, nBitsPerPixel);
     }
 
     #endregion L_GetFixedPalette094
@@ -1121,8 +1034,7 @@ internal partial class Module1
 
     internal static unsafe uint L_GetPixelColor(_BITMAPHANDLE * pBitmap, int nRow, int nCol)
     {
-        var result = LtKrnExports.L_GetPixelColor(pBitmap, nRow, nCol);
-        return result;
+        return LtKrnExports.L_GetPixelColor(pBitmap, nRow, nCol);
     }
 
     #endregion L_GetPixelColor095
@@ -1157,8 +1069,7 @@ internal partial class Module1
 
     internal static unsafe int L_GrayScaleBitmap(_BITMAPHANDLE* pBitmap, int nBitsPerPixel)
     {
-        var result = LtKrnExports.L_GrayScaleBitmap(pBitmap, nBitsPerPixel);
-        return result;
+        return LtKrnExports.L_GrayScaleBitmap(pBitmap, nBitsPerPixel);
     }
 
     #endregion L_GrayScaleBitmap098
@@ -1167,8 +1078,7 @@ internal partial class Module1
 
     internal static unsafe int L_InitBitmap(_BITMAPHANDLE* pBitmap, uint uStructSize, int nWidth, int nHeight, int nBitsPerPixel)
     {
-        var result = LtKrnExports.L_InitBitmap(pBitmap, uStructSize, nWidth, nHeight, nBitsPerPixel);
-        return result;
+        return LtKrnExports.L_InitBitmap(pBitmap, uStructSize, nWidth, nHeight, nBitsPerPixel);
     }
 
     #endregion L_InitBitmap099
@@ -1180,8 +1090,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_InsertBitmapListItem(HBITMAPLIST__* hList, uint uIndex, _BITMAPHANDLE* pBitmap)
     {
-        var result = LtKrnExports.L_InsertBitmapListItem(hList, uIndex, pBitmap);
-        return result;
+        return LtKrnExports.L_InsertBitmapListItem(hList, uIndex, pBitmap);
     }
 
     #endregion L_InsertBitmapListItem100
@@ -1190,8 +1099,7 @@ internal partial class Module1
 
     internal static unsafe int L_IsGrayScaleBitmap(_BITMAPHANDLE* pBitmap)
     {
-        var result = LtKrnExports.L_IsGrayScaleBitmap(pBitmap);
-        return result;
+        return LtKrnExports.L_IsGrayScaleBitmap(pBitmap);
     }
 
     #endregion L_IsGrayScaleBitmap101
@@ -1214,8 +1122,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_PointFromBitmap(_BITMAPHANDLE* pBitmap, int ViewPerspective, int* px, int* py)
     {
-        var result = LtKrnExports.L_PointFromBitmap(pBitmap, ViewPerspective, px, py);
-        return result;
+        return LtKrnExports.L_PointFromBitmap(pBitmap, ViewPerspective, px, py);
     }
 
     #endregion L_PointFromBitmap103
@@ -1227,8 +1134,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_PointToBitmap(_BITMAPHANDLE* pBitmap, int ViewPerspective, int* px, int* py)
     {
-        var result = LtKrnExports.L_PointToBitmap(pBitmap, ViewPerspective, px, py);
-        return result;
+        return LtKrnExports.L_PointToBitmap(pBitmap, ViewPerspective, px, py);
     }
 
     #endregion L_PointToBitmap104
@@ -1237,8 +1143,7 @@ internal partial class Module1
 
     internal static unsafe int L_PutBitmapColors(_BITMAPHANDLE* pBitmap, int nIndex, int nCount, tagRGBQUAD* pPalette)
     {
-        var result = LtKrnExports.L_PutBitmapColors(pBitmap, nIndex, nCount, pPalette);
-        return result;
+        return LtKrnExports.L_PutBitmapColors(pBitmap, nIndex, nCount, pPalette);
     }
 
     #endregion L_PutBitmapColors105
@@ -1250,8 +1155,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_PutBitmapRow(_BITMAPHANDLE* pBitmap, byte* pBuffer, int nRow, uint uBytes)
     {
-        var result = LtKrnExports.L_PutBitmapRow(pBitmap, pBuffer, nRow, uBytes);
-        return result;
+        return LtKrnExports.L_PutBitmapRow(pBitmap, pBuffer, nRow, uBytes);
     }
 
     #endregion L_PutBitmapRow106
@@ -1260,8 +1164,7 @@ internal partial class Module1
 
     internal static unsafe int L_PutBitmapRowCol(_BITMAPHANDLE* pBitmap, byte* pBuffer, int nRow, int nCol, uint uBytes)
     {
-        var result = LtKrnExports.L_PutBitmapRowCol(pBitmap, pBuffer, nRow, nCol, uBytes);
-        return result;
+        return LtKrnExports.L_PutBitmapRowCol(pBitmap, pBuffer, nRow, nCol, uBytes);
     }
 
     #endregion L_PutBitmapRowCol107
@@ -1270,8 +1173,7 @@ internal partial class Module1
 
     internal static unsafe int L_PutBitmapRowColCompressed(_BITMAPHANDLE* pBitmap, byte* pWorkBuffer, ushort* pRunBuffer, int nRow, int nCol, uint uWidth)
     {
-        var result = LtKrnExports.L_PutBitmapRowColCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nCol, uWidth);
-        return result;
+        return LtKrnExports.L_PutBitmapRowColCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nCol, uWidth);
     }
 
     #endregion L_PutBitmapRowColCompressed108
@@ -1283,8 +1185,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int L_PutBitmapRowCompressed(_BITMAPHANDLE* pBitmap, byte* pWorkBuffer, ushort* pRunBuffer, uint nRow, uint nLines)
     {
-        var result = LtKrnExports.L_PutBitmapRowCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nLines);
-        return result;
+        return LtKrnExports.L_PutBitmapRowCompressed(pBitmap, pWorkBuffer, pRunBuffer, nRow, nLines);
     }
 
     #endregion L_PutBitmapRowCompressed109

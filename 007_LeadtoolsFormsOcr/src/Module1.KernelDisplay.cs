@@ -17,23 +17,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_PutPixelColor(_BITMAPHANDLE* pBitmap, int nRow, int nCol, uint crColor)
 	{
-		int num;
-		num = LtKrnExports.L_PutPixelColor(pBitmap, nRow, nCol, crColor);
-		return num;
+		return LtKrnExports.L_PutPixelColor(pBitmap, nRow, nCol, crColor);
 	}
 
 	internal static int L_RectFromBitmap(_BITMAPHANDLE* pBitmap, int ViewPerspective, tagRECT* lprc)
 	{
-		int num;
-		num = LtKrnExports.L_RectFromBitmap(pBitmap, ViewPerspective, lprc);
-		return num;
+		return LtKrnExports.L_RectFromBitmap(pBitmap, ViewPerspective, lprc);
 	}
 
 	internal static int L_RectToBitmap(_BITMAPHANDLE* pBitmap, int nViewPerspective, tagRECT* lprc)
 	{
-		int num;
-		num = LtKrnExports.L_RectToBitmap(pBitmap, nViewPerspective, lprc);
-		return num;
+		return LtKrnExports.L_RectToBitmap(pBitmap, nViewPerspective, lprc);
 	}
 
 	/// <summary>
@@ -46,9 +40,7 @@ internal unsafe partial class Module1
 
 	internal static int L_RemoveBitmapListItem(HBITMAPLIST__* hList, uint uIndex, _BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_RemoveBitmapListItem(hList, uIndex, pBitmap);
-		return num;
+		return LtKrnExports.L_RemoveBitmapListItem(hList, uIndex, pBitmap);
 	}
 
 	/// <summary>
@@ -58,51 +50,37 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_Resize(byte* pBuffer, int nRow, int nBitsPerPixel, int* pXSize, int* pYSize, void* pResizeData)
 	{
-		int num;
-		num = LtKrnExports.L_Resize(pBuffer, nRow, nBitsPerPixel, pXSize, pYSize, pResizeData);
-		return num;
+		return LtKrnExports.L_Resize(pBuffer, nRow, nBitsPerPixel, pXSize, pYSize, pResizeData);
 	}
 
 	internal static int L_ResizeBitmap(_BITMAPHANDLE* pBitmapSrc, _BITMAPHANDLE* pDestBitmap, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_ResizeBitmap(pBitmapSrc, pDestBitmap, uFlags);
-		return num;
+		return LtKrnExports.L_ResizeBitmap(pBitmapSrc, pDestBitmap, uFlags);
 	}
 
 	internal static int L_ReverseBitmap(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_ReverseBitmap(pBitmap);
-		return num;
+		return LtKrnExports.L_ReverseBitmap(pBitmap);
 	}
 
 	internal static int L_RotateBitmap(_BITMAPHANDLE* pBitmap, int nAngle, uint uFlags, uint crFill)
 	{
-		int num;
-		num = LtKrnExports.L_RotateBitmap(pBitmap, nAngle, uFlags, crFill);
-		return num;
+		return LtKrnExports.L_RotateBitmap(pBitmap, nAngle, uFlags, crFill);
 	}
 
 	internal static int L_RotateBitmapViewPerspective(_BITMAPHANDLE* pBitmap, int nAngle)
 	{
-		int num;
-		num = LtKrnExports.L_RotateBitmapViewPerspective(pBitmap, nAngle);
-		return num;
+		return LtKrnExports.L_RotateBitmapViewPerspective(pBitmap, nAngle);
 	}
 
 	internal static int L_SetBitmapDataPointer(_BITMAPHANDLE* pBitmap, byte* pData, uint dwSize)
 	{
-		int num;
-		num = LtKrnExports.L_SetBitmapDataPointer(pBitmap, pData, dwSize);
-		return num;
+		return LtKrnExports.L_SetBitmapDataPointer(pBitmap, pData, dwSize);
 	}
 
 	internal static int L_SetBitmapListItem(HBITMAPLIST__* hList, uint uIndex, _BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_SetBitmapListItem(hList, uIndex, pBitmap);
-		return num;
+		return LtKrnExports.L_SetBitmapListItem(hList, uIndex, pBitmap);
 	}
 
 	/// <summary>
@@ -118,16 +96,12 @@ internal unsafe partial class Module1
 
 	internal static int L_SizeBitmap(_BITMAPHANDLE* pBitmap, int nWidth, int nHeight, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_SizeBitmap(pBitmap, nWidth, nHeight, uFlags);
-		return num;
+		return LtKrnExports.L_SizeBitmap(pBitmap, nWidth, nHeight, uFlags);
 	}
 
 	internal static int L_StartDithering(_BITMAPHANDLE* pBitmap, tagRGBQUAD* pPalette, uint uColors)
 	{
-		int num;
-		num = LtKrnExports.L_StartDithering(pBitmap, pPalette, uColors);
-		return num;
+		return LtKrnExports.L_StartDithering(pBitmap, pPalette, uColors);
 	}
 
 	/// <summary>
@@ -136,16 +110,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_StartResize(int nOldWidth, int nOldHeight, int nNewWidth, int nNewHeight, void** ppResizeData)
 	{
-		int num;
-		num = LtKrnExports.L_StartResize(nOldWidth, nOldHeight, nNewWidth, nNewHeight, ppResizeData);
-		return num;
+		return LtKrnExports.L_StartResize(nOldWidth, nOldHeight, nNewWidth, nNewHeight, ppResizeData);
 	}
 
 	internal static int L_StopDithering(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_StopDithering(pBitmap);
-		return num;
+		return LtKrnExports.L_StopDithering(pBitmap);
 	}
 
 	/// <summary>
@@ -154,30 +124,22 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_StopResize(void* pResizeData)
 	{
-		int num;
-		num = LtKrnExports.L_StopResize(pResizeData);
-		return num;
+		return LtKrnExports.L_StopResize(pResizeData);
 	}
 
 	internal static uint L_TranslateBitmapColor(_BITMAPHANDLE* pBitmapDst, _BITMAPHANDLE* pBitmapSrc, uint crColor)
 	{
-		uint num;
-		num = LtKrnExports.L_TranslateBitmapColor(pBitmapDst, pBitmapSrc, crColor);
-		return num;
+		return LtKrnExports.L_TranslateBitmapColor(pBitmapDst, pBitmapSrc, crColor);
 	}
 
 	internal static int L_ToggleBitmapCompression(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_ToggleBitmapCompression(pBitmap);
-		return num;
+		return LtKrnExports.L_ToggleBitmapCompression(pBitmap);
 	}
 
 	internal static int L_TrimBitmap(_BITMAPHANDLE* pBitmap, int nCol, int nRow, uint uWidth, uint uHeight)
 	{
-		int num;
-		num = LtKrnExports.L_TrimBitmap(pBitmap, nCol, nRow, uWidth, uHeight);
-		return num;
+		return LtKrnExports.L_TrimBitmap(pBitmap, nCol, nRow, uWidth, uHeight);
 	}
 
 	/// <summary>
@@ -198,16 +160,12 @@ internal unsafe partial class Module1
 
 	internal static int L_FlipBitmapViewPerspective(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_FlipBitmapViewPerspective(pBitmap);
-		return num;
+		return LtKrnExports.L_FlipBitmapViewPerspective(pBitmap);
 	}
 
 	internal static int L_ReverseBitmapViewPerspective(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtKrnExports.L_ReverseBitmapViewPerspective(pBitmap);
-		return num;
+		return LtKrnExports.L_ReverseBitmapViewPerspective(pBitmap);
 	}
 
 	/// <summary>
@@ -216,33 +174,25 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_GetResizedRowCol(void* pResizeData, byte* pBuffer, int nRow, int nCol, uint uBytes)
 	{
-		int num;
-		num = LtKrnExports.L_GetResizedRowCol(pResizeData, pBuffer, nRow, nCol, uBytes);
-		return num;
+		return LtKrnExports.L_GetResizedRowCol(pResizeData, pBuffer, nRow, nCol, uBytes);
 	}
 
 	internal static int L_StopResizeBitmap(void* pResizeData)
 	{
-		int num;
-		num = LtKrnExports.L_StopResizeBitmap(pResizeData);
-		return num;
+		return LtKrnExports.L_StopResizeBitmap(pResizeData);
 	}
 
 	internal static int L_MoveBitmapListItems(HBITMAPLIST__** phList, HBITMAPLIST__* hList, uint uIndex, uint uCount)
 	{
-		int num;
 		// The export takes an untyped void** here, so the typed list-handle pointer is
 		// reinterpreted. The address is unchanged, so phList must point to storage that can hold
 		// an HBITMAPLIST__* value.
-		num = LtKrnExports.L_MoveBitmapListItems((void**)phList, hList, uIndex, uCount);
-		return num;
+		return LtKrnExports.L_MoveBitmapListItems((void**)phList, hList, uIndex, uCount);
 	}
 
 	internal static int L_ChangeBitmapCompression(_BITMAPHANDLE* pBitmap, int nComp)
 	{
-		int num;
-		num = LtKrnExports.L_ChangeBitmapCompression(pBitmap, nComp);
-		return num;
+		return LtKrnExports.L_ChangeBitmapCompression(pBitmap, nComp);
 	}
 
 	/// <summary>
@@ -251,9 +201,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_GetPixelData(_BITMAPHANDLE* pBitmap, void* pData, int nRow, int nCol, uint uBytes)
 	{
-		int num;
-		num = LtKrnExports.L_GetPixelData(pBitmap, pData, nRow, nCol, uBytes);
-		return num;
+		return LtKrnExports.L_GetPixelData(pBitmap, pData, nRow, nCol, uBytes);
 	}
 
 	/// <summary>
@@ -262,30 +210,22 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_PutPixelData(_BITMAPHANDLE* pBitmap, void* pData, int nRow, int nCol, uint uBytes)
 	{
-		int num;
-		num = LtKrnExports.L_PutPixelData(pBitmap, pData, nRow, nCol, uBytes);
-		return num;
+		return LtKrnExports.L_PutPixelData(pBitmap, pData, nRow, nCol, uBytes);
 	}
 
 	internal static int L_SetDefaultMemoryType(uint uMemory)
 	{
-		int num;
-		num = LtKrnExports.L_SetDefaultMemoryType(uMemory);
-		return num;
+		return LtKrnExports.L_SetDefaultMemoryType(uMemory);
 	}
 
 	internal static int L_GetDefaultMemoryType(uint* puMemory)
 	{
-		int num;
-		num = LtKrnExports.L_GetDefaultMemoryType(puMemory);
-		return num;
+		return LtKrnExports.L_GetDefaultMemoryType(puMemory);
 	}
 
 	internal static int L_SetMemoryThresholds(int nTiledThreshold, int nMaxConvSize, int nTileSize, int nConvTiles, int nConvBuffers, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_SetMemoryThresholds(nTiledThreshold, nMaxConvSize, nTileSize, nConvTiles, nConvBuffers, uFlags);
-		return num;
+		return LtKrnExports.L_SetMemoryThresholds(nTiledThreshold, nMaxConvSize, nTileSize, nConvTiles, nConvBuffers, uFlags);
 	}
 
 	internal static void L_GetMemoryThresholds(int* pnTiledThreshold, int* pnMaxConvSize, int* pnTileSize, int* pnConvTiles, int* pnConvBuffers)
@@ -297,16 +237,12 @@ internal unsafe partial class Module1
 
 	internal static int L_SetBitmapMemoryInfo(_BITMAPHANDLE* pBitmap, uint uMemory, int uTileSize, uint uTotalTiles, uint uConvTiles, uint uMaxTileViews, uint uTileViews, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_SetBitmapMemoryInfo(pBitmap, uMemory, uTileSize, uTotalTiles, uConvTiles, uMaxTileViews, uTileViews, uFlags);
-		return num;
+		return LtKrnExports.L_SetBitmapMemoryInfo(pBitmap, uMemory, uTileSize, uTotalTiles, uConvTiles, uMaxTileViews, uTileViews, uFlags);
 	}
 
 	internal static int L_GetBitmapMemoryInfo(_BITMAPHANDLE* pBitmap, uint* puMemory, int* puTileSize, uint* puTotalTiles, uint* puConvTiles, uint* puMaxTileViews, uint* puTileViews)
 	{
-		int num;
-		num = LtKrnExports.L_GetBitmapMemoryInfo(pBitmap, puMemory, puTileSize, puTotalTiles, puConvTiles, puMaxTileViews, puTileViews);
-		return num;
+		return LtKrnExports.L_GetBitmapMemoryInfo(pBitmap, puMemory, puTileSize, puTotalTiles, puConvTiles, puMaxTileViews, puTileViews);
 	}
 
 	/// <summary>
@@ -314,9 +250,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_SetTempDirectory(char* pszTempDir)
 	{
-		int num;
-		num = LtKrnExports.L_SetTempDirectory(pszTempDir);
-		return num;
+		return LtKrnExports.L_SetTempDirectory(pszTempDir);
 	}
 
 	/// <summary>
@@ -325,30 +259,22 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_GetTempDirectory(char* pszTempDir, uint uSize)
 	{
-		int num;
-		num = LtKrnExports.L_GetTempDirectory(pszTempDir, uSize);
-		return num;
+		return LtKrnExports.L_GetTempDirectory(pszTempDir, uSize);
 	}
 
 	internal static int L_SetBitmapPalette(_BITMAPHANDLE* pBitmap, HPALETTE__* hPalette)
 	{
-		int num;
-		num = LtKrnExports.L_SetBitmapPalette(pBitmap, hPalette);
-		return num;
+		return LtKrnExports.L_SetBitmapPalette(pBitmap, hPalette);
 	}
 
 	internal static int L_ScrambleBitmap(_BITMAPHANDLE* pBitmap, int nColStart, int nRowStart, int nWidth, int nHeight, uint uKey, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_ScrambleBitmap(pBitmap, nColStart, nRowStart, nWidth, nHeight, uKey, uFlags);
-		return num;
+		return LtKrnExports.L_ScrambleBitmap(pBitmap, nColStart, nRowStart, nWidth, nHeight, uKey, uFlags);
 	}
 
 	internal static int L_SetOverlayBitmap(_BITMAPHANDLE* pBitmap, int nIndex, _BITMAPHANDLE* pOverlayBitmap, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_SetOverlayBitmap(pBitmap, nIndex, pOverlayBitmap, uFlags);
-		return num;
+		return LtKrnExports.L_SetOverlayBitmap(pBitmap, nIndex, pOverlayBitmap, uFlags);
 	}
 
 	/// <summary>
@@ -357,16 +283,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_GetOverlayBitmap(_BITMAPHANDLE* pBitmap, int nIndex, _BITMAPHANDLE* pOverlayBitmap, uint uStructSize, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_GetOverlayBitmap(pBitmap, nIndex, pOverlayBitmap, uStructSize, uFlags);
-		return num;
+		return LtKrnExports.L_GetOverlayBitmap(pBitmap, nIndex, pOverlayBitmap, uStructSize, uFlags);
 	}
 
 	internal static int L_SetOverlayAttributes(_BITMAPHANDLE* pBitmap, int nIndex, _OVERLAYATTRIBUTES* pOverlayAttributes, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_SetOverlayAttributes(pBitmap, nIndex, pOverlayAttributes, uFlags);
-		return num;
+		return LtKrnExports.L_SetOverlayAttributes(pBitmap, nIndex, pOverlayAttributes, uFlags);
 	}
 
 	/// <summary>
@@ -375,23 +297,17 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_GetOverlayAttributes(_BITMAPHANDLE* pBitmap, int nIndex, _OVERLAYATTRIBUTES* pOverlayAttributes, uint uStructSize, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_GetOverlayAttributes(pBitmap, nIndex, pOverlayAttributes, uStructSize, uFlags);
-		return num;
+		return LtKrnExports.L_GetOverlayAttributes(pBitmap, nIndex, pOverlayAttributes, uStructSize, uFlags);
 	}
 
 	internal static int L_UpdateBitmapOverlayBits(_BITMAPHANDLE* pBitmap, int nIndex, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_UpdateBitmapOverlayBits(pBitmap, nIndex, uFlags);
-		return num;
+		return LtKrnExports.L_UpdateBitmapOverlayBits(pBitmap, nIndex, uFlags);
 	}
 
 	internal static int L_GetOverlayCount(_BITMAPHANDLE* pBitmap, uint* puCount, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_GetOverlayCount(pBitmap, puCount, uFlags);
-		return num;
+		return LtKrnExports.L_GetOverlayCount(pBitmap, puCount, uFlags);
 	}
 
 	internal static HDC__* L_CreateLeadDC(_BITMAPHANDLE* pBitmap)
@@ -405,9 +321,7 @@ internal unsafe partial class Module1
 
 	internal static int L_DeleteLeadDC(HDC__* hDC)
 	{
-		int num;
-		num = LtKrnExports.L_DeleteLeadDC(hDC);
-		return num;
+		return LtKrnExports.L_DeleteLeadDC(hDC);
 	}
 
 	/// <summary>
@@ -415,16 +329,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_GetBitmapAlpha(_BITMAPHANDLE* pBitmap, _BITMAPHANDLE* pAlpha, uint uStructSize)
 	{
-		int num;
-		num = LtKrnExports.L_GetBitmapAlpha(pBitmap, pAlpha, uStructSize);
-		return num;
+		return LtKrnExports.L_GetBitmapAlpha(pBitmap, pAlpha, uStructSize);
 	}
 
 	internal static int L_SetBitmapAlpha(_BITMAPHANDLE* pBitmap, _BITMAPHANDLE* pAlpha)
 	{
-		int num;
-		num = LtKrnExports.L_SetBitmapAlpha(pBitmap, pAlpha);
-		return num;
+		return LtKrnExports.L_SetBitmapAlpha(pBitmap, pAlpha);
 	}
 
 	/// <summary>
@@ -433,16 +343,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_SetBitmapAlphaValues(_BITMAPHANDLE* pBitmap, ushort uAlpha)
 	{
-		int num;
-		num = LtKrnExports.L_SetBitmapAlphaValues(pBitmap, uAlpha);
-		return num;
+		return LtKrnExports.L_SetBitmapAlphaValues(pBitmap, uAlpha);
 	}
 
 	internal static int L_ShearBitmap(_BITMAPHANDLE* pBitmap, int nAngle, int fHorizontal, uint crFill)
 	{
-		int num;
-		num = LtKrnExports.L_ShearBitmap(pBitmap, nAngle, fHorizontal, crFill);
-		return num;
+		return LtKrnExports.L_ShearBitmap(pBitmap, nAngle, fHorizontal, crFill);
 	}
 
 	internal static int L_HasExpired()
@@ -468,16 +374,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_IsMissingFile(char* apiDllName)
 	{
-		int num;
-		num = LtKrnExports.L_IsMissingFile(apiDllName);
-		return num;
+		return LtKrnExports.L_IsMissingFile(apiDllName);
 	}
 
 	internal static int L_CombineBitmapKrn(_BITMAPHANDLE* pBitmapDst, int nXDst, int nYDst, int nWidth, int nHeight, _BITMAPHANDLE* pBitmapSrc, int nXSrc, int nYSrc, uint uFlags)
 	{
-		int num;
-		num = LtKrnExports.L_CombineBitmapKrn(pBitmapDst, nXDst, nYDst, nWidth, nHeight, pBitmapSrc, nXSrc, nYSrc, uFlags);
-		return num;
+		return LtKrnExports.L_CombineBitmapKrn(pBitmapDst, nXDst, nYDst, nWidth, nHeight, pBitmapSrc, nXSrc, nYSrc, uFlags);
 	}
 
 	/// <summary>
@@ -485,9 +387,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_IntGetMinMaxValGray(_BITMAPHANDLE* pBitmap, long* pMinVal, long* pMaxVal)
 	{
-		int num;
-		num = LtKrnExports.L_IntGetMinMaxValGray(pBitmap, pMinVal, pMaxVal);
-		return num;
+		return LtKrnExports.L_IntGetMinMaxValGray(pBitmap, pMinVal, pMaxVal);
 	}
 
 	/// <summary>
@@ -509,9 +409,7 @@ internal unsafe partial class Module1
 
 	internal static int L_CopyMetaBitmap(_METABITMAP* pDst, _METABITMAP* pSrc)
 	{
-		int num;
-		num = LtDisExports.L_CopyMetaBitmap(pDst, pSrc);
-		return num;
+		return LtDisExports.L_CopyMetaBitmap(pDst, pSrc);
 	}
 
 	internal static HMETAFILE__* L_CopyMetafile(HMETAFILE__* hwmf, int bEMF)
@@ -533,23 +431,17 @@ internal unsafe partial class Module1
 
 	internal static int L_GetMetafileInfo(HMETAFILE__* hMetafile, _METABITMAP* pMetaBitmap)
 	{
-		int num;
-		num = LtDisExports.L_GetMetafileInfo(hMetafile, pMetaBitmap);
-		return num;
+		return LtDisExports.L_GetMetafileInfo(hMetafile, pMetaBitmap);
 	}
 
 	internal static int L_PaintMetaBitmap(HDC__* hDC, _METABITMAP* pMetaBitmap, tagRECT* lprc)
 	{
-		int num;
-		num = LtDisExports.L_PaintMetaBitmap(hDC, pMetaBitmap, lprc);
-		return num;
+		return LtDisExports.L_PaintMetaBitmap(hDC, pMetaBitmap, lprc);
 	}
 
 	internal static int L_AllocateMetaBitmapBits(_METABITMAP* pMetaBitmap, void** ppMetaBits, uint* pdwMetaBitsSize)
 	{
-		int num;
-		num = LtDisExports.L_AllocateMetaBitmapBits(pMetaBitmap, ppMetaBits, pdwMetaBitsSize);
-		return num;
+		return LtDisExports.L_AllocateMetaBitmapBits(pMetaBitmap, ppMetaBits, pdwMetaBitsSize);
 	}
 
 	/// <summary>
@@ -557,16 +449,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int L_LoadMetaBitmap(char* pFile, _METABITMAP* pMetaBitmap)
 	{
-		int num;
-		num = LtDisExports.L_LoadMetaBitmap(pFile, pMetaBitmap);
-		return num;
+		return LtDisExports.L_LoadMetaBitmap(pFile, pMetaBitmap);
 	}
 
 	internal static int L_ParseMetaBits(byte* pData, uint dwSize, _METABITMAP* pMetaBitmap, int bLoad)
 	{
-		int num;
-		num = LtDisExports.L_ParseMetaBits(pData, dwSize, pMetaBitmap, bLoad);
-		return num;
+		return LtDisExports.L_ParseMetaBits(pData, dwSize, pMetaBitmap, bLoad);
 	}
 
 	/// <summary>
@@ -581,109 +469,79 @@ internal unsafe partial class Module1
 
 	internal static int L_CopyBitmapRgn(_BITMAPHANDLE* pBitmapDst, _BITMAPHANDLE* pBitmapSrc, int nXOffset, int nYOffset)
 	{
-		int num;
-		num = LtDisExports.L_CopyBitmapRgn(pBitmapDst, pBitmapSrc, nXOffset, nYOffset);
-		return num;
+		return LtDisExports.L_CopyBitmapRgn(pBitmapDst, pBitmapSrc, nXOffset, nYOffset);
 	}
 
 	internal static int L_IntRotateBitmapRgn(_BITMAPHANDLE* pBitmap, int nOldWidth, int nOldHeight, int nAngle)
 	{
-		int num;
-		num = LtDisExports.L_IntRotateBitmapRgn(pBitmap, nOldWidth, nOldHeight, nAngle);
-		return num;
+		return LtDisExports.L_IntRotateBitmapRgn(pBitmap, nOldWidth, nOldHeight, nAngle);
 	}
 
 	internal static int L_FlipBitmapRgn(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtDisExports.L_FlipBitmapRgn(pBitmap);
-		return num;
+		return LtDisExports.L_FlipBitmapRgn(pBitmap);
 	}
 
 	internal static int L_ReverseBitmapRgn(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtDisExports.L_ReverseBitmapRgn(pBitmap);
-		return num;
+		return LtDisExports.L_ReverseBitmapRgn(pBitmap);
 	}
 
 	internal static int L_SizeBitmapRgn(_BITMAPHANDLE* pBitmap, int nWidth, int nHeight)
 	{
-		int num;
-		num = LtDisExports.L_SizeBitmapRgn(pBitmap, nWidth, nHeight);
-		return num;
+		return LtDisExports.L_SizeBitmapRgn(pBitmap, nWidth, nHeight);
 	}
 
 	internal static int L_CopyLeadRgn(_LEADRGN** ppRgnOut, _LEADRGN* pRgn)
 	{
-		int num;
 		// The export's out-parameter is void**, so the typed region pointer is reinterpreted.
 		// ppRgnOut must point to storage that can hold a _LEADRGN* value.
-		num = LtDisExports.L_CopyLeadRgn((void**)ppRgnOut, pRgn);
-		return num;
+		return LtDisExports.L_CopyLeadRgn((void**)ppRgnOut, pRgn);
 	}
 
 	internal static int L_SetBitmapRgn(_BITMAPHANDLE* pBitmap, _RGNXFORM* pXForm, _LEADRGN* pRgn, uint uCombineMode)
 	{
-		int num;
-		num = LtDisExports.L_SetBitmapRgn(pBitmap, pXForm, pRgn, uCombineMode);
-		return num;
+		return LtDisExports.L_SetBitmapRgn(pBitmap, pXForm, pRgn, uCombineMode);
 	}
 
 	internal static int L_OffsetLeadRgn(_LEADRGN* pRgn, int dx, int dy)
 	{
-		int num;
-		num = LtDisExports.L_OffsetLeadRgn(pRgn, dx, dy);
-		return num;
+		return LtDisExports.L_OffsetLeadRgn(pRgn, dx, dy);
 	}
 
 	internal static int L_IntShearBitmapRgn(_BITMAPHANDLE* pBitmap, int nAngle)
 	{
-		int num;
-		num = LtDisExports.L_IntShearBitmapRgn(pBitmap, nAngle);
-		return num;
+		return LtDisExports.L_IntShearBitmapRgn(pBitmap, nAngle);
 	}
 
 	internal static int L_IntSetBitmapRgnColor(_BITMAPHANDLE* pBitmap, uint crColor, uint uCombineMode)
 	{
-		int num;
-		num = LtDisExports.L_IntSetBitmapRgnColor(pBitmap, crColor, uCombineMode);
-		return num;
+		return LtDisExports.L_IntSetBitmapRgnColor(pBitmap, crColor, uCombineMode);
 	}
 
 	internal static int L_IntSetBitmapRgnMagicWand(_BITMAPHANDLE* pBitmap, int x, int y, uint crBorderColor, uint crLowerTolerance, uint crUpperTolerance, uint uCombineMode, int bBorderValid)
 	{
-		int num;
-		num = LtDisExports.L_IntSetBitmapRgnMagicWand(pBitmap, x, y, crBorderColor, crLowerTolerance, crUpperTolerance, uCombineMode, bBorderValid);
-		return num;
+		return LtDisExports.L_IntSetBitmapRgnMagicWand(pBitmap, x, y, crBorderColor, crLowerTolerance, crUpperTolerance, uCombineMode, bBorderValid);
 	}
 
 	internal static int L_IntSetBitmapRgnRect(_BITMAPHANDLE* pBitmap, _RGNXFORM* pXForm, tagRECT* pRect, uint uCombineMode)
 	{
-		int num;
-		num = LtDisExports.L_IntSetBitmapRgnRect(pBitmap, pXForm, pRect, uCombineMode);
-		return num;
+		return LtDisExports.L_IntSetBitmapRgnRect(pBitmap, pXForm, pRect, uCombineMode);
 	}
 
 	internal static int L_FlipLeadRgn(_LEADRGN* pRgn, int nHeight)
 	{
-		int num;
-		num = LtDisExports.L_FlipLeadRgn(pRgn, nHeight);
-		return num;
+		return LtDisExports.L_FlipLeadRgn(pRgn, nHeight);
 	}
 
 	internal static int L_RotateLeadRgn(_LEADRGN* pRgn, int nSrcWidth, int nSrcHeight, int nDestWidth, int nDestHeight, int nAngle)
 	{
-		int num;
-		num = LtDisExports.L_RotateLeadRgn(pRgn, nSrcWidth, nSrcHeight, nDestWidth, nDestHeight, nAngle);
-		return num;
+		return LtDisExports.L_RotateLeadRgn(pRgn, nSrcWidth, nSrcHeight, nDestWidth, nDestHeight, nAngle);
 	}
 
 	internal static int L_FrameBitmapRgn2(HDC__* hDC, HRGN__* hRgn, tagRECT* prcRgnBox, uint uType)
 	{
-		int num;
-		num = LtDisExports.L_FrameBitmapRgn2(hDC, hRgn, prcRgnBox, uType);
-		return num;
+		return LtDisExports.L_FrameBitmapRgn2(hDC, hRgn, prcRgnBox, uType);
 	}
 
 	internal static void L_GetDitherFlags(HDC__* hDC, _BITMAPHANDLE* pBitmap, int* pBitsPixel, int* pFlags)
@@ -694,11 +552,9 @@ internal unsafe partial class Module1
 
 	internal static int L_IntGetBitmapRgnHandle(_BITMAPHANDLE* pBitmap, _RGNXFORM* pXForm, HRGN__** phRgn, int* pfCopy)
 	{
-		int num;
 		// phRgn is reinterpreted as void** for the export. It must address storage for an HRGN__*
 		// handle, and pfCopy must point to writable int storage.
-		num = LtDisExports.L_IntGetBitmapRgnHandle(pBitmap, pXForm, (void**)phRgn, pfCopy);
-		return num;
+		return LtDisExports.L_IntGetBitmapRgnHandle(pBitmap, pXForm, (void**)phRgn, pfCopy);
 	}
 
 	internal static HMETAFILE__* L_ConvertToMetafile(_BITMAPHANDLE* pBitmap, int bEnhanced)
@@ -712,9 +568,7 @@ internal unsafe partial class Module1
 
 	internal static int L_ConvertFromMetafile(_BITMAPHANDLE* pBitmap, uint uStructSize, HMETAFILE__* hWmf, uint uWidth, uint uHeight)
 	{
-		int num;
-		num = LtDisExports.L_ConvertFromMetafile(pBitmap, uStructSize, hWmf, uWidth, uHeight);
-		return num;
+		return LtDisExports.L_ConvertFromMetafile(pBitmap, uStructSize, hWmf, uWidth, uHeight);
 	}
 
 	internal static HMETAFILE__* L_ChangeToMetafile(_BITMAPHANDLE* pBitmap, int bEnhanced)
@@ -728,46 +582,34 @@ internal unsafe partial class Module1
 
 	internal static int L_ChangeFromMetafile(_BITMAPHANDLE* pBitmap, uint uStructSize, HMETAFILE__* hWmf, uint uWidth, uint uHeight)
 	{
-		int num;
-		num = LtDisExports.L_ChangeFromMetafile(pBitmap, uStructSize, hWmf, uWidth, uHeight);
-		return num;
+		return LtDisExports.L_ChangeFromMetafile(pBitmap, uStructSize, hWmf, uWidth, uHeight);
 	}
 
 	internal static int L_GetResizedRgnHandle(_BITMAPHANDLE* pBitmap, tagRECT* pSrc, tagRECT* pDst, HRGN__** phRgn, int* pfCopy)
 	{
-		int num;
 		// Same reinterpretation as the non-resized region call: phRgn must address HRGN__* storage
 		// and pfCopy writable int storage.
-		num = LtDisExports.L_GetResizedRgnHandle(pBitmap, pSrc, pDst, (void**)phRgn, pfCopy);
-		return num;
+		return LtDisExports.L_GetResizedRgnHandle(pBitmap, pSrc, pDst, (void**)phRgn, pfCopy);
 	}
 
 	internal static int L_DIBToLead(_BITMAPHANDLE* pBitmap, uint uStructSize, void* hDIB)
 	{
-		int num;
-		num = LtDisExports.L_DIBToLead(pBitmap, uStructSize, hDIB);
-		return num;
+		return LtDisExports.L_DIBToLead(pBitmap, uStructSize, hDIB);
 	}
 
 	internal static int L_AppendPlayback(HPLAYBACK__* hPlayback, _BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtDisExports.L_AppendPlayback(hPlayback, pBitmap);
-		return num;
+		return LtDisExports.L_AppendPlayback(hPlayback, pBitmap);
 	}
 
 	internal static int L_CancelPlaybackWait(HPLAYBACK__* hPlayback)
 	{
-		int num;
-		num = LtDisExports.L_CancelPlaybackWait(hPlayback);
-		return num;
+		return LtDisExports.L_CancelPlaybackWait(hPlayback);
 	}
 
 	internal static int L_ChangeFromDDB(HDC__* hDC, _BITMAPHANDLE* pBitmap, uint uStructSize, HBITMAP__* hBitmap, HPALETTE__* hPalette)
 	{
-		int num;
-		num = LtDisExports.L_ChangeFromDDB(hDC, pBitmap, uStructSize, hBitmap, hPalette);
-		return num;
+		return LtDisExports.L_ChangeFromDDB(hDC, pBitmap, uStructSize, hBitmap, hPalette);
 	}
 
 	internal static HBITMAP__* L_ChangeToDDB(HDC__* hDC, _BITMAPHANDLE* pBitmap)
@@ -781,30 +623,22 @@ internal unsafe partial class Module1
 
 	internal static int L_ClearPlaybackUpdateRect(HPLAYBACK__* hPlayback)
 	{
-		int num;
-		num = LtDisExports.L_ClearPlaybackUpdateRect(hPlayback);
-		return num;
+		return LtDisExports.L_ClearPlaybackUpdateRect(hPlayback);
 	}
 
 	internal static int L_ClipboardReady()
 	{
-		int num;
-		num = LtDisExports.L_ClipboardReady();
-		return num;
+		return LtDisExports.L_ClipboardReady();
 	}
 
 	internal static int L_ConvertColorSpace(byte* pBufferSrc, byte* pBufferDst, int nWidth, int nFormatSrc, int nFormatDst)
 	{
-		int num;
-		num = LtDisExports.L_ConvertColorSpace(pBufferSrc, pBufferDst, nWidth, nFormatSrc, nFormatDst);
-		return num;
+		return LtDisExports.L_ConvertColorSpace(pBufferSrc, pBufferDst, nWidth, nFormatSrc, nFormatDst);
 	}
 
 	internal static int L_ConvertFromDDB(HDC__* hDC, _BITMAPHANDLE* pBitmap, uint uStructSize, HBITMAP__* hBitmap, HPALETTE__* hPalette)
 	{
-		int num;
-		num = LtDisExports.L_ConvertFromDDB(hDC, pBitmap, uStructSize, hBitmap, hPalette);
-		return num;
+		return LtDisExports.L_ConvertFromDDB(hDC, pBitmap, uStructSize, hBitmap, hPalette);
 	}
 
 	internal static HBITMAP__* L_ConvertToDDB(HDC__* hDC, _BITMAPHANDLE* pBitmap)
@@ -818,16 +652,12 @@ internal unsafe partial class Module1
 
 	internal static int L_CopyFromClipboard(HWND__* hWnd, _BITMAPHANDLE* pBitmap, uint uStructSize)
 	{
-		int num;
-		num = LtDisExports.L_CopyFromClipboard(hWnd, pBitmap, uStructSize);
-		return num;
+		return LtDisExports.L_CopyFromClipboard(hWnd, pBitmap, uStructSize);
 	}
 
 	internal static int L_CopyToClipboard(HWND__* hWnd, _BITMAPHANDLE* pBitmap, uint uFlags)
 	{
-		int num;
-		num = LtDisExports.L_CopyToClipboard(hWnd, pBitmap, uFlags);
-		return num;
+		return LtDisExports.L_CopyToClipboard(hWnd, pBitmap, uFlags);
 	}
 
 	internal static HPALETTE__* L_CreatePaintPalette(HDC__* hDC, _BITMAPHANDLE* pBitmap)
@@ -841,47 +671,35 @@ internal unsafe partial class Module1
 
 	internal static int L_CreatePlayback(HPLAYBACK__** phPlayback, _BITMAPHANDLE* pBitmap, HBITMAPLIST__* hList)
 	{
-		int num;
 		// phPlayback is reinterpreted as void** for the export. It must point to storage that can
 		// hold an HPLAYBACK__* value.
-		num = LtDisExports.L_CreatePlayback((void**)phPlayback, pBitmap, hList);
-		return num;
+		return LtDisExports.L_CreatePlayback((void**)phPlayback, pBitmap, hList);
 	}
 
 	internal static int L_DestroyPlayback(HPLAYBACK__* hPlayback, HBITMAPLIST__** phList)
 	{
-		int num;
 		// phList is reinterpreted as void** for the export. It must point to storage that can hold
 		// an HBITMAPLIST__* value.
-		num = LtDisExports.L_DestroyPlayback(hPlayback, (void**)phList);
-		return num;
+		return LtDisExports.L_DestroyPlayback(hPlayback, (void**)phList);
 	}
 
 	internal static uint L_GetDisplayMode()
 	{
-		uint num;
-		num = LtDisExports.L_GetDisplayMode();
-		return num;
+		return LtDisExports.L_GetDisplayMode();
 	}
 
 	internal static int L_GetPaintContrast(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtDisExports.L_GetPaintContrast(pBitmap);
-		return num;
+		return LtDisExports.L_GetPaintContrast(pBitmap);
 	}
 
 	internal static uint L_GetPaintGamma(_BITMAPHANDLE* pBitmap)
 	{
-		uint num;
-		num = LtDisExports.L_GetPaintGamma(pBitmap);
-		return num;
+		return LtDisExports.L_GetPaintGamma(pBitmap);
 	}
 
 	internal static int L_GetPaintIntensity(_BITMAPHANDLE* pBitmap)
 	{
-		int num;
-		num = LtDisExports.L_GetPaintIntensity(pBitmap);
-		return num;
+		return LtDisExports.L_GetPaintIntensity(pBitmap);
 	}
 }

@@ -12,10 +12,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetType(void* hObject, UInt32* puObjectType)
     {
-        // The result is held in a local before returning. This keeps the engine's status unchanged
-        // and leaves one place to inspect it while debugging.
-        int ret = LtAnnExports.L_AnnGetType(hObject, puObjectType);
-        return ret;
+        return LtAnnExports.L_AnnGetType(hObject, puObjectType);
     }
 
     /// <summary>
@@ -24,26 +21,22 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetTopContainer(void* hObject, void** phContainer)
     {
-        int ret = LtAnnExports.L_AnnGetTopContainer(hObject, phContainer);
-        return ret;
+        return LtAnnExports.L_AnnGetTopContainer(hObject, phContainer);
     }
 
     internal unsafe static Int32 L_AnnGetUnitLen(void* hObject, UInt32* puLen)
     {
-        int ret = LtAnnExports.L_AnnGetUnitLen(hObject, puLen);
-        return ret;
+        return LtAnnExports.L_AnnGetUnitLen(hObject, puLen);
     }
 
     internal unsafe static Int32 L_AnnGetUserMode(void* hObject, UInt32* puMode)
     {
-        int ret = LtAnnExports.L_AnnGetUserMode(hObject, puMode);
-        return ret;
+        return LtAnnExports.L_AnnGetUserMode(hObject, puMode);
     }
 
     internal unsafe static Int32 L_AnnGetVisible(void* hObject, Int32* pfVisible)
     {
-        int ret = LtAnnExports.L_AnnGetVisible(hObject, pfVisible);
-        return ret;
+        return LtAnnExports.L_AnnGetVisible(hObject, pfVisible);
     }
 
     /// <summary>
@@ -52,8 +45,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnInsert(void* hContainer, void* hObject, Int32 fStripContainer)
     {
-        int ret = LtAnnExports.L_AnnInsert(hContainer, hObject, fStripContainer);
-        return ret;
+        return LtAnnExports.L_AnnInsert(hContainer, hObject, fStripContainer);
     }
 
     /// <summary>
@@ -62,8 +54,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetItem(void* hContainer, void** phItem)
     {
-        int ret = LtAnnExports.L_AnnGetItem(hContainer, phItem);
-        return ret;
+        return LtAnnExports.L_AnnGetItem(hContainer, phItem);
     }
 
     /// <summary>
@@ -72,14 +63,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnMove(void* hObject, double dDx, double dDy, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnMove(hObject, dDx, dDy, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnMove(hObject, dDx, dDy, uFlags);
     }
 
     internal unsafe static Int32 L_AnnRemove(void* hObject)
     {
-        int ret = LtAnnExports.L_AnnRemove(hObject);
-        return ret;
+        return LtAnnExports.L_AnnRemove(hObject);
     }
 
     /// <summary>
@@ -88,248 +77,207 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnSaveTag(void* hObject, UInt32 uFormat, Int32 fSelected)
     {
-        int ret = LtAnnExports.L_AnnSaveTag(hObject, uFormat, fSelected);
-        return ret;
+        return LtAnnExports.L_AnnSaveTag(hObject, uFormat, fSelected);
     }
 
     internal unsafe static Int32 L_AnnSendToBack(void* hObject)
     {
-        int ret = LtAnnExports.L_AnnSendToBack(hObject);
-        return ret;
+        return LtAnnExports.L_AnnSendToBack(hObject);
     }
 
     internal unsafe static Int32 L_AnnSetActiveState(void* hObject, UInt32 uState)
     {
-        int ret = LtAnnExports.L_AnnSetActiveState(hObject, uState);
-        return ret;
+        return LtAnnExports.L_AnnSetActiveState(hObject, uState);
     }
 
     internal unsafe static Int32 L_AnnSetAutoContainer(void* hObject, void* hContainer)
     {
-        int ret = LtAnnExports.L_AnnSetAutoContainer(hObject, hContainer);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoContainer(hObject, hContainer);
     }
 
     internal unsafe static Int32 L_AnnSetAutoDrawEnable(void* hObject, Int32 fEnable)
     {
-        int ret = LtAnnExports.L_AnnSetAutoDrawEnable(hObject, fEnable);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoDrawEnable(hObject, fEnable);
     }
 
     internal unsafe static Int32 L_AnnSetAutoMenuEnable(void* hObject, Int32 fEnable)
     {
-        int ret = LtAnnExports.L_AnnSetAutoMenuEnable(hObject, fEnable);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoMenuEnable(hObject, fEnable);
     }
 
     internal unsafe static Int32 L_AnnSetBackColor(void* hObject, UInt32 crBack, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetBackColor(hObject, crBack, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetBackColor(hObject, crBack, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetBitmapDpiX(void* hObject, double dDpiX, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetBitmapDpiX(hObject, dDpiX, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetBitmapDpiX(hObject, dDpiX, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetBitmapDpiY(void* hObject, double dDpiY, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetBitmapDpiY(hObject, dDpiY, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetBitmapDpiY(hObject, dDpiY, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetDpiX(void* hObject, double dDpiX, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetDpiX(hObject, dDpiX, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetDpiX(hObject, dDpiX, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetDpiY(void* hObject, double dDpiY, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetDpiY(hObject, dDpiY, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetDpiY(hObject, dDpiY, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetFillPattern(void* hObject, UInt32 uFillPattern, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFillPattern(hObject, uFillPattern, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFillPattern(hObject, uFillPattern, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetFontBold(void* hObject, Int32 fFontBold, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFontBold(hObject, fFontBold, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFontBold(hObject, fFontBold, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetFontItalic(void* hObject, Int32 fFontItalic, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFontItalic(hObject, fFontItalic, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFontItalic(hObject, fFontItalic, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetFontSize(void* hObject, double dFontSize, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFontSize(hObject, dFontSize, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFontSize(hObject, dFontSize, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetFontStrikeThrough(void* hObject, Int32 fFontStrikeThrough, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFontStrikeThrough(hObject, fFontStrikeThrough, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFontStrikeThrough(hObject, fFontStrikeThrough, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetFontUnderline(void* hObject, Int32 fFontUnderline, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFontUnderline(hObject, fFontUnderline, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFontUnderline(hObject, fFontUnderline, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetForeColor(void* hObject, UInt32 crFore, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetForeColor(hObject, crFore, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetForeColor(hObject, crFore, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetGaugeLength(void* hObject, double dLength, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetGaugeLength(hObject, dLength, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetGaugeLength(hObject, dLength, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTicMarkLength(void* hObject, double dLength, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTicMarkLength(hObject, dLength, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTicMarkLength(hObject, dLength, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetHyperlinkMenuEnable(void* hObject, Int32 fEnable, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetHyperlinkMenuEnable(hObject, fEnable, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetHyperlinkMenuEnable(hObject, fEnable, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetLineStyle(void* hObject, UInt32 uLineStyle, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetLineStyle(hObject, uLineStyle, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetLineStyle(hObject, uLineStyle, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetLineWidth(void* hObject, double dLineWidth, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetLineWidth(hObject, dLineWidth, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetLineWidth(hObject, dLineWidth, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetOffsetX(void* hObject, double dOffsetX, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetOffsetX(hObject, dOffsetX, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetOffsetX(hObject, dOffsetX, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetOffsetY(void* hObject, double dOffsetY, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetOffsetY(hObject, dOffsetY, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetOffsetY(hObject, dOffsetY, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetPolyFillMode(void* hObject, UInt32 uPolyFillMode, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetPolyFillMode(hObject, uPolyFillMode, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetPolyFillMode(hObject, uPolyFillMode, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetROP2(void* hObject, UInt32 uROP2, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetROP2(hObject, uROP2, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetROP2(hObject, uROP2, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetSelected(void* hObject, Int32 fSelected, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetSelected(hObject, fSelected, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetSelected(hObject, fSelected, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetScalarX(void* hObject, double dScalarX, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetScalarX(hObject, dScalarX, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetScalarX(hObject, dScalarX, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetScalarY(void* hObject, double dScalarY, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetScalarY(hObject, dScalarY, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetScalarY(hObject, dScalarY, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTag(void* hObject, UInt32 uTag, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTag(hObject, uTag, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTag(hObject, uTag, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTextAlign(void* hObject, UInt32 uTextAlign, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTextAlign(hObject, uTextAlign, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTextAlign(hObject, uTextAlign, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTextRotate(void* hObject, UInt32 uTextRotate, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTextRotate(hObject, uTextRotate, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTextRotate(hObject, uTextRotate, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTextPointerFixed(void* hObject, Int32 bPointerFixed, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTextPointerFixed(hObject, bPointerFixed, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTextPointerFixed(hObject, bPointerFixed, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTool(void* hObject, UInt32 uTool)
     {
-        int ret = LtAnnExports.L_AnnSetTool(hObject, uTool);
-        return ret;
+        return LtAnnExports.L_AnnSetTool(hObject, uTool);
     }
 
     internal unsafe static Int32 L_AnnSetTransparent(void* hObject, Int32 bTransparent, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTransparent(hObject, bTransparent, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTransparent(hObject, bTransparent, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetUndoDepth(void* hObject, UInt32 uLevels)
     {
-        int ret = LtAnnExports.L_AnnSetUndoDepth(hObject, uLevels);
-        return ret;
+        return LtAnnExports.L_AnnSetUndoDepth(hObject, uLevels);
     }
 
     internal unsafe static Int32 L_AnnSetUserMode(void* hObject, UInt32 uMode)
     {
-        int ret = LtAnnExports.L_AnnSetUserMode(hObject, uMode);
-        return ret;
+        return LtAnnExports.L_AnnSetUserMode(hObject, uMode);
     }
 
     internal unsafe static Int32 L_AnnShowLockedIcon(void* hObject, Int32 bShow, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnShowLockedIcon(hObject, bShow, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnShowLockedIcon(hObject, bShow, uFlags);
     }
 
     internal unsafe static Int32 L_AnnUndo(void* hObject)
     {
-        int ret = LtAnnExports.L_AnnUndo(hObject);
-        return ret;
+        return LtAnnExports.L_AnnUndo(hObject);
     }
 
     internal unsafe static Int32 L_AnnSetNodes(void* hObject, Int32 bShowNodes, UInt32 uGapNodes, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetNodes(hObject, bShowNodes, uGapNodes, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetNodes(hObject, bShowNodes, uGapNodes, uFlags);
     }
 
     /// <summary>
@@ -338,26 +286,22 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetNodes(void* hObject, Int32* pbShowNodes, UInt32* puGapNodes)
     {
-        int ret = LtAnnExports.L_AnnGetNodes(hObject, pbShowNodes, puGapNodes);
-        return ret;
+        return LtAnnExports.L_AnnGetNodes(hObject, pbShowNodes, puGapNodes);
     }
 
     internal unsafe static Int32 L_AnnSetShowFlags(void* hObject, UInt32 uShowFlags, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetShowFlags(hObject, uShowFlags, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetShowFlags(hObject, uShowFlags, uFlags);
     }
 
     internal unsafe static Int32 L_AnnGetShowFlags(void* hObject, UInt32* puShowFlags)
     {
-        int ret = LtAnnExports.L_AnnGetShowFlags(hObject, puShowFlags);
-        return ret;
+        return LtAnnExports.L_AnnGetShowFlags(hObject, puShowFlags);
     }
 
     internal unsafe static Int32 L_AnnGetAngle(void* hObject, double* pdAngle)
     {
-        int ret = LtAnnExports.L_AnnGetAngle(hObject, pdAngle);
-        return ret;
+        return LtAnnExports.L_AnnGetAngle(hObject, pdAngle);
     }
 
     /// <summary>
@@ -367,8 +311,7 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnGetAutoMenuItemEnable(void* hObject, Int32 nObjectType, UInt32 uItem, 
                UInt32* puEnable)
     {
-        int ret = LtAnnExports.L_AnnGetAutoMenuItemEnable(hObject, nObjectType, uItem, puEnable);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoMenuItemEnable(hObject, nObjectType, uItem, puEnable);
     }
 
     /// <summary>
@@ -378,8 +321,7 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnSetAutoMenuState(void* hObject, Int32 nObjectType, Byte* pEnable, 
                Byte* pEnableFlags, UInt32 uBits, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetAutoMenuState(hObject, nObjectType, pEnable, pEnableFlags, uBits, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoMenuState(hObject, nObjectType, pEnable, pEnableFlags, uBits, uFlags);
     }
 
     /// <summary>
@@ -389,8 +331,7 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnGetAutoMenuState(void* hObject, Int32 nObjectType, Byte* pEnable, 
                Byte* pEnableFlags, UInt32 uBits)
     {
-        int ret = LtAnnExports.L_AnnGetAutoMenuState(hObject, nObjectType, pEnable, pEnableFlags, uBits);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoMenuState(hObject, nObjectType, pEnable, pEnableFlags, uBits);
     }
 
     /// <summary>
@@ -399,20 +340,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnSetAutoDefaults(void* hAutomation, void* hObject, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetAutoDefaults(hAutomation, hObject, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoDefaults(hAutomation, hObject, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetTransparentColor(void* hObject, UInt32 crTransparent, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTransparentColor(hObject, crTransparent, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTransparentColor(hObject, crTransparent, uFlags);
     }
 
     internal unsafe static Int32 L_AnnGetTransparentColor(void* hObject, UInt32* pcrTransparent)
     {
-        int ret = LtAnnExports.L_AnnGetTransparentColor(hObject, pcrTransparent);
-        return ret;
+        return LtAnnExports.L_AnnGetTransparentColor(hObject, pcrTransparent);
     }
 
     /// <summary>
@@ -421,20 +359,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetUndoDepth(void* hObject, UInt32* puUsedLevels, UInt32* puMaxLevels)
     {
-        int ret = LtAnnExports.L_AnnGetUndoDepth(hObject, puUsedLevels, puMaxLevels);
-        return ret;
+        return LtAnnExports.L_AnnGetUndoDepth(hObject, puUsedLevels, puMaxLevels);
     }
 
     internal unsafe static Int32 L_AnnSetAutoOptions(void* hObject, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetAutoOptions(hObject, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoOptions(hObject, uFlags);
     }
 
     internal unsafe static Int32 L_AnnGetAutoOptions(void* hObject, UInt32* puFlags)
     {
-        int ret = LtAnnExports.L_AnnGetAutoOptions(hObject, puFlags);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoOptions(hObject, puFlags);
     }
 
     /// <summary>
@@ -444,8 +379,7 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnGetObjectFromTag(void* hContainer, UInt32 uFlags, UInt32 uTag, 
                void** phTagObject)
     {
-        int ret = LtAnnExports.L_AnnGetObjectFromTag(hContainer, uFlags, uTag, phTagObject);
-        return ret;
+        return LtAnnExports.L_AnnGetObjectFromTag(hContainer, uFlags, uTag, phTagObject);
     }
 
     /// <summary>
@@ -454,62 +388,52 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetArea(void* hObject, UInt32* puCount)
     {
-        int ret = LtAnnExports.L_AnnGetArea(hObject, puCount);
-        return ret;
+        return LtAnnExports.L_AnnGetArea(hObject, puCount);
     }
 
     internal unsafe static Int32 L_AnnSetAutoDialogFontSize(void* hObject, Int32 nFontSize)
     {
-        int ret = LtAnnExports.L_AnnSetAutoDialogFontSize(hObject, nFontSize);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoDialogFontSize(hObject, nFontSize);
     }
 
     internal unsafe static Int32 L_AnnGetAutoDialogFontSize(void* hObject, Int32* pnFontSize)
     {
-        int ret = LtAnnExports.L_AnnGetAutoDialogFontSize(hObject, pnFontSize);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoDialogFontSize(hObject, pnFontSize);
     }
 
     internal unsafe static Int32 L_AnnSetGrouping(void* hObject, Int32 bAutoGroup, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetGrouping(hObject, bAutoGroup, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetGrouping(hObject, bAutoGroup, uFlags);
     }
 
     internal unsafe static Int32 L_AnnGetGrouping(void* hObject, Int32* pbAutoGroup)
     {
-        int ret = LtAnnExports.L_AnnGetGrouping(hObject, pbAutoGroup);
-        return ret;
+        return LtAnnExports.L_AnnGetGrouping(hObject, pbAutoGroup);
     }
 
     internal unsafe static Int32 L_AnnSetAutoBackColor(void* hObject, UInt32 uObjectType, UInt32 crBack)
     {
-        int ret = LtAnnExports.L_AnnSetAutoBackColor(hObject, uObjectType, crBack);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoBackColor(hObject, uObjectType, crBack);
     }
 
     internal unsafe static Int32 L_AnnGetAutoBackColor(void* hObject, UInt32 uObjectType, UInt32* pcrBack)
     {
-        int ret = LtAnnExports.L_AnnGetAutoBackColor(hObject, uObjectType, pcrBack);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoBackColor(hObject, uObjectType, pcrBack);
     }
 
     internal unsafe static Int32 L_AnnAddUndoNode(void* hObject)
     {
-        int ret = LtAnnExports.L_AnnAddUndoNode(hObject);
-        return ret;
+        return LtAnnExports.L_AnnAddUndoNode(hObject);
     }
 
     internal unsafe static Int32 L_AnnSetAutoUndoEnable(void* hObject, Int32 bEnable)
     {
-        int ret = LtAnnExports.L_AnnSetAutoUndoEnable(hObject, bEnable);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoUndoEnable(hObject, bEnable);
     }
 
     internal unsafe static Int32 L_AnnGetAutoUndoEnable(void* hObject, Int32* pbEnable)
     {
-        int ret = LtAnnExports.L_AnnGetAutoUndoEnable(hObject, pbEnable);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoUndoEnable(hObject, pbEnable);
     }
 
     /// <summary>
@@ -518,8 +442,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnEncryptApply(void* hObject, UInt32 uEncryptFlags, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnEncryptApply(hObject, uEncryptFlags, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnEncryptApply(hObject, uEncryptFlags, uFlags);
     }
 
     /// <summary>
@@ -528,44 +451,37 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnDeleteUserHandle(void* hObject, Int32 nIndex)
     {
-        int ret = LtAnnExports.L_AnnDeleteUserHandle(hObject, nIndex);
-        return ret;
+        return LtAnnExports.L_AnnDeleteUserHandle(hObject, nIndex);
     }
 
     internal unsafe static Int32 L_AnnGetRotateAngle(void* hObject, double* pdAngle)
     {
-        int ret = LtAnnExports.L_AnnGetRotateAngle(hObject, pdAngle);
-        return ret;
+        return LtAnnExports.L_AnnGetRotateAngle(hObject, pdAngle);
     }
 
     internal unsafe static Int32 L_AnnSetRestrictToContainer(void* hObject, Int32 bRestrict, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetRestrictToContainer(hObject, bRestrict, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetRestrictToContainer(hObject, bRestrict, uFlags);
     }
 
     internal unsafe static Int32 L_AnnGetRestrictToContainer(void* hObject, Int32* pbRestrict)
     {
-        int ret = LtAnnExports.L_AnnGetRestrictToContainer(hObject, pbRestrict);
-        return ret;
+        return LtAnnExports.L_AnnGetRestrictToContainer(hObject, pbRestrict);
     }
 
     internal unsafe static Int32 L_AnnClearTextTokenTable(void* hAutomation)
     {
-        int ret = LtAnnExports.L_AnnClearTextTokenTable(hAutomation);
-        return ret;
+        return LtAnnExports.L_AnnClearTextTokenTable(hAutomation);
     }
 
     internal unsafe static Int32 L_AnnGetFixed(void* hObject, Int32* pbFixed)
     {
-        int ret = LtAnnExports.L_AnnGetFixed(hObject, pbFixed);
-        return ret;
+        return LtAnnExports.L_AnnGetFixed(hObject, pbFixed);
     }
 
     internal unsafe static Int32 L_AnnSetFixed(void* hObject, Int32 bFixed, Int32 bAdjust, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFixed(hObject, bFixed, bAdjust, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFixed(hObject, bFixed, bAdjust, uFlags);
     }
 
     /// <summary>
@@ -574,14 +490,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnPushFixedState(void* hObject, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnPushFixedState(hObject, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnPushFixedState(hObject, uFlags);
     }
 
     internal unsafe static Int32 L_AnnPopFixedState(void* hObject, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnPopFixedState(hObject, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnPopFixedState(hObject, uFlags);
     }
 
     /// <summary>
@@ -590,8 +504,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnSetUserData(void* hObject, Byte* pUserData, UInt32 uUserDataSize, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetUserData(hObject, pUserData, uUserDataSize, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetUserData(hObject, pUserData, uUserDataSize, uFlags);
     }
 
     /// <summary>
@@ -600,20 +513,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetUserData(void* hObject, Byte* pUserData, UInt32* puUserDataSize)
     {
-        int ret = LtAnnExports.L_AnnGetUserData(hObject, pUserData, puUserDataSize);
-        return ret;
+        return LtAnnExports.L_AnnGetUserData(hObject, pUserData, puUserDataSize);
     }
 
     internal unsafe static Int32 L_AnnSetAutoHilightPen(void* hAutomation, UInt32 crHilight)
     {
-        int ret = LtAnnExports.L_AnnSetAutoHilightPen(hAutomation, crHilight);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoHilightPen(hAutomation, crHilight);
     }
 
     internal unsafe static Int32 L_AnnSetOptions(void* hAutomation, UInt32 uOptions)
     {
-        int ret = LtAnnExports.L_AnnSetOptions(hAutomation, uOptions);
-        return ret;
+        return LtAnnExports.L_AnnSetOptions(hAutomation, uOptions);
     }
 
     /// <summary>
@@ -622,8 +532,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetOptions(UInt32* puOptions)
     {
-        int ret = LtAnnExports.L_AnnGetOptions(puOptions);
-        return ret;
+        return LtAnnExports.L_AnnGetOptions(puOptions);
     }
 
     /// <summary>
@@ -632,14 +541,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetFillMode(void* hObject, UInt32* puFillMode, Int32* pnAlpha)
     {
-        int ret = LtAnnExports.L_AnnGetFillMode(hObject, puFillMode, pnAlpha);
-        return ret;
+        return LtAnnExports.L_AnnGetFillMode(hObject, puFillMode, pnAlpha);
     }
 
     internal unsafe static Int32 L_AnnSetFillMode(void* hObject, UInt32 uFillMode, Int32 nAlpha, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFillMode(hObject, uFillMode, nAlpha, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFillMode(hObject, uFillMode, nAlpha, uFlags);
     }
 
     /// <summary>
@@ -649,63 +556,53 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnCalibrateRuler(void* hObject, double dCalibrateLength, 
                UInt32 uCalibrateUnit, double dDpiRatioXtoY)
     {
-        int ret = LtAnnExports.L_AnnCalibrateRuler(hObject, dCalibrateLength, uCalibrateUnit, dDpiRatioXtoY);
-        return ret;
+        return LtAnnExports.L_AnnCalibrateRuler(hObject, dCalibrateLength, uCalibrateUnit, dDpiRatioXtoY);
     }
 
     internal unsafe static Int32 L_AnnCalibrateRulerSuccessive(void* hObject, double dCalibrateLength, 
                UInt32 uCalibrateUnit)
     {
-        int ret = LtAnnExports.L_AnnCalibrateRulerSuccessive(hObject, dCalibrateLength, uCalibrateUnit);
-        return ret;
+        return LtAnnExports.L_AnnCalibrateRulerSuccessive(hObject, dCalibrateLength, uCalibrateUnit);
     }
 
     internal unsafe static Int32 L_AnnTextEdit(void* hObject)
     {
-        int ret = LtAnnExports.L_AnnTextEdit(hObject);
-        return ret;
+        return LtAnnExports.L_AnnTextEdit(hObject);
     }
 
     internal unsafe static Int32 L_AnnGetAutoSnapCursor(void* hAutomation, Int32* pbSnap)
     {
-        int ret = LtAnnExports.L_AnnGetAutoSnapCursor(hAutomation, pbSnap);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoSnapCursor(hAutomation, pbSnap);
     }
 
     internal unsafe static Int32 L_AnnSetAutoSnapCursor(void* hAutomation, Int32 bSnap)
     {
-        int ret = LtAnnExports.L_AnnSetAutoSnapCursor(hAutomation, bSnap);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoSnapCursor(hAutomation, bSnap);
     }
 
     internal unsafe static Int32 L_AnnSetTextFixedSize(void* hObject, Int32 bTextFixedSize, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetTextFixedSize(hObject, bTextFixedSize, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetTextFixedSize(hObject, bTextFixedSize, uFlags);
     }
 
     internal unsafe static Int32 L_AnnGetTextFixedSize(void* hObject, Int32* pbTextFixedSize)
     {
-        int ret = LtAnnExports.L_AnnGetTextFixedSize(hObject, pbTextFixedSize);
-        return ret;
+        return LtAnnExports.L_AnnGetTextFixedSize(hObject, pbTextFixedSize);
     }
 
     internal unsafe static Int32 L_AnnGetLineFixedWidth(void* hObject, Int32* pbLineFixedWidth)
     {
-        int ret = LtAnnExports.L_AnnGetLineFixedWidth(hObject, pbLineFixedWidth);
-        return ret;
+        return LtAnnExports.L_AnnGetLineFixedWidth(hObject, pbLineFixedWidth);
     }
 
     internal unsafe static Int32 L_AnnSetLineFixedWidth(void* hObject, Int32 bLineFixedWidth, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetLineFixedWidth(hObject, bLineFixedWidth, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetLineFixedWidth(hObject, bLineFixedWidth, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetRenderMode(void* hObject, UInt32 uRenderMode, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetRenderMode(hObject, uRenderMode, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetRenderMode(hObject, uRenderMode, uFlags);
     }
 
     /// <summary>
@@ -714,8 +611,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnDeletePage(Char* pFile, Int32 nPage)
     {
-        int ret = LtAnnExports.L_AnnDeletePage(pFile, nPage);
-        return ret;
+        return LtAnnExports.L_AnnDeletePage(pFile, nPage);
     }
 
     /// <summary>
@@ -725,14 +621,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGetAutoText(void* hObject, UInt32 uItem, Char* pText, UInt32* puLen)
     {
-        int ret = LtAnnExports.L_AnnGetAutoText(hObject, uItem, pText, puLen);
-        return ret;
+        return LtAnnExports.L_AnnGetAutoText(hObject, uItem, pText, puLen);
     }
 
     internal unsafe static Int32 L_AnnGetFontName(void* hObject, Char* pFontName, UInt32* puLen)
     {
-        int ret = LtAnnExports.L_AnnGetFontName(hObject, pFontName, puLen);
-        return ret;
+        return LtAnnExports.L_AnnGetFontName(hObject, pFontName, puLen);
     }
 
     /// <summary>
@@ -743,14 +637,12 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnGetHyperlink(void* hObject, UInt32* puType, UInt32* puMsg, UInt32* pwParam, 
                Char* pLink, UInt32* puLen)
     {
-        int ret = LtAnnExports.L_AnnGetHyperlink(hObject, puType, puMsg, pwParam, pLink, puLen);
-        return ret;
+        return LtAnnExports.L_AnnGetHyperlink(hObject, puType, puMsg, pwParam, pLink, puLen);
     }
 
     internal unsafe static Int32 L_AnnGetText(void* hObject, Char* pText, UInt32* puLen)
     {
-        int ret = LtAnnExports.L_AnnGetText(hObject, pText, puLen);
-        return ret;
+        return LtAnnExports.L_AnnGetText(hObject, pText, puLen);
     }
 
     /// <summary>
@@ -760,8 +652,7 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnGetUnit(void* hObject, UInt32* puUnit, Char* pUnitAbbrev, UInt32* puUnitAbbrevLen, 
                UInt32* puRulerPrecision)
     {
-        int ret = LtAnnExports.L_AnnGetUnit(hObject, puUnit, pUnitAbbrev, puUnitAbbrevLen, puRulerPrecision);
-        return ret;
+        return LtAnnExports.L_AnnGetUnit(hObject, puUnit, pUnitAbbrev, puUnitAbbrevLen, puRulerPrecision);
     }
 
     /// <summary>
@@ -770,40 +661,34 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnLock(void* hObject, Char* pLockKey, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnLock(hObject, pLockKey, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnLock(hObject, pLockKey, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetAutoText(void* hObject, UInt32 uItem, Char* pText)
     {
-        int ret = LtAnnExports.L_AnnSetAutoText(hObject, uItem, pText);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoText(hObject, uItem, pText);
     }
 
     internal unsafe static Int32 L_AnnSetFontName(void* hObject, Char* pFontName, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetFontName(hObject, pFontName, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetFontName(hObject, pFontName, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetHyperlink(void* hObject, UInt32 uType, UInt32 uMsg, UInt32 wParam, 
                Char* pLink, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetHyperlink(hObject, uType, uMsg, wParam, pLink, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetHyperlink(hObject, uType, uMsg, wParam, pLink, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetText(void* hObject, Char* pText, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetText(hObject, pText, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetText(hObject, pText, uFlags);
     }
 
     internal unsafe static Int32 L_AnnSetUnit(void* hObject, UInt32 uUnit, Char* pUnitAbbrev, UInt32 uPrecision, 
                UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetUnit(hObject, uUnit, pUnitAbbrev, uPrecision, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetUnit(hObject, uUnit, pUnitAbbrev, uPrecision, uFlags);
     }
 
     /// <summary>
@@ -812,8 +697,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnSetVisible(void* hObject, Int32 fVisible, UInt32 uFlags, Char* pUserList)
     {
-        int ret = LtAnnExports.L_AnnSetVisible(hObject, fVisible, uFlags, pUserList);
-        return ret;
+        return LtAnnExports.L_AnnSetVisible(hObject, fVisible, uFlags, pUserList);
     }
 
     /// <summary>
@@ -821,8 +705,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnUnlock(void* hObject, Char* pUnlockKey, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnUnlock(hObject, pUnlockKey, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnUnlock(hObject, pUnlockKey, uFlags);
     }
 
     /// <summary>
@@ -832,8 +715,7 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnSetProtractorOptions(void* hObject, Int32 bAcute, UInt32 uUnit, 
                Char* pszAbbrev, UInt32 uPrecision, double dArcRadius, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetProtractorOptions(hObject, bAcute, uUnit, pszAbbrev, uPrecision, dArcRadius, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetProtractorOptions(hObject, bAcute, uUnit, pszAbbrev, uPrecision, dArcRadius, uFlags);
     }
 
     /// <summary>
@@ -843,15 +725,13 @@ internal partial class Module1
     internal unsafe static Int32 L_AnnGetProtractorOptions(void* hObject, Int32* pbAcute, UInt32* puUnit, 
                UInt32* puAbbrevLen, Char* pszAbbrev, UInt32* puPrecision, double* pdArcRadius)
     {
-        int ret = LtAnnExports.L_AnnGetProtractorOptions(hObject, pbAcute, puUnit, puAbbrevLen, pszAbbrev, puPrecision, pdArcRadius);
-        return ret;
+        return LtAnnExports.L_AnnGetProtractorOptions(hObject, pbAcute, puUnit, puAbbrevLen, pszAbbrev, puPrecision, pdArcRadius);
     }
 
     internal unsafe static Int32 L_AnnSetAutoMenuItemEnable(void* hObject, Int32 nObjectType, UInt32 uItem, 
                UInt32 uEnable, UInt32 uFlags, Char* pUserList)
     {
-        int ret = LtAnnExports.L_AnnSetAutoMenuItemEnable(hObject, nObjectType, uItem, uEnable, uFlags, pUserList);
-        return ret;
+        return LtAnnExports.L_AnnSetAutoMenuItemEnable(hObject, nObjectType, uItem, uEnable, uFlags, pUserList);
     }
 
     /// <summary>
@@ -859,8 +739,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnSetUser(void* hObject, Char* pOldUser, Char* pNewUser, UInt32 uFlags)
     {
-        int ret = LtAnnExports.L_AnnSetUser(hObject, pOldUser, pNewUser, uFlags);
-        return ret;
+        return LtAnnExports.L_AnnSetUser(hObject, pOldUser, pNewUser, uFlags);
     }
 
     /// <summary>
@@ -868,13 +747,11 @@ internal partial class Module1
     /// </summary>
     internal unsafe static Int32 L_AnnGroup(void* hObject, UInt32 uFlags, Char* pUserList)
     {
-        int ret = LtAnnExports.L_AnnGroup(hObject, uFlags, pUserList);
-        return ret;
+        return LtAnnExports.L_AnnGroup(hObject, uFlags, pUserList);
     }
 
     internal unsafe static Int32 L_AnnUngroup(void* hObject, UInt32 uFlags, Char* pUserList)
     {
-        int ret = LtAnnExports.L_AnnUngroup(hObject, uFlags, pUserList);
-        return ret;
+        return LtAnnExports.L_AnnUngroup(hObject, uFlags, pUserList);
     }
 }
