@@ -105,9 +105,9 @@ internal unsafe partial class Module1
 		_bstr_t.Data_t* p;
 		// Reference count lives at offset 8; the shared data block is deleted only when the last
 		// reference drops to zero, and the decremented count is returned.
-		uint num = (uint)InterlockedDecrement((int*)((byte*)c + 8));
+		uint refCount = (uint)InterlockedDecrement((int*)((byte*)c + 8));
 		uint result;
-		if (num == 0)
+		if (refCount == 0)
 		{
 			p = c;
 			void* ptr;
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
 				ptr = null;
 			}
 		}
-		result = num;
+		result = refCount;
 		return result;
 	}
 
@@ -337,8 +337,8 @@ internal unsafe partial class Module1
 		{
 			result = 0;
 		}
-		int num = result;
-		if (num == 0)
+		int notConnected = result;
+		if (notConnected == 0)
 		{
 			bnn(-2147467259);
 		}
@@ -620,16 +620,16 @@ namespace Leadtools.Forms.Ocr.Professional
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int num;
+				int started;
 				if (_startupCount > 0)
 				{
-					num = 1;
+					started = 1;
 				}
 				else
 				{
-					num = 0;
+					started = 0;
 				}
-				return num != 0;
+				return started != 0;
 			}
 		}
 

@@ -8,7 +8,7 @@ static class ExceptionHelper
 {
    static public void Check(tagRECERR code)
    {
-      if ((int)code == 0)
+      if (code == tagRECERR.SUCCESS)
          return;
 
       // Always ok. It indicates that a user-function cancelled the current operation.
@@ -17,13 +17,13 @@ static class ExceptionHelper
          // These codes are treated as success rather than failure, so no OcrException is raised
          // for them.
          case 313602:
-         case 315403:
+         case (int)LEADOCR_STATUS.LEADOCR_E_PROGRESSABORT:
          case -2147171323:
          case -2147171322:
             break;
          default:
             // The message comes from the code, and the code is also kept in the exception.
-            throw new OcrException(ErrorHelper.GetString((int)code), (long)(int)code);
+            throw new OcrException(ErrorHelper.GetString((int)code), (int)code);
       }
 
    }
