@@ -33,7 +33,7 @@
 // Helpers: EffectsUtilities fills lookup tables from points (straight lines between them, Curve as Linear), functional tables
 // (linear, exponential, logarithm and sigmoid between start and end, Factor as the curve's strength) and measures the region
 // perimeter (region pixels with a neighbour outside it).
-// Leave the image as it is, as the issue lets them stay (with the scenes and textures rendered from nothing but parameters):
+// Leave the image as it is (what they would draw, scenes and textures, comes from nothing but parameters):
 // AddMessage and ExtractMessage, PicturizeList and PicturizeSingle, Displacement, RegionHolesRemoval, ResizeRegion.
 using System;
 using System.Collections.Generic;
