@@ -23,9 +23,9 @@ internal unsafe partial class Module1
 	// The spell-check callback the engine calls for a zone (set into tagZONE.Extra1 when quick spell checking is on).
 	internal delegate uint CheckWordDelegate(int nZone, char* pTobechecked, tagCHECKWORDRETURNCODE* pOpinion, void* pReserved);
 	private static readonly CheckWordDelegate _checkWord = CheckWordCallback;
-	internal static readonly void* ut = Marshal.GetFunctionPointerForDelegate(_checkWord).ToPointer();
+	internal static readonly void* CheckWordCallbackPtr = Marshal.GetFunctionPointerForDelegate(_checkWord).ToPointer();
 
-	internal static void bqp(tagZONE* dest, int c, uint count) { L_MemorySet(dest, c, count); }
+	internal static void memset(tagZONE* dest, int c, uint count) { L_MemorySet(dest, c, count); }
 
 	internal static void L_MemorySet(void* dest, int c, uint count)
 	{
@@ -60,7 +60,6 @@ internal unsafe partial class Module1
 	internal static void delete(void* p) { Marshal.FreeHGlobal((IntPtr)p); }
 	internal static int InterlockedDecrement(int* addend) { return Interlocked.Decrement(ref *addend); }
 	internal static void _com_issue_error(int hr) { throw new COMException(null, hr); }
-	internal static void bnn(int hr) { throw new COMException(null, hr); }
 
 	[DllImport("oleaut32.dll")] internal static extern char* SysAllocString(char* psz);
 	[DllImport("oleaut32.dll")] internal static extern void SysFreeString(char* bstr);
@@ -68,7 +67,7 @@ internal unsafe partial class Module1
 	[DllImport("oleaut32.dll")] internal static extern int VariantClear(tagVARIANT* pvarg);
 
 	// _bstr_t copy: share the source's data and count one more reference to it.
-	internal static void bnd(_bstr_t* c, _bstr_t* e)
+	internal static void BstrCopy(_bstr_t* c, _bstr_t* e)
 	{
 		*(int*)c = *(int*)e;
 		if (*(int*)c != 0)
@@ -77,12 +76,12 @@ internal unsafe partial class Module1
 
 	// Connection-point advise/unadvise: this build has no COM connection points, so both answer E_NOTIMPL like the
 	// other event-sink members in out.cs.
-	internal static int bso(IUnknown* pUnkCP, IUnknown* pUnk, _GUID* iid, uint* pdw) { return -2147467263; }
-	internal static int bsa(IUnknown* pUnkCP, _GUID* iid, uint dw) { return -2147467263; }
+	internal static int AtlAdvise(IUnknown* pUnkCP, IUnknown* pUnk, _GUID* iid, uint* pdw) { return -2147467263; }
+	internal static int AtlUnadvise(IUnknown* pUnkCP, _GUID* iid, uint dw) { return -2147467263; }
 
 	// Smart-pointer release of the held container / connection point.
-	internal static void bse(ATL.dc* c) { ReleaseHeld((int*)c); }
-	internal static void bsi(ATL.de* c) { ReleaseHeld((int*)c); }
+	internal static void ContainerPtrRelease(ATL.dc* c) { ReleaseHeld((int*)c); }
+	internal static void ConnectionPointPtrRelease(ATL.de* c) { ReleaseHeld((int*)c); }
 
 	private static void ReleaseHeld(int* p)
 	{

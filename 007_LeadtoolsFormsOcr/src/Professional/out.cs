@@ -261,7 +261,7 @@ internal unsafe partial class Module1
 	{
 		// The cookie at offset 40 is reset to the sentinel after unadvising, which marks the sink
 		// as not connected.
-		int result = bsa(pUnk, piid, (uint)(*(int*)((byte*)c + 40)));
+		int result = AtlUnadvise(pUnk, piid, (uint)(*(int*)((byte*)c + 40)));
 		*(int*)((byte*)c + 40) = -16843010;
 		return result;
 	}
@@ -280,7 +280,7 @@ internal unsafe partial class Module1
 
 	internal static void ContainerPtrDestruct(ATL.bi* c)
 	{
-		bse((ATL.dc*)c);
+		ContainerPtrRelease((ATL.dc*)c);
 	}
 
 	internal static ATL.de* ConnectionPointPtrBaseConstruct(ATL.de* c)
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
 
 	internal static void ConnectionPointPtrDestruct(ATL.bj* c)
 	{
-		bsi((ATL.de*)c);
+		ConnectionPointPtrRelease((ATL.de*)c);
 	}
 
 	internal static IConnectionPointContainer** ContainerPtrAddress(ATL.dc* c)
@@ -340,9 +340,9 @@ internal unsafe partial class Module1
 		int notConnected = result;
 		if (notConnected == 0)
 		{
-			bnn(-2147467259);
+			_com_issue_error(-2147467259);
 		}
-		result = bso(pUnk, (IUnknown*)c, piid, (uint*)((byte*)c + 40));
+		result = AtlAdvise(pUnk, (IUnknown*)c, piid, (uint*)((byte*)c + 40));
 		return result;
 	}
 
@@ -482,7 +482,7 @@ internal unsafe partial struct _bstr_t
 	[SpecialName]
 	public static void CopyConstruct(_bstr_t* c, _bstr_t* e)
 	{
-		Module1.bnd(c, e);
+		Module1.BstrCopy(c, e);
 	}
 
 	[SpecialName]

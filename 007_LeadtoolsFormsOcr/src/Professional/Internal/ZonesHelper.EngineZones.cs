@@ -67,7 +67,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
       /// </summary>
       static void ToEngineZone(OcrEngine engine, ref OcrZone zone, tagZONE* z, int dpiX, int dpiY)
       {
-         Module1.bqp(z, 0, (uint)sizeof(tagZONE));
+         Module1.memset(z, 0, (uint)sizeof(tagZONE));
          Rectangle rc = zone.Bounds.ToRectangle(dpiX, dpiY);
          z->left = rc.Left;
          z->top = rc.Top;

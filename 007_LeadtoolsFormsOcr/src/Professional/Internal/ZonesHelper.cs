@@ -137,7 +137,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
       {
          // GetZoneInfo will check the wFlags and if 0, will use the filter and language from the page
          // So make sure it is empty
-         Module1.bqp(zone, 0, (uint)sizeof(tagZONE));
+         Module1.memset(zone, 0, (uint)sizeof(tagZONE));
 
          // Execute the engine call
          tagRECERR result = Module1.bvz(engine.RecHelper, hpage, tagIMAGEINDEX.IMAGE_ORIGINAL, zone, index);
@@ -663,7 +663,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
       {
          OcrSpellCheckManager spellCheckManager = engine.SpellCheckManager as OcrSpellCheckManager;
          if (spellCheckManager.IsEnabledQuick)
-            z->Extra1 = Module1.ut;
+            z->Extra1 = Module1.CheckWordCallbackPtr;
       }
    }
 }
