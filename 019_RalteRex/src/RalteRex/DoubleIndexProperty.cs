@@ -41,7 +41,7 @@ namespace RalteRex
 			{
 				try
 				{
-					_DoubleData[Index] = (double)value;
+					_DoubleData[Index] = value;
 				}
 				catch (System.Exception Ex)
 				{

@@ -879,7 +879,7 @@ namespace RalteRex
          }
       }
       public static Leadtools.RasterColor x = new Leadtools.RasterColor(128, 128, 128);
-      public static RasterColor y = new RasterColor((object)x);
+      public static RasterColor y = new RasterColor(x);
    }
 
    // --------------------------------------------------------------------

@@ -41,7 +41,7 @@ namespace RalteRex
 			{
 				try
 				{
-					_Int16Data[Index] = (short)value;
+					_Int16Data[Index] = value;
 				}
 				catch (System.Exception Ex)
 				{

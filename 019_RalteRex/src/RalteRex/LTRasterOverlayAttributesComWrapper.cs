@@ -81,19 +81,19 @@ namespace RalteRex
 		string IRasterOverlayAttributes.ActivationLayer
 		{
 			get { return _theObject.ActivationLayer; }
-			set { _theObject.ActivationLayer = (System.String)value; }
+			set { _theObject.ActivationLayer = value; }
 		}
 
 		int IRasterOverlayAttributes.ImageFrameOrigin
 		{
 			get { return _theObject.ImageFrameOrigin; }
-			set { _theObject.ImageFrameOrigin = (System.Int32)value; }
+			set { _theObject.ImageFrameOrigin = value; }
 		}
 
 		int IRasterOverlayAttributes.FramesInOverlay
 		{
 			get { return _theObject.FramesInOverlay; }
-			set { _theObject.FramesInOverlay = (System.Int32)value; }
+			set { _theObject.FramesInOverlay = value; }
 		}
 
 		double IRasterOverlayAttributes.RoiStandardDeviation
@@ -111,73 +111,73 @@ namespace RalteRex
 		int IRasterOverlayAttributes.RoiArea
 		{
 			get { return _theObject.RoiArea; }
-			set { _theObject.RoiArea = (System.Int32)value; }
+			set { _theObject.RoiArea = value; }
 		}
 
 		string IRasterOverlayAttributes.Label
 		{
 			get { return _theObject.Label; }
-			set { _theObject.Label = (System.String)value; }
+			set { _theObject.Label = value; }
 		}
 
 		string IRasterOverlayAttributes.Subtype
 		{
 			get { return _theObject.Subtype; }
-			set { _theObject.Subtype = (System.String)value; }
+			set { _theObject.Subtype = value; }
 		}
 
 		string IRasterOverlayAttributes.Description
 		{
 			get { return _theObject.Description; }
-			set { _theObject.Description = (System.String)value; }
+			set { _theObject.Description = value; }
 		}
 
 		int IRasterOverlayAttributes.BitsAllocated
 		{
 			get { return _theObject.BitsAllocated; }
-			set { _theObject.BitsAllocated = (System.Int32)value; }
+			set { _theObject.BitsAllocated = value; }
 		}
 
 		string IRasterOverlayAttributes.Type
 		{
 			get { return _theObject.Type; }
-			set { _theObject.Type = (System.String)value; }
+			set { _theObject.Type = value; }
 		}
 
 		int IRasterOverlayAttributes.Columns
 		{
 			get { return _theObject.Columns; }
-			set { _theObject.Columns = (System.Int32)value; }
+			set { _theObject.Columns = value; }
 		}
 
 		int IRasterOverlayAttributes.Rows
 		{
 			get { return _theObject.Rows; }
-			set { _theObject.Rows = (System.Int32)value; }
+			set { _theObject.Rows = value; }
 		}
 
 		int IRasterOverlayAttributes.BitPosition
 		{
 			get { return _theObject.BitPosition; }
-			set { _theObject.BitPosition = (System.Int32)value; }
+			set { _theObject.BitPosition = value; }
 		}
 
 		bool IRasterOverlayAttributes.UseBitPlane
 		{
 			get { return _theObject.UseBitPlane; }
-			set { _theObject.UseBitPlane = (System.Boolean)value; }
+			set { _theObject.UseBitPlane = value; }
 		}
 
 		bool IRasterOverlayAttributes.AutoProcess
 		{
 			get { return _theObject.AutoProcess; }
-			set { _theObject.AutoProcess = (System.Boolean)value; }
+			set { _theObject.AutoProcess = value; }
 		}
 
 		bool IRasterOverlayAttributes.AutoPaint
 		{
 			get { return _theObject.AutoPaint; }
-			set { _theObject.AutoPaint = (System.Boolean)value; }
+			set { _theObject.AutoPaint = value; }
 		}
 
 		/// <summary>
@@ -198,7 +198,7 @@ namespace RalteRex
 		RalteRex.Point IRasterOverlayAttributes.Origin
 		{
 			get { return Point.FromPoint(_theObject.Origin); }
-			set { _theObject.Origin = (System.Drawing.Point)value.ToPoint(); }
+			set { _theObject.Origin = value.ToPoint(); }
 		}
 
 		#endregion

@@ -64,37 +64,37 @@ namespace RalteRex
 		int IRasterRegionXForm.YOffset
 		{
 			get { return _theObject.YOffset; }
-			set { _theObject.YOffset = (System.Int32)value; }
+			set { _theObject.YOffset = value; }
 		}
 
 		int IRasterRegionXForm.XOffset
 		{
 			get { return _theObject.XOffset; }
-			set { _theObject.XOffset = (System.Int32)value; }
+			set { _theObject.XOffset = value; }
 		}
 
 		int IRasterRegionXForm.YScalarDenominator
 		{
 			get { return _theObject.YScalarDenominator; }
-			set { _theObject.YScalarDenominator = (System.Int32)value; }
+			set { _theObject.YScalarDenominator = value; }
 		}
 
 		int IRasterRegionXForm.YScalarNumerator
 		{
 			get { return _theObject.YScalarNumerator; }
-			set { _theObject.YScalarNumerator = (System.Int32)value; }
+			set { _theObject.YScalarNumerator = value; }
 		}
 
 		int IRasterRegionXForm.XScalarDenominator
 		{
 			get { return _theObject.XScalarDenominator; }
-			set { _theObject.XScalarDenominator = (System.Int32)value; }
+			set { _theObject.XScalarDenominator = value; }
 		}
 
 		int IRasterRegionXForm.XScalarNumerator
 		{
 			get { return _theObject.XScalarNumerator; }
-			set { _theObject.XScalarNumerator = (System.Int32)value; }
+			set { _theObject.XScalarNumerator = value; }
 		}
 
 		RasterViewPerspective IRasterRegionXForm.ViewPerspective

@@ -119,7 +119,7 @@ namespace RalteRex
 		{
 			// Builds from the wrapped toolkit image of the source wrapper. A null srcImage throws
 			// NullReferenceException here.
-			_theObject = new Leadtools.RasterImage((Leadtools.RasterImage)srcImage._theObject);
+			_theObject = new Leadtools.RasterImage(srcImage._theObject);
 		}
 
 		void IRasterImage.Ctor(System.Drawing.Image srcImage)
@@ -148,7 +148,7 @@ namespace RalteRex
 						bitsPerPixel,
 						(Leadtools.RasterByteOrder)order,
 						(Leadtools.RasterViewPerspective)viewPerspective,
-						(Leadtools.RasterColor[])_palette,
+						_palette,
 						userData,
 						(long)(_userDataBuffer == null ? 0 : _userDataBuffer.Length));
 				}
@@ -161,7 +161,7 @@ namespace RalteRex
 						bitsPerPixel,
 						(Leadtools.RasterByteOrder)order,
 						(Leadtools.RasterViewPerspective)viewPerspective,
-						(Leadtools.RasterColor[])_palette,
+						_palette,
 						IntPtr.Zero,
 						0);
 				}
@@ -259,7 +259,7 @@ namespace RalteRex
 
 		object IRasterImage.DitherData
 		{
-			get { return (object)_theObject.DitherData; }
+			get { return _theObject.DitherData; }
 		}
 
 		bool IRasterImage.IsGray
@@ -355,7 +355,7 @@ namespace RalteRex
 
 		object IRasterImage.Data
 		{
-			get { return (object)_theObject.Data; }
+			get { return _theObject.Data; }
 		}
 
 		RasterDitheringMethod IRasterImage.DitheringMethod
@@ -971,7 +971,7 @@ namespace RalteRex
 				}
 
 				// Uses the Points buffer. Set PointsCount and fill the points before calling.
-				_theObject.AddPolygonToRegion(xformObj, (System.Drawing.Point[])_points, (System.Drawing.Drawing2D.FillMode)fillMode, (Leadtools.RasterRegionCombineMode)combineMode);
+				_theObject.AddPolygonToRegion(xformObj, _points, (System.Drawing.Drawing2D.FillMode)fillMode, (Leadtools.RasterRegionCombineMode)combineMode);
 			}
 			catch (Exception ex)
 			{
@@ -990,7 +990,7 @@ namespace RalteRex
 				}
 
 				// Uses the same Points buffer as AddPolygonToRegion.
-				_theObject.AddCurveToRegion(xformObj, (System.Drawing.Point[])_points, tension, (System.Drawing.Drawing2D.FillMode)fillMode, (Leadtools.RasterRegionCombineMode)combineMode);
+				_theObject.AddCurveToRegion(xformObj, _points, tension, (System.Drawing.Drawing2D.FillMode)fillMode, (Leadtools.RasterRegionCombineMode)combineMode);
 			}
 			catch (Exception ex)
 			{
@@ -1027,7 +1027,7 @@ namespace RalteRex
 				}
 
 				// Uses the same Points buffer as AddPolygonToRegion.
-				_theObject.AddBeziersToRegion(xformObj, (System.Drawing.Point[])_points, (System.Drawing.Drawing2D.FillMode)fillMode, (Leadtools.RasterRegionCombineMode)combineMode);
+				_theObject.AddBeziersToRegion(xformObj, _points, (System.Drawing.Drawing2D.FillMode)fillMode, (Leadtools.RasterRegionCombineMode)combineMode);
 			}
 			catch (Exception ex)
 			{
@@ -1221,14 +1221,12 @@ namespace RalteRex
 		{
 			try
 			{
-				int ret = 0;
 				// Converts the COM short run buffer to UInt16 bit for bit before the write. A
 				// value of -1 arrives as 65535. With no buffer, an empty array is passed.
 				UInt16[] tempCRB = new UInt16[_rowColCompressedrunBuffer == null ? 0 : _rowColCompressedrunBuffer.Length];
 				if (_rowColCompressedrunBuffer != null)
 					Buffer.BlockCopy(_rowColCompressedrunBuffer, 0, tempCRB, 0, tempCRB.Length * sizeof(short));
-				ret = _theObject.SetRowColumnCompressed(_rowColCompressedworkBuffer, tempCRB, runBufferOffset, row, column, width);
-				return ret;
+				return _theObject.SetRowColumnCompressed(_rowColCompressedworkBuffer, tempCRB, runBufferOffset, row, column, width);
 			}
 			catch (Exception ex)
 			{
@@ -1795,7 +1793,7 @@ namespace RalteRex
 		{
 			// Wraps the field even when it is null, unlike the byte buffers, which return null
 			// when unallocated.
-			get { return (IRasterColorIndexProperty)new RasterColorIndexProperty(_palette); }
+			get { return new RasterColorIndexProperty(_palette); }
 		}
 
 		int IRasterImage.PaletteCount
@@ -1821,7 +1819,7 @@ namespace RalteRex
 
 		IRasterColorIndexProperty IRasterImage.LookupTable
 		{
-			get { return (IRasterColorIndexProperty)new RasterColorIndexProperty(_lookupTable); }
+			get { return new RasterColorIndexProperty(_lookupTable); }
 		}
 
 		int IRasterImage.LookupTableCount
@@ -1870,7 +1868,7 @@ namespace RalteRex
 
 		IPointsIndexProperty IRasterImage.Points
 		{
-			get { return (IPointsIndexProperty)new RalteRex.Points(_points); }
+			get { return new RalteRex.Points(_points); }
 		}
 
 		int IRasterImage.PointsCount
@@ -2232,7 +2230,7 @@ namespace RalteRex
 
 		IRasterColorIndexProperty IRasterImage.PaintColorsPalette
 		{
-			get { return (IRasterColorIndexProperty)new RasterColorIndexProperty(_paintColorsPalette); }
+			get { return new RasterColorIndexProperty(_paintColorsPalette); }
 		}
 
 		int IRasterImage.PaintColorsPaletteCount

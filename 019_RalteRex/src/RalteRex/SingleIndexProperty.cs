@@ -41,7 +41,7 @@ namespace RalteRex
 			{
 				try
 				{
-					_SingleData[Index] = (float)value;
+					_SingleData[Index] = value;
 				}
 				catch (System.Exception Ex)
 				{
