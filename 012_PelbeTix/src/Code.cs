@@ -370,7 +370,7 @@ namespace PelbeTix
       {
          get
          {
-            return new RalteRex.RasterColor((object)_theObject.AnimationBackground);
+            return new RalteRex.RasterColor(_theObject.AnimationBackground);
          }
          set
          {
