@@ -352,17 +352,15 @@ namespace FendeVio
 		{
 			get 
 			{
-				ByteIndexProperty ret = null;
 				// A null array is reported as a null interface rather than an empty wrapper, so
 				// COM clients see Nothing.
 				if (_theObject.OutputProfileData == null)
 				{
-					return (RalteRex.IByteIndexProperty)ret;
+					return null;
 				}
 				// The wrapper holds the same byte array, so writes through it change the profile
 				// data in place.
-				ret = new ByteIndexProperty(_theObject.OutputProfileData);
-				return (RalteRex.IByteIndexProperty)ret;
+				return new ByteIndexProperty(_theObject.OutputProfileData);
 			}
 		}
 
@@ -391,13 +389,11 @@ namespace FendeVio
 		{
 			get 
 			{
-				ByteIndexProperty ret = null;
 				if (_theObject.InputProfileData == null)
 				{
-					return (RalteRex.IByteIndexProperty)ret;
+					return null;
 				}
-				ret = new ByteIndexProperty(_theObject.InputProfileData);
-				return (RalteRex.IByteIndexProperty)ret;
+				return new ByteIndexProperty(_theObject.InputProfileData);
 			}
 		}
 
@@ -612,15 +608,13 @@ namespace FendeVio
 		{
 			get 
 			{
-				Int32IndexProperty ret = null;
 				// A null Offsets array is returned as a null interface instead of an empty
 				// wrapper.
 				if (_theObject.Offsets == null)
 				{
-					return (RalteRex.IInt32IndexProperty)ret;
+					return null;
 				}
-				ret = new Int32IndexProperty(_theObject.Offsets);
-				return (RalteRex.IInt32IndexProperty)ret;
+				return new Int32IndexProperty(_theObject.Offsets);
 			}
 		}
 

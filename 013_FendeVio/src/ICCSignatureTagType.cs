@@ -41,7 +41,7 @@ namespace FendeVio
       void IIccSignatureTagType.Ctor(int signature)
       {
          
-         _theObject = new Leadtools.ColorConversion.IccSignatureTagType((int)signature);
+         _theObject = new Leadtools.ColorConversion.IccSignatureTagType(signature);
       }
       
       int IIccSignatureTagType.Signature
@@ -52,7 +52,7 @@ namespace FendeVio
          }
          set
          {
-            _theObject.Signature = (int)value;
+            _theObject.Signature = value;
          }
       }
 

@@ -326,7 +326,7 @@ namespace FendeVio
          }
          set
          {
-            _theObject.Size = (int)value;
+            _theObject.Size = value;
          }
       }
       int IIccTag.Offset
@@ -337,7 +337,7 @@ namespace FendeVio
          }
          set
          {
-            _theObject.Offset = (int)value;
+            _theObject.Offset = value;
          }
       }
       int IIccTag.Signature
@@ -348,7 +348,7 @@ namespace FendeVio
          }
          set
          {
-            _theObject.Signature = (int)value;
+            _theObject.Signature = value;
          }
       }
       
@@ -359,7 +359,7 @@ namespace FendeVio
       {
          get
          {
-            return new IccTag((object)Leadtools.ColorConversion.IccTag.Empty);
+            return new IccTag(Leadtools.ColorConversion.IccTag.Empty);
          }
       }
 

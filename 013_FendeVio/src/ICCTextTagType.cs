@@ -53,7 +53,7 @@ namespace FendeVio
          }
          set
          {
-            _theObject.Text = (string)value;
+            _theObject.Text = value;
          }
       }
       

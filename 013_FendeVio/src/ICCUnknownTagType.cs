@@ -92,7 +92,7 @@ namespace FendeVio
       void IIccUnknownTagType.ChangeSignature(int signature)
       {
          
-         _theObject.ChangeSignature((int)signature);
+         _theObject.ChangeSignature(signature);
       }
       IIccTagTypeBase IIccUnknownTagType.IccTagTypeBase
       {

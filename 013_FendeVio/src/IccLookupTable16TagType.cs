@@ -102,7 +102,7 @@ namespace FendeVio
 					return null;
 				}
 
-				return (FendeVio.IIccTagTypeBase)new IccTagTypeBase(this.TheObject);
+				return new IccTagTypeBase(this.TheObject);
 			}
 		}
 

@@ -134,7 +134,7 @@ namespace FendeVio
            get
            {
                // Each call wraps the library's Empty value in a new wrapper.
-               return new IccProfileDescription((object)Leadtools.ColorConversion.IccProfileDescription.Empty);
+               return new IccProfileDescription(Leadtools.ColorConversion.IccProfileDescription.Empty);
            }
        }
  

@@ -66,7 +66,7 @@ namespace FendeVio
        {
            get
            {
-               return new IccProfileSequenceDescription((object)Leadtools.ColorConversion.IccProfileSequenceDescription.Empty);
+               return new IccProfileSequenceDescription(Leadtools.ColorConversion.IccProfileSequenceDescription.Empty);
            }
        }
  

@@ -77,7 +77,7 @@ namespace FendeVio
       {
          get
          {
-            return new IccTagList((object)Leadtools.ColorConversion.IccTagList.Empty);
+            return new IccTagList(Leadtools.ColorConversion.IccTagList.Empty);
          }
       }
 
