@@ -59,7 +59,7 @@ namespace AlvoRia
 			// The enum cast is numeric, so the interop enum values must stay equal to the
 			// library's. C# does not check the value, and an undefined number reaches the library
 			// as it is.
-			_theObject = new Leadtools.ImageProcessing.Color.AdaptiveContrastCommand((Int32)dimension, (Int32)amount, (Leadtools.ImageProcessing.Color.AdaptiveContrastCommandType)type);
+			_theObject = new Leadtools.ImageProcessing.Color.AdaptiveContrastCommand(dimension, amount, (Leadtools.ImageProcessing.Color.AdaptiveContrastCommandType)type);
 		}
 
 		AdaptiveContrastCommandType IAdaptiveContrastCommand.Type
@@ -82,7 +82,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Amount = (Int32)value;
+				_theObject.Amount = value;
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Dimension = (Int32)value;
+				_theObject.Dimension = value;
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace AlvoRia
 					// Replaces the array with a new one of this length. Every entry starts at 0
 					// and earlier factors are discarded. A negative count throws OverflowException
 					// from the allocation, and the catch above does not take that exception.
-					_theObject.Factor = new Int32[(Int32)value];
+					_theObject.Factor = new Int32[value];
 				}
 				catch(System.ArgumentException ae)
 				{
@@ -360,7 +360,7 @@ namespace AlvoRia
 		/// </summary>
 		void IAdjustTintCommand.Ctor(Int32 angleA, Int32 angleB)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.AdjustTintCommand((Int32)angleA, (Int32)angleB);
+			_theObject = new Leadtools.ImageProcessing.Color.AdjustTintCommand(angleA, angleB);
 		}
 
 		Int32 IAdjustTintCommand.AngleB
@@ -371,7 +371,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.AngleB = (Int32)value;
+				_theObject.AngleB = value;
 			}
 		}
 
@@ -383,7 +383,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.AngleA = (Int32)value;
+				_theObject.AngleA = value;
 			}
 		}
 
@@ -438,7 +438,7 @@ namespace AlvoRia
 		/// </summary>
 		void IApplyMathematicalLogicCommand.Ctor(Int32 factor, ApplyMathematicalLogicCommandFlags flags)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.ApplyMathematicalLogicCommand((Int32)factor, (Leadtools.ImageProcessing.Color.ApplyMathematicalLogicCommandFlags)flags);
+			_theObject = new Leadtools.ImageProcessing.Color.ApplyMathematicalLogicCommand(factor, (Leadtools.ImageProcessing.Color.ApplyMathematicalLogicCommandFlags)flags);
 		}
 
 		ApplyMathematicalLogicCommandFlags IApplyMathematicalLogicCommand.Flags
@@ -461,7 +461,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Factor = (Int32)value;
+				_theObject.Factor = value;
 			}
 		}
 
@@ -569,7 +569,7 @@ namespace AlvoRia
 		/// </summary>
 		void IAutoColorLevelCommand.Ctor(Int32 blackClip, Int32 whiteClip, AutoColorLevelCommandType type, AutoColorLevelCommandFlags flag)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.AutoColorLevelCommand((Int32)blackClip, (Int32)whiteClip, (Leadtools.ImageProcessing.Color.AutoColorLevelCommandType)type, (Leadtools.ImageProcessing.Color.AutoColorLevelCommandFlags)flag);
+			_theObject = new Leadtools.ImageProcessing.Color.AutoColorLevelCommand(blackClip, whiteClip, (Leadtools.ImageProcessing.Color.AutoColorLevelCommandType)type, (Leadtools.ImageProcessing.Color.AutoColorLevelCommandFlags)flag);
 		}
 
 		/// <summary>
@@ -589,7 +589,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.WhiteClip = (Int32)value;
+				_theObject.WhiteClip = value;
 			}
 		}
 
@@ -601,7 +601,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.BlackClip = (Int32)value;
+				_theObject.BlackClip = value;
 			}
 		}
 
@@ -918,7 +918,7 @@ namespace AlvoRia
 		/// </summary>
 		void IChangeContrastCommand.Ctor(Int32 contrast)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.ChangeContrastCommand((Int32)contrast);
+			_theObject = new Leadtools.ImageProcessing.Color.ChangeContrastCommand(contrast);
 		}
 
 		Int32 IChangeContrastCommand.Contrast
@@ -929,7 +929,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Contrast = (Int32)value;
+				_theObject.Contrast = value;
 			}
 		}
 
@@ -984,7 +984,7 @@ namespace AlvoRia
 		/// </summary>
 		void IChangeHueCommand.Ctor(Int32 angle)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.ChangeHueCommand((Int32)angle);
+			_theObject = new Leadtools.ImageProcessing.Color.ChangeHueCommand(angle);
 		}
 
 		Int32 IChangeHueCommand.Angle
@@ -995,7 +995,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Angle = (Int32)value;
+				_theObject.Angle = value;
 			}
 		}
 
@@ -1054,7 +1054,7 @@ namespace AlvoRia
 		/// </summary>
 		void IChangeHueSaturationIntensityCommandData.Ctor(Int32 hue, Int32 saturation, Int32 intensity, Int32 outerLow, Int32 outerHigh, Int32 innerLow, Int32 innerHigh)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommandData((Int32)hue, (Int32)saturation, (Int32)intensity, (Int32)outerLow, (Int32)outerHigh, (Int32)innerLow, (Int32)innerHigh);
+			_theObject = new Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommandData(hue, saturation, intensity, outerLow, outerHigh, innerLow, innerHigh);
 		}
 
 		Int32 IChangeHueSaturationIntensityCommandData.InnerHigh
@@ -1065,7 +1065,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.InnerHigh = (Int32)value;
+				_theObject.InnerHigh = value;
 			}
 		}
 
@@ -1077,7 +1077,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.InnerLow = (Int32)value;
+				_theObject.InnerLow = value;
 			}
 		}
 
@@ -1089,7 +1089,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.OuterHigh = (Int32)value;
+				_theObject.OuterHigh = value;
 			}
 		}
 
@@ -1101,7 +1101,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.OuterLow = (Int32)value;
+				_theObject.OuterLow = value;
 			}
 		}
 
@@ -1113,7 +1113,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Intensity = (Int32)value;
+				_theObject.Intensity = value;
 			}
 		}
 
@@ -1125,7 +1125,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Saturation = (Int32)value;
+				_theObject.Saturation = value;
 			}
 		}
 
@@ -1137,7 +1137,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Hue = (Int32)value;
+				_theObject.Hue = value;
 			}
 		}
 
@@ -1198,7 +1198,7 @@ namespace AlvoRia
 		/// </summary>
 		void IChangeHueSaturationIntensityCommand.Ctor(Int32 hue, Int32 saturation, Int32 intensity)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommand((Int32)hue, (Int32)saturation, (Int32)intensity, _theObject.Data);
+			_theObject = new Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommand(hue, saturation, intensity, _theObject.Data);
 		}
 
 		/// <summary>
@@ -1241,7 +1241,7 @@ namespace AlvoRia
 					// entries are discarded, so each slot must be assigned through Data before the
 					// command runs. A negative count throws OverflowException, which the catch
 					// does not take.
-					_theObject.Data = new Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommandData[(Int32)value];
+					_theObject.Data = new Leadtools.ImageProcessing.Color.ChangeHueSaturationIntensityCommandData[value];
 				}
 				catch(System.ArgumentException ae)
 				{
@@ -1258,7 +1258,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Intensity = (Int32)value;
+				_theObject.Intensity = value;
 			}
 		}
 
@@ -1270,7 +1270,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Saturation = (Int32)value;
+				_theObject.Saturation = value;
 			}
 		}
 
@@ -1282,7 +1282,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Hue = (Int32)value;
+				_theObject.Hue = value;
 			}
 		}
 
@@ -1336,7 +1336,7 @@ namespace AlvoRia
 		/// </summary>
 		void IChangeIntensityCommand.Ctor(Int32 brightness)
 		{
-			_theObject = new Leadtools.ImageProcessing.Color.ChangeIntensityCommand((Int32)brightness);
+			_theObject = new Leadtools.ImageProcessing.Color.ChangeIntensityCommand(brightness);
 		}
 
 		Int32 IChangeIntensityCommand.Brightness
@@ -1347,7 +1347,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Brightness = (Int32)value;
+				_theObject.Brightness = value;
 			}
 		}
 

@@ -137,7 +137,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.HighThreshold = (System.Int32)value;
+				_theObject.HighThreshold = value;
 			}
 		}// high
 
@@ -149,7 +149,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.LowThreshold = (System.Int32)value;
+				_theObject.LowThreshold = value;
 			}
 		}// low
 

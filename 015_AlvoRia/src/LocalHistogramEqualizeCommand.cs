@@ -80,7 +80,7 @@ namespace AlvoRia
 		{
 			// Replaces the command and drops any earlier property settings; the casts are identity
 			// casts, kept for symmetry.
-			_theObject = new Leadtools.ImageProcessing.Color.LocalHistogramEqualizeCommand((System.Int32)width, (System.Int32)height, (System.Int32)widthExtension, (System.Int32)heightExtension, (System.Int32)smooth, (Leadtools.ImageProcessing.Color.HistogramEqualizeType)type);
+			_theObject = new Leadtools.ImageProcessing.Color.LocalHistogramEqualizeCommand(width, height, widthExtension, heightExtension, smooth, (Leadtools.ImageProcessing.Color.HistogramEqualizeType)type);
 		}
 
 
@@ -108,7 +108,7 @@ namespace AlvoRia
 			{
 				// Values go to the library command unchanged, and any range rules are enforced
 				// there.
-				_theObject.Smooth = (System.Int32)value;
+				_theObject.Smooth = value;
 			}
 		}// smooth
 
@@ -120,7 +120,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.HeightExtension = (System.Int32)value;
+				_theObject.HeightExtension = value;
 			}
 		}// heightExtension
 
@@ -132,7 +132,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.WidthExtension = (System.Int32)value;
+				_theObject.WidthExtension = value;
 			}
 		}// widthExtension
 
@@ -144,7 +144,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Height = (System.Int32)value;
+				_theObject.Height = value;
 			}
 		}// height
 
@@ -156,7 +156,7 @@ namespace AlvoRia
 			}
 			set
 			{
-				_theObject.Width = (System.Int32)value;
+				_theObject.Width = value;
 			}
 		}// width
 

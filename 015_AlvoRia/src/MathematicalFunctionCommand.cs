@@ -70,7 +70,7 @@ namespace AlvoRia
 		void IMathematicalFunctionCommand.Ctor(MathematicalFunctionCommandType type, Int32 factor)
 		{
 			// Builds a new command, and any factor or type set earlier is discarded.
-			_theObject = new Leadtools.ImageProcessing.Color.MathematicalFunctionCommand((Leadtools.ImageProcessing.Color.MathematicalFunctionCommandType)type, (System.Int32)factor);
+			_theObject = new Leadtools.ImageProcessing.Color.MathematicalFunctionCommand((Leadtools.ImageProcessing.Color.MathematicalFunctionCommandType)type, factor);
 		}
 
 
@@ -84,7 +84,7 @@ namespace AlvoRia
 			{
 				// The factor is not validated here, so out-of-range values fail only where the
 				// library checks them.
-				_theObject.Factor = (System.Int32)value;
+				_theObject.Factor = value;
 			}
 		}// factor
 

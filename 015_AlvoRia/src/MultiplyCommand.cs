@@ -68,7 +68,7 @@ namespace AlvoRia
 		{
 			// Replaces the wrapped command, so an earlier RasterCommand wrapper still refers to
 			// the old one.
-			_theObject = new Leadtools.ImageProcessing.Color.MultiplyCommand((System.Int32)factor);
+			_theObject = new Leadtools.ImageProcessing.Color.MultiplyCommand(factor);
 		}
 
 
@@ -81,7 +81,7 @@ namespace AlvoRia
 			set
 			{
 				// The value reaches the library command unchanged, with no range check here.
-				_theObject.Factor = (System.Int32)value;
+				_theObject.Factor = value;
 			}
 		}// factor
 

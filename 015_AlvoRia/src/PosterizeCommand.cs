@@ -68,7 +68,7 @@ namespace AlvoRia
 		{
 			// Replaces the wrapped command, so earlier RasterCommand wrappers keep the previous
 			// object.
-			_theObject = new Leadtools.ImageProcessing.Color.PosterizeCommand((System.Int32)levels);
+			_theObject = new Leadtools.ImageProcessing.Color.PosterizeCommand(levels);
 		}
 
 
@@ -82,7 +82,7 @@ namespace AlvoRia
 			{
 				// The level count is not checked here; the library command decides which values it
 				// accepts.
-				_theObject.Levels = (System.Int32)value;
+				_theObject.Levels = value;
 			}
 		}// levels
 

@@ -87,7 +87,7 @@ namespace AlvoRia
 			// Only the table length comes from the caller. The current mask, hue, saturation and
 			// value tables carry over to the new command, so size and fill them before or after
 			// Ctor as needed.
-			_theObject = new Leadtools.ImageProcessing.Color.RemapHueCommand(_theObject.Mask,_theObject.HueTable,_theObject.SaturationTable,_theObject.ValueTable,(System.Int32)lookUpTableLength);
+			_theObject = new Leadtools.ImageProcessing.Color.RemapHueCommand(_theObject.Mask,_theObject.HueTable,_theObject.SaturationTable,_theObject.ValueTable,lookUpTableLength);
 		}
 
 
@@ -101,7 +101,7 @@ namespace AlvoRia
 			{
 				// Changing the table length does not resize the four tables; their Count
 				// properties are set separately.
-				_theObject.LookUpTableLength = (System.Int32)value;
+				_theObject.LookUpTableLength = value;
 			}
 		}// lookUpTableLength
 

@@ -69,7 +69,7 @@ namespace AlvoRia
       {
          // The cast to Object selects the internal wrapping constructor instead of a conversion;
          // each read returns a new wrapper around the library's empty value.
-         get { return new SelectiveColorCommandData((Object)Leadtools.ImageProcessing.Color.SelectiveColorCommandData.Empty); }
+         get { return new SelectiveColorCommandData(Leadtools.ImageProcessing.Color.SelectiveColorCommandData.Empty); }
       }
    }
 }
