@@ -40,7 +40,7 @@ namespace dalvoTo
 		}
 
 		/// <summary>
-		/// Called by 030 (TerminWatcher.30.cs) but not among the members of this fragment; its DispId is unknown.
+		/// Called by 030 (TerminWatcher.SystemInfoAndCommands.cs) but not among the members of this fragment; its DispId is unknown.
 		/// </summary>
 		void ColFuelleSQL(ref string SqlAbfrage);
 	}

@@ -17,7 +17,7 @@ namespace dalvoTo
 		enmMVZ,
 		enmMultiPraxis,
 		enmMultiService
-		// Called by 030 (TerminWatcher.16.cs, licence renewal through Chiffriere) but not among the members of this fragment
+		// Called by 030 (TerminWatcher.UpgradeAndRestore.cs, licence renewal through Chiffriere) but not among the members of this fragment
 		// (added here with its comma first, so that the line above stays as it is); its value in the component is unknown.
 		, ProgrammTypNo123Link
 	}

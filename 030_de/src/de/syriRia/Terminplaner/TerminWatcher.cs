@@ -921,7 +921,7 @@ namespace de.syriRia.Terminplaner
 
         #region enums
 
-        /* Left out of the build: the enmBackupTypTimerJob of TerminWatcher.29.cs is built instead (TerminWatcher.22.cs uses its members).
+        /* Left out of the build: the enmBackupTypTimerJob of TerminWatcher.EnumsAndHelpers.cs is built instead (TerminWatcher.TimerJobs.cs uses its members).
         private enum enmBackupTypTimerJob
         {
             NONE = 0,
