@@ -48,9 +48,9 @@ namespace de.syriRia.Terminplaner
                 TabellenName = belTerminMaster.TabellenName,
                 SMSVersendet = belTerminMaster.SMSVersendet,
                 EMailVersendet = belTerminMaster.EMailVersendet,
-                Aufgerufen = (int)belTerminMaster.Aufgerufen,
-                CheckInModus = (int)belTerminMaster.CheckInModus,
-                AufrufModus = (int)belTerminMaster.AufrufModus,
+                Aufgerufen = belTerminMaster.Aufgerufen,
+                CheckInModus = belTerminMaster.CheckInModus,
+                AufrufModus = belTerminMaster.AufrufModus,
                 NotizETerminal = belTerminMaster.NotizETerminal,
             };
         }
@@ -89,8 +89,8 @@ namespace de.syriRia.Terminplaner
                 EndeBehandlung = belegteTermin.EndeBehandlung,
                 Abbruch = belegteTermin.Abbruch,
                 BelNewPersonal = Create_colBelTerminePersonalModel(belegteTermin.BelNewPersonal),
-                BelNewTerminMaster = (Settings.ModelClasses.IclBelTermineMasterModel)CreateBelTermineMasterModel(belegteTermin.BelNewTerminMaster),
-                Patient = (Settings.ModelClasses.IclPatientModel)CreatePatientModel(belegteTermin.Patient),
+                BelNewTerminMaster = CreateBelTermineMasterModel(belegteTermin.BelNewTerminMaster),
+                Patient = CreatePatientModel(belegteTermin.Patient),
                 NachrichtETerminal = belegteTermin.BelNewTerminMaster.NotizETerminal,
 
                 Notiz = belegteTermin.Notiz,
@@ -212,7 +212,7 @@ namespace de.syriRia.Terminplaner
                 PraxAnzQuartal = methode.PraxAnzQuartal,
 
                 AusfuehrungPointer = methode.AusfuehrungPointer,
-                Ausfuehrung = (Settings.ModelClasses.IclAusfuehrungModel)CreateAusfuehrungModel(methode.Ausfuehrung),
+                Ausfuehrung = CreateAusfuehrungModel(methode.Ausfuehrung),
 
                 Nachbehandlung = methode.Nachbehandlung,
                 GesamtDauer = methode.GesamtDauer,
@@ -267,7 +267,7 @@ namespace de.syriRia.Terminplaner
 
                 // Ausfuehrung and WohnOrt are converted without null checks, so a non-null person
                 // must have both set.
-                result.Ausfuehrung = (Settings.ModelClasses.IclAusfuehrungModel)CreateAusfuehrungModel(person.Ausfuehrung);
+                result.Ausfuehrung = CreateAusfuehrungModel(person.Ausfuehrung);
                 result.Handy = person.Handy;
                 result.email = person.email;
                 result.TabellenName = person.TabellenName;
@@ -280,7 +280,7 @@ namespace de.syriRia.Terminplaner
                 result.PersonenId = person.PersonenId;
                 result.PersonenName = person.PersonenName;
                 result.OrtId = person.OrtId;
-                result.WohnOrt = (Settings.ModelClasses.IclOrtModel)CreateOrtModel(person.WohnOrt);
+                result.WohnOrt = CreateOrtModel(person.WohnOrt);
                 result.KurzText = person.KurzText;
             }
 
@@ -303,7 +303,7 @@ namespace de.syriRia.Terminplaner
                 RaumID = raum.RaumID,
                 Kurzbezeichnung = raum.Kurzbezeichnung,
                 AusfuehrungPointer = raum.AusfuehrungPointer,
-                Ausfuehrung = (Settings.ModelClasses.IclAusfuehrungModel)CreateAusfuehrungModel(raum.Ausfuehrung),
+                Ausfuehrung = CreateAusfuehrungModel(raum.Ausfuehrung),
                 TabellenName = raum.TabellenName,
             };
 
@@ -331,8 +331,8 @@ namespace de.syriRia.Terminplaner
                 Risiko = patient.get_Risiko(),
                 NeuerPatient = patient.get_NeuerPatient(),
                 Privat = patient.Privat,
-                Ort = (Settings.ModelClasses.IclOrtModel)CreateOrtModel(patient.Ort),
-                Behandler = (Settings.ModelClasses.IclPersonModel)CreatePersonModel(patient.Behandler),
+                Ort = CreateOrtModel(patient.Ort),
+                Behandler = CreatePersonModel(patient.Behandler),
                 Handy = patient.Handy,
                 TabellenName = patient.TabellenName,
                 email = patient.email,

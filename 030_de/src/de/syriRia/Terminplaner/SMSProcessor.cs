@@ -66,7 +66,7 @@ namespace de.syriRia.Terminplaner
         {
             SMSTermin termin = new SMSTermin();
             termin.Empfänger = new SMSEmpfängerData(patient.patientname, patient.patientfirstname, patient.patientsex, patient.mobile);
-            termin.TerminData = new TerminData(clTermin.BelegteTermineID, clTermin.Datum, (int)clTermin.GesamtVon);
+            termin.TerminData = new TerminData(clTermin.BelegteTermineID, clTermin.Datum, clTermin.GesamtVon);
             termin.Patient = new PatientData(patient.patientid, patient.patientExtId);
 
             string smsText = SMSMessage.CreatePatientenAufrufSMS(termin, raum, beschreibung);

@@ -262,7 +262,7 @@ namespace de.syriRia.Terminplaner
                         // The patient is loaded only when the mail settings are valid, so an
                         // unconfigured practice returns the settings error before any patient
                         // lookup.
-                        patient = ((IPatientLoader)new PatientOrtGetter(mProviderString)).LoadPatient(patID);
+                        patient = new PatientOrtGetter(mProviderString).LoadPatient(patID);
                         if (string.IsNullOrEmpty(patient.Email))
                         {
                             errmsg = string.Format("Für den Patienten {0}, {1} (ID {2}) wurde keine E-Mail-Adresse angegeben.",
@@ -399,7 +399,7 @@ namespace de.syriRia.Terminplaner
                 string xml = currentDates[i];
 
                 clBelegteTermine termin = new clBelegteTermine();
-                object termin2 = (object)termin;
+                object termin2 = termin;
                 
                 mMyMasterDatabase.WandleXMLStringInObject(ref xml, ref termin2);
                 termin = (clBelegteTermine)termin2;
@@ -411,7 +411,7 @@ namespace de.syriRia.Terminplaner
 
                 xml = currentDates[i];
                 clBelTermineMaster termin3 = new clBelTermineMaster();
-                object termin4 = (object)termin3;
+                object termin4 = termin3;
                 mMyMasterDatabase.WandleXMLStringInObject(ref xml, ref termin4);
 
                 termin3 = (clBelTermineMaster)termin4;

@@ -422,9 +422,9 @@ namespace de.syriRia.Terminplaner
             {
                 switch (xxx1Typ.Name.ToString())
                 {
-                    case "Int32": { xxreadin = (Int32)0; break; }
+                    case "Int32": { xxreadin = 0; break; }
                     case "Int16": { xxreadin = (short)0; break; }
-                    case "Boolean": { xxreadin = (bool)false; break; }
+                    case "Boolean": { xxreadin = false; break; }
                     case "String": { xxreadin = ""; break; }
                     case "Byte": { xxreadin = (Byte)0; break; }
                 }
@@ -557,12 +557,12 @@ namespace de.syriRia.Terminplaner
                 mclBelegterfuerTag.set_ArtVergabe(GibReaderInhaltZuFeldName("ArtVergabe", reader).ToString());
                 // Same double step: unboxed as Int32, narrowed to short, then widened back for the
                 // setter.
-                mclBelegterfuerTag.set_BeginnBehandlung((Int32)(short)(Int32)GibReaderInhaltZuFeldName("BeginnBehandlung", reader));
+                mclBelegterfuerTag.set_BeginnBehandlung((short)(Int32)GibReaderInhaltZuFeldName("BeginnBehandlung", reader));
                 mclBelegterfuerTag.set_BelegteTermineID((Int32)GibReaderInhaltZuFeldName("BelegteTermineID", reader));
                 mclBelegterfuerTag.set_Datum((Int32)GibReaderInhaltZuFeldName("Datum", reader));
                 mclBelegterfuerTag.set_DatumTerminAnlage((Int32)GibReaderInhaltZuFeldName("DatumTerminAnlage", reader));
                 mclBelegterfuerTag.set_EndeBehandlung((short)GibReaderInhaltZuFeldName("EndeBehandlung", reader));
-                mclBelegterfuerTag.set_EndePraxis((Int32)(short)(Int32)GibReaderInhaltZuFeldName("EndePraxis", reader));
+                mclBelegterfuerTag.set_EndePraxis((short)(Int32)GibReaderInhaltZuFeldName("EndePraxis", reader));
                 mclBelegterfuerTag.set_Flag((Int32)GibReaderInhaltZuFeldName("flag", reader));
                 mclBelegterfuerTag.set_geloescht((bool)GibReaderInhaltZuFeldName("geloescht", reader));
                 mclBelegterfuerTag.set_GeraeteID((Int32)GibReaderInhaltZuFeldName("GeraeteID", reader));
@@ -576,12 +576,12 @@ namespace de.syriRia.Terminplaner
                 mclBelegterfuerTag.set_Notiz(GibReaderInhaltZuFeldName("Notiz", reader).ToString());
                 // The column arrives boxed as byte and is unboxed as byte before widening to
                 // short.
-                mclBelegterfuerTag.set_PatArt((short)(byte)GibReaderInhaltZuFeldName("PatArt", reader));
-                mclBelegterfuerTag.set_PatBis((Int32)(short)(Int32)GibReaderInhaltZuFeldName("PatBis", reader));
+                mclBelegterfuerTag.set_PatArt((byte)GibReaderInhaltZuFeldName("PatArt", reader));
+                mclBelegterfuerTag.set_PatBis((short)(Int32)GibReaderInhaltZuFeldName("PatBis", reader));
                 mclBelegterfuerTag.set_PatientenId((Int32)GibReaderInhaltZuFeldName("PatientenId", reader));
                 mclBelegterfuerTag.set_PatName(GibReaderInhaltZuFeldName("PatName", reader).ToString());
                 mclBelegterfuerTag.set_PatNotiz((bool)GibReaderInhaltZuFeldName("PatNotiz", reader));
-                mclBelegterfuerTag.set_PatVon((Int32)(short)(Int32)GibReaderInhaltZuFeldName("PatVon", reader));
+                mclBelegterfuerTag.set_PatVon((short)(Int32)GibReaderInhaltZuFeldName("PatVon", reader));
                 mclBelegterfuerTag.set_PlanId((Int32)GibReaderInhaltZuFeldName("PlanId", reader));
                 mclBelegterfuerTag.set_RaumId((Int32)GibReaderInhaltZuFeldName("RaumID", reader));
                 mclBelegterfuerTag.set_RecallAusgefuehrt((bool)GibReaderInhaltZuFeldName("RecallAusgefuehrt", reader));

@@ -168,8 +168,8 @@ namespace de.syriRia.Terminplaner.Terminland
 				// DTStart und DTEnd berechnen
 				DateTime terminDatum = DateTime.Parse(DB_BEN_Utility.GetUserDate(verlegen.Datum));
 
-				DateTime verlegenAb = DB_BEN_Utility.GetUserUhrzeit((int) verlegen.ZeitVon);
-				DateTime verlegenBis = DB_BEN_Utility.GetUserUhrzeit((int) verlegen.ZeitBis);
+				DateTime verlegenAb = DB_BEN_Utility.GetUserUhrzeit(verlegen.ZeitVon);
+				DateTime verlegenBis = DB_BEN_Utility.GetUserUhrzeit(verlegen.ZeitBis);
 				DateTime dtStart = new DateTime(terminDatum.Year, terminDatum.Month, terminDatum.Day,
 												verlegenAb.Hour, verlegenAb.Minute, verlegenAb.Second);
 				DateTime dtEnd = new DateTime(terminDatum.Year, terminDatum.Month, terminDatum.Day,
