@@ -228,8 +228,7 @@ namespace de.syriRia.Terminplaner
             var dbDate = DB_BEN_Utility.GetDBDate("H");
             Object[] objErg = { patIdToMerge, dbDate };
             GibBelegteTermine(parameters, objErg, SqlAbfrage.PatientenId);
-            var belegteTermine = GibBelegteTermineVonXml(parameters);
-            return belegteTermine;
+            return GibBelegteTermineVonXml(parameters);
         }
 
         private static List<int> GetPatIdsToMerge(SqlConnection conn, DuplicatePatientGroup pat)

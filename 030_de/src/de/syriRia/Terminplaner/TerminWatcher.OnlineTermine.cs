@@ -410,7 +410,7 @@ namespace de.syriRia.Terminplaner
                     löschungsBestätigungen.Add(new TLStornoUndLöschungsBestätigung(termin));
                 }
             }
-            OnlineTermineAbgleichenContainer termineContainer = new OnlineTermineAbgleichenContainer(mProviderString.NonADODBConnectionString)
+            return new OnlineTermineAbgleichenContainer(mProviderString.NonADODBConnectionString)
             {
                 ZuBestätigendeOnlineTermine = buchen,
                 ZuBestätigendeOnlineTermineAnfragen = buchenAnfragen,
@@ -418,7 +418,6 @@ namespace de.syriRia.Terminplaner
                 ZuStornierendeOnlineTermine = stornos,
                 VonTerminlandGelöschteTermine = löschungsBestätigungen,
             };
-            return termineContainer;
         }
 
         /// <summary>
@@ -607,12 +606,11 @@ namespace de.syriRia.Terminplaner
             {
                 stornos.Add(terminIDTL);
             }
-            OnlineTermineAbgleichenContainer termineContainer = new OnlineTermineAbgleichenContainer(mProviderString.NonADODBConnectionString)
+            return new OnlineTermineAbgleichenContainer(mProviderString.NonADODBConnectionString)
             {
                 ZuStornierendeOnlineTermine = stornos,
                 ZuVerlegendeTermine = verlegen,
             };
-            return termineContainer;
         }
 
         /// <summary>

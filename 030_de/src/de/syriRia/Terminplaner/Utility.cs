@@ -151,8 +151,7 @@ namespace de.syriRia.Terminplaner
         public static PraxisInfo GetPraxisInfo()
         {
             var settingsfolder = AppDomain.CurrentDomain.BaseDirectory;
-            PraxisInfo info = PraxisInfo.FromFile(Path.Combine(settingsfolder, "Praxis.ini"));
-            return info;
+            return PraxisInfo.FromFile(Path.Combine(settingsfolder, "Praxis.ini"));
         }
 
         public static string GetRootFolder

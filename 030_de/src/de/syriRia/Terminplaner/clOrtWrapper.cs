@@ -220,14 +220,13 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public string GibXML()
         {
-            var xmlString = "<clOrt/>"
+            return "<clOrt/>"
             + this.OrtId.ToString() + "/>"
             + this.OrtName + "/>"
             + this.Postleitzahl + "/>"
             + this.Vorwahl + "/>"
             + this.Land + "/>"
             + this.Staat + "/>";
-            return xmlString;
         }
 
         #endregion

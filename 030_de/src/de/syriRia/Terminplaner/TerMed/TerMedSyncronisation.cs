@@ -50,8 +50,7 @@ namespace de.syriRia.Terminplaner.TerMed
         public static string GetSyncToken(HttpClient client, int userId)
         {
             string syncTokenXml = CalDavRequests.CreateQuerySyncTokenRequest(client, TerMedXmlHelper.TerMedCSNamespaceUri, GetCalDavUri(userId));
-            string token = TerMedXmlHelper.GetSyncTokenProperty(syncTokenXml);
-            return token;
+            return TerMedXmlHelper.GetSyncTokenProperty(syncTokenXml);
         }
 
         public static List<string> GetChangesForSyncToken(HttpClient client, string syncToken, int userId, string pwd)

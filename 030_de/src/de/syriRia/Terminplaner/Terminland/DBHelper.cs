@@ -705,8 +705,7 @@ namespace de.syriRia.Terminplaner.Terminland
             // Counterpart of the HtmlDecode in LiesOnlineTermineAusDB. TerMed data is stored
             // HTML-encoded and must be decoded on read. If either side changes without the other,
             // the XML handed to TerMedCalendarData no longer matches what was received.
-            SqlXml sqlXmlData = new SqlXml(new MemoryStream(new UTF8Encoding().GetBytes(codiertesXmlData)));
-            return sqlXmlData;
+            return new SqlXml(new MemoryStream(new UTF8Encoding().GetBytes(codiertesXmlData)));
         }
 
         private static void UpdateTerminlandTermin(SqlConnection conn, string tlID, SqlXml xml, int terminDatum, string onlineMethodeID, string onlineBehandlerID, int MEDorganizerMethodeID, int MEDorganizerBehandlerID, string statusTL, DateTime lastUpd, string bisherigerTLStatus)
