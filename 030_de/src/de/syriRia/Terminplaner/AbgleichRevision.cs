@@ -54,12 +54,11 @@ namespace de.syriRia.Terminplaner
                 Verboser.WriteLineError(exception);
                 // SchreibeSystemReport takes its arguments by ref, so they must be local variables
                 // and cannot be literals.
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 string report = string.Format("Exception in AbgleichRev195If: {0}", exception.Message);
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
                 // A failure is written as a new system report, with no MVZ system report.
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             
@@ -102,13 +101,12 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 // The message names a different step than this method, so search the reports for
                 // this text when tracing a failure here.
                 string report = string.Format("Exception in AbgleichRevMVZEMailIf: {0}", exception.Message);
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -150,11 +148,10 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 string report = string.Format("Exception in AbgleichRevPriveRelIf: {0}", exception.Message);
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -228,13 +225,12 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 // The report text names the PriveRel step, so an SMS failure appears under that
                 // name in the reports.
                 string report = string.Format("Exception in AbgleichRevPriveRelIf: {0}", exception.Message);
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -265,13 +261,12 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 // From this step on, the report holds the full exception text including the stack
                 // trace, not just the message.
                 string report = exception.ToString();
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -302,11 +297,10 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 string report = exception.ToString();
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -408,11 +402,10 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 string report = exception.ToString();
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -470,11 +463,10 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 string report = exception.ToString();
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
@@ -522,11 +514,10 @@ namespace de.syriRia.Terminplaner
             {
                 flag = false;
                 Verboser.WriteLineError(exception);
-                dalvoTo.claaTerminvergabe myMasterDatabase2 = myMasterDatabase;
                 string report = exception.ToString();
                 bool newSystemReport = true;
                 bool writeMVZSystemReport = false;
-                myMasterDatabase2.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
+                myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
             return flag;
