@@ -24,7 +24,7 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRev195If(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                
@@ -33,7 +33,7 @@ namespace de.syriRia.Terminplaner
                 {
                     // Cleared before any SQL runs so that a failure partway through reports false,
                     // even if the catch block is changed later.
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -45,12 +45,12 @@ namespace de.syriRia.Terminplaner
                     }
                     // Reached only after ExecuteNonQuery returns without throwing. A SQL error in
                     // the batch raises SqlException and goes to the catch block.
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 // SchreibeSystemReport takes its arguments by ref, so they must be local variables
                 // and cannot be literals.
@@ -63,7 +63,7 @@ namespace de.syriRia.Terminplaner
             }
             
 
-            return flag;
+            return ok;
         }
         /// <summary>
         /// Adds the Belegungneu table and two nullable Praxis columns for databases below revision
@@ -71,14 +71,14 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRevMVZAldanor(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                 
 
                 if (oldRevision < (int)Revision.MVZAldanor)
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -92,14 +92,14 @@ namespace de.syriRia.Terminplaner
                             sqlCommand.ExecuteNonQuery();
                             // Set inside the command block, unlike the other steps, but the
                             // outcome is the same: true only after the batch has run.
-                            flag = true;
+                            ok = true;
                         }
                     }
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 // The message names a different step than this method, so search the reports for
                 // this text when tracing a failure here.
@@ -109,7 +109,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
@@ -118,14 +118,14 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRevPriveRelIf(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                 
 
                 if (oldRevision < (int)Revision.PriveRel)
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -141,12 +141,12 @@ namespace de.syriRia.Terminplaner
                                                                                             "\r\nbegin\r\nSET ANSI_NULLS ON\r\nSET QUOTED_IDENTIFIER ON\r\nCREATE TABLE [dbo].[TerminlandTermine](\r\n[ID] [int] IDENTITY(1,1) NOT NULL,\r\n[TerminlandID] [nvarchar](64) NOT NULL,\r\n[Data] [xml] NOT NULL,\r\n[Datum] [int],\r\n[OnlineMethodeID] [nvarchar](64),\r\n[OnlineBehandlerID] [nvarchar](64),\r\n[MEDorganizerMethodeID] [int],\r\n[MEDorganizerBehandlerID] [int],\r\n[MEDorganizerTerminID] [int] NULL,\r\n[StatusTL] [nvarchar](256) NOT NULL,\r\n[StatusMO] [nvarchar](256) NOT NULL,\r\n[Created] [datetime] NULL,\r\n[LastUpdate] [datetime] NULL\r\n) ON [PRIMARY] TEXTIMAGE_ON [PRIMARY]\r\nend\r\n", sqlConnection))
                             sqlCommand.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 string report = string.Format("Exception in AbgleichRevPriveRelIf: {0}", exception.Message);
                 bool newSystemReport = true;
@@ -154,7 +154,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
@@ -163,13 +163,13 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRevSMSIf(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                 
                 if (oldRevision < (int)Revision.SMS)
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -218,12 +218,12 @@ namespace de.syriRia.Terminplaner
                                                                                 "\r\n", sqlConnection))
                             sqlCommand.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 // The report text names the PriveRel step, so an SMS failure appears under that
                 // name in the reports.
@@ -233,7 +233,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
@@ -241,25 +241,25 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRevTerMedIf(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                 
                 if (oldRevision < (int)Revision.TerMed)
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
                         using (System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("SET ANSI_NULLS ON\r\nSET QUOTED_IDENTIFIER ON\r\nIF (NOT EXISTS (SELECT * FROM INFORMATION_SCHEMA.TABLES where TABLE_NAME='TerMedSyncSettings'))\r\nbegin\r\nCREATE TABLE [dbo].[TerMedSyncSettings](\r\n[ID] [int] IDENTITY(1,1) NOT NULL,\r\n[ArztIdTerMed] [int] NOT NULL,\r\n[SyncToken] [nvarchar](256) NOT NULL,\r\n[SyncTokenVorFreieZeiten] [nvarchar](256) NOT NULL,\r\n[FreiezeitenUebermitteltBis] [int] NULL,\r\n[FreieZeitenZuletztUebermitteltAm] [int] NULL,\r\nCONSTRAINT [TerMedSyncSettings$PrimaryKey] PRIMARY KEY CLUSTERED(\r\n[ID] ASC)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]) ON [PRIMARY]\r\nend\r\n", sqlConnection))
                             sqlCommand.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 // From this step on, the report holds the full exception text including the stack
                 // trace, not just the message.
@@ -269,7 +269,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
@@ -277,25 +277,25 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRev290(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
 
                 if (oldRevision < (int)Revision.Rev290)
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
                         using (System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("begin\r\nSET ANSI_NULLS ON\r\nSET QUOTED_IDENTIFIER ON\r\nIF COL_LENGTH('Patienten','TelefonNotiz') IS NULL\r\nalter table [Patienten] add [TelefonNotiz] [nvarchar](512) null\r\nend\r\n", sqlConnection))
                             sqlCommand.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 string report = exception.ToString();
                 bool newSystemReport = true;
@@ -303,7 +303,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace de.syriRia.Terminplaner
         /// </summary>
         public static bool AbgleichRevOptimierungWartezimmer(int oldRevision, ConnectionStringBuilder providerString, dalvoTo.claaTerminvergabe myMasterDatabase, ConnectionStringBuilder dbProvider)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
 
@@ -321,7 +321,7 @@ namespace de.syriRia.Terminplaner
                 {
                     // The three commands below commit separately. If a later one fails, the
                     // earlier tables remain, and the guards let a rerun continue from there.
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(providerString.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -395,12 +395,12 @@ namespace de.syriRia.Terminplaner
                             , sqlConnection))
                             sqlCommand.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 string report = exception.ToString();
                 bool newSystemReport = true;
@@ -408,24 +408,24 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
 
 
         }
 
         /// <summary>
         /// Creates SchnittstelleSettings when the stored version plus revision is below 3.20.0.64.
-        /// Throws into the catch block (flag false) if dbVersion or dbRevision cannot be parsed.
+        /// Throws into the catch block (ok false) if dbVersion or dbRevision cannot be parsed.
         /// </summary>
         public static bool AbgleichRevS3GDT(string dbVersion, string dbRevision, ConnectionStringBuilder dbProvider, 
                                             dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                 if (IsDbVersionLower(dbVersion, dbRevision, VersionS3Gdt))
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(dbProvider.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -456,12 +456,12 @@ namespace de.syriRia.Terminplaner
                             sqlConnection))
                             sqlCmd.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 string report = exception.ToString();
                 bool newSystemReport = true;
@@ -469,7 +469,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }        
 
         /// <summary>
@@ -479,12 +479,12 @@ namespace de.syriRia.Terminplaner
         public static bool AbgleichRevViomedi(string dbVersion, string dbRevision, 
                                              ConnectionStringBuilder dbProvider, dalvoTo.claaTerminvergabe myMasterDatabase)
         {
-            bool flag = true;
+            bool ok = true;
             try
             {
                 if (IsDbVersionLower(dbVersion, dbRevision, VersionViomedi))
                 {
-                    flag = false;
+                    ok = false;
                     using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(dbProvider.NonADODBConnectionString))
                     {
                         sqlConnection.Open();
@@ -507,12 +507,12 @@ namespace de.syriRia.Terminplaner
                             sqlConnection))
                             sqlCmd.ExecuteNonQuery();
                     }
-                    flag = true;
+                    ok = true;
                 }
             }
             catch (Exception exception)
             {
-                flag = false;
+                ok = false;
                 Verboser.WriteLineError(exception);
                 string report = exception.ToString();
                 bool newSystemReport = true;
@@ -520,7 +520,7 @@ namespace de.syriRia.Terminplaner
                 myMasterDatabase.SchreibeSystemReport(ref report, ref newSystemReport, ref writeMVZSystemReport);
 
             }
-            return flag;
+            return ok;
         }
 
 

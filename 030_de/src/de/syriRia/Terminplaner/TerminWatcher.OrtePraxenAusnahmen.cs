@@ -24,7 +24,7 @@ namespace de.syriRia.Terminplaner
         {
             ADODB.Connection conn = null;
             ADODB.Recordset rs = null;
-            int num1 = 0;
+            int anzahl = 0;
             colPatienten = new ColDBObjectStammNew<clPatientWrapper>();
             try
             {
@@ -47,7 +47,7 @@ namespace de.syriRia.Terminplaner
                         colPatienten.Add(patId, patient);
                         rs.MoveNext();
                     }
-                    num1 = colPatienten.Count;
+                    anzahl = colPatienten.Count;
                 }
             }
             catch (Exception e1)
@@ -56,7 +56,7 @@ namespace de.syriRia.Terminplaner
                 string message = e1.Message;
                 // -1 signals failure to the caller, as distinct from 0 for no rows. Errors are
                 // logged but not rethrown.
-                num1 = -1;
+                anzahl = -1;
             }
             finally
             {
@@ -76,7 +76,7 @@ namespace de.syriRia.Terminplaner
                     conn = null;
                 }
             }
-            return num1;
+            return anzahl;
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace de.syriRia.Terminplaner
         {
             ADODB.Connection conn = null;
             ADODB.Recordset rs = null;
-            int num1 = 0;
+            int anzahl = 0;
             colAusnahmen = new dalvoTo.colAusnahmenStamm();
             try
             {
@@ -123,7 +123,7 @@ namespace de.syriRia.Terminplaner
 
                         rs.MoveNext();
                     }
-                    num1 = colAusnahmen.Count;
+                    anzahl = colAusnahmen.Count;
                 }
             }
             catch (Exception ex)
@@ -131,7 +131,7 @@ namespace de.syriRia.Terminplaner
                 Verboser.WriteLineError(ex);
                 string message = ex.Message;
                 // -1 marks a failed load; 0 means the query returned no rows.
-                num1 = -1;
+                anzahl = -1;
             }
             finally
             {
@@ -149,7 +149,7 @@ namespace de.syriRia.Terminplaner
                     conn = null;
                 }
             }
-            return num1;
+            return anzahl;
         }
 
         /// <summary>
