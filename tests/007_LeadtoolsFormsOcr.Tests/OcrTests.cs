@@ -54,10 +54,10 @@ public class OcrTests
       Assert.Equal(words, WordsSerializer.Load(null, stream));
    }
 
-   // Mend: a space flagged as the end of a word dropped the word, and a space inside a word cut the letters before it
+   // Catches this fault: a space flagged as the end of a word dropped the word, and a space inside a word cut the letters before it
    // from the text while the bounds kept them.
    [Fact]
-   public void Mend_WordsKeepTheirLettersAroundSpaces()
+   public void WordsKeepTheirLettersAroundSpaces()
    {
       var zone = new OcrZoneCharacters(0);
       string text = "ab c d";
@@ -68,9 +68,9 @@ public class OcrTests
       Assert.Equal(new[] { "ab", "cd" }, words.Select(w => w.Value));
    }
 
-   // Mend: confidence 0 was stored as 128, which set the word-certain bit and read back as confidence 100.
+   // Catches this fault: confidence 0 was stored as 128, which set the word-certain bit and read back as confidence 100.
    [Fact]
-   public unsafe void Mend_ZeroConfidenceLetterReadsBackUncertain()
+   public unsafe void ZeroConfidenceLetterReadsBackUncertain()
    {
       var letter = new tagLETTER();
       var character = new OcrCharacter { Code = 'a', Confidence = 0, Bounds = new LogicalRectangle(0, 0, 8, 10, LogicalUnit.Pixel),

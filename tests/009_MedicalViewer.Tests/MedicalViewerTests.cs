@@ -57,9 +57,9 @@ public class MedicalViewerTests
       }
    }
 
-   // Mend: moving a cell back (higher index to lower target) without swap moved the cell at the lower index instead.
+   // Catches this fault: moving a cell back (higher index to lower target) without swap moved the cell at the lower index instead.
    [Fact]
-   public void Mend_RepositionMovesTheRequestedCellBack()
+   public void RepositionMovesTheRequestedCellBack()
    {
       using (var form = new Form { ClientSize = new Size(400, 200) })
       {

@@ -63,9 +63,9 @@ public class PelbeTixTests
 		Assert.Equal("TiffCcitt", ((Leadtools.Codecs.CodecsCompression)PelbeTix.CodecsCompression.TiffCcitt).ToString());
 	}
 
-	// Mend: CopyFrom and CopyTo treated the element count as an end index, so a copy from a nonzero index came up short.
+	// Catches this fault: CopyFrom and CopyTo treated the element count as an end index, so a copy from a nonzero index came up short.
 	[Fact]
-	public void Mend_PsdLayerCopiesTakeTheRequestedCount()
+	public void PsdLayerCopiesTakeTheRequestedCount()
 	{
 		IRasterCodecs codecs = new PelbeTix.RasterCodecs();
 		codecs.PsdLayerInfoCount = 3;

@@ -195,9 +195,9 @@ public class RalteRexTests
 		Assert.Equal(3, curve.CurvePointsCount);
 	}
 
-	// Mend: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
+	// Catches this fault: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
 	[Fact]
-	public void Mend_ImageResizeRaisesOnResizeWithTheRow()
+	public void ImageResizeRaisesOnResizeWithTheRow()
 	{
 		var image = MakeImage();
 		var resize = new RalteRex.RasterImageResize();
@@ -215,9 +215,9 @@ public class RalteRexTests
 		Assert.Equal(255, r.ResizeBufferProperty[9]);
 	}
 
-	// Mend: CompressRow wrote the runs into a temporary array, so CompressRowOutputBuffer stayed empty.
+	// Catches this fault: CompressRow wrote the runs into a temporary array, so CompressRowOutputBuffer stayed empty.
 	[Fact]
-	public void Mend_RleCompressRowFillsTheOutputBuffer()
+	public void RleCompressRowFillsTheOutputBuffer()
 	{
 		IRasterRleCompressor rle = new RalteRex.RasterRleCompressor();
 		rle.CompressRowInputBufferCount = 1;
@@ -228,9 +228,9 @@ public class RalteRexTests
 		Assert.Equal(4, rle.CompressRowOutputBuffer[1]);
 	}
 
-	// Mend: Clone shared the toolkit marker, and GetData left DataCount at its old value.
+	// Catches this fault: Clone shared the toolkit marker, and GetData left DataCount at its old value.
 	[Fact]
-	public void Mend_MarkerCloneIsACopyAndGetDataSetsTheCount()
+	public void MarkerCloneIsACopyAndGetDataSetsTheCount()
 	{
 		IRasterMarkerMetadata marker = new RalteRex.RasterMarkerMetadata();
 		marker.DataCount = 3;
@@ -244,9 +244,9 @@ public class RalteRexTests
 		Assert.Equal(7, clone.Data[2]);
 	}
 
-	// Mend: the user data were copied to a null pointer, so Ctor with the User flag and SetUserData always failed.
+	// Catches this fault: the user data were copied to a null pointer, so Ctor with the User flag and SetUserData always failed.
 	[Fact]
-	public void Mend_UserDataBuildAndFillTheImage()
+	public void UserDataBuildAndFillTheImage()
 	{
 		IRasterImage image = new RalteRex.RasterImage();
 		image.UserDataBufferCount = 12;

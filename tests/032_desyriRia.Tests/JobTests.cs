@@ -79,7 +79,7 @@ namespace Part032.Tests
             Assert.Equal(3, loaded.Count);
         }
 
-        /// <summary>Mend SettingsProvider.cs:156: a provider holding settings takes the binding it has again.</summary>
+        /// <summary>SettingsProvider: a provider holding settings takes the binding it has again.</summary>
         [Fact]
         public void SettingsProviderTakesItsBindingAgain()
         {

@@ -135,8 +135,8 @@ namespace Part032.Tests
     [Pluggable("6a1d0c3e-0000-4000-8000-000000000003", Dependencies = new[] { "6a1d0c3e-0000-4000-8000-000000000002" })]
     public class H032PlugChild { }
 
-    /// <summary>Mends of 032's common classes (plugins, sessions, queue, archive nodes, versions); each test failed before its mend.</summary>
-    public class CommonMendSlipTests
+    /// <summary>Slips in 032's common classes (plugins, sessions, queue, archive nodes, versions); each test fails if its slip returns.</summary>
+    public class CommonSlipTests
     {
         [Fact]
         public void PluginStartFollowsTheDirectParentAndAStopWithoutStopMethodIsNormal()
