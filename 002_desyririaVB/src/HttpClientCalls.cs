@@ -21,8 +21,7 @@ namespace de.syriria.VB
             
             // The response must be a JSON array. A JSON object body makes Newtonsoft.Json throw a
             // JsonSerializationException.
-            var wartezimmer = JsonConvert.DeserializeObject<List<Wartezimmer>>(json);
-            return wartezimmer;
+            return JsonConvert.DeserializeObject<List<Wartezimmer>>(json);
         }
 
 
@@ -31,8 +30,7 @@ namespace de.syriria.VB
         {
             var json = PerformGET("ReadAllRaumWartezimmer", webSettings);
             
-            var raumwartezimmer = JsonConvert.DeserializeObject<List<RaumWartezimmer>>(json);
-            return raumwartezimmer;
+            return JsonConvert.DeserializeObject<List<RaumWartezimmer>>(json);
         }
 
         /// <summary>
@@ -43,16 +41,14 @@ namespace de.syriria.VB
         {
             var json = PerformGET("ReadPersonen", webSettings);
 
-            var personenStammModel = JsonConvert.DeserializeObject<colPersonenStammModel>(json);
-            return personenStammModel;
+            return JsonConvert.DeserializeObject<colPersonenStammModel>(json);
         }
 
         public static ColRaeumeStammModel ReadRaeume(WebServiceSettings webSettings)
         {
             var json = PerformGET("ReadRaeume", webSettings);
 
-            var raeumeStammModel = JsonConvert.DeserializeObject<ColRaeumeStammModel>(json);
-            return raeumeStammModel;
+            return JsonConvert.DeserializeObject<ColRaeumeStammModel>(json);
         }
 
     /// <summary>
@@ -169,9 +165,7 @@ namespace de.syriria.VB
             // with whatever value was assigned last.
             WebRequestUtil.TimeoutInSekunden = webSettings.RequestTimeoutInSeconds;
             var webReq = WebRequestUtil.CreateWebRequest(requestUri, "GET", "application/json");
-            var json = WebRequestUtil.GetResponseString(webReq);
-
-            return json;
+            return WebRequestUtil.GetResponseString(webReq);
         }
 
         /// <summary>
@@ -205,8 +199,7 @@ namespace de.syriria.VB
 
             // Always plain http. The trailing slash lets a command name or route be appended
             // directly.
-            string baseUri = string.Format("http://{0}:{1}/TerminServiceWebApi/", IP, Port);
-            return baseUri;
+            return string.Format("http://{0}:{1}/TerminServiceWebApi/", IP, Port);
         }
         #endregion
 

@@ -175,9 +175,7 @@ namespace de.syriRia.Settings
             settingsArtID = SettingsUtility.GetOrCreateSettingsArt(SQLConn, SettingsArt.OnlineTerminvergabeSettings, true);
 
             // gibt ID > 0 (die ID in OnlineTerminSettings) zurück, falls schon vorhanden, ansonsten 0
-            int settingsIdIf = SettingsUtility.GetSettingsIDIf(SQLConn, SettingsArt.OnlineTerminvergabeSettings, settingsArtID);
-
-            return settingsIdIf;
+            return SettingsUtility.GetSettingsIDIf(SQLConn, SettingsArt.OnlineTerminvergabeSettings, settingsArtID);
         }
     }
 }

@@ -1912,8 +1912,7 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
             string tmpSteuer = new string('1', LaengeSuchKette);
             // This returns -1 when no run of LaengeSuchKette '1' characters exists from StartPos
             // on. A StartPos beyond the string length throws.
-            int absolutePos = Bitkette.IndexOf(tmpSteuer, StartPos);
-            return absolutePos;
+            return Bitkette.IndexOf(tmpSteuer, StartPos);
         }
 
         /// <summary>

@@ -138,8 +138,7 @@ namespace de.syriria.VB.SMS
 
         private SMSSettings LoadSettings()
         {
-            SMSSettings loaded = mSMSCommunicator.LoadSMSSettings();
-            return loaded;
+            return mSMSCommunicator.LoadSMSSettings();
         }
 
         private void SaveSettings(SMSSettings settings)

@@ -77,8 +77,7 @@ namespace de.syriria.VB.WartebereicheAnlegen.DataLayer {
         }
 
         public List<RaumWartezimmer> ReadAlleRaumWartezimmer() {
-            List<RaumWartezimmer> val = HttpClientCalls.ReadAllRaumwartezimmer(WebSettings);
-            return val;
+            return HttpClientCalls.ReadAllRaumwartezimmer(WebSettings);
         }
 
         public List<RaumWartezimmer> ReadRaumwarteZimmer(int wartezimmerId) {

@@ -25,8 +25,7 @@ namespace de.syriria.VB.WartebereicheAnlegen.ViewModel {
             // counts as set.
             bool nameIset = !String.IsNullOrEmpty(WartebereichAnlegenVM.Name);
             bool beschreibungIset = !String.IsNullOrEmpty(WartebereichAnlegenVM.Beschreibung);
-            bool retVal = nameIset & beschreibungIset;
-            return retVal;
+            return nameIset & beschreibungIset;
         }
 
         private void DoConfirm(object parameter) {

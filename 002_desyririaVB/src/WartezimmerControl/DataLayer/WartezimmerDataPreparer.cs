@@ -395,8 +395,7 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
             var kCol = (byte)(result);
             var tCol = (byte)(result >> 8);
             var nCol = (byte)(result >> 16);
-            var brush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, kCol, tCol, nCol));
-            return brush;
+            return new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, kCol, tCol, nCol));
         }
 
         #endregion

@@ -692,8 +692,7 @@ namespace de.syriria.VB.WartezimmerControl.ViewModel
         private List<WartezimmerItemViewModel> ApplyAllFilter(IcolPersonenStammModel personen, List<WartezimmerItemViewModel> itemVMs)
         {
             var resultPerFilter1 = ApplyFilter(itemVMs);            
-            var resultPerFilter2 = ApplyBehandlerFilter(personen, resultPerFilter1);
-            return resultPerFilter2;
+            return ApplyBehandlerFilter(personen, resultPerFilter1);
         }
 
         private List<WartezimmerItemViewModel> ApplyBehandlerFilter(IcolPersonenStammModel personen, List<WartezimmerItemViewModel> filtered)
