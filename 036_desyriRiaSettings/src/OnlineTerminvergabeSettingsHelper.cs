@@ -156,8 +156,8 @@ namespace de.syriRia.Settings
         /// </summary>
         private static void AddParameters(SqlCommand cmd, OnlineTerminOptions settings, string manuellBelegen, int zeitDifferenzStunden, int belegungWochen)
         {
-            cmd.Parameters.AddWithValue("@RechnerName", (object)settings.RechnerName ?? "");
-            cmd.Parameters.AddWithValue("@OnlineTerminModus", (object)settings.OnlineTerminModus ?? "");
+            cmd.Parameters.AddWithValue("@RechnerName", settings.RechnerName ?? "");
+            cmd.Parameters.AddWithValue("@OnlineTerminModus", settings.OnlineTerminModus ?? "");
             cmd.Parameters.AddWithValue("@OnlineTerminManuell", manuellBelegen);
             cmd.Parameters.AddWithValue("@OnlineTerminZeitDifferenz", zeitDifferenzStunden);
             cmd.Parameters.AddWithValue("@OnlineTerminBelegungWochen", belegungWochen);

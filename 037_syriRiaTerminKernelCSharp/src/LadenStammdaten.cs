@@ -1699,7 +1699,7 @@ namespace syriRia.TerminKernelCSharp
                                 int Dehandlung = dirMethoden.Items[item.MethodeId].Dauer;
                                 int Nachbehandlung = dirMethoden.Items[item.MethodeId].Nachbehandlung;
                                 short Gesamtdauer = dirMethoden.Items[item.MethodeId].Gesamtdauer;
-                                string MethodeBit = new String('1', (int)Gesamtdauer);
+                                string MethodeBit = new String('1', Gesamtdauer);
                                 item.AktuelleDauerderMethode = Gesamtdauer;
                                 List<string> uhrzeiten;
                                 // Gesamtdauer is passed as both run length and step, so the count
