@@ -177,7 +177,7 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
                     // before that the status stays Unbekannt. Only these patients can report
                     // Manuell check-in; all others keep Automatisch.
                     warteString = "ohne";
-                    if (termin.BelNewTerminMaster.CheckInModus == 1) checkInModus = CheckInModus.ForceReception;
+                    if (termin.BelNewTerminMaster.CheckInModus == (int)CheckInModus.ForceReception) checkInModus = CheckInModus.ForceReception;
                 }
                 else
                 {
@@ -195,9 +195,9 @@ namespace de.syriria.VB.WartezimmerControl.DataLayer
                     {
                         // kommt gleich :-D
 
-                        if (termin.BelNewTerminMaster.AufrufModus == 0)
+                        if (termin.BelNewTerminMaster.AufrufModus == (int)AufrufModus.SmartTV)
                             warteStatus = PatientWarteStatus.AnkunftBestätigt;
-                        else if (termin.BelNewTerminMaster.AufrufModus == 1)
+                        else if (termin.BelNewTerminMaster.AufrufModus == (int)AufrufModus.SMS)
                             warteStatus = PatientWarteStatus.AnkunftBestätigtWeiterMitSMSAufruf;
 
                         // An AufrufModus other than 0 or 1 leaves the status Unbekannt, but the
