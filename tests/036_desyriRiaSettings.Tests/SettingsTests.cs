@@ -1,5 +1,5 @@
 // Jobs of the settings library: ini and XML settings files as services and front end use them, XMLUtil,
-// WebRequestUtil, and the mended TerMed account layout.
+// WebRequestUtil, and the TerMed account layout (save and load keep the tokens).
 using System;
 using System.Collections;
 using System.Collections.Generic;
