@@ -247,7 +247,7 @@ namespace syriRia.TerminKernelCSharp
         /// <returns></returns>
         public String LadeEineStammdatei(String dateiName, String whereBedingung, Boolean mitAusnahmen)
         {
-            String tmp = "";
+            String fehler = "";
             String sql = "";
             if (mitAusnahmen)
             {
@@ -275,12 +275,12 @@ namespace syriRia.TerminKernelCSharp
             }
             catch (Exception Err)
             {
-                tmp = Err.ToString();
+                fehler = Err.ToString();
             }
 
             // An empty string means the reader was opened. Otherwise the exception text is
             // returned and myReader is left unchanged.
-            return tmp;
+            return fehler;
         }
 
         /// <summary>
@@ -324,14 +324,14 @@ namespace syriRia.TerminKernelCSharp
                     item.AnzahlVorbereitung = (Int16)myReader["AssiVorbereitung"];
                     item.AnzahlBehandlung = (Int16)myReader["ArztVorbereitung"];
                     item.AnzahlNachbehandlung = (Int16)myReader["AssiNachbehandlung"];
-                    int tmp = (Int16)myReader["KombiAbstand"];
+                    int kombiAbstand = (Int16)myReader["KombiAbstand"];
 
                     // A negative KombiAbstand marks a group method, and its absolute value is the
                     // maximum group size. Example: -4 gives a maximum of 4.
-                    if (tmp < 0)
+                    if (kombiAbstand < 0)
                     {
                         item.GruppenMethode = true;
-                        item.MaxGruppenAnzahl = tmp * -1;
+                        item.MaxGruppenAnzahl = kombiAbstand * -1;
                     }
                     else
                     {
@@ -470,7 +470,7 @@ namespace syriRia.TerminKernelCSharp
 
         public bool WandleTextZahl(string Text, out int Zahl)
         {
-            bool tmp = true;
+            bool erfolgreich = true;
 
             Zahl = 0;
             try
@@ -478,15 +478,15 @@ namespace syriRia.TerminKernelCSharp
                 // TryParse does not throw; on failure Zahl is 0 and false is returned.
                 if (!int.TryParse(Text, out Zahl))
                 {
-                    tmp = false;
+                    erfolgreich = false;
                 }
             }
             catch
             {
-                tmp = false;
+                erfolgreich = false;
             }
 
-            return tmp;
+            return erfolgreich;
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace syriRia.TerminKernelCSharp
         public bool LadeXmlStringInMethodePraxis(string XML, out string fehler)
         {
             fehler = "";
-            bool tmp = true;
+            bool erfolgreich = true;
             int id = 0;
             // in XML steht clMethodenPraxis id= ... und dann ein Record geliefert
             try
@@ -568,15 +568,15 @@ namespace syriRia.TerminKernelCSharp
                     // 
                     for (int i = 1; (i < tmptabelle.GetUpperBound(0)); i = i + 2)
                     {
-                        string tmp2 = tmptabelle[i].Split('=')[0].ToLower().Trim();
+                        string attributName = tmptabelle[i].Split('=')[0].ToLower().Trim();
                         // Unknown attribute names, such as the tabellenname written by the export,
                         // fall through the switch and are ignored.
-                        switch (tmp2)
+                        switch (attributName)
                         {
                             // The id attribute must come first, because all other cases write into
                             // Items[id]. An id of 0 creates a new database record and uses its new
                             // identity.
-                            case "id": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "id": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 id = nid;
                                 if (id == 0)
                                 {
@@ -586,11 +586,11 @@ namespace syriRia.TerminKernelCSharp
 
                                 break;
 
-                            case "mvzlfdnummer": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "mvzlfdnummer": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 dirMethodenPraxis.Items[id].MVZLfdNummer = (Int16)nid;
                                 break;
 
-                            case "methodeid": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "methodeid": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 dirMethodenPraxis.Items[id].MethodeId = (Int16)nid;
                                 break;
 
@@ -605,15 +605,15 @@ namespace syriRia.TerminKernelCSharp
                                 dirMethodenPraxis.Items[id].Zentrale = neu1;
                                 break;
 
-                            case "giltab": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "giltab": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 dirMethodenPraxis.Items[id].Giltab = nid;
                                 break;
 
-                            case "giltbis": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "giltbis": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 dirMethodenPraxis.Items[id].Giltbis = nid;
                                 break;
 
-                            case "ausfuehrungspointer": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "ausfuehrungspointer": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 dirMethodenPraxis.Items[id].AusfuehrungsPointer = nid;
                                 break;
 
@@ -625,7 +625,7 @@ namespace syriRia.TerminKernelCSharp
                                 dirMethodenPraxis.Items[id].KorPaterlaubt = neu3;
                                 break;
 
-                            case "methodepersid": tmp = WandleTextZahl(tmptabelle[i + 1], out nid);
+                            case "methodepersid": erfolgreich = WandleTextZahl(tmptabelle[i + 1], out nid);
                                 dirMethodenPraxis.Items[id].MethodePersonId = nid;
                                 break;
 
@@ -662,15 +662,15 @@ namespace syriRia.TerminKernelCSharp
                 else
                 {
                     fehler = "Falscher TabellenName";
-                    tmp = false;
+                    erfolgreich = false;
                 }
             }
             catch (Exception Err)
             {
-                tmp = false;
+                erfolgreich = false;
                 fehler = Err.ToString();
             }
-            return tmp;
+            return erfolgreich;
         }
 
         public int SpeichereMethodenPraxis(int id, out string fehler)
@@ -725,9 +725,9 @@ namespace syriRia.TerminKernelCSharp
             char apostroph = '"';
             try
             {
-                MethodenPraxisItem tmp = null;
+                MethodenPraxisItem methodePraxis = null;
                 // Position is a 1-based ordinal in the directory's enumeration order, not an ID.
-                // Position 0 or below leaves tmp null, and the resulting exception text is
+                // Position 0 or below leaves methodePraxis null, and the resulting exception text is
                 // returned in fehler.
                 if (position <= dirMethodenPraxis.Items.Count)
                 {
@@ -736,29 +736,29 @@ namespace syriRia.TerminKernelCSharp
                         i++;
                         if (i == position)
                         {
-                            tmp = dirMethodenPraxis.Items[key.Key];
+                            methodePraxis = dirMethodenPraxis.Items[key.Key];
                             break;
                         }
                     }
                     apostroph = '"';
                     // The attribute names and the True/False spelling written here are exactly
                     // what LadeXmlStringInMethodePraxis reads back.
-                    item = "<clMethodenPraxis id=" + apostroph + tmp.ID + apostroph;
-                    item += " mvzlfdnummer=" + apostroph + tmp.MVZLfdNummer + apostroph;
-                    item += " methodeid=" + apostroph + tmp.MethodeId + apostroph;
-                    item += " geloescht=" + apostroph + tmp.geloescht + apostroph;
-                    item += " zentrale=" + apostroph + tmp.Zentrale + apostroph;
-                    item += " giltab=" + apostroph + tmp.Giltab + apostroph;
-                    item += " giltbis=" + apostroph + tmp.Giltbis + apostroph;
-                    item += " ausfuehrungspointer=" + apostroph + tmp.AusfuehrungsPointer + apostroph;
-                    item += " neupaterlaubt=" + apostroph + tmp.NeuPaterlaubt + apostroph;
-                    item += " korpaterlaubt=" + apostroph + tmp.KorPaterlaubt + apostroph;
-                    item += " methodepersid=" + apostroph + tmp.MethodePersonId + apostroph;
+                    item = "<clMethodenPraxis id=" + apostroph + methodePraxis.ID + apostroph;
+                    item += " mvzlfdnummer=" + apostroph + methodePraxis.MVZLfdNummer + apostroph;
+                    item += " methodeid=" + apostroph + methodePraxis.MethodeId + apostroph;
+                    item += " geloescht=" + apostroph + methodePraxis.geloescht + apostroph;
+                    item += " zentrale=" + apostroph + methodePraxis.Zentrale + apostroph;
+                    item += " giltab=" + apostroph + methodePraxis.Giltab + apostroph;
+                    item += " giltbis=" + apostroph + methodePraxis.Giltbis + apostroph;
+                    item += " ausfuehrungspointer=" + apostroph + methodePraxis.AusfuehrungsPointer + apostroph;
+                    item += " neupaterlaubt=" + apostroph + methodePraxis.NeuPaterlaubt + apostroph;
+                    item += " korpaterlaubt=" + apostroph + methodePraxis.KorPaterlaubt + apostroph;
+                    item += " methodepersid=" + apostroph + methodePraxis.MethodePersonId + apostroph;
                     item += " tabellenname=" + apostroph + "MethodenPraxis" + apostroph;
-                    item += " terminverlegenerlaubt=" + apostroph + tmp.TerminVerlegenErlaubt + apostroph;
-                    item += " terminloeschenerlaubt=" + apostroph + tmp.TerminLoeschenErlaubt + apostroph;
-                    item += " manuelleterminvergabeerlaubt=" + apostroph + tmp.ManuelleTerminVergabeErlaubt + apostroph;
-                    item += " neupatautomatischanlegen=" + apostroph + tmp.NeuPatAutomatischAnlegen + apostroph + "/>";
+                    item += " terminverlegenerlaubt=" + apostroph + methodePraxis.TerminVerlegenErlaubt + apostroph;
+                    item += " terminloeschenerlaubt=" + apostroph + methodePraxis.TerminLoeschenErlaubt + apostroph;
+                    item += " manuelleterminvergabeerlaubt=" + apostroph + methodePraxis.ManuelleTerminVergabeErlaubt + apostroph;
+                    item += " neupatautomatischanlegen=" + apostroph + methodePraxis.NeuPatAutomatischAnlegen + apostroph + "/>";
                 }
                 else
                 {
@@ -1642,7 +1642,7 @@ namespace syriRia.TerminKernelCSharp
                         // From index 11 on, the formatted date text must be the two-letter weekday
                         // ("Mo" to "So"). Any other text leaves tmpTag empty, and no record is
                         // created for that date.
-                        string tmp = mdlib.DB_BEN_Format(x, dbDatenArt.mdldatum).ToString().Substring(11);
+                        string wochentag = mdlib.DB_BEN_Format(x, dbDatenArt.mdldatum).ToString().Substring(11);
                         int Giltab = dirMethoden.Items[nf.Value.MethodenId].Giltab;
                         int GiltBis = dirMethoden.Items[nf.Value.MethodenId].GiltBis;
                         // A GiltBis of 0 or less counts as open-ended. Otherwise the entry is used
@@ -1651,31 +1651,31 @@ namespace syriRia.TerminKernelCSharp
                         if ((GiltBis >= heute) || (GiltBis <= 0))
                         {   // Makro noch gültig
                             string tmpTag;
-                            if (tmp.ToLower() == "mo")
+                            if (wochentag.ToLower() == "mo")
                             {
                                 tmpTag = nf.Value.MontagBitKette;
                             }
-                            else if (tmp.ToLower() == "di")
+                            else if (wochentag.ToLower() == "di")
                             {
                                 tmpTag = nf.Value.DienstagBitKette;
                             }
-                            else if (tmp.ToLower() == "mi")
+                            else if (wochentag.ToLower() == "mi")
                             {
                                 tmpTag = nf.Value.MittwochBitKette;
                             }
-                            else if (tmp.ToLower() == "do")
+                            else if (wochentag.ToLower() == "do")
                             {
                                 tmpTag = nf.Value.DonnerstagBitKette;
                             }
-                            else if (tmp.ToLower() == "fr")
+                            else if (wochentag.ToLower() == "fr")
                             {
                                 tmpTag = nf.Value.FreitagBitKette;
                             }
-                            else if (tmp.ToLower() == "sa")
+                            else if (wochentag.ToLower() == "sa")
                             {
                                 tmpTag = nf.Value.SamstagBitKette;
                             }
-                            else if (tmp.ToLower() == "so")
+                            else if (wochentag.ToLower() == "so")
                             {
                                 tmpTag = nf.Value.SonntagBitKette;
                             }
@@ -1940,7 +1940,6 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
 
           int pos = 0;
             int idx = StartPos;
-            string tmp = BitKette;
             string tmpSteuer = new String('1', DauerBehandler);
             // Starte 
             // wir suchen hier die Vorbehandlung oder die Behandlung (liegt am Parameter)
@@ -1957,14 +1956,14 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
                 {
                     // IndexOf returns -1 when no further run exists. That value ends the while
                     // loop.
-                    pos = tmp.IndexOf(tmpSteuer, pos);
+                    pos = BitKette.IndexOf(tmpSteuer, pos);
 
                     if (pos != -1)
                     {  // etwas gefunden START
                         if (pos != StartPos)
                         {
                             pos = pos + DauerVorbehandler;
-                            pos = tmp.IndexOf(tmpSteuer, StartPos);
+                            pos = BitKette.IndexOf(tmpSteuer, StartPos);
                         }
                         AnzahlzuBelegen++;
                         // The hit position is an index into the minute chain. It is converted to a
@@ -1976,7 +1975,7 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
                         StartPos = pos;
                         // A position past the end of the chain ends the loop here. Without this,
                         // the next IndexOf would throw on a start index greater than the length.
-                        if (pos > tmp.Length)
+                        if (pos > BitKette.Length)
                         {
                             pos = -1;
                         }
@@ -2000,7 +1999,7 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
         /// <returns></returns>
         public string WandlefuenfMinuteninBitKette(string fuenfminuten)
         {
-            String tmp = "";
+            String bitKette = "";
 
             // Vorsicht! nur 2 gilt als verfügbar, der Rest wird als nicht verfügbar angesehen!
             String s1 = new string('1', 5);
@@ -2014,11 +2013,11 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
                 {
                     if (c == '2')
                     {
-                        tmp = tmp + s1;
+                        bitKette = bitKette + s1;
                     }
                     else
                     {
-                        tmp = tmp + s0;
+                        bitKette = bitKette + s0;
                     }
                 }
             }
@@ -2026,10 +2025,10 @@ dirBelegungNeu.Items[i].LfdNummer.ToString() + ")";
             {
                 // On failure the text "Fehler: ..." is returned instead of a bit chain. Callers
                 // see it as a chain that contains no '1'.
-                tmp = "Fehler: " + Err.Message;
+                bitKette = "Fehler: " + Err.Message;
             }
 
-            return tmp;
+            return bitKette;
         }
 
         #endregion Generieren / Korrigieren der Belegung
