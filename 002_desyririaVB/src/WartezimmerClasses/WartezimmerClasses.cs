@@ -881,9 +881,7 @@ namespace de.syriria.VB.WartezimmerClasses
             mWartezimmerListe.WartezimmerListe = new List<SettingsModelClasses.IWartezimmer>();
             foreach (Wartezimmer wartezimmer in wartezimmerListe)
             {
-                // Explicit cast; an entry that does not implement IWartezimmer throws
-                // InvalidCastException.
-                mWartezimmerListe.WartezimmerListe.Add( (SettingsModelClasses.IWartezimmer)wartezimmer );
+                mWartezimmerListe.WartezimmerListe.Add( wartezimmer );
                 mRaumWartebereiche.Add(wartezimmer.id, new List<int>());
             }
             // Runs only after every loaded waiting area has a key. A link naming a waiting area id
