@@ -263,7 +263,7 @@ namespace LorraVan
       /// </summary>
       void IAnnEncryptObject.Apply(SytaRio.RasterImageViewer viewer)
       {
-         _theObject.Apply((viewer == null) ? null : (Leadtools.WinForms.RasterImageViewer)(object)viewer.TheObject);
+         _theObject.Apply((viewer == null) ? null : (Leadtools.WinForms.RasterImageViewer)viewer.TheObject);
       }
 
       #endregion

@@ -60,13 +60,13 @@ namespace LorraVan
 		AnnUnit IAnnPolyRulerObject.MeasurementUnit
 		{
 			get{ return (LorraVan.AnnUnit)this._theObject.MeasurementUnit; }
-			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)(AnnUnit)value; }
+			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)value; }
 		}
 
 		string IAnnPolyRulerObject.UnitAbbreviation
 		{
 			get{ return this._theObject.UnitAbbreviation; }
-			set{ this._theObject.UnitAbbreviation = (string)value; }
+			set{ this._theObject.UnitAbbreviation = value; }
 		}
 
 		AnnLength IAnnPolyRulerObject.TickMarksLength
@@ -82,7 +82,7 @@ namespace LorraVan
 		bool IAnnPolyRulerObject.ShowTickMarks
 		{
 			get{ return this._theObject.ShowTickMarks; }
-			set{ this._theObject.ShowTickMarks = (bool)value; }
+			set{ this._theObject.ShowTickMarks = value; }
 		}
 
 		AnnLength IAnnPolyRulerObject.GaugeLength
@@ -94,13 +94,13 @@ namespace LorraVan
 		bool IAnnPolyRulerObject.ShowGauge
 		{
 			get{ return this._theObject.ShowGauge; }
-			set{ this._theObject.ShowGauge = (bool)value; }
+			set{ this._theObject.ShowGauge = value; }
 		}
 
 		bool IAnnPolyRulerObject.ShowLength
 		{
 			get{ return this._theObject.ShowLength; }
-			set{ this._theObject.ShowLength = (bool)value; }
+			set{ this._theObject.ShowLength = value; }
 		}
 
 		int IAnnPolyRulerObject.Precision

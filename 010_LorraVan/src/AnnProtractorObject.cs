@@ -55,7 +55,7 @@ namespace LorraVan
 		AnnUnit IAnnProtractorObject.MeasurementUnit
 		{
 			get{ return (LorraVan.AnnUnit)this._theObject.MeasurementUnit; }
-			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)(AnnUnit)value; }
+			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)value; }
 		}
 
 		string IAnnProtractorObject.UnitAbbreviation
@@ -149,7 +149,7 @@ namespace LorraVan
 		AnnAngularUnit IAnnProtractorObject.AngularUnit
 		{
 			get{ return (LorraVan.AnnAngularUnit)this._theObject.AngularUnit; }
-			set{ this._theObject.AngularUnit = (Leadtools.Annotations.AnnAngularUnit)(AnnAngularUnit)value; }
+			set{ this._theObject.AngularUnit = (Leadtools.Annotations.AnnAngularUnit)value; }
 		}
 
 		string IAnnProtractorObject.AngularUnitAbbreviation

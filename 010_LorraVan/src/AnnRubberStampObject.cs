@@ -50,7 +50,7 @@ namespace LorraVan
 		AnnRubberStampType IAnnRubberStampObject.Type
 		{
 			get{ return (LorraVan.AnnRubberStampType)this._theObject.Type; }
-			set{ this._theObject.Type = (Leadtools.Annotations.AnnRubberStampType)(AnnRubberStampType)value; }
+			set{ this._theObject.Type = (Leadtools.Annotations.AnnRubberStampType)value; }
 		}
 
 		AnnRubberStampObject IAnnRubberStampObject.Clone()

@@ -53,13 +53,13 @@ namespace LorraVan
 		AnnUnit IAnnRulerObject.MeasurementUnit
 		{
 			get{ return (LorraVan.AnnUnit)this._theObject.MeasurementUnit; }
-			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)(AnnUnit)value; }
+			set{ this._theObject.MeasurementUnit = (Leadtools.Annotations.AnnUnit)value; }
 		}
 
 		string IAnnRulerObject.UnitAbbreviation
 		{
 			get{ return this._theObject.UnitAbbreviation; }
-			set{ this._theObject.UnitAbbreviation = (string)value; }
+			set{ this._theObject.UnitAbbreviation = value; }
 		}
 
 		AnnLength IAnnRulerObject.TickMarksLength
@@ -73,7 +73,7 @@ namespace LorraVan
 		bool IAnnRulerObject.ShowTickMarks
 		{
 			get{ return this._theObject.ShowTickMarks; }
-			set{ this._theObject.ShowTickMarks = (bool)value; }
+			set{ this._theObject.ShowTickMarks = value; }
 		}
 
 		AnnLength IAnnRulerObject.GaugeLength
@@ -85,13 +85,13 @@ namespace LorraVan
 		bool IAnnRulerObject.ShowGauge
 		{
 			get{ return this._theObject.ShowGauge; }
-			set{ this._theObject.ShowGauge = (bool)value; }
+			set{ this._theObject.ShowGauge = value; }
 		}
 
 		bool IAnnRulerObject.ShowLength
 		{
 			get{ return this._theObject.ShowLength; }
-			set{ this._theObject.ShowLength = (bool)value; }
+			set{ this._theObject.ShowLength = value; }
 		}
 
 		int IAnnRulerObject.Precision
@@ -142,7 +142,7 @@ namespace LorraVan
 		{
 			// A null converter is passed on as null, but a null startPoint or endPoint throws
 			// NullReferenceException while unwrapping.
-			return new AnnLength(Leadtools.Annotations.AnnRulerObject.GetRulerLength((Leadtools.Annotations.AnnPoint)startPoint.TheObject, (Leadtools.Annotations.AnnPoint)endPoint.TheObject, (Leadtools.Annotations.AnnUnit)(AnnUnit)measurementUnit, (converter != null) ? (Leadtools.Annotations.AnnUnitConverter)converter.TheObject : null));			
+			return new AnnLength(Leadtools.Annotations.AnnRulerObject.GetRulerLength((Leadtools.Annotations.AnnPoint)startPoint.TheObject, (Leadtools.Annotations.AnnPoint)endPoint.TheObject, (Leadtools.Annotations.AnnUnit)measurementUnit, (converter != null) ? (Leadtools.Annotations.AnnUnitConverter)converter.TheObject : null));			
 		}
 
 		/// <summary>

@@ -63,19 +63,19 @@ namespace LorraVan
 		RalteRex.StringAlignment IAnnTextObject.Alignment
 		{
 			get{ return (RalteRex.StringAlignment)this._theObject.Alignment; }
-			set{ this._theObject.Alignment = (System.Drawing.StringAlignment)(RalteRex.StringAlignment)value; }
+			set{ this._theObject.Alignment = (System.Drawing.StringAlignment)value; }
 		}
 
 		RalteRex.StringAlignment IAnnTextObject.LineAlignment
 		{
 			get{ return (RalteRex.StringAlignment)this._theObject.LineAlignment; }
-			set{ this._theObject.LineAlignment = (System.Drawing.StringAlignment)(RalteRex.StringAlignment)value; }
+			set{ this._theObject.LineAlignment = (System.Drawing.StringAlignment)value; }
 		}
 
 		string IAnnTextObject.Text
 		{
 			get{ return this._theObject.Text; }
-			set{ this._theObject.Text = (string)value; }
+			set{ this._theObject.Text = value; }
 		}
 
 		AnnLength IAnnTextObject.EdgeMargin
@@ -89,7 +89,7 @@ namespace LorraVan
 		AnnTextRotate IAnnTextObject.TextRotate
 		{
 			get{ return (LorraVan.AnnTextRotate)this._theObject.TextRotate; }
-			set{ this._theObject.TextRotate = (Leadtools.Annotations.AnnTextRotate)(AnnTextRotate)value; }
+			set{ this._theObject.TextRotate = (Leadtools.Annotations.AnnTextRotate)value; }
 		}
 
 		//AnnObject

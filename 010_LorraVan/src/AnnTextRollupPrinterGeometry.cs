@@ -82,11 +82,11 @@ namespace LorraVan
       {
          get
          {
-            return ((LeadtoolsAnnotations.AnnTextRollupObject) _theObject).Expanded;
+            return _theObject.Expanded;
          }
          set
          {
-            ((LeadtoolsAnnotations.AnnTextRollupObject) _theObject).Expanded = value;
+            _theObject.Expanded = value;
          }
       }
 
@@ -96,11 +96,11 @@ namespace LorraVan
          {
 			 // Every read builds a new AnnRectangle wrapper, so two reads never return the same
 			 // COM object.
-			 return new AnnRectangle(((LeadtoolsAnnotations.AnnTextRollupObject) _theObject).Bounds);
+			 return new AnnRectangle(_theObject.Bounds);
          }
          set
          {
-            ((LeadtoolsAnnotations.AnnTextRollupObject) _theObject).Bounds = (LeadtoolsAnnotations.AnnRectangle) value.TheObject;
+            _theObject.Bounds = (LeadtoolsAnnotations.AnnRectangle) value.TheObject;
          }
       }
       int IAnnTextRollupObject.Win32ObjectId
