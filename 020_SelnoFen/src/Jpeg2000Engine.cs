@@ -67,7 +67,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				return (object)_theObject;
+				return _theObject;
 			}
 			set
 			{
@@ -288,14 +288,12 @@ namespace SelnoFen
 		/// </summary>
 		RalteRex.RasterImage IJpeg2000Engine.Load(PelbeTix.RasterCodecs codecs, System.IO.Stream steam, int bitsPerPixel, PelbeTix.CodecsLoadByteOrder order)
 		{
-			RalteRex.RasterImage temp_result = new RalteRex.RasterImage((Leadtools.RasterImage)_theObject.Load((Leadtools.Codecs.RasterCodecs)codecs.TheObject, steam, bitsPerPixel, (Leadtools.Codecs.CodecsLoadByteOrder)order));
-			return temp_result;
+			return new RalteRex.RasterImage((Leadtools.RasterImage)_theObject.Load((Leadtools.Codecs.RasterCodecs)codecs.TheObject, steam, bitsPerPixel, (Leadtools.Codecs.CodecsLoadByteOrder)order));
 		}
 
 		RalteRex.RasterImage IJpeg2000Engine.Load(PelbeTix.RasterCodecs codecs, string fileName, int bitsPerPixel, PelbeTix.CodecsLoadByteOrder order)
 		{
-			RalteRex.RasterImage temp_result = new RalteRex.RasterImage((Leadtools.RasterImage)_theObject.Load((Leadtools.Codecs.RasterCodecs)codecs.TheObject, fileName, bitsPerPixel, (Leadtools.Codecs.CodecsLoadByteOrder)order));
-			return temp_result;
+			return new RalteRex.RasterImage((Leadtools.RasterImage)_theObject.Load((Leadtools.Codecs.RasterCodecs)codecs.TheObject, fileName, bitsPerPixel, (Leadtools.Codecs.CodecsLoadByteOrder)order));
 		}
 
 		/// <summary>
@@ -330,14 +328,12 @@ namespace SelnoFen
 		/// </summary>
 		SelnoFen.Jpeg2000FileInformation IJpeg2000Engine.GetFileInformation(System.IO.Stream stream)
 		{
-			SelnoFen.Jpeg2000FileInformation temp_result = new SelnoFen.Jpeg2000FileInformation((Leadtools.Jpeg2000.Jpeg2000FileInformation)_theObject.GetFileInformation(stream));
-			return temp_result;
+			return new SelnoFen.Jpeg2000FileInformation((Leadtools.Jpeg2000.Jpeg2000FileInformation)_theObject.GetFileInformation(stream));
 		}
 
 		SelnoFen.Jpeg2000FileInformation IJpeg2000Engine.GetFileInformation(string fileName)
 		{
-			SelnoFen.Jpeg2000FileInformation temp_result = new SelnoFen.Jpeg2000FileInformation((Leadtools.Jpeg2000.Jpeg2000FileInformation)_theObject.GetFileInformation(fileName));
-			return temp_result;
+			return new SelnoFen.Jpeg2000FileInformation((Leadtools.Jpeg2000.Jpeg2000FileInformation)_theObject.GetFileInformation(fileName));
 		}
 
 		/// <summary>
@@ -382,14 +378,12 @@ namespace SelnoFen
 		/// </summary>
 		RalteRex.RasterNativeBuffer IJpeg2000Engine.ExtractFramesNativeMemory(System.IO.Stream stream)
 		{
-			RalteRex.RasterNativeBuffer temp_result = new RalteRex.RasterNativeBuffer((Leadtools.RasterNativeBuffer)_theObject.ExtractFramesNativeMemory(stream, _frames));
-			return temp_result;
+			return new RalteRex.RasterNativeBuffer((Leadtools.RasterNativeBuffer)_theObject.ExtractFramesNativeMemory(stream, _frames));
 		}
 
 		RalteRex.RasterNativeBuffer IJpeg2000Engine.ExtractFramesNativeMemory(string fileName)
 		{
-			RalteRex.RasterNativeBuffer temp_result = new RalteRex.RasterNativeBuffer((Leadtools.RasterNativeBuffer)_theObject.ExtractFramesNativeMemory(fileName, _frames));
-			return temp_result;
+			return new RalteRex.RasterNativeBuffer((Leadtools.RasterNativeBuffer)_theObject.ExtractFramesNativeMemory(fileName, _frames));
 		}
 
 		/// <summary>
@@ -428,14 +422,12 @@ namespace SelnoFen
 		/// </summary>
 		SelnoFen.GmlData IJpeg2000Engine.ReadGmlData(System.IO.Stream stream)
 		{
-			SelnoFen.GmlData temp_result = new SelnoFen.GmlData((Leadtools.Jpeg2000.GmlData)_theObject.ReadGmlData(stream));
-			return temp_result;
+			return new SelnoFen.GmlData((Leadtools.Jpeg2000.GmlData)_theObject.ReadGmlData(stream));
 		}
 
 		SelnoFen.GmlData IJpeg2000Engine.ReadGmlData(string fileName)
 		{
-			SelnoFen.GmlData temp_result = new SelnoFen.GmlData((Leadtools.Jpeg2000.GmlData)_theObject.ReadGmlData(fileName));
-			return temp_result;
+			return new SelnoFen.GmlData((Leadtools.Jpeg2000.GmlData)_theObject.ReadGmlData(fileName));
 		}
 
 		/// <summary>
@@ -530,26 +522,22 @@ namespace SelnoFen
 		/// </summary>
 		SelnoFen.CompositionBox IJpeg2000Engine.GetCompositionBox(SelnoFen.Jpeg2000FileFormat format)
 		{
-			SelnoFen.CompositionBox temp_result = new SelnoFen.CompositionBox((Leadtools.Jpeg2000.CompositionBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.CompositionBox));
-			return temp_result;
+			return new SelnoFen.CompositionBox((Leadtools.Jpeg2000.CompositionBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.CompositionBox));
 		}
 
 		SelnoFen.GtsoBox IJpeg2000Engine.GetGtsoBox(SelnoFen.Jpeg2000FileFormat format)
 		{
-			SelnoFen.GtsoBox temp_result = new SelnoFen.GtsoBox((Leadtools.Jpeg2000.GtsoBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.GtsoBox));
-			return temp_result;
+			return new SelnoFen.GtsoBox((Leadtools.Jpeg2000.GtsoBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.GtsoBox));
 		}
 
 		SelnoFen.IprBox IJpeg2000Engine.GetIprBox(SelnoFen.Jpeg2000FileFormat format)
 		{
-			SelnoFen.IprBox temp_result = new SelnoFen.IprBox((Leadtools.Jpeg2000.IprBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.IprBox));
-			return temp_result;
+			return new SelnoFen.IprBox((Leadtools.Jpeg2000.IprBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.IprBox));
 		}
 
 		SelnoFen.ResolutionBox IJpeg2000Engine.GetResolutionBox(SelnoFen.Jpeg2000FileFormat format)
 		{
-			SelnoFen.ResolutionBox temp_result = new SelnoFen.ResolutionBox((Leadtools.Jpeg2000.ResolutionBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.ResolutionBox));
-			return temp_result;
+			return new SelnoFen.ResolutionBox((Leadtools.Jpeg2000.ResolutionBox)_theObject.GetBox((Leadtools.Jpeg2000.Jpeg2000FileFormat)format, Leadtools.Jpeg2000.Jpeg2000BoxType.ResolutionBox));
 		}
 
 		/// <summary>
@@ -557,158 +545,132 @@ namespace SelnoFen
 		/// </summary>
 		SelnoFen.AssociationBox IJpeg2000Engine.ReadAssociationBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.AssociationBox temp_result = new SelnoFen.AssociationBox((Leadtools.Jpeg2000.AssociationBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.AssociationBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.AssociationBox((Leadtools.Jpeg2000.AssociationBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.AssociationBox, boxIndex));
 		}
 
 		SelnoFen.AssociationBox IJpeg2000Engine.ReadAssociationBox(string fileName, int boxIndex)
 		{
-			SelnoFen.AssociationBox temp_result = new SelnoFen.AssociationBox((Leadtools.Jpeg2000.AssociationBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.AssociationBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.AssociationBox((Leadtools.Jpeg2000.AssociationBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.AssociationBox, boxIndex));
 		}
 
 		SelnoFen.BinaryFilterBox IJpeg2000Engine.ReadBinaryFilterBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.BinaryFilterBox temp_result = new SelnoFen.BinaryFilterBox((Leadtools.Jpeg2000.BinaryFilterBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.BinaryFilterBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.BinaryFilterBox((Leadtools.Jpeg2000.BinaryFilterBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.BinaryFilterBox, boxIndex));
 		}
 
 		SelnoFen.BinaryFilterBox IJpeg2000Engine.ReadBinaryFilterBox(string fileName, int boxIndex)
 		{
-			SelnoFen.BinaryFilterBox temp_result = new SelnoFen.BinaryFilterBox((Leadtools.Jpeg2000.BinaryFilterBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.BinaryFilterBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.BinaryFilterBox((Leadtools.Jpeg2000.BinaryFilterBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.BinaryFilterBox, boxIndex));
 		}
 
 		SelnoFen.DigitalSignatureBox IJpeg2000Engine.ReadDigitalSignatureBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.DigitalSignatureBox temp_result = new SelnoFen.DigitalSignatureBox((Leadtools.Jpeg2000.DigitalSignatureBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.DigitalSignatureBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.DigitalSignatureBox((Leadtools.Jpeg2000.DigitalSignatureBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.DigitalSignatureBox, boxIndex));
 		}
 
 		SelnoFen.DigitalSignatureBox IJpeg2000Engine.ReadDigitalSignatureBox(string fileName, int boxIndex)
 		{
-			SelnoFen.DigitalSignatureBox temp_result = new SelnoFen.DigitalSignatureBox((Leadtools.Jpeg2000.DigitalSignatureBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.DigitalSignatureBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.DigitalSignatureBox((Leadtools.Jpeg2000.DigitalSignatureBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.DigitalSignatureBox, boxIndex));
 		}
 
 		SelnoFen.FreeBox IJpeg2000Engine.ReadFreeBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.FreeBox temp_result = new SelnoFen.FreeBox((Leadtools.Jpeg2000.FreeBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.FreeBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.FreeBox((Leadtools.Jpeg2000.FreeBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.FreeBox, boxIndex));
 		}
 
 		SelnoFen.FreeBox IJpeg2000Engine.ReadFreeBox(string fileName, int boxIndex)
 		{
-			SelnoFen.FreeBox temp_result = new SelnoFen.FreeBox((Leadtools.Jpeg2000.FreeBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.FreeBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.FreeBox((Leadtools.Jpeg2000.FreeBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.FreeBox, boxIndex));
 		}
 
 		SelnoFen.MediaDataBox IJpeg2000Engine.ReadMediaDataBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.MediaDataBox temp_result = new SelnoFen.MediaDataBox((Leadtools.Jpeg2000.MediaDataBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.MediaDataBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.MediaDataBox((Leadtools.Jpeg2000.MediaDataBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.MediaDataBox, boxIndex));
 		}
 
 		SelnoFen.MediaDataBox IJpeg2000Engine.ReadMediaDataBox(string fileName, int boxIndex)
 		{
-			SelnoFen.MediaDataBox temp_result = new SelnoFen.MediaDataBox((Leadtools.Jpeg2000.MediaDataBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.MediaDataBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.MediaDataBox((Leadtools.Jpeg2000.MediaDataBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.MediaDataBox, boxIndex));
 		}
 
 		SelnoFen.Mpeg7Box IJpeg2000Engine.ReadMpeg7Box(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.Mpeg7Box temp_result = new SelnoFen.Mpeg7Box((Leadtools.Jpeg2000.Mpeg7Box)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.Mpeg7Box, boxIndex));
-			return temp_result;
+			return new SelnoFen.Mpeg7Box((Leadtools.Jpeg2000.Mpeg7Box)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.Mpeg7Box, boxIndex));
 		}
 
 		SelnoFen.Mpeg7Box IJpeg2000Engine.ReadMpeg7Box(string fileName, int boxIndex)
 		{
-			SelnoFen.Mpeg7Box temp_result = new SelnoFen.Mpeg7Box((Leadtools.Jpeg2000.Mpeg7Box)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.Mpeg7Box, boxIndex));
-			return temp_result;
+			return new SelnoFen.Mpeg7Box((Leadtools.Jpeg2000.Mpeg7Box)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.Mpeg7Box, boxIndex));
 		}
 
 		SelnoFen.UuidBox IJpeg2000Engine.ReadUuidBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.UuidBox temp_result = new SelnoFen.UuidBox((Leadtools.Jpeg2000.UuidBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.UuidBox((Leadtools.Jpeg2000.UuidBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidBox, boxIndex));
 		}
 
 		SelnoFen.UuidBox IJpeg2000Engine.ReadUuidBox(string fileName, int boxIndex)
 		{
-			SelnoFen.UuidBox temp_result = new SelnoFen.UuidBox((Leadtools.Jpeg2000.UuidBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.UuidBox((Leadtools.Jpeg2000.UuidBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidBox, boxIndex));
 		}
 
 		SelnoFen.UuidInformationBox IJpeg2000Engine.ReadUuidInformationBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.UuidInformationBox temp_result = new SelnoFen.UuidInformationBox((Leadtools.Jpeg2000.UuidInformationBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidInformationBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.UuidInformationBox((Leadtools.Jpeg2000.UuidInformationBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidInformationBox, boxIndex));
 		}
 
 		SelnoFen.UuidInformationBox IJpeg2000Engine.ReadUuidInformationBox(string fileName, int boxIndex)
 		{
-			SelnoFen.UuidInformationBox temp_result = new SelnoFen.UuidInformationBox((Leadtools.Jpeg2000.UuidInformationBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidInformationBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.UuidInformationBox((Leadtools.Jpeg2000.UuidInformationBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.UuidInformationBox, boxIndex));
 		}
 
 		SelnoFen.XmlBox IJpeg2000Engine.ReadXmlBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.XmlBox temp_result = new SelnoFen.XmlBox((Leadtools.Jpeg2000.XmlBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.XmlBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.XmlBox((Leadtools.Jpeg2000.XmlBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.XmlBox, boxIndex));
 		}
 
 		SelnoFen.XmlBox IJpeg2000Engine.ReadXmlBox(string fileName, int boxIndex)
 		{
-			SelnoFen.XmlBox temp_result = new SelnoFen.XmlBox((Leadtools.Jpeg2000.XmlBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.XmlBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.XmlBox((Leadtools.Jpeg2000.XmlBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.XmlBox, boxIndex));
 		}
 
 		SelnoFen.CompositionBox IJpeg2000Engine.ReadCompositionBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.CompositionBox temp_result = new SelnoFen.CompositionBox((Leadtools.Jpeg2000.CompositionBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.CompositionBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.CompositionBox((Leadtools.Jpeg2000.CompositionBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.CompositionBox, boxIndex));
 		}
 
 		SelnoFen.CompositionBox IJpeg2000Engine.ReadCompositionBox(string fileName, int boxIndex)
 		{
-			SelnoFen.CompositionBox temp_result = new SelnoFen.CompositionBox((Leadtools.Jpeg2000.CompositionBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.CompositionBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.CompositionBox((Leadtools.Jpeg2000.CompositionBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.CompositionBox, boxIndex));
 		}
 
 		SelnoFen.GtsoBox IJpeg2000Engine.ReadGtsoBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.GtsoBox temp_result = new SelnoFen.GtsoBox((Leadtools.Jpeg2000.GtsoBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.GtsoBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.GtsoBox((Leadtools.Jpeg2000.GtsoBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.GtsoBox, boxIndex));
 		}
 
 		SelnoFen.GtsoBox IJpeg2000Engine.ReadGtsoBox(string fileName, int boxIndex)
 		{
-			SelnoFen.GtsoBox temp_result = new SelnoFen.GtsoBox((Leadtools.Jpeg2000.GtsoBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.GtsoBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.GtsoBox((Leadtools.Jpeg2000.GtsoBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.GtsoBox, boxIndex));
 		}
 
 		SelnoFen.IprBox IJpeg2000Engine.ReadIprBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.IprBox temp_result = new SelnoFen.IprBox((Leadtools.Jpeg2000.IprBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.IprBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.IprBox((Leadtools.Jpeg2000.IprBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.IprBox, boxIndex));
 		}
 
 		SelnoFen.IprBox IJpeg2000Engine.ReadIprBox(string fileName, int boxIndex)
 		{
-			SelnoFen.IprBox temp_result = new SelnoFen.IprBox((Leadtools.Jpeg2000.IprBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.IprBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.IprBox((Leadtools.Jpeg2000.IprBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.IprBox, boxIndex));
 		}
 
 		SelnoFen.ResolutionBox IJpeg2000Engine.ReadResolutionBox(System.IO.Stream stream, int boxIndex)
 		{
-			SelnoFen.ResolutionBox temp_result = new SelnoFen.ResolutionBox((Leadtools.Jpeg2000.ResolutionBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.ResolutionBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.ResolutionBox((Leadtools.Jpeg2000.ResolutionBox)_theObject.ReadBox(stream, Leadtools.Jpeg2000.Jpeg2000BoxType.ResolutionBox, boxIndex));
 		}
 
 		SelnoFen.ResolutionBox IJpeg2000Engine.ReadResolutionBox(string fileName, int boxIndex)
 		{
-			SelnoFen.ResolutionBox temp_result = new SelnoFen.ResolutionBox((Leadtools.Jpeg2000.ResolutionBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.ResolutionBox, boxIndex));
-			return temp_result;
+			return new SelnoFen.ResolutionBox((Leadtools.Jpeg2000.ResolutionBox)_theObject.ReadBox(fileName, Leadtools.Jpeg2000.Jpeg2000BoxType.ResolutionBox, boxIndex));
 		}
 
 		/// <summary>
@@ -729,8 +691,7 @@ namespace SelnoFen
 				if (_saveImageBuffer == null)
 					return null;
 
-				RalteRex.IByteIndexProperty temp_result = new RalteRex.ByteIndexProperty(_saveImageBuffer);
-				return temp_result;
+				return new RalteRex.ByteIndexProperty(_saveImageBuffer);
 			}
 		}
 
@@ -763,8 +724,7 @@ namespace SelnoFen
 				if (_loadImageBuffer == null)
 					return null;
 
-				RalteRex.IByteIndexProperty temp_result = new RalteRex.ByteIndexProperty(_loadImageBuffer);
-				return temp_result;
+				return new RalteRex.ByteIndexProperty(_loadImageBuffer);
 			}
 		}
 
@@ -795,8 +755,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.ICompositeJpxImagesIndexProperty temp_result = new SelnoFen.CompositeJpxImagesIndexProperty(_compositeImages);
-				return temp_result;
+				return new SelnoFen.CompositeJpxImagesIndexProperty(_compositeImages);
 			}
 		}
 
@@ -826,8 +785,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.ICompositeJpxImagesIndexProperty temp_result = new SelnoFen.CompositeJpxImagesIndexProperty(_frameImages);
-				return temp_result;
+				return new SelnoFen.CompositeJpxImagesIndexProperty(_frameImages);
 			}
 		}
 
@@ -855,8 +813,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				RalteRex.IInt32IndexProperty temp_result = new RalteRex.Int32IndexProperty(_frames);
-				return temp_result;
+				return new RalteRex.Int32IndexProperty(_frames);
 			}
 		}
 
@@ -889,8 +846,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				RalteRex.IByteIndexProperty temp_result = new RalteRex.ByteIndexProperty(_extractedFrames);
-				return temp_result;
+				return new RalteRex.ByteIndexProperty(_extractedFrames);
 			}
 		}
 
@@ -910,8 +866,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IUuidUrlIndexProperty temp_result = new SelnoFen.UuidUrlIndexProperty(_urls);
-				return temp_result;
+				return new SelnoFen.UuidUrlIndexProperty(_urls);
 			}
 		}
 
@@ -935,8 +890,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IFragmentIndexProperty temp_result = new SelnoFen.FragmentIndexProperty(_fragments);
-				return temp_result;
+				return new SelnoFen.FragmentIndexProperty(_fragments);
 			}
 		}
 
@@ -960,8 +914,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IAssociationBoxesIndexProperty temp_result = new SelnoFen.AssociationBoxesIndexProperty(_associationBoxes);
-				return temp_result;
+				return new SelnoFen.AssociationBoxesIndexProperty(_associationBoxes);
 			}
 		}
 
@@ -985,8 +938,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IBinaryFilterBoxesIndexProperty temp_result = new SelnoFen.BinaryFilterBoxesIndexProperty(_binaryFilterBoxes);
-				return temp_result;
+				return new SelnoFen.BinaryFilterBoxesIndexProperty(_binaryFilterBoxes);
 			}
 		}
 
@@ -1010,8 +962,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IDigitalSignatureBoxesIndexProperty temp_result = new SelnoFen.DigitalSignatureBoxesIndexProperty(_digitalSignatureBoxes);
-				return temp_result;
+				return new SelnoFen.DigitalSignatureBoxesIndexProperty(_digitalSignatureBoxes);
 			}
 		}
 
@@ -1035,8 +986,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IFreeBoxesIndexProperty temp_result = new SelnoFen.FreeBoxesIndexProperty(_freeBoxes);
-				return temp_result;
+				return new SelnoFen.FreeBoxesIndexProperty(_freeBoxes);
 			}
 		}
 
@@ -1060,8 +1010,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IMediaDataBoxesIndexProperty temp_result = new SelnoFen.MediaDataBoxesIndexProperty(_mediaDataBoxes);
-				return temp_result;
+				return new SelnoFen.MediaDataBoxesIndexProperty(_mediaDataBoxes);
 			}
 		}
 
@@ -1085,8 +1034,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IMpeg7BoxesIndexProperty temp_result = new SelnoFen.Mpeg7BoxesIndexProperty(_mpeg7Boxes);
-				return temp_result;
+				return new SelnoFen.Mpeg7BoxesIndexProperty(_mpeg7Boxes);
 			}
 		}
 
@@ -1110,8 +1058,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IUuidBoxesIndexProperty temp_result = new SelnoFen.UuidBoxesIndexProperty(_uuidBoxes);
-				return temp_result;
+				return new SelnoFen.UuidBoxesIndexProperty(_uuidBoxes);
 			}
 		}
 
@@ -1135,8 +1082,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IUuidInformationBoxesIndexProperty temp_result = new SelnoFen.UuidInformationBoxesIndexProperty(_uuidInformationBoxes);
-				return temp_result;
+				return new SelnoFen.UuidInformationBoxesIndexProperty(_uuidInformationBoxes);
 			}
 		}
 
@@ -1163,8 +1109,7 @@ namespace SelnoFen
 		{
 			get
 			{
-				SelnoFen.IXmlBoxesIndexProperty temp_result = new SelnoFen.XmlBoxesIndexProperty(_XmlBoxes);
-				return temp_result;
+				return new SelnoFen.XmlBoxesIndexProperty(_XmlBoxes);
 			}
 		}
 
@@ -1236,19 +1181,19 @@ namespace SelnoFen
 					// The event buffer points to native memory, so its bytes are copied into a
 					// managed array before the client runs. SaveImageBuffer can then expose them
 					// through ByteIndexProperty.
-					IntPtr buffer1719 = e.Buffer;
+					IntPtr buffer = e.Buffer;
 					// A new array is allocated on every callback, sized to e.Length. An earlier
 					// SaveImageBuffer wrapper keeps the previous array rather than the new one.
 					_saveImageBuffer = new byte[e.Length];
-					Marshal.Copy(buffer1719, _saveImageBuffer, 0, (int)(e.Length));
+					Marshal.Copy(buffer, _saveImageBuffer, 0, (int)(e.Length));
 
 					// Cancel travels in a local because a property cannot be passed by ref.
 					// Writing it back afterwards is what lets the client's choice stop the save.
-					bool cancel1719 = e.Cancel;
+					bool cancel = e.Cancel;
 					// Length and Offset are narrowed to Int32 for the COM signature. A value
 					// beyond Int32.MaxValue would not keep its size in this call.
-					SaveImageDelegateEvent((Int32)(e.Length), e.Lines,e.Row,ref cancel1719,e.PageCount,e.Page,(Int32)(e.Offset),e.OffsetValid,e.Stream,e.FileName,new RalteRex.RasterImage((Leadtools.RasterImage)e.Image));
-					e.Cancel = cancel1719;
+					SaveImageDelegateEvent((Int32)(e.Length), e.Lines,e.Row,ref cancel,e.PageCount,e.Page,(Int32)(e.Offset),e.OffsetValid,e.Stream,e.FileName,new RalteRex.RasterImage((Leadtools.RasterImage)e.Image));
+					e.Cancel = cancel;
 				}
 				catch (Exception ex) { throw new ArgumentException(ex.Message); }
 			}
@@ -1264,15 +1209,15 @@ namespace SelnoFen
 			{
 				try
 				{
-					IntPtr buffer1719 = e.Buffer;
+					IntPtr buffer = e.Buffer;
 					_loadImageBuffer = new byte[e.Length];
-					Marshal.Copy(buffer1719, _loadImageBuffer, 0, (int)(e.Length));
+					Marshal.Copy(buffer, _loadImageBuffer, 0, (int)(e.Length));
 
-					bool cancel1719 = e.Cancel;
+					bool cancel = e.Cancel;
 					// The tile rectangle is converted to the interop Rectangle type. OffsetCount
 					// and Offset are narrowed to Int32 in the same way as Length.
-					LoadImageDelegateEvent((Int32)(e.Length),e.Lines,e.Row,(PelbeTix.CodecsLoadImageFlags)e.Flags,new PelbeTix.CodecsImageInfo((Leadtools.Codecs.CodecsImageInfo)e.Info),ref cancel1719,(RalteRex.Rectangle)RalteRex.Rectangle.FromRectangle(e.Tile),e.TileValid,(Int32)(e.OffsetCount),(Int32)(e.Offset),e.OffsetValid,e.Stream,e.FileName,e.PageCount,e.ImagePage,e.Page,new RalteRex.RasterImage((Leadtools.RasterImage)e.Image));
-					e.Cancel = cancel1719;
+					LoadImageDelegateEvent((Int32)(e.Length),e.Lines,e.Row,(PelbeTix.CodecsLoadImageFlags)e.Flags,new PelbeTix.CodecsImageInfo((Leadtools.Codecs.CodecsImageInfo)e.Info),ref cancel,(RalteRex.Rectangle)RalteRex.Rectangle.FromRectangle(e.Tile),e.TileValid,(Int32)(e.OffsetCount),(Int32)(e.Offset),e.OffsetValid,e.Stream,e.FileName,e.PageCount,e.ImagePage,e.Page,new RalteRex.RasterImage((Leadtools.RasterImage)e.Image));
+					e.Cancel = cancel;
 				}
 				catch (Exception ex) { throw new ArgumentException(ex.Message); }
 			}
