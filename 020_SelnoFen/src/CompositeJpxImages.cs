@@ -42,7 +42,7 @@ namespace SelnoFen
       {
          get
          {
-            return (RasterImage)((_theObject.PreOpacityImage == null) ? null : new RasterImage(_theObject.PreOpacityImage));
+            return (_theObject.PreOpacityImage == null) ? null : new RasterImage(_theObject.PreOpacityImage);
          }
          // The setter reads value.TheObject, so assigning null throws a NullReferenceException
          // instead of clearing the image.
@@ -62,7 +62,7 @@ namespace SelnoFen
       {
          get
          {
-            return (RasterImage)((_theObject.OpacityImage == null) ? null : new RasterImage(_theObject.OpacityImage));
+            return (_theObject.OpacityImage == null) ? null : new RasterImage(_theObject.OpacityImage);
          }
          set
          {
@@ -79,7 +79,7 @@ namespace SelnoFen
       {
          get
          {
-            return (RasterImage)((_theObject.ColorImage == null) ? null : new RasterImage(_theObject.ColorImage));
+            return (_theObject.ColorImage == null) ? null : new RasterImage(_theObject.ColorImage);
          }
          set
          {

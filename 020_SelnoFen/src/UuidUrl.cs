@@ -70,7 +70,7 @@ namespace SelnoFen
          }
       }
 
-      Byte IUuidUrl.Version { get { return _theObject.Version; } set { _theObject.Version = (byte)value; } }
+      Byte IUuidUrl.Version { get { return _theObject.Version; } set { _theObject.Version = value; } }
 
       UuidUrl IUuidUrl.Empty
       {
