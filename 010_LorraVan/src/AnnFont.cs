@@ -116,8 +116,7 @@ namespace LorraVan
             System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHdc(GdiHdc);
 
             // A null converter is passed on to the library as null and is not replaced here.
-            System.Drawing.Font font=_theObject.Create(graphics,(converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject);
-            return font;
+            return _theObject.Create(graphics,(converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject);
         }
 
 

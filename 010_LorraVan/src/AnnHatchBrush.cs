@@ -111,8 +111,7 @@ namespace LorraVan
         {
             // A null converter passes through as null, but rect is unwrapped without a check, so a
             // null rect throws.
-            Brush brush = ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (Leadtools.Annotations.AnnRectangle)rect.TheObject);
-            return brush;
+            return ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (Leadtools.Annotations.AnnRectangle)rect.TheObject);
         }
 
         ///<summary>Compares an AnnHatchBrush object with the current instance.</summary> 

@@ -104,8 +104,7 @@ namespace LorraVan
         Brush IAnnLinearGradientBrush.Create(AnnUnitConverter converter,AnnRectangle rect)
         {
             // Only converter may be null; a null rect throws when TheObject is read.
-            Brush brush = ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (Leadtools.Annotations.AnnRectangle)rect.TheObject);
-            return brush;
+            return ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (Leadtools.Annotations.AnnRectangle)rect.TheObject);
         }
 
         ///<summary>Compares an AnnLinearGradientBrush object with the current instance.</summary> 

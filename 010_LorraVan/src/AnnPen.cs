@@ -60,8 +60,7 @@ namespace LorraVan
             get 
             { 
                 // Each read gives a new AnnLength wrapper around the library's width value.
-                AnnLength length = new AnnLength(_theObject.Width);
-                return length; 
+                return new AnnLength(_theObject.Width);
             }
             // A null value throws when TheObject is read.
             set { _theObject.Width = (Leadtools.Annotations.AnnLength)value.TheObject; }

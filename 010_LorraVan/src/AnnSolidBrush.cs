@@ -75,8 +75,7 @@ namespace LorraVan
         Brush IAnnSolidBrush.Create(AnnUnitConverter converter,AnnRectangle rect)
         {
             // Both the converter and rect may be null, as the doc calls them optional.
-            Brush brush = ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (rect == null) ? default(Leadtools.Annotations.AnnRectangle) : (Leadtools.Annotations.AnnRectangle)rect.TheObject);
-            return brush;
+            return ((Leadtools.Annotations.AnnBrush)_theObject).Create((converter == null) ? null : (Leadtools.Annotations.AnnUnitConverter)converter.TheObject, (rect == null) ? default(Leadtools.Annotations.AnnRectangle) : (Leadtools.Annotations.AnnRectangle)rect.TheObject);
         }
 
         ///<summary>Compares an AnnSolidBrush object with the current instance.</summary> 
