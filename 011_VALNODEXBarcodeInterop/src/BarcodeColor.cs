@@ -45,8 +45,7 @@ namespace VALNODEXBarcodeInterop
          {
             // Each read builds a new RasterColor, so changing the returned value does not change
             // this object. Assign the property again to apply it.
-            RalteRex.RasterColor rc = RalteRex.RasterColor.FromColor(_theObject.SpaceColor);
-            return rc;
+            return RalteRex.RasterColor.FromColor(_theObject.SpaceColor);
          }
          set
          {
@@ -58,8 +57,7 @@ namespace VALNODEXBarcodeInterop
       {
          get
          {
-            RalteRex.RasterColor rc = RalteRex.RasterColor.FromColor(_theObject.BarColor);
-            return rc;
+            return RalteRex.RasterColor.FromColor(_theObject.BarColor);
          }
          set
          {

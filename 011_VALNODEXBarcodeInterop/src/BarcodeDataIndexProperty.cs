@@ -30,8 +30,7 @@ try
 {
 if(_barcodeData[Index]==null)
 return null;
-BarcodeData obj=new BarcodeData(_barcodeData[Index]);
-return obj;
+return new BarcodeData(_barcodeData[Index]);
 }
 
 catch(Exception ex)

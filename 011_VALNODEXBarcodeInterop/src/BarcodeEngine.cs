@@ -80,8 +80,7 @@ int _Arg5=multipleMaxCount;
 Leadtools.Barcode.Barcode1d _Arg6=(code1d==null?null:((Leadtools.Barcode.Barcode1d)code1d.TheObject));
 Leadtools.Barcode.BarcodeReadPdf _Arg7=(codePdf==null?null:((Leadtools.Barcode.BarcodeReadPdf)codePdf.TheObject));
 Leadtools.Barcode.BarcodeColor _Arg8=(codeColor==null?null:((Leadtools.Barcode.BarcodeColor)codeColor.TheObject));
-Leadtools.RasterCollection<Leadtools.Barcode.BarcodeData> retVal=engineObject.Read(_Arg0,_Arg1,_Arg2,(Leadtools.Barcode.BarcodeUnit)_Arg3,(Leadtools.Barcode.BarcodeReadFlags)_Arg4,_Arg5,_Arg6,_Arg7,_Arg8);
- Leadtools.RasterCollection<Leadtools.Barcode.BarcodeData> list=retVal;
+Leadtools.RasterCollection<Leadtools.Barcode.BarcodeData> list=engineObject.Read(_Arg0,_Arg1,_Arg2,(Leadtools.Barcode.BarcodeUnit)_Arg3,(Leadtools.Barcode.BarcodeReadFlags)_Arg4,_Arg5,_Arg6,_Arg7,_Arg8);
 	// A null result list leaves _barcodeData null, so BarcodeData returns null and
 	// BarcodeDataCount returns 0.
 	if (list!=null)
@@ -127,8 +126,7 @@ IBarcodeDataIndexProperty IBarcodeEngine.BarcodeData
 {
 if(_barcodeData==null)
 return null;
-IBarcodeDataIndexProperty retVal=new BarcodeDataIndexProperty(_barcodeData);
-return retVal;
+return new BarcodeDataIndexProperty(_barcodeData);
 }
 
 }
