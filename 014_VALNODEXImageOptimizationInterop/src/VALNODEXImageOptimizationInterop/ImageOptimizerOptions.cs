@@ -150,7 +150,7 @@ namespace VALNODEXImageOptimizationInterop
 		{
 				// Each read returns a new wrapper around the library's Default options, which is
 				// the usual way for COM callers to get a usable options object.
-				return new VALNODEXImageOptimizationInterop.ImageOptimizerOptions((System.Object) Leadtools.ImageOptimization.ImageOptimizerOptions.Default);
+				return new VALNODEXImageOptimizationInterop.ImageOptimizerOptions(Leadtools.ImageOptimization.ImageOptimizerOptions.Default);
 			}		}
 	}
 }
