@@ -172,7 +172,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.Grayscale8BitFactor = (int)value;
+                _theObject.Grayscale8BitFactor = value;
             }
         }
         MrcGrayscaleCompression8BitCoder IMrcCompressionOptions.Grayscale8BitCoder
@@ -205,7 +205,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.PictureQualityFactor = (int)value;
+                _theObject.PictureQualityFactor = value;
             }
         }
         MrcPictureCompression IMrcCompressionOptions.PictureCoder
@@ -618,7 +618,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.CombineThreshold = (int)value;
+                _theObject.CombineThreshold = value;
             }
         }
         int IMrcSegmentImageOptions.BackgroundThreshold
@@ -629,7 +629,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.BackgroundThreshold = (int)value;
+                _theObject.BackgroundThreshold = value;
             }
         }
         int IMrcSegmentImageOptions.ColorThreshold
@@ -640,7 +640,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.ColorThreshold = (int)value;
+                _theObject.ColorThreshold = value;
             }
         }
         int IMrcSegmentImageOptions.SegmentQuality
@@ -651,7 +651,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.SegmentQuality = (int)value;
+                _theObject.SegmentQuality = value;
             }
         }
         int IMrcSegmentImageOptions.CleanSize
@@ -662,7 +662,7 @@ namespace VALNODEXMrcInterop
             }
             set
             {
-                _theObject.CleanSize = (int)value;
+                _theObject.CleanSize = value;
             }
         }
         MrcSegmentImageOptions IMrcSegmentImageOptions.Empty
