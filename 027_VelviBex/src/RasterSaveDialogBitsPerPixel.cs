@@ -40,7 +40,7 @@ namespace VelviBex
       #region Interface _RasterSaveDialogBitsPerPixel
       void IRasterSaveDialogBitsPerPixel.Ctor(VelviBex.RasterDialogFileTypesIndex fileTypeIndex, int bitsPerPixel)
       { 
-         _theObject = new Leadtools.WinForms.CommonDialogs.File.RasterSaveDialogBitsPerPixel((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex) fileTypeIndex, (int) bitsPerPixel); 
+         _theObject = new Leadtools.WinForms.CommonDialogs.File.RasterSaveDialogBitsPerPixel((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex) fileTypeIndex, bitsPerPixel); 
       }
 
       /// <summary>

@@ -67,12 +67,9 @@ namespace VelviBex
          }
       }
 
-      /// <summary>
-      /// The int cast does nothing; the value is forwarded as is.
-      /// </summary>
       void IRasterSaveDialogBitsPerPixelList.Add(VelviBex.RasterDialogFileTypesIndex fileTypeIndex, int bitsPerPixel, VelviBex.RasterDialogFileSubTypeDataContent subTypeDataContent)
       { 
-         _theObject.Add((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex) fileTypeIndex, (int) bitsPerPixel, (Leadtools.WinForms.CommonDialogs.File.RasterDialogFileSubTypeDataContent) subTypeDataContent); 
+         _theObject.Add((Leadtools.WinForms.CommonDialogs.File.RasterDialogFileTypesIndex) fileTypeIndex, bitsPerPixel, (Leadtools.WinForms.CommonDialogs.File.RasterDialogFileSubTypeDataContent) subTypeDataContent); 
       }
       #endregion
    }

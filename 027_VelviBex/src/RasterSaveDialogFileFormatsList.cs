@@ -63,7 +63,7 @@ namespace VelviBex
       {
          get
          {
-            return (IRasterSaveDialogFileFormatsListIndexProperty) new VelviBex.RasterSaveDialogFileFormatsListIndexProperty(_theObject);
+            return new VelviBex.RasterSaveDialogFileFormatsListIndexProperty(_theObject);
          }
       }
 
