@@ -104,7 +104,7 @@ using System.Runtime.InteropServices;
       {
          try
          {
-            pdwSupportedOptions = 3;
+            pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
             pdwEnabledOptions   = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
             return S_OK;
          }

@@ -155,7 +155,7 @@ namespace SytaRio
          set
          {
             //bool
-            _theObject.UseDpi = (bool)(value);
+            _theObject.UseDpi = value;
          }
       }
       #endregion
