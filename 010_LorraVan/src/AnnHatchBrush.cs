@@ -68,8 +68,7 @@ namespace LorraVan
             { 
                 // The getter converts in two steps: Color to a library RasterColor, then to the
                 // interop RasterColor that COM sees.
-                Leadtools.RasterColor tmp = new Leadtools.RasterColor( _theObject.ForeColor);
-                return new RalteRex.RasterColor(tmp); 
+                return new RalteRex.RasterColor(new Leadtools.RasterColor( _theObject.ForeColor)); 
             }
             // A null value throws here because ToColor is called on it.
             set { _theObject.ForeColor = value.ToColor(); }
@@ -81,8 +80,7 @@ namespace LorraVan
         {
             get 
             { 
-                Leadtools.RasterColor tmp = new Leadtools.RasterColor(_theObject.BackColor);
-                return new RalteRex.RasterColor(tmp);
+                return new RalteRex.RasterColor(new Leadtools.RasterColor(_theObject.BackColor));
             }
             set { _theObject.BackColor = value.ToColor(); }
         }

@@ -64,8 +64,7 @@ namespace LorraVan
             { 
                 // RasterColor wrapping turns the library Color into the interop type returned to
                 // COM.
-                Leadtools.RasterColor tmp=new Leadtools.RasterColor(_theObject.Color1);
-                return new RalteRex.RasterColor(tmp);
+                return new RalteRex.RasterColor(new Leadtools.RasterColor(_theObject.Color1));
             }
             set { _theObject.Color1 = value.ToColor(); }
         }
@@ -76,8 +75,7 @@ namespace LorraVan
         {
             get 
             { 
-                Leadtools.RasterColor tmp = new Leadtools.RasterColor(_theObject.Color2);
-                return new RalteRex.RasterColor(tmp);
+                return new RalteRex.RasterColor(new Leadtools.RasterColor(_theObject.Color2));
             }
             set { _theObject.Color2 = value.ToColor(); }
         }

@@ -85,8 +85,7 @@ namespace LorraVan
             get 
             { 
                 // The color read goes through a library RasterColor before it is wrapped for COM.
-                Leadtools.RasterColor tmp = new Leadtools.RasterColor(_theObject.Color);
-                return new RalteRex.RasterColor(tmp);
+                return new RalteRex.RasterColor(new Leadtools.RasterColor(_theObject.Color));
             }
             set { _theObject.Color = value.ToColor(); }
         }

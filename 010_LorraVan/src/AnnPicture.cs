@@ -85,8 +85,7 @@ namespace LorraVan
         {
             get 
             { 
-                Leadtools.RasterColor tmp = new Leadtools.RasterColor(_theObject.TransparentColor);
-                return new RalteRex.RasterColor(tmp);
+                return new RalteRex.RasterColor(new Leadtools.RasterColor(_theObject.TransparentColor));
             }
             set { _theObject.TransparentColor = value.ToColor(); }
         }

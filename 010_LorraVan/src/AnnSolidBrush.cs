@@ -53,8 +53,7 @@ namespace LorraVan
         {
             get 
             { 
-                Leadtools.RasterColor tmp = new Leadtools.RasterColor(_theObject.Color);
-                return new RalteRex.RasterColor(tmp);
+                return new RalteRex.RasterColor(new Leadtools.RasterColor(_theObject.Color));
             }
             set { _theObject.Color = value.ToColor(); }
         }
