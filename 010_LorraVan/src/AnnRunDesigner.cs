@@ -177,13 +177,13 @@ namespace LorraVan
          // With no sink attached, e.Cancel stays as the library set it.
          if (OnRun != null)
          {
-            bool b = (bool)e.Cancel;
+            bool cancel = (bool)e.Cancel;
 
             OnRun(
                new AnnObject(e.Object),
                (AnnDesignerOperationStatus)e.OperationStatus,
-               ref b);
-            e.Cancel = b;
+               ref cancel);
+            e.Cancel = cancel;
          }
       }
    }

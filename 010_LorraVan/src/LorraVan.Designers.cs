@@ -699,11 +699,11 @@ namespace LorraVan
             {
                 // Seed with the library's current value so a handler that does not touch cancel
                 // leaves it unchanged.
-                bool c = e.Cancel;
+                bool cancel = e.Cancel;
                 // A new AnnObject wrapper is created for every raised event, so clients get a
                 // fresh wrapper each time even for the same drawn object.
-                OnDraw(new AnnObject(e.Object), (AnnOperationStatus)e.OperationStatus, ref c);
-                e.Cancel = c;
+                OnDraw(new AnnObject(e.Object), (AnnOperationStatus)e.OperationStatus, ref cancel);
+                e.Cancel = cancel;
             }
         }
 
