@@ -387,11 +387,11 @@ namespace de.syriRia.Net
         [ComVisible(false)]
         public int GetPraxisCount()
         {
-            int num = 0;
+            int count = 0;
 
             try
             {
-                num = mDsPraxen.Tables[0].Rows.Count;
+                count = mDsPraxen.Tables[0].Rows.Count;
                 
 
             }
@@ -400,7 +400,7 @@ namespace de.syriRia.Net
                 Verboser.WriteLineError(ex);
             }
 
-            return num;
+            return count;
         }
 
         /// <summary>

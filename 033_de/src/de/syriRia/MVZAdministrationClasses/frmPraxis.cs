@@ -587,18 +587,18 @@ namespace de.syriRia.MVZAdministrationClasses
                     }
                     if (found == false)
                     {
-                        Object tmp = MVZOrt;
+                        Object ortObject = MVZOrt;
                         Boolean xmlOption = true;
-                        String outXML = this.mMyMasterDatabase.WandleObjectInXMLString(ref tmp, ref xmlOption);
+                        String outXML = this.mMyMasterDatabase.WandleObjectInXMLString(ref ortObject, ref xmlOption);
                         // Reached only when no server entry matched; the reply must hold at least
                         // one item, since Items[0] is read.
                         response = this.mCommunicatorMVZ.SendAndReceive(out myException, "SpeichereOrt", outXML, "-1");
                         if (myException == null)
                         {
                             // save ort
-                            string str1 = response.Items[0];
-                            this.mMyMasterDatabase.WandleXMLStringInObject(ref str1, ref tmp);
-                            mOrt = tmp as ixdaLor.clOrt;
+                            string ortXML = response.Items[0];
+                            this.mMyMasterDatabase.WandleXMLStringInObject(ref ortXML, ref ortObject);
+                            mOrt = ortObject as ixdaLor.clOrt;
                             mNeuerOrtMVZ = this.MVZOrt;
                             this.mMyMasterDatabase.CopyOrt(ref mNeuerOrtMVZ, ref mOrt);
                         }
