@@ -159,9 +159,7 @@ namespace de.syriRia.Net
 
         public object ReadObject( BinaryFormatter formatter )
         {
-            object obj = formatter.Deserialize( this );
-
-            return obj;
+            return formatter.Deserialize( this );
         }
 
         public void ForwardObject(Stream outStream)
@@ -390,20 +388,17 @@ namespace de.syriRia.Net
         
 		public override IAsyncResult BeginRead( byte[] buffer, int offset, int count, AsyncCallback callback, object state )
 		{
-			IAsyncResult result = BaseStream.BeginRead( buffer, offset, count, callback, state );
-			return result;
+			return BaseStream.BeginRead( buffer, offset, count, callback, state );
 		}
         
 		public override IAsyncResult BeginWrite( byte[] buffer, int offset, int count, AsyncCallback callback, object state )
 		{
-			IAsyncResult result = BaseStream.BeginWrite( buffer, offset, count, callback, state );
-			return result;
+			return BaseStream.BeginWrite( buffer, offset, count, callback, state );
 		}
         
 		public override int EndRead( IAsyncResult asyncResult )
 		{
-			int result = BaseStream.EndRead( asyncResult );
-			return result;
+			return BaseStream.EndRead( asyncResult );
         }
         
 		public override void EndWrite( IAsyncResult asyncResult )

@@ -42,9 +42,7 @@ namespace de.syriRia.Net
         /// <returns>das passende CommandResult</returns>
         public override CommandResult CreateResult()
         {
-            var _CommandResult = new StringCommandResult(this);
-
-            return _CommandResult;
+            return new StringCommandResult(this);
         }
 
         public string Data

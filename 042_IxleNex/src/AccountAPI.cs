@@ -27,14 +27,8 @@ namespace IxleNex
         /// <returns>アカウント名</returns>
         public static string GetAccountName(string sid)
         { 
-            // アカウント名
-            string account = "";
-
             // .NET Frameworkで取得
-            account = GetAccountNameNET(sid);
-
-            // アカウント名を返す
-            return account;
+            return GetAccountNameNET(sid);
         }
 
         /// <summary>
