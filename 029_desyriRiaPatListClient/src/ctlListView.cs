@@ -135,8 +135,8 @@ namespace de.syriRia.PatListClient
 
 
       Point[] newpoints = new Point[0];
-      newpoints = new Point[]{new Point(ArrowBox.Left + 1,(int)(HeaderRectangle.Height/3)),
-                              new Point(ArrowBox.Right - 2,(int)(HeaderRectangle.Height/3)),
+      newpoints = new Point[]{new Point(ArrowBox.Left + 1,HeaderRectangle.Height/3),
+                              new Point(ArrowBox.Right - 2,HeaderRectangle.Height/3),
                               new Point(ArrowBox.Left + ArrowBox.Width / 2, (int)(2 * HeaderRectangle.Height / 3d) - 1)};
       headerGraphics.DrawPolygon(SystemPens.ControlDark, newpoints);
     }

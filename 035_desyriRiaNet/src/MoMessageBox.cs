@@ -49,7 +49,7 @@ namespace de.syriRia.Net
 
                 // BeginInvoke without EndInvoke, so exceptions inside the call are seen only by
                 // ShowMessageBox's own catch.
-                IAsyncResult result = showMessageBoxMethod.BeginInvoke((int)owner,message, title, style, null, null);
+                IAsyncResult result = showMessageBoxMethod.BeginInvoke(owner,message, title, style, null, null);
             }
             catch (Exception ex)
             {
