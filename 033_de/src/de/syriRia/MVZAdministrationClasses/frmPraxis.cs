@@ -472,7 +472,7 @@ namespace de.syriRia.MVZAdministrationClasses
                         this.mclPatient = new ixdaLor.clPatient();
 
                         // deserialisiere response zu mPatient
-                        Object outpatient = this.mclPatient as object;
+                        Object outpatient = this.mclPatient;
                         string xml = item;
                         // The converter fills outpatient by ref; if the result is not a clPatient
                         // the cast yields null and reading PatName throws.
@@ -565,15 +565,15 @@ namespace de.syriRia.MVZAdministrationClasses
                     int j;
                     // One object is passed by ref to every conversion in the loop, so each item
                     // reuses what the previous one produced.
-                    Object outpatient = mNeuerOrt as object;
+                    Object outOrt = mNeuerOrt;
                     string str;
                     ixdaLor.clOrt mNeuerOrtMVZ;
                     ixdaLor.clOrt mOrt;
                     for (j = 0; j < response.Items.Count(); j++)
                     {
                         str = response.Items[j];
-                        this.mMyMasterDatabase.WandleXMLStringInObject(ref str, ref outpatient);
-                        mNeuerOrt = outpatient as ixdaLor.clOrt;
+                        this.mMyMasterDatabase.WandleXMLStringInObject(ref str, ref outOrt);
+                        mNeuerOrt = outOrt as ixdaLor.clOrt;
                         // "Köln" and "KÖLN" count as the same place; a null OrtName on either side
                         // throws and ends up in the catch below.
                         if (mNeuerOrt.Postleitzahl == this.MVZOrt.Postleitzahl && mNeuerOrt.OrtName.ToUpper() == this.MVZOrt.OrtName.ToUpper())
