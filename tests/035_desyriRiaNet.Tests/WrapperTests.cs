@@ -167,7 +167,7 @@ namespace Tests035
 			}
 		}
 
-		/// <summary>Mend ServiceProviderWrapper.cs:716: an upload cut off by a disconnect must not keep its file locked.</summary>
+		/// <summary>ServiceProviderWrapper: an upload cut off by a disconnect must not keep its file locked.</summary>
 		[Fact]
 		public void UploadAgainAfterInterruptedUpload()
 		{
@@ -189,7 +189,7 @@ namespace Tests035
 			}
 		}
 
-		/// <summary>Mend MVZPraxis.cs:227: a name with an ampersand goes through ToXML and FillFromXML unchanged.</summary>
+		/// <summary>MVZPraxis: a name with an ampersand goes through ToXML and FillFromXML unchanged.</summary>
 		[Fact]
 		public void MVZPraxisXmlKeepsAmpersandInName()
 		{
