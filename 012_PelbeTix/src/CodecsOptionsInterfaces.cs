@@ -3,7 +3,7 @@ namespace PelbeTix
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The dispatch interfaces of the option classes in Code.cs and PelbeTix16.cs (ECW, EPS, FPX, GIF, JBIG, JBIG2,
+    /// The dispatch interfaces of the option classes in PelbeTix.OptionsEcwToJpeg2000.cs and PelbeTix16.cs (ECW, EPS, FPX, GIF, JBIG, JBIG2,
     /// JPEG 2000, TXT, WMF, XPS), each written from the members its class implements.
     /// </summary>
     [Guid("016500F0-B1BA-11CE-ABC6-F5B2E79D9E3F"), ComVisible(true), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]

@@ -14,7 +14,7 @@ namespace SytaRio
 	public delegate void RasterImageViewerSizeModeChangedDelegate();
 	public delegate void RasterImageViewerVerticalAlignModeChangedDelegate();
 	public delegate void RasterViewerBorderChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void BorderColorChangedDelegate();
 	public delegate void BorderStyleChangedDelegate();
 #endif
@@ -23,13 +23,13 @@ namespace SytaRio
 	public delegate void PenColorChangedDelegate();
 	public delegate void PenStyleChangedDelegate();
 	public delegate void RectangleColorChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void FrameShadowSizeChangedDelegate();
 	public delegate void FrameSizeChangedDelegate();
 #endif
 	public delegate void RoundRectangleEllipseSizeChangedDelegate();
 	public delegate void ShapeChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void AutoResetScaleFactorChangedDelegate();
 	public delegate void AutoResetScrollPositionChangedDelegate();
 	public delegate void FrameColorChangedDelegate();
@@ -49,7 +49,7 @@ namespace SytaRio
 	public delegate void InteractiveModeChangedDelegate();
 	public delegate void InteractiveModeEndedDelegate();
 #endif
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void AutoScrollChangedDelegate();
 	public delegate void EnableScrollingInterfaceChangedDelegate();
 #endif
@@ -60,7 +60,7 @@ namespace SytaRio
 	public delegate void BackgroundColorChangedDelegate();
 	public delegate void BorderPaddingChangedDelegate();
 	public delegate void BorderPaddingSizeChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void BorderWidthChangedDelegate();
 #endif
 	public delegate void ColumnWidthChangedDelegate();
@@ -73,7 +73,7 @@ namespace SytaRio
 	public delegate void ItemBorderWidthChangedDelegate();
 	public delegate void ItemDisplayChangedDelegate();
 	public delegate void MaxColumnsChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void CrosshairColorChangedDelegate();
 	public delegate void CrosshairWidthChangedDelegate();
 #endif
@@ -83,13 +83,13 @@ namespace SytaRio
 	public delegate void ColumnModeChangedDelegate();
 	public delegate void SelectedIndexChangedDelegate();
 	public delegate void AllowSelectDisableSelectedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void AutoDeselectItemsChangedDelegate();
 #endif
 	public delegate void ThumbnailSizeFlagsChangedDelegate();
 	public delegate void FilesChangedDelegate();
 	public delegate void SelectUserImageChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void DrawItemDelegate();
 	public delegate void ErrorThumbnailChangedDelegate();
 	public delegate void FinishedLoadingThumbnailsDelegate();
@@ -113,7 +113,7 @@ namespace SytaRio
 	public delegate void LoadThumbnailDelegate();
 	public delegate void LoadingThumbnailChangedDelegate();
 #endif
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void CodecsChangedDelegate();
 #endif
 	public delegate void CellAlignmentChangedDelegate();
@@ -133,14 +133,14 @@ namespace SytaRio
 	public delegate void SorterChangedDelegate();
 	public delegate void SortingChangedDelegate();
 	public delegate void ItemStyleChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void EnableKeyboardChangedDelegate();
 #endif
 	public delegate void BorderWidthBelowMaxColorChangedDelegate();
 	public delegate void BorderWidthAboveMaxColorChangedDelegate();
 	public delegate void MaxColorBorderChangedDelegate();
 	public delegate void MaxColorBorderColorChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void FloaterImageChangedDelegate();
 #endif
 	public delegate void FloaterMakeTransparentDelegate();
@@ -149,7 +149,7 @@ namespace SytaRio
 	public delegate void ShowItemTextChangedDelegate();
 	public delegate void VerticalAlignModeChangedDelegate();
 	public delegate void ScrollStyleChangedDelegate();
-#if DELEGATE_REPEATS // repeated in RasterImageListItemsComparerDelegates.cs, the copy that is built
+#if DELEGATE_REPEATS // repeated in ViewerDelegatesAToH.cs, the copy that is built
 	public delegate void FramesIsPartOfImageChangedDelegate();
 	public delegate void DoubleBufferChangedDelegate();
 	public delegate void FloaterVisibleChangedDelegate();
