@@ -102,7 +102,7 @@ namespace de.syriRia.Common
       // length.
       while (resultTemp.Count < minlength)
       {
-        resultTemp.Insert(0, (byte)0);
+        resultTemp.Insert(0, 0);
       }
 
       result = resultTemp.ToArray();

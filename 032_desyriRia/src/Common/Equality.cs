@@ -157,7 +157,7 @@ namespace de.syriRia.Common
             {
                 equal = false;
             }
-            else if ((object)a == (object)b)
+            else if (a == b)
             {
                 equal = true;
             }

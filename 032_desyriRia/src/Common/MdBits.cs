@@ -75,7 +75,7 @@ namespace de.syriRia.Common
     /// <returns>Neu Position hinter den gesetzten Bits</returns>
     public int SetBits(int pos, byte value)
     {
-      return this.SetLowBits(pos, (int)value, 0, 8);
+      return this.SetLowBits(pos, value, 0, 8);
     }
 
     /// <summary>
@@ -87,7 +87,7 @@ namespace de.syriRia.Common
     public int SetBits(int pos, short value)
     {
       // A negative short is sign-extended to int, but only the low 16 bits are copied.
-      return this.SetLowBits(pos, (int)value, 0, 16);
+      return this.SetLowBits(pos, value, 0, 16);
     }
 
     /// <summary>

@@ -407,7 +407,7 @@ namespace de.syriRia.Common
                 {
                     // A negative option code is sign-extended by the cast to int and overwrites
                     // the function bits.
-                    return ((int)Function.Code << 16) | (int)Code;
+                    return (Function.Code << 16) | (int)Code;
                 }
                 return 0;
             }

@@ -96,7 +96,7 @@ namespace de.syriRia.Common
         /// <returns>Returns a cloned B.</returns>
         public B GetClone()
         {
-            return Provider.GetClone() as B;
+            return Provider.GetClone();
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace de.syriRia.Common
     }
     public static explicit operator SizeF(SizeD s)
     {
-      return new SizeF((float)s.Width, (float)s.Height);
+      return new SizeF(s.Width, s.Height);
     }
 
     /// <summary>

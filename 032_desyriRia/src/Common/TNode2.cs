@@ -414,7 +414,7 @@ namespace de.syriRia.Common {
             if (this.Key == key) {
                 // remove this node
                 if (this.Parent != null) {
-                    (this.Parent as ICollection<INode>).Remove(this);
+                    this.Parent.Remove(this);
                 }
                 return this;
             } else {

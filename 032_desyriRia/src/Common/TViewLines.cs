@@ -231,7 +231,7 @@ namespace de.syriRia.Common
 				else
 				{
 					TViewLine last = this.mLineStack.Pop();
-					if ((object)last[0] == (object)item[0].Parent)
+					if (last[0] == item[0].Parent)
 					{
 						this.mLineStack.Push(last);
 						this.mLineStack.Push(item);
@@ -241,7 +241,7 @@ namespace de.syriRia.Common
 					{
 						if (this.mLineStack.Count > 0)
 						{
-							while ((object)last[0].Parent != (object)item[0].Parent)
+							while (last[0].Parent != item[0].Parent)
 							{
 								last = this.mLineStack.Pop();
 							}

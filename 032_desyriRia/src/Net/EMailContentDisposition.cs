@@ -117,9 +117,8 @@ namespace de.syriRia.Net
             this.ReadDate = cd.ReadDate;
             foreach (string key in cd.Parameters.Keys)
             {
-                // StringDictionary stores keys in lower case. Values are taken as strings, and
-                // anything that is not a string becomes null.
-                this.Parameters.Add(key, cd.Parameters[key] as string);
+                // StringDictionary stores keys in lower case; its values are already strings.
+                this.Parameters.Add(key, cd.Parameters[key]);
             }
             this.Size = cd.Size;
         }

@@ -858,7 +858,7 @@ namespace de.syriRia.Net
                             i += 2;
                         }
                         else if (sb[i].Equals('_'))
-                            outbytes[j++] = (byte)SP;
+                            outbytes[j++] = SP;
                         else
                             outbytes[j++] = (byte)sb[i];
                     }

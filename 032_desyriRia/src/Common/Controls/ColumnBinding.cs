@@ -63,35 +63,35 @@ namespace de.syriRia.Common.Controls
             set { mValueMapping = value; }
         }
 
-        [System.ComponentModel.DefaultValue((String)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public virtual ImageCollection Images
         {
             get { return mImages; }
             set { mImages = value; }
         }
 
-        [System.ComponentModel.DefaultValue((String)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public virtual string ImageBinding
         {
             get { return mImageBinding; }
             set { mImageBinding = value; }
         }
 
-        [System.ComponentModel.DefaultValue((String)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public virtual String FormatString
         {
             get { return mFormatString; }
             set { mFormatString = value; }
         }
 
-        [System.ComponentModel.DefaultValue((String)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public virtual String[] PropertyPaths
         {
             get { return mPropertyPaths; }
             set { mPropertyPaths = value; }
         }
 
-        [System.ComponentModel.DefaultValue((String)null)]
+        [System.ComponentModel.DefaultValue(null)]
         public virtual String[] SortOrderPropertyPaths
         {
             get { return mSortOrderPropertyPaths; }

@@ -43,7 +43,7 @@ namespace de.syriRia.Common.Controls
 
         public Column this[int index]
         {
-            get { return Columns[index] as Column; }
+            get { return Columns[index]; }
             set { Columns[index] = value; }
         }
 
@@ -143,7 +143,7 @@ namespace de.syriRia.Common.Controls
 
         public IEnumerator<Column> GetEnumerator()
         {
-            return (IEnumerator<Column>)Columns.GetEnumerator();
+            return Columns.GetEnumerator();
         }
         #endregion
 

@@ -251,9 +251,9 @@ namespace de.syriRia.Common.Controls
             // whose limit was only lowered after the day was typed becomes the last day.
             get
             {
-                int year = System.Math.Min(9999, System.Math.Max(1, (int)textBox3.NumericValue));
-                int month = System.Math.Min(12, System.Math.Max(1, (int)textBox2.NumericValue));
-                int day = System.Math.Min(DateTime.DaysInMonth(year, month), System.Math.Max(1, (int)textBox1.NumericValue));
+                int year = System.Math.Min(9999, System.Math.Max(1, textBox3.NumericValue));
+                int month = System.Math.Min(12, System.Math.Max(1, textBox2.NumericValue));
+                int day = System.Math.Min(DateTime.DaysInMonth(year, month), System.Math.Max(1, textBox1.NumericValue));
                 return new DateTime(year, month, day);
             }
             set

@@ -949,7 +949,7 @@ namespace de.syriRia.Common.Controls
       if (cellRect.Height < height)
       {
         //figure out long side factor (width to height)
-        longeSideFactor = (float)width / (float)height;
+        longeSideFactor = (float)width / height;
 
         //adjust height to rectangle height and width to factor
         height = cellRect.Height;
@@ -962,7 +962,7 @@ namespace de.syriRia.Common.Controls
       else if (cellRect.Width < width)
       {
         //figure out long side factor (width to height)
-        longeSideFactor = (float) height/ (float) width;
+        longeSideFactor = (float) height/ width;
 
         //adjust width to rectangle width and height to factor
         width = cellRect.Width;

@@ -87,7 +87,7 @@ namespace de.syriRia.Common.Controls
             }
             // The low limit goes in the low byte and the high limit in the next byte: low 10, high
             // 200 gives 200*256+10 = 51210.
-            IntPtr minMax = (IntPtr)((int)hight << 8 | low);
+            IntPtr minMax = (IntPtr)(hight << 8 | low);
             int retVal = Windows.User32.SendMessage(
                 this.Handle, 
                 IPM_SETRANGE, 
@@ -117,7 +117,7 @@ namespace de.syriRia.Common.Controls
                 return;
             }
             byte[] addressBytes = address.GetAddressBytes();
-            int addressInt = (int)addressBytes[0] << 24 | (int)addressBytes[1] << 16 | (int)addressBytes[2] << 8 | (int)addressBytes[3];
+            int addressInt = addressBytes[0] << 24 | addressBytes[1] << 16 | addressBytes[2] << 8 | addressBytes[3];
             Windows.User32.SendMessage(
                 this.Handle,
                 IPM_SETADDRESS, 
@@ -139,8 +139,8 @@ namespace de.syriRia.Common.Controls
                     IntPtr.Zero,
                     byteArray);
                 Marshal.Copy(byteArray, addressByes, 0, 4);
-                int addressInt = (int)addressByes[0] << 24 | (int)addressByes[1] << 16 | (int)addressByes[2] << 8 | (int)addressByes[3];
-                ip = new IPAddress((long)(uint)addressInt);
+                int addressInt = addressByes[0] << 24 | addressByes[1] << 16 | addressByes[2] << 8 | addressByes[3];
+                ip = new IPAddress((uint)addressInt);
             }
             finally
             {

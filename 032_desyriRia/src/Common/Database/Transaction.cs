@@ -150,7 +150,7 @@ namespace de.syriRia.Common.Database
 		public void NewConnection(DbProvider dbProvider)
 		{
 			this.mThreadId = Thread.CurrentThread.ManagedThreadId;
-			this.mDbConnection = dbProvider.CreateConnection() as DbConnection;
+			this.mDbConnection = dbProvider.CreateConnection();
 			this.mDbConnection.Open();
 		}
 

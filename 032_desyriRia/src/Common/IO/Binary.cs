@@ -193,7 +193,7 @@ namespace de.syriRia.Common.IO
             uint lo = (uint)(bytes[start] | (bytes[start + 1] << 8) | (bytes[start + 2] << 16) | (bytes[start + 3] << 24));
             uint hi = (uint)(bytes[start + 4] | (bytes[start + 5] << 8) | (bytes[start + 6] << 16) | (bytes[start + 7] << 24));
 #pragma warning restore 675
-            return (((long)hi) << 32) | ((long)lo);
+            return (((long)hi) << 32) | lo;
         }
 
         public static long ReadInt64(System.IO.Stream stream)

@@ -255,14 +255,14 @@ namespace de.syriRia.Common.IO
         {
             int writelength = 0;
             // These 8 marker bytes must match the XOR check in checkFileStartSequence.
-            filestream.WriteByte((byte)35);
-            filestream.WriteByte((byte)40);
-            filestream.WriteByte((byte)56);
-            filestream.WriteByte((byte)50);
-            filestream.WriteByte((byte)41);
-            filestream.WriteByte((byte)34);
-            filestream.WriteByte((byte)38);
-            filestream.WriteByte((byte)50);
+            filestream.WriteByte(35);
+            filestream.WriteByte(40);
+            filestream.WriteByte(56);
+            filestream.WriteByte(50);
+            filestream.WriteByte(41);
+            filestream.WriteByte(34);
+            filestream.WriteByte(38);
+            filestream.WriteByte(50);
             //DataID(8 Bytes)
             filestream.Write(BitConverter.GetBytes(dataInfo.ID), 0, 8);
             //Compression(1 Byte)

@@ -457,7 +457,7 @@ namespace de.syriRia.Common.IO
         /// </summary>
         void cr_ProcessEvent(object sender, string filename, int BytesDone, int BytesLeft, WorkingMode mode)
         {
-            OnProgessEvent(false, (float)BytesDone / (float)(BytesDone + BytesLeft), ResourceManager.GetResourceString("strCompressing"));
+            OnProgessEvent(false, (float)BytesDone / (BytesDone + BytesLeft), ResourceManager.GetResourceString("strCompressing"));
         }
 
         #region FileContainer-Data

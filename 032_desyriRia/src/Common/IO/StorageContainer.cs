@@ -308,7 +308,7 @@ namespace de.syriRia.Common.IO
 							bool isReadOnly = fileInfo.IsReadOnly;
 							int capacity = (int)(fileInfo.Length / 1024 / 1024);// MB
 
-							FileShare fileShare	= (FileShare)(isReadOnly ? FileShare.Read : (FileShare.Read|FileShare.Write));
+							FileShare fileShare	= isReadOnly ? FileShare.Read : (FileShare.Read|FileShare.Write);
 							// A file flagged read-only on disk is always opened for reading only,
 							// regardless of the requested access, and shares only reading.
 							FileAccess fileAccess	= isReadOnly ? FileAccess.Read : FileAccess;
