@@ -362,9 +362,7 @@ namespace de.syriRia.Common
                 FileInfo[] infos = dir.GetFiles(search);
                 if (infos.Length > 0)
                 {
-                    string path = infos[0].FullName;
-
-                    return path;
+                    return infos[0].FullName;
                 }
                 return null;
             }

@@ -112,9 +112,7 @@ namespace de.syriRia.Common
             get
             {
                 // Zero timeout means the state is polled and never blocks.
-                bool was_set = Handle.WaitOne(0, false);
-
-                return was_set;
+                return Handle.WaitOne(0, false);
             }
         }
 

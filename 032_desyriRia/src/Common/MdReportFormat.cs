@@ -231,9 +231,7 @@ namespace de.syriRia.Common
         {
             // MemberwiseClone gives an independent copy, because SizeF and MarginF are value
             // types.
-            MdReportFormat crf = MemberwiseClone() as MdReportFormat;
-
-            return crf;
+            return MemberwiseClone();
         }
 
         #endregion

@@ -94,9 +94,7 @@ namespace de.syriRia.Common.IO
         internal static StorageItem Get(int containerID, FileStream stream, int position)
         {
             StorageItemHeader header = StorageItem.LoadHeader(stream, position);
-            StorageItem item = new StorageItem(header, containerID, stream.Name);
-
-            return item;
+            return new StorageItem(header, containerID, stream.Name);
         }
 
         private static void SaveHeader(StorageItemHeader header, FileStream stream)

@@ -99,9 +99,7 @@ namespace de.syriRia.Common.Math
          if (i < 0 || i > 1 || j < 0 || j > 1)
             return PointF.Empty;
 
-         PointF intersectPoint = new PointF(P1.X + i * r0r1.X, P1.Y + i * r0r1.Y);
-
-         return intersectPoint;
+         return new PointF(P1.X + i * r0r1.X, P1.Y + i * r0r1.Y);
       }
    }
 

@@ -19,8 +19,7 @@ namespace de.syriRia.Common.PlugIn
 		/// <summary></summary>
 		public Dictionary<PluginBase, FunctionList> ConnectAllPluggables(PluginSharedProperties sharedProperties)
 		{
-			Dictionary<PluginBase, FunctionList> instances = mFunctionLists.ConnectAllPluggables(sharedProperties);
-			return instances;
+			return mFunctionLists.ConnectAllPluggables(sharedProperties);
 		}
 		/// <summary></summary>
 		public void DisconnectAllPluggables()
