@@ -13,12 +13,12 @@ internal unsafe partial class Module1
 {
 	private const string Engine = "OcrEngine";
 
-	[DllImport(Engine)] internal static extern tagRECERR btv(ScanSoftHelper* helper, int sid);
+	[DllImport(Engine, EntryPoint = "btv")] internal static extern tagRECERR RecCloseUserDictionary(ScanSoftHelper* helper, int sid);
 	[DllImport(Engine)] internal static extern tagRECERR btw(ScanSoftHelper* helper, int sid, int flags, sbyte* defaultSectionName);
 	[DllImport(Engine)] internal static extern tagRECERR btz(ScanSoftHelper* helper, int sid);
-	[DllImport(Engine)] internal static extern tagRECERR bwc(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage);
-	[DllImport(Engine)] internal static extern tagRECERR bwd(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage, int index);
-	[DllImport(Engine)] internal static extern tagRECERR bvz(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage, tagIMAGEINDEX image, tagZONE* zone, int index);
+	[DllImport(Engine, EntryPoint = "bwc")] internal static extern tagRECERR RecDeleteAllZones(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage);
+	[DllImport(Engine, EntryPoint = "bwd")] internal static extern tagRECERR RecDeleteZone(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage, int index);
+	[DllImport(Engine, EntryPoint = "bvz")] internal static extern tagRECERR RecGetZoneInfo(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage, tagIMAGEINDEX image, tagZONE* zone, int index);
 
 	// The spell-check callback the engine calls for a zone (set into tagZONE.Extra1 when quick spell checking is on).
 	internal delegate uint CheckWordDelegate(int nZone, char* pTobechecked, tagCHECKWORDRETURNCODE* pOpinion, void* pReserved);
@@ -98,11 +98,11 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
 	{
 		private const string Engine = "OcrEngine";
 
-		[DllImport(Engine)] internal static extern tagRECERR bxs(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage);
-		[DllImport(Engine)] internal static extern tagRECERR bvf(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage);
-		[DllImport(Engine)] internal static extern tagRECERR bxh(ScanSoftHelper* helper, int sid, tagRECDOCSTRUCT* hdoc, int index);
-		[DllImport(Engine)] internal static extern tagRECERR btt(ScanSoftHelper* helper, int sid, nint callback, nint context);
-		[DllImport(Engine)] internal static extern tagRECERR bvq(ScanSoftHelper* helper, int sid, tagRECPAGESTRUCT* hpage, int flags);
+		[DllImport(Engine, EntryPoint = "bxs")] internal static extern tagRECERR RecFreeRecognitionData(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage);
+		[DllImport(Engine, EntryPoint = "bvf")] internal static extern tagRECERR RecFreeImg(ScanSoftHelper* helper, tagRECPAGESTRUCT* hpage);
+		[DllImport(Engine, EntryPoint = "bxh")] internal static extern tagRECERR RecDeletePage(ScanSoftHelper* helper, int sid, tagRECDOCSTRUCT* hdoc, int index);
+		[DllImport(Engine, EntryPoint = "btt")] internal static extern tagRECERR RecSetProgressMonitor(ScanSoftHelper* helper, int sid, nint callback, nint context);
+		[DllImport(Engine, EntryPoint = "bvq")] internal static extern tagRECERR RecUpdateFillMethod(ScanSoftHelper* helper, int sid, tagRECPAGESTRUCT* hpage, int flags);
 		[DllImport(Engine)] internal static extern tagRECERR RecGetSettingHandle(ScanSoftHelper* helper, tagRECSTSSTRUCT* root_of_query, sbyte* symb_name, tagRECSTSSTRUCT** ret_handle, int* has_setting);
 		[DllImport(Engine)] internal static extern tagRECERR RecGetSettingInt(ScanSoftHelper* helper, int sid, tagRECSTSSTRUCT* sett, int* the_value);
 		[DllImport(Engine)] internal static extern tagRECERR RecGetSettingString(ScanSoftHelper* helper, int sid, tagRECSTSSTRUCT* sett, sbyte* the_value, uint the_value_count);

@@ -490,7 +490,7 @@ namespace Leadtools.Forms.Ocr.Professional
          if (_zones.Count > 0)
          {
             tagRECERR ret;
-            ret = NativeMethods.bvq(_owner.Owner.MyEngine.RecHelper, _owner.Owner.MyEngine.SID, _hpage, 0);
+            ret = NativeMethods.RecUpdateFillMethod(_owner.Owner.MyEngine.RecHelper, _owner.Owner.MyEngine.SID, _hpage, 0);
             ExceptionHelper.Check(ret);
 
             (_zones as OcrZoneCollection).UpdateFromEngine();
@@ -724,7 +724,7 @@ namespace Leadtools.Forms.Ocr.Professional
          tagRECERR ret;
 
          // Only the recognition data is released; the zones and the image stay.
-         ret = NativeMethods.bxs(_owner.Owner.MyEngine.RecHelper, _hpage);
+         ret = NativeMethods.RecFreeRecognitionData(_owner.Owner.MyEngine.RecHelper, _hpage);
          ExceptionHelper.Check(ret);
 
          _isRecognized = false;

@@ -127,7 +127,7 @@ namespace Leadtools.Forms.Ocr.Professional
          // allowed.
          if (_isOpen)
          {
-            tagRECERR rc = Module1.btv(_owner.Engine.RecHelper, _owner.Engine.SID);
+            tagRECERR rc = Module1.RecCloseUserDictionary(_owner.Engine.RecHelper, _owner.Engine.SID);
             ExceptionHelper.Check(rc);
             _isOpen = false;
          }
@@ -175,7 +175,7 @@ namespace Leadtools.Forms.Ocr.Professional
          {
             unsafe
             {
-               Module1.btv(_owner.Engine.RecHelper, _owner.Engine.SID);
+               Module1.RecCloseUserDictionary(_owner.Engine.RecHelper, _owner.Engine.SID);
                _isOpen = false;
             }
          }

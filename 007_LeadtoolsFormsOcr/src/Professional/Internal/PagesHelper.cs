@@ -18,18 +18,18 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
          // pages.
          if (page.IsRecognized)
          {
-            ret = NativeMethods.bxs(engine.RecHelper, page.HPage);
+            ret = NativeMethods.RecFreeRecognitionData(engine.RecHelper, page.HPage);
             ExceptionHelper.Check(ret);
          }
 
-         ret = NativeMethods.bvf(engine.RecHelper, page.HPage);
+         ret = NativeMethods.RecFreeImg(engine.RecHelper, page.HPage);
          ExceptionHelper.Check(ret);
 
          // A page with index -1 was never inserted into the document handle, so there is nothing
          // to remove there.
          if (page.IsInsertedToHDoc)
          {
-            ret = NativeMethods.bxh(engine.RecHelper, engine.SID, document.HDoc, page.InsertHDocIndex);
+            ret = NativeMethods.RecDeletePage(engine.RecHelper, engine.SID, document.HDoc, page.InsertHDocIndex);
             ExceptionHelper.Check(ret);
          }
       }

@@ -23,7 +23,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
             // BeginPage moves to the first page.
             _data.SetCurrentPageIndex(firstPageIndex - 1);
             _monitor = ProgressMonitor;
-            tagRECERR ret = NativeMethods.btt(engine.RecHelper, engine.SID, Marshal.GetFunctionPointerForDelegate(_monitor), 0);
+            tagRECERR ret = NativeMethods.RecSetProgressMonitor(engine.RecHelper, engine.SID, Marshal.GetFunctionPointerForDelegate(_monitor), 0);
             ExceptionHelper.Check(ret);
          }
       }

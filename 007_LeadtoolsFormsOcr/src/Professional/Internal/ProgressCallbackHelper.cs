@@ -68,7 +68,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
             _callback = null;
             _data = null;
 
-            tagRECERR ret = NativeMethods.btt(engine.RecHelper, engine.SID, 0, 0);
+            tagRECERR ret = NativeMethods.RecSetProgressMonitor(engine.RecHelper, engine.SID, 0, 0);
             ExceptionHelper.Check(ret);
          }
       }

@@ -24,13 +24,13 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
 
       public static void RemoveZone(OcrEngine engine, tagRECPAGESTRUCT* hpage, int index)
       {
-         tagRECERR result = Module1.bwd(engine.RecHelper, hpage, index);
+         tagRECERR result = Module1.RecDeleteZone(engine.RecHelper, hpage, index);
          ExceptionHelper.Check(result);
       }
 
       public static void RemoveAllZones(OcrEngine engine, tagRECPAGESTRUCT* hpage)
       {
-         tagRECERR result = Module1.bwc(engine.RecHelper, hpage);
+         tagRECERR result = Module1.RecDeleteAllZones(engine.RecHelper, hpage);
          ExceptionHelper.Check(result);
       }
 
@@ -140,7 +140,7 @@ namespace Leadtools.Forms.Ocr.Professional.Internal
          Module1.memset(zone, 0, (uint)sizeof(tagZONE));
 
          // Execute the engine call
-         tagRECERR result = Module1.bvz(engine.RecHelper, hpage, tagIMAGEINDEX.IMAGE_ORIGINAL, zone, index);
+         tagRECERR result = Module1.RecGetZoneInfo(engine.RecHelper, hpage, tagIMAGEINDEX.IMAGE_ORIGINAL, zone, index);
          ExceptionHelper.Check(result);
       }
 
