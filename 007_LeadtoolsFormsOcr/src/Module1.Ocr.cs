@@ -80,8 +80,8 @@ internal unsafe partial class Module1
 	internal static int AtlUnadvise(IUnknown* pUnkCP, _GUID* iid, uint dw) { return -2147467263; }
 
 	// Smart-pointer release of the held container / connection point.
-	internal static void ContainerPtrRelease(ATL.dc* c) { ReleaseHeld((int*)c); }
-	internal static void ConnectionPointPtrRelease(ATL.de* c) { ReleaseHeld((int*)c); }
+	internal static void ContainerPtrRelease(ATL.ContainerPtrBase* c) { ReleaseHeld((int*)c); }
+	internal static void ConnectionPointPtrRelease(ATL.ConnectionPointPtrBase* c) { ReleaseHeld((int*)c); }
 
 	private static void ReleaseHeld(int* p)
 	{

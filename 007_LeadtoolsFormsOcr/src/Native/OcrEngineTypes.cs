@@ -70,11 +70,11 @@ internal static class ATL
 	internal struct CComVariant { }
 	internal struct _IDispEvent { }
 	internal struct _ATL_FUNC_INFO { }
-	internal struct ds { }
-	internal struct bi { }
-	internal struct bj { }
-	internal struct dc { }
-	internal struct dd { }
-	internal struct de { }
-	internal struct df { }
+	internal struct DispEventImpl { }
+	internal struct ContainerPtr { }
+	internal struct ConnectionPointPtr { }
+	internal struct ContainerPtrBase { }
+	internal struct HeldContainer { }
+	internal struct ConnectionPointPtrBase { }
+	internal struct HeldConnectionPoint { }
 }

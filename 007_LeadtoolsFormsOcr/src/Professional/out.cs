@@ -176,7 +176,7 @@ internal unsafe partial class Module1
 	/// The dispatch lookups all return E_NOTIMPL; the event sink answers calls without type
 	/// information.
 	/// </summary>
-	internal static int GetFuncInfoFromId(ATL.ds* c, _GUID* e, int h, uint p, ATL._ATL_FUNC_INFO* s)
+	internal static int GetFuncInfoFromId(ATL.DispEventImpl* c, _GUID* e, int h, uint p, ATL._ATL_FUNC_INFO* s)
 	{
 		return -2147467263;
 	}
@@ -198,17 +198,17 @@ internal unsafe partial class Module1
 		CComVariantClear(c);
 	}
 
-	internal static int GetIDsOfNames(ATL.ds* c, _GUID* e, char** h, uint p, uint s, int* t)
+	internal static int GetIDsOfNames(ATL.DispEventImpl* c, _GUID* e, char** h, uint p, uint s, int* t)
 	{
 		return -2147467263;
 	}
 
-	internal static int GetTypeInfo(ATL.ds* c, uint e, uint h, ITypeInfo** p)
+	internal static int GetTypeInfo(ATL.DispEventImpl* c, uint e, uint h, ITypeInfo** p)
 	{
 		return -2147467263;
 	}
 
-	internal static int GetTypeInfoCount(ATL.ds* c, uint* e)
+	internal static int GetTypeInfoCount(ATL.DispEventImpl* c, uint* e)
 	{
 		return -2147467263;
 	}
@@ -217,7 +217,7 @@ internal unsafe partial class Module1
 	/// AddRef and Release return a fixed count because the sink's lifetime is tied to its owner,
 	/// not to reference counting.
 	/// </summary>
-	internal static uint DispEventAddRef(ATL.ds* c)
+	internal static uint DispEventAddRef(ATL.DispEventImpl* c)
 	{
 		return 1u;
 	}
@@ -252,7 +252,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static uint DispEventRelease(ATL.ds* c)
+	internal static uint DispEventRelease(ATL.DispEventImpl* c)
 	{
 		return 1u;
 	}
@@ -266,61 +266,61 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static ATL.dc* ContainerPtrBaseConstruct(ATL.dc* c)
+	internal static ATL.ContainerPtrBase* ContainerPtrBaseConstruct(ATL.ContainerPtrBase* c)
 	{
 		*(int*)c = 0;
 		return c;
 	}
 
-	internal static ATL.bi* ContainerPtrConstruct(ATL.bi* c)
+	internal static ATL.ContainerPtr* ContainerPtrConstruct(ATL.ContainerPtr* c)
 	{
-		ContainerPtrBaseConstruct((ATL.dc*)c);
+		ContainerPtrBaseConstruct((ATL.ContainerPtrBase*)c);
 		return c;
 	}
 
-	internal static void ContainerPtrDestruct(ATL.bi* c)
+	internal static void ContainerPtrDestruct(ATL.ContainerPtr* c)
 	{
-		ContainerPtrRelease((ATL.dc*)c);
+		ContainerPtrRelease((ATL.ContainerPtrBase*)c);
 	}
 
-	internal static ATL.de* ConnectionPointPtrBaseConstruct(ATL.de* c)
+	internal static ATL.ConnectionPointPtrBase* ConnectionPointPtrBaseConstruct(ATL.ConnectionPointPtrBase* c)
 	{
 		*(int*)c = 0;
 		return c;
 	}
 
-	internal static ATL.bj* ConnectionPointPtrConstruct(ATL.bj* c)
+	internal static ATL.ConnectionPointPtr* ConnectionPointPtrConstruct(ATL.ConnectionPointPtr* c)
 	{
-		ConnectionPointPtrBaseConstruct((ATL.de*)c);
+		ConnectionPointPtrBaseConstruct((ATL.ConnectionPointPtrBase*)c);
 		return c;
 	}
 
-	internal static void ConnectionPointPtrDestruct(ATL.bj* c)
+	internal static void ConnectionPointPtrDestruct(ATL.ConnectionPointPtr* c)
 	{
-		ConnectionPointPtrRelease((ATL.de*)c);
+		ConnectionPointPtrRelease((ATL.ConnectionPointPtrBase*)c);
 	}
 
-	internal static IConnectionPointContainer** ContainerPtrAddress(ATL.dc* c)
+	internal static IConnectionPointContainer** ContainerPtrAddress(ATL.ContainerPtrBase* c)
 	{
 		IConnectionPointContainer** result = (IConnectionPointContainer**)c;
 		return result;
 	}
 
-	internal static ATL.dd* ContainerPtrGet(ATL.dc* c)
+	internal static ATL.HeldContainer* ContainerPtrGet(ATL.ContainerPtrBase* c)
 	{
-		ATL.dd* result = (ATL.dd*)(*(int*)c);
+		ATL.HeldContainer* result = (ATL.HeldContainer*)(*(int*)c);
 		return result;
 	}
 
-	internal static IConnectionPoint** ConnectionPointPtrAddress(ATL.de* c)
+	internal static IConnectionPoint** ConnectionPointPtrAddress(ATL.ConnectionPointPtrBase* c)
 	{
 		IConnectionPoint** result = (IConnectionPoint**)c;
 		return result;
 	}
 
-	internal static ATL.df* ConnectionPointPtrGet(ATL.de* c)
+	internal static ATL.HeldConnectionPoint* ConnectionPointPtrGet(ATL.ConnectionPointPtrBase* c)
 	{
-		ATL.df* result = (ATL.df*)(*(int*)c);
+		ATL.HeldConnectionPoint* result = (ATL.HeldConnectionPoint*)(*(int*)c);
 		return result;
 	}
 
