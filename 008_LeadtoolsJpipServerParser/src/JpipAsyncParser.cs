@@ -65,7 +65,7 @@ namespace Leadtools.Jpip.Server.Parser
 		{
 			int result = 0;
 			if (_parser != null)
-				result = Module1.acx((cWorkerThread*)_parser, (uint)timeout);
+				result = Module1.WorkerThreadWait((cWorkerThread*)_parser, (uint)timeout);
 
 			// Only a result of 1 counts as complete; a null parser always returns false.
 			return result == 1;
@@ -81,7 +81,7 @@ namespace Leadtools.Jpip.Server.Parser
 
 			// Each call builds a new managed copy, so the result is a snapshot of the map at that
 			// moment; null means no map exists yet.
-			cMap* pMap = Module1.ace(_parser);
+			cMap* pMap = Module1.AsyncParserMap(_parser);
 			if (pMap != null)
 			{
 				map = new JpipMap();

@@ -29,12 +29,12 @@ namespace Leadtools.Jpip.Server.Parser
 				// again.
 				if (_parser != null)
 				{
-					Module1.abb(_parser, 1u);
+					Module1.DeleteParser(_parser, 1u);
 					_parser = null;
 				}
 				if (_map != null)
 				{
-					Module1.abc(_map, 1u);
+					Module1.DeleteMap(_map, 1u);
 					_map = null;
 				}
 			}

@@ -127,11 +127,11 @@ namespace Leadtools.Jpip.Server.Parser
 		internal static sOffsetSize* PrecinctOffsetSize(cPrecinct* precinct) { return &precinct->OffsetSize; }
 		internal static int* PrecinctPosition(cPrecinct* precinct) { return &precinct->Tile; }
 
-		[DllImport(Indexer)] internal static extern void abb(cParser* parser, uint flags);
-		[DllImport(Indexer)] internal static extern void abc(cMap* map, uint flags);
+		[DllImport(Indexer, EntryPoint = "abb")] internal static extern void DeleteParser(cParser* parser, uint flags);
+		[DllImport(Indexer, EntryPoint = "abc")] internal static extern void DeleteMap(cMap* map, uint flags);
 		[DllImport(Indexer)] internal static extern void acb(cAsyncParser* parser);
 		[DllImport(Indexer)] internal static extern void acd(cAsyncParser* parser);
-		[DllImport(Indexer)] internal static extern cMap* ace(cAsyncParser* parser);
-		[DllImport(Indexer)] internal static extern int acx(cWorkerThread* worker, uint timeout);
+		[DllImport(Indexer, EntryPoint = "ace")] internal static extern cMap* AsyncParserMap(cAsyncParser* parser);
+		[DllImport(Indexer, EntryPoint = "acx")] internal static extern int WorkerThreadWait(cWorkerThread* worker, uint timeout);
 	}
 }
