@@ -59,10 +59,10 @@ internal partial struct _bstr_t
 	internal struct Data_t { }
 }
 
-internal static class a
+internal static class FixedArrays
 {
 	[StructLayout(LayoutKind.Sequential, Size = 80)]
-	internal struct le { }
+	internal struct WideChar40 { }
 }
 
 internal static class ATL

@@ -461,7 +461,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)props + 24) = 0;
 	}
 
-	internal static int CopyFixedString(a.le* _Dest, char* _Source)
+	internal static int CopyFixedString(FixedArrays.WideChar40* _Dest, char* _Source)
 	{
 		// The destination is a fixed buffer of 40 wide characters; longer sources make the copy
 		// fail.
