@@ -6,7 +6,7 @@ namespace de.syriRia.Terminplaner
     {
         /// <summary>
         /// Copies every field of the core's appointment master into a new model; the three modes
-        /// are cast to int, so the model holds plain numbers rather than the core's types. A null
+        /// are widened to int, so the model holds plain numbers rather than the core's types. A null
         /// master is not checked and fails on the first property read.
         /// </summary>
         public static Settings.ModelClasses.clBelTermineMasterModel CreateBelTermineMasterModel(syvaVikKernelV310S.clBelTermineMaster belTerminMaster)
