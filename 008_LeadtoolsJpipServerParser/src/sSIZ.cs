@@ -411,7 +411,7 @@ namespace Leadtools.Jpip.Server.Parser
 		/// <param name="unmanaged">Unmanaged structure</param>
 		internal unsafe void FromUnmanaged(cPrecinct* unmanaged)
 		{
-			// All five position fields come from the same block returned by abk, read as
+			// All five position fields come from the same block returned by PrecinctPosition, read as
 			// consecutive 32-bit values.
 			_offsetSize.FromUnmanaged(Module1.PrecinctOffsetSize(unmanaged));
 			_tile      = *((Int32*)Module1.PrecinctPosition(unmanaged) + 0);
