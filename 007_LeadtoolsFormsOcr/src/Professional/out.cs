@@ -337,8 +337,7 @@ internal unsafe partial class Module1
 		{
 			result = 0;
 		}
-		int notConnected = result;
-		if (notConnected == 0)
+		if (result == 0)
 		{
 			_com_issue_error(-2147467259);
 		}
