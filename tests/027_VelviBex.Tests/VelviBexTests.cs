@@ -1,6 +1,7 @@
 // Tests of 027_VelviBex through its COM interfaces: the open dialog returns the chosen file loaded, the save dialog returns
-// the chosen file, format and bits per pixel and writes the image there. A timer presses the dialog's Open/Save button
-// (after a pause: Mono's file dialog builds thumbnails on a worker thread and can hang when closed before that is done).
+// the chosen file, format and bits per pixel and writes the image there. A timer presses the dialog's Open/Save button.
+// The dialogs show an empty folder and the input image lies beside it: Mono's file dialog builds thumbnails of the images
+// it lists on a worker thread, and closing it while that thread waits for the dialog deadlocks.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -51,8 +52,8 @@ public class VelviBexTests
 		string dir = Folder(out codecs);
 		IRasterOpenDialog dialog = new RasterOpenDialog();
 		dialog.Ctor((PelbeTix.RasterCodecs)codecs);
-		dialog.InitialDirectory = dir;
-		dialog.FileName = "in.png";
+		dialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "view")).FullName;
+		dialog.FileName = Path.Combine(dir, "in.png");
 		Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(0)));
 		Assert.Equal(1, dialog.OpenedFileDataCount);
 		var data = (IRasterDialogFileData)dialog.OpenedFileData[0];
@@ -67,12 +68,12 @@ public class VelviBexTests
 		string dir = Folder(out codecs);
 		IRasterSaveDialog dialog = new RasterSaveDialog();
 		dialog.Ctor((PelbeTix.RasterCodecs)codecs);
-		dialog.InitialDirectory = dir;
+		dialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "view")).FullName;
 		dialog.FileName = "out.bmp";
 		dialog.Image = codecs.Load(Path.Combine(dir, "in.png"));
 		dialog.AutoProcess = true;
 		Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(0)));
-		Assert.Equal(Path.Combine(dir, "out.bmp"), dialog.FileName);
+		Assert.Equal(Path.Combine(dir, "view", "out.bmp"), dialog.FileName);
 		Assert.Equal(RalteRex.RasterImageFormat.Bmp, dialog.Format);
 		Assert.Equal(30, ((RalteRex.IRasterImage)codecs.Load(dialog.FileName)).Height);
 	}
