@@ -41,18 +41,21 @@ namespace Examples
 			var image = codecs.Load(Path.Combine(dir, names[0]));
 
 			// 027 and 026: the dialogs, answered by pressing their OK button (before the form's controls exist: Mono's file dialog
-			// can hang on closing when other controls were made first).
+			// can hang on closing when other controls were made first). The file dialogs show a folder without pictures, and the
+			// open dialog's picture is typed in by its full path: Mono's file dialog builds thumbnails of the pictures it lists on
+			// a worker thread, and closing it while that thread waits for the dialog hangs.
+			string shown = Directory.CreateDirectory(Path.Combine(dir, "dialogs")).FullName;
+			// an earlier run's saved.jpg would make Mono's save dialog ask whether to overwrite it, and that question hangs here
+			File.Delete(Path.Combine(shown, "saved.jpg"));
 			var open = (VelviBex.IRasterOpenDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsFl.RasOpenDlg");
 			open.Ctor((PelbeTix.RasterCodecs)codecs);
-			open.InitialDirectory = dir; open.FileName = names[1];
-			Console.WriteLine("027 open dialog: {0}", Answer(() => open.ShowDialog(0)));
+			open.InitialDirectory = shown;
+			Console.WriteLine("027 open dialog: {0}", Answer(() => open.ShowDialog(0), Path.Combine(dir, names[1])));
 			Console.WriteLine("027 opened {0} file(s): {1}", open.OpenedFileDataCount, open.OpenedFileDataCount > 0 ? Path.GetFileName(((VelviBex.IRasterDialogFileData)open.OpenedFileData[0]).Name) : "");
 			var save = (VelviBex.IRasterSaveDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsFl.RasSvDlg");
 			save.Ctor((PelbeTix.RasterCodecs)codecs);
-			// an earlier run's saved.jpg would make Mono's save dialog ask whether to overwrite it, and that question hangs here
-			File.Delete(Path.Combine(dir, "saved.jpg"));
-			save.InitialDirectory = dir; save.FileName = "saved.jpg"; save.Image = image; save.AutoProcess = true;
-			Console.WriteLine("027 save dialog: {0}, {1} as {2}, {3} bpp; written: {4}", Answer(() => save.ShowDialog(0)), Path.GetFileName(save.FileName), save.Format, save.BitsPerPixel, File.Exists(Path.Combine(dir, "saved.jpg")));
+			save.InitialDirectory = shown; save.FileName = "saved.jpg"; save.Image = image; save.AutoProcess = true;
+			Console.WriteLine("027 save dialog: {0}, {1} as {2}, {3} bpp; written: {4}", Answer(() => save.ShowDialog(0)), Path.GetFileName(save.FileName), save.Format, save.BitsPerPixel, File.Exists(Path.Combine(shown, "saved.jpg")));
 			var level = (VALNODEXWinFormsCommonDialogsColorInterop.IRasterWindowLevelDialog)Interaction.CreateObject("VALNODEXWinFrmsCmnDlgsClr.RasWndLevelDlg");
 			level.Image = image; level.Low = 64; level.High = 192; level.AutoProcess = false;
 			Console.WriteLine("026 window-level dialog: {0}, lookup table of {1} entries", Answer(() => level.ShowDialog(0)), level.LookupTableCount);
@@ -148,10 +151,10 @@ namespace Examples
 			return (LorraVan.AnnPoint)p;
 		}
 
-		/// <summary>Shows a modal dialog and presses its accept button (Open/Save/OK) once it is up.</summary>
-		private static DialogResult Answer(Func<DialogResult> show)
+		/// <summary>Shows a modal dialog and presses its accept button (Open/Save/OK) once it is up, after typing
+		/// <paramref name="typed"/> into a file dialog's file name box if given.</summary>
+		private static DialogResult Answer(Func<DialogResult> show, string typed = null)
 		{
-			// Mono's file dialog builds its thumbnails on a worker thread; closing it before that is done can hang, so wait a while.
 			var timer = new Timer { Interval = 1500 };
 			timer.Tick += (s, e) =>
 			{
@@ -159,10 +162,23 @@ namespace Examples
 				var button = dialog == null ? null : dialog.AcceptButton;
 				if (button == null) return;
 				timer.Stop();
+				if (typed != null) FileNameBox(dialog).Text = typed;
 				button.PerformClick();
 			};
 			timer.Start();
 			try { return show(); } finally { timer.Stop(); }
+		}
+
+		private static ComboBox FileNameBox(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				var box = c as ComboBox;
+				if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown) return box;
+				box = FileNameBox(c);
+				if (box != null) return box;
+			}
+			return null;
 		}
 	}
 }

@@ -1,7 +1,7 @@
 // Tests of 027_VelviBex through its COM interfaces: the open dialog returns the chosen file loaded, the save dialog returns
 // the chosen file, format and bits per pixel and writes the image there. A timer presses the dialog's Open/Save button.
-// The dialogs show an empty folder and the input image lies beside it: Mono's file dialog builds thumbnails of the images
-// it lists on a worker thread, and closing it while that thread waits for the dialog deadlocks.
+// The dialogs show an empty folder, and the open dialog's file is typed in by its full path: Mono's file dialog builds
+// thumbnails of the images it lists on a worker thread, and closing it while that thread waits for the dialog deadlocks.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -13,26 +13,27 @@ using Xunit;
 
 public class VelviBexTests
 {
-	private static DialogResult Answer(Func<DialogResult> show)
+	private static DialogResult Answer(Func<DialogResult> show, string typed = null)
 	{
 		var timer = new Timer { Interval = 1500 };
 		timer.Tick += (s, e) =>
 		{
 			var form = Application.OpenForms.Cast<Form>().LastOrDefault();
-			var button = form == null ? null : Buttons(form).FirstOrDefault(b => b.Text == "Open" || b.Text == "Save" || b.Text == "&Open" || b.Text == "&Save");
+			var button = form == null ? null : Controls<Button>(form).FirstOrDefault(b => b.Text == "Open" || b.Text == "Save" || b.Text == "&Open" || b.Text == "&Save");
 			if (button == null) return;
 			timer.Stop();
+			if (typed != null) Controls<ComboBox>(form).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
 			button.PerformClick();
 		};
 		timer.Start();
 		try { return show(); } finally { timer.Stop(); }
 	}
-	private static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+	private static System.Collections.Generic.IEnumerable<T> Controls<T>(Control parent) where T : Control
 	{
 		foreach (Control c in parent.Controls)
 		{
-			if (c is Button) yield return (Button)c;
-			foreach (var b in Buttons(c)) yield return b;
+			if (c is T) yield return (T)c;
+			foreach (var b in Controls<T>(c)) yield return b;
 		}
 	}
 	private static string Folder(out PelbeTix.IRasterCodecs codecs)
@@ -53,8 +54,7 @@ public class VelviBexTests
 		IRasterOpenDialog dialog = new RasterOpenDialog();
 		dialog.Ctor((PelbeTix.RasterCodecs)codecs);
 		dialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "view")).FullName;
-		dialog.FileName = Path.Combine(dir, "in.png");
-		Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(0)));
+		Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(0), Path.Combine(dir, "in.png")));
 		Assert.Equal(1, dialog.OpenedFileDataCount);
 		var data = (IRasterDialogFileData)dialog.OpenedFileData[0];
 		Assert.Equal(Path.Combine(dir, "in.png"), data.Name);
