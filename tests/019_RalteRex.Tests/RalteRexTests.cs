@@ -195,6 +195,20 @@ public class RalteRexTests
 		Assert.Equal(3, curve.CurvePointsCount);
 	}
 
+	// Catches this fault: setting CurvePointsCount dropped the points already set instead of keeping them.
+	[Fact]
+	public void CurvePointsCountKeepsTheExistingPoints()
+	{
+		IRasterCurve curve = new RasterCurve();
+		curve.CurvePointsCount = 2;
+		curve.CurvePoints[0].X = 5;
+		curve.CurvePointsCount = 3;
+		Assert.Equal(5, curve.CurvePoints[0].X);
+		curve.CurvePointsCount = 1;
+		Assert.Equal(1, curve.CurvePointsCount);
+		Assert.Equal(5, curve.CurvePoints[0].X);
+	}
+
 	// Catches this fault: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
 	[Fact]
 	public void ImageResizeRaisesOnResizeWithTheRow()

@@ -114,8 +114,9 @@ namespace RalteRex
          }
          set
          {
-            this._theObject.Points.Clear();
-            for (int i = 0; i < value; i++)
+            while (this._theObject.Points.Count > value)
+               this._theObject.Points.RemoveAt(value);
+            while (this._theObject.Points.Count < value)
                this._theObject.Points.Add(System.Drawing.Point.Empty);
          }
       }
