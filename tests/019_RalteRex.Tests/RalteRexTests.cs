@@ -209,6 +209,18 @@ public class RalteRexTests
 		Assert.Equal(5, curve.CurvePoints[0].X);
 	}
 
+	// Catches this fault: Ticks was an Int32, so reading it on any real date overflowed, and no real tick count could be passed in.
+	[Fact]
+	public void DateTimeTicksHoldARealDate()
+	{
+		IDateTime date = new RalteRex.DateTime();
+		date.Ctor(2024, 5, 17);
+		Assert.Equal(new System.DateTime(2024, 5, 17).Ticks, date.Ticks);
+		IDateTime copy = new RalteRex.DateTime();
+		copy.Ctor(date.Ticks);
+		Assert.Equal(17, copy.Day);
+	}
+
 	// Catches this fault: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
 	[Fact]
 	public void ImageResizeRaisesOnResizeWithTheRow()

@@ -42,16 +42,12 @@ namespace RalteRex
 		}
 		#region IDateTime Members
 		
-		/// <summary>
-		/// The int limit caps input at 2147483647 ticks, about 214.7 seconds after the start of
-		/// year 1.
-		/// </summary>
-		void IDateTime.Ctor(int ticks)
+		void IDateTime.Ctor(long ticks)
 		{
 			_theObject = new System.DateTime(ticks);
 		}
 
-		void IDateTime.Ctor(int ticks, DateTimeKind kind)
+		void IDateTime.Ctor(long ticks, DateTimeKind kind)
 		{
 			_theObject = new System.DateTime(ticks, (System.DateTimeKind)kind);
 		}
@@ -265,15 +261,11 @@ namespace RalteRex
 			}
 		}
 
-		/// <summary>
-		/// Convert.ToInt32 throws OverflowException when Ticks is above 2147483647, which is any
-		/// value later than about 214.7 seconds past the start of year 1.
-		/// </summary>
-		int IDateTime.Ticks
+		long IDateTime.Ticks
 		{
 			get
 			{
-				return System.Convert.ToInt32(_theObject.Ticks);
+				return _theObject.Ticks;
 			}
 		}
 

@@ -175,14 +175,10 @@ namespace RalteRex
    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
    public interface IDateTime
    {
-      /// <summary>
-      /// Ticks is an int here, so only tick counts within the Int32 range can be supplied through
-      /// this overload.
-      /// </summary>
       [DispId(1)]
-      void Ctor(int ticks);
+      void Ctor(long ticks);
       [DispId(2)]
-      void Ctor(int ticks, DateTimeKind kind);
+      void Ctor(long ticks, DateTimeKind kind);
       [DispId(3)]
       void Ctor(int year, int month, int day);
       [DispId(4)]
@@ -254,11 +250,8 @@ namespace RalteRex
       DateTime Now { get; }
       [DispId(36)]
       int Second { get; }
-      /// <summary>
-      /// Exposed as int, while DateTime ticks are 64-bit values.
-      /// </summary>
       [DispId(37)]
-      int Ticks { get; }
+      long Ticks { get; }
       [DispId(38)]
       DateTime Today { get; }
       [DispId(39)]
