@@ -221,6 +221,15 @@ public class RalteRexTests
 		Assert.Equal(17, copy.Day);
 	}
 
+	// Catches this fault: Ctor copied a byte array that was never set into a zero pointer, so it always threw.
+	[Fact]
+	public void NativeBufferCtorCreatesABuffer()
+	{
+		IRasterNativeBuffer buffer = new RalteRex.RasterNativeBuffer();
+		buffer.Ctor();
+		Assert.Equal(0, buffer.Length);
+	}
+
 	// Catches this fault: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
 	[Fact]
 	public void ImageResizeRaisesOnResizeWithTheRow()

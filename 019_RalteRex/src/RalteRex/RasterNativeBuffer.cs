@@ -15,7 +15,7 @@ namespace RalteRex
    public class RasterNativeBuffer : ObjectSafety, IRasterNativeBuffer
    {
       private Leadtools.RasterNativeBuffer _theObject;
-      private byte[] _data; 
+      private byte[] _data = new byte[0]; 
 
 
       /// <summary>
@@ -56,7 +56,7 @@ namespace RalteRex
       {
          try
          {
-            IntPtr data = new IntPtr();
+            IntPtr data = Marshal.AllocHGlobal(_data.Length);
             Marshal.Copy(_data, 0, data, _data==null ? 0 : _data.Length);
             _theObject = new Leadtools.RasterNativeBuffer(data, _data.Length);
          }
