@@ -230,6 +230,19 @@ public class RalteRexTests
 		Assert.Equal(0, buffer.Length);
 	}
 
+	// Catches this fault: every wrapper reported and accepted being safe for untrusted callers and data, so any page's script could drive it.
+	[Fact]
+	public void WrapperIsNotMarkedSafeForScripting()
+	{
+		var safety = (RalteRex.IObjectSafety)new RalteRex.RasterImage();
+		Guid iid = typeof(IRasterImage).GUID;
+		int supported, enabled;
+		Assert.Equal(0, safety.GetInterfaceSafetyOptions(ref iid, out supported, out enabled));
+		Assert.Equal(0, supported | enabled);
+		Assert.NotEqual(0, safety.SetInterfaceSafetyOptions(ref iid, 3, 3));
+		Assert.Equal(0, safety.SetInterfaceSafetyOptions(ref iid, 3, 0));
+	}
+
 	// Catches this fault: the resize object never attached its handler to the toolkit's Resize event, and the row count stayed 0.
 	[Fact]
 	public void ImageResizeRaisesOnResizeWithTheRow()

@@ -11,13 +11,14 @@ namespace RalteRex
       public const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001;
       public const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002;
       public const int S_OK = 0;
+      public const int E_FAIL = unchecked((int)0x80004005);
 
       int IObjectSafety.GetInterfaceSafetyOptions(ref Guid riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
        {
           try
           {
-             pdwSupportedOptions = (ObjectSafety.INTERFACESAFE_FOR_UNTRUSTED_DATA + ObjectSafety.INTERFACESAFE_FOR_UNTRUSTED_CALLER);
-             pdwEnabledOptions = (ObjectSafety.INTERFACESAFE_FOR_UNTRUSTED_DATA + ObjectSafety.INTERFACESAFE_FOR_UNTRUSTED_CALLER);
+             pdwSupportedOptions = 0;
+             pdwEnabledOptions = 0;
              return ObjectSafety.S_OK;
           }
           catch (Exception e)
@@ -30,7 +31,7 @@ namespace RalteRex
       {
          try
          {
-            return ObjectSafety.S_OK;
+            return (dwOptionSetMask & dwEnabledOptions) != 0 ? ObjectSafety.E_FAIL : ObjectSafety.S_OK;
          }
          catch (Exception e)
          {
