@@ -74,4 +74,17 @@ public class MedicalViewerTests
          Assert.Same(cells[1], viewer.Cells[2]);
       }
    }
+
+   // Catches this fault: SetFlag took the flags by value, so setting or clearing a bit never reached the caller's flags.
+   [Fact]
+   public void SetFlagSetsAndClearsTheCallersBit()
+   {
+      var setFlag = typeof(MedicalViewer).Assembly.GetType("Leadtools.MedicalViewer.Tools").GetMethod("SetFlag");
+      object[] args = { 1u, 4u, true };
+      setFlag.Invoke(null, args);
+      Assert.Equal(5u, args[0]);
+      args[1] = 1u; args[2] = false;
+      setFlag.Invoke(null, args);
+      Assert.Equal(4u, args[0]);
+   }
 }

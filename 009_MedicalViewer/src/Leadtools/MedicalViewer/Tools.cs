@@ -5,7 +5,7 @@ namespace Leadtools.MedicalViewer
 {
    internal static class Tools
    {
-      public static void SetFlag(uint flags, uint value, bool set)
+      public static void SetFlag(ref uint flags, uint value, bool set)
       {
          if (set)
             flags |= value;
