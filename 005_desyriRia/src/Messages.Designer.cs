@@ -177,8 +177,8 @@ namespace de.syriRia {
         /// <summary>
         ///   Sucht eine lokalisierte Zeichenfolge, die Bild {0}: Die Datei ist bereits unter {1} importiert, die Datei wird nicht importiert. ähnelt.
         /// </summary>
-        public static string evtConverter18DuplicateImageFormat(object arg0) {
-            return string.Format(_resourceCulture, evtConverter18DuplicateImage, arg0);
+        public static string evtConverter18DuplicateImageFormat(object arg0, object arg1) {
+            return string.Format(_resourceCulture, evtConverter18DuplicateImage, arg0, arg1);
         }
         
         /// <summary>
