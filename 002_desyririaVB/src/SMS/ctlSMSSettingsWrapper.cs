@@ -151,12 +151,12 @@ namespace de.syriria.VB.SMS
             // Zuerst SMSSettingsViewModel, dann AccountSettings initialisieren, da
             // die AccountSettings in die SMSSettings-ViewModel referenziert werden!
             ctlSMSSettings1.InitViewModel(new SMSSettingsViewModel());
+            ViewModel.TerminErinnerungsSMSVersenden = settings.TerminErinnerungsSMSVersenden;
 
             InitAccountSettings(settings);
 
             // Automatisch is derived from NurManuell, so exactly one send mode is on after
             // loading.
-            ViewModel.TerminErinnerungsSMSVersenden = settings.TerminErinnerungsSMSVersenden;
             ViewModel.NurManuell = settings.NurManuell;
             ViewModel.Automatisch = !settings.NurManuell;
             ViewModel.TageVorTermin = settings.TageVorTermin;
