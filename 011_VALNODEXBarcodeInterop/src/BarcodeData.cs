@@ -18,6 +18,9 @@ namespace VALNODEXBarcodeInterop
       private string[] _stringData;
       private byte[] _byteData;
       private BarcodeSearchTypeFlags _barcodeSearchTypes = 0;
+      private BarcodeSearchTypeFlags _wrappedSearchTypes = 0;
+      // The toolkit bits of each group, in the order of the group setters below.
+      private BarcodeSearchTypeFlags[] _groupSearchTypes = new BarcodeSearchTypeFlags[8];
 
       private Barcode1dSearchTypeFlags _barcode1dSearchTypeFlags;
       private BarcodeQrReadSearchTypeFlags _barcodeQrReadSearchTypeFlags;
@@ -34,9 +37,9 @@ namespace VALNODEXBarcodeInterop
       public BarcodeData()
       {
          _theObject = new Leadtools.Barcode.BarcodeData();
-         // Seeds the combined value from the wrapped object, so the first group setter ORs onto
-         // the wrapped object's existing search type instead of starting from zero.
-         _barcodeSearchTypes = _theObject.SearchType;
+         // Keeps the wrapped object's search type, so the group setters OR their bits onto it
+         // instead of starting from zero.
+         _wrappedSearchTypes = _theObject.SearchType;
       }//BarcodeData()
 
       internal BarcodeData(object theObject)
@@ -44,7 +47,7 @@ namespace VALNODEXBarcodeInterop
          _theObject = (Leadtools.Barcode.BarcodeData)theObject;
          // Same seeding as the public constructor. The cast throws InvalidCastException if the
          // argument is not a toolkit BarcodeData.
-         _barcodeSearchTypes = _theObject.SearchType;
+         _wrappedSearchTypes = _theObject.SearchType;
       }
 
       /// <summary>
@@ -57,9 +60,9 @@ namespace VALNODEXBarcodeInterop
             return _theObject;
          }
 
-         // Only the wrapped object is replaced. The combined search-type value and the cached
-         // group flags keep their earlier state, so a following group setter ORs onto bits taken
-         // from the previous object.
+         // Only the wrapped object is replaced. The seeded search type and the bits of each group
+         // keep their earlier state, so a following group setter ORs onto bits taken from the
+         // previous object.
          internal set
          {
             // The cast throws InvalidCastException for any other type, and a null value is
@@ -466,25 +469,15 @@ namespace VALNODEXBarcodeInterop
             if ((_theObject.SearchType & (BarcodeSearchTypeFlags)BarcodeTypes.USPS4BC) == (BarcodeSearchTypeFlags)BarcodeTypes.USPS4BC)
                _barcode1dSearchTypeFlags |= Barcode1dSearchTypeFlags.Barcode1dUsps4bc;
 
-            // The cached field is returned and kept, and the setter uses it in its all-zero check.
-            // A read can therefore change what a later set of another group does.
+            // The cached field is returned and kept.
             return _barcode1dSearchTypeFlags;
          }//get
          set
          {
             _barcode1dSearchTypeFlags = value;
 
-            // The combined value is reset only when every group's cached flags are zero; otherwise
-            // the bits of this group are ORed onto what is already there. Removing a flag from
-            // this group therefore does not clear its bit from the combined value, and bits from
-            // other groups stay set.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
 
             if ((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dAustralianPost) == Barcode1dSearchTypeFlags.Barcode1dAustralianPost)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.AustralianPost;
@@ -572,7 +565,7 @@ namespace VALNODEXBarcodeInterop
 
             // The whole combined value is written back, so the wrapped object holds the bits of
             // every group set through this wrapper, not just this one.
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(0);
          }//set
       }//IBarcodeData.Barcode1dSearchType
 
@@ -602,23 +595,15 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodeQrReadSearchTypeFlags = value;
 
-            // Same rule as the other group setters: the combined value is cleared only when every
-            // group is empty, so clearing QrCode here leaves its bit set while any other group has
-            // flags.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
 
             if ((_barcodeQrReadSearchTypeFlags & BarcodeQrReadSearchTypeFlags.QrCode) == BarcodeQrReadSearchTypeFlags.QrCode)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.QRCODE;
 
             // Writes the full combined value, including bits from every group, to the wrapped
             // object.
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(1);
          }//set
       }//IBarcodeData.ReadBarcodeQrSearchType
 
@@ -813,15 +798,8 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodeQrWriteSearchTypeFlags = value;
 
-            // The combined value is cleared only when all groups are empty; otherwise these bits
-            // are ORed onto the existing value.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
 
             // Each COM flag maps to the toolkit bit of the same model and version, the reverse of
             // the getter.
@@ -994,7 +972,7 @@ namespace VALNODEXBarcodeInterop
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.QRCODE_MODEL2_VERSION9;
 
             // The full combined value is written back to the wrapped object.
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(2);
          }//set
       }//IBarcodeData.WriteBarcodeQrSearchType
 
@@ -1028,15 +1006,8 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodeDataMatrixReadSearchTypeFlags = value;
 
-            // Cleared only when every group is empty; otherwise the rectangle, small and square
-            // bits are ORed onto what is present.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
             if ((_barcodeDataMatrixReadSearchTypeFlags & BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadRectangle) == BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadRectangle)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.DatamatrixReadRectangle;
 
@@ -1046,7 +1017,7 @@ namespace VALNODEXBarcodeInterop
             if ((_barcodeDataMatrixReadSearchTypeFlags & BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadSquare) == BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadSquare)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.DatamatrixReadSquare;
 
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(3);
          }//set
       }//IBarcodeData.ReadBarcodeDMSearchType
 
@@ -1174,14 +1145,8 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodeDataMatrixWriteSearchTypeFlags = value;
 
-            // As in the other setters, the combined value is reset only when all groups are empty.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
 
             if ((_barcodeDataMatrixWriteSearchTypeFlags & BarcodeDataMatrixWriteSearchTypeFlags.Datamatrix104x104) == BarcodeDataMatrixWriteSearchTypeFlags.Datamatrix104x104)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.Datamatrix104x104;
@@ -1286,7 +1251,7 @@ namespace VALNODEXBarcodeInterop
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.Datamatrix44x44;
 
             // The combined value, with bits from every group, is pushed to the wrapped object.
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(4);
          }//set
       }//IBarcodeData.WriteBarcodeDMSearchType
 
@@ -1318,15 +1283,8 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodePdfSearchTypeFlags = value;
 
-            // The combined value is cleared only when all groups are empty, so unsetting Pdf417 or
-            // MicroPdf417 does not remove a bit already in the value.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
 
             if ((_barcodePdfSearchTypeFlags & BarcodePdfSearchTypeFlags.Pdf417) == BarcodePdfSearchTypeFlags.Pdf417)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.PDF417;
@@ -1334,7 +1292,7 @@ namespace VALNODEXBarcodeInterop
             if ((_barcodePdfSearchTypeFlags & BarcodePdfSearchTypeFlags.MicroPdf417) == BarcodePdfSearchTypeFlags.MicroPdf417)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.MicroPDF417;
 
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(5);
          }//set
       }//IBarcodeData.BarcodePdfSearchType
 
@@ -1375,15 +1333,8 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodeCodeOneReadSearchTypeFlags = value;
 
-            // The combined value is reset only when all groups are empty; otherwise these bits are
-            // ORed onto it.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
             if ((_barcodeCodeOneReadSearchTypeFlags & BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneAnyType) == BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneAnyType)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.READCODEONE_ANYTYPE;
 
@@ -1396,7 +1347,7 @@ namespace VALNODEXBarcodeInterop
             if ((_barcodeCodeOneReadSearchTypeFlags & BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneT) == BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneT)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.READCODEONE_T;
 
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(6);
          }//set
       }//IBarcodeData.ReadBarcodeCodeOneSearchType
 
@@ -1478,15 +1429,8 @@ namespace VALNODEXBarcodeInterop
          {
             _barcodeCodeOneWriteSearchTypeFlags = value;
 
-            // The combined value is cleared only when all groups are empty, as in every group
-            // setter.
-            if ((int)_barcode1dSearchTypeFlags == 0 && (int)_barcodeQrReadSearchTypeFlags == 0
-                && (int)_barcodeQrWriteSearchTypeFlags == 0 && (int)_barcodeDataMatrixReadSearchTypeFlags == 0
-                && (int)_barcodeDataMatrixWriteSearchTypeFlags == 0 && (int)_barcodePdfSearchTypeFlags == 0
-                && (int)_barcodeCodeOneReadSearchTypeFlags == 0 && (int)_barcodeCodeOneWriteSearchTypeFlags == 0)
-            {
-               _barcodeSearchTypes = 0;
-            }
+            // This group's bits are built afresh and take the place of its earlier ones.
+            _barcodeSearchTypes = 0;
 
             if ((_barcodeCodeOneWriteSearchTypeFlags & BarcodeCodeOneWriteSearchTypeFlags.CodeOneA) == BarcodeCodeOneWriteSearchTypeFlags.CodeOneA)
                _barcodeSearchTypes |= (Leadtools.Barcode.BarcodeSearchTypeFlags)BarcodeTypes.CodeOneA;
@@ -1543,11 +1487,25 @@ namespace VALNODEXBarcodeInterop
 
             // The full combined value, with the bits of every group, is written to the wrapped
             // object.
-            _theObject.SearchType = _barcodeSearchTypes;
+            _theObject.SearchType = SearchTypes(7);
          }//set
 
       }//IBarcodeData.WriteBarcodeCodeOneSearchType
 
       #endregion
+
+      /// <summary>
+      /// Takes the bits a group setter has just built in _barcodeSearchTypes as that group's own, in
+      /// place of those the group had, and returns them with the other groups' bits and the seeded
+      /// search type.
+      /// </summary>
+      private BarcodeSearchTypeFlags SearchTypes(int group)
+      {
+         _groupSearchTypes[group] = _barcodeSearchTypes;
+         BarcodeSearchTypeFlags searchTypes = _wrappedSearchTypes;
+         foreach (BarcodeSearchTypeFlags groupSearchTypes in _groupSearchTypes)
+            searchTypes |= groupSearchTypes;
+         return searchTypes;
+      }
    }
 }

@@ -71,8 +71,8 @@ Leadtools.Barcode.BarcodeEngine engineObject;
 // TheObject.
 Leadtools.RasterImage _Arg0=(image==null?null:((Leadtools.RasterImage)image.TheObject));
 System.Drawing.Rectangle _Arg1=searchRectangle.ToRectangle();
-// The symbologies searched come only from the last search-type property that was set, not from any
-// argument of this method.
+// The symbologies searched come from the search-type properties set, every group together, not from
+// any argument of this method.
 Leadtools.Barcode.BarcodeSearchTypeFlags _Arg2=(Leadtools.Barcode.BarcodeSearchTypeFlags)_barcodeSearchTypes;
 BarcodeUnit _Arg3=units;
 BarcodeReadFlags _Arg4=flags;
@@ -156,8 +156,8 @@ Barcode1dSearchTypeFlags IBarcodeEngine.Barcode1dSearchType
 return _barcode1dSearchTypeFlags;
 }
 
-	// Setting this group replaces the combined search flags instead of adding to them, so any QR,
-	// DataMatrix, PDF or Code One selection is lost; only the last group set is searched.
+	// Setting this group replaces only its own bits in the combined search flags, so a QR,
+	// DataMatrix, PDF or Code One selection stays searched.
 	set
 {
             _barcode1dSearchTypeFlags = value;
@@ -218,6 +218,7 @@ if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dUpcVersionE) =
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Barcode1dUpcVersionE;
 if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dUsps4bc) == Barcode1dSearchTypeFlags.Barcode1dUsps4bc)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Barcode1dUsps4bc;
+_barcodeSearchTypes = SearchTypes(0);
 }
 
 }
@@ -229,15 +230,15 @@ BarcodeQrReadSearchTypeFlags IBarcodeEngine.ReadBarcodeQrSearchType
 return _barcodeQrReadSearchTypeFlags;
 }
 
-	// Like every search-type setter, this clears flags chosen through the other groups before
-	// adding its own.
+	// Like every search-type setter, this builds its own flags afresh and keeps those chosen
+	// through the other groups.
 	set
 {
             _barcodeQrReadSearchTypeFlags = value;
-// The combined flags start empty here, so QR is the only group searched after this setter runs.
 _barcodeSearchTypes = 0;
 if((_barcodeQrReadSearchTypeFlags & BarcodeQrReadSearchTypeFlags.QrCode) == BarcodeQrReadSearchTypeFlags.QrCode)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.QrCode;
+_barcodeSearchTypes = SearchTypes(1);
 }
 
 }
@@ -252,8 +253,6 @@ return _barcodeDataMatrixReadSearchTypeFlags;
 	set
 {
             _barcodeDataMatrixReadSearchTypeFlags = value;
-// Each DataMatrix flag set here is added to an empty mask, so none of the 1D, QR, PDF or Code One
-// selections remain.
 _barcodeSearchTypes = 0;
 if((_barcodeDataMatrixReadSearchTypeFlags & BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadRectangle) == BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadRectangle)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.DatamatrixReadRectangle;
@@ -261,6 +260,7 @@ if((_barcodeDataMatrixReadSearchTypeFlags & BarcodeDataMatrixReadSearchTypeFlags
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.DatamatrixReadSmall;
 if((_barcodeDataMatrixReadSearchTypeFlags & BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadSquare) == BarcodeDataMatrixReadSearchTypeFlags.DatamatrixReadSquare)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.DatamatrixReadSquare;
+_barcodeSearchTypes = SearchTypes(2);
 }
 
 }
@@ -275,13 +275,12 @@ return _barcodePdfSearchTypeFlags;
 	set
 {
             _barcodePdfSearchTypeFlags = value;
-// PDF417 and MicroPDF417 can both be chosen, but only alongside each other; every other group is
-// cleared.
 _barcodeSearchTypes = 0;
 if((_barcodePdfSearchTypeFlags & BarcodePdfSearchTypeFlags.Pdf417) == BarcodePdfSearchTypeFlags.Pdf417)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Pdf417;
 if((_barcodePdfSearchTypeFlags & BarcodePdfSearchTypeFlags.MicroPdf417) == BarcodePdfSearchTypeFlags.MicroPdf417)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.MicroPdf417;
+_barcodeSearchTypes = SearchTypes(3);
 }
 
 }
@@ -296,8 +295,6 @@ return _barcodeCodeOneReadSearchTypeFlags;
 	set
 {
             _barcodeCodeOneReadSearchTypeFlags = value;
-// Only Code One types are searched after this runs; the getters of the other groups still return
-// their old values even though those groups are no longer searched.
 _barcodeSearchTypes = 0;
 if((_barcodeCodeOneReadSearchTypeFlags & BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneAnyType) == BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneAnyType)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.ReadCodeOneAnyType;
@@ -307,14 +304,30 @@ if((_barcodeCodeOneReadSearchTypeFlags & BarcodeCodeOneReadSearchTypeFlags.ReadC
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.ReadCodeOneS;
 if((_barcodeCodeOneReadSearchTypeFlags & BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneT) == BarcodeCodeOneReadSearchTypeFlags.ReadCodeOneT)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.ReadCodeOneT;
+_barcodeSearchTypes = SearchTypes(4);
 }
 
+}
+
+/// <summary>
+/// Takes the flags a search-type setter has just built in _barcodeSearchTypes as its group's own,
+/// in place of those the group had, and returns the flags of every group together.
+/// </summary>
+private Leadtools.Barcode.BarcodeSearchTypeFlags SearchTypes(int group)
+{
+_groupSearchTypes[group] = _barcodeSearchTypes;
+Leadtools.Barcode.BarcodeSearchTypeFlags searchTypes = 0;
+foreach (Leadtools.Barcode.BarcodeSearchTypeFlags groupSearchTypes in _groupSearchTypes)
+searchTypes |= groupSearchTypes;
+return searchTypes;
 }
         #endregion
         #region Run Levels
 
         private Leadtools.Barcode.BarcodeData[] _barcodeData;
         private Leadtools.Barcode.BarcodeSearchTypeFlags _barcodeSearchTypes;
+        // The toolkit flags of each group: 1D, QR read, DataMatrix read, PDF, Code One read.
+        private Leadtools.Barcode.BarcodeSearchTypeFlags[] _groupSearchTypes = new Leadtools.Barcode.BarcodeSearchTypeFlags[5];
         private Barcode1dSearchTypeFlags _barcode1dSearchTypeFlags;
         private BarcodeQrReadSearchTypeFlags _barcodeQrReadSearchTypeFlags;
         private BarcodeDataMatrixReadSearchTypeFlags _barcodeDataMatrixReadSearchTypeFlags;

@@ -41,4 +41,24 @@ public class BarcodeEngineTests
 		Assert.Equal((int)BarcodeExceptionCode.QrReadLocked, (int)e.Code);
 		Assert.Equal(0, engine.BarcodeDataCount);
 	}
+
+	// Each search-type setter replaces only its own group's symbologies: set again it drops the group's earlier ones, and the
+	// other groups stay. The engine's Read is refused for the first locked family it is asked to search (1D before QR).
+	[Fact]
+	public void SearchTypeSetters_ReplaceOnlyTheirOwnGroup()
+	{
+		IBarcodeData data = new BarcodeData();
+		data.Barcode1dSearchType = Barcode1dSearchTypeFlags.Barcode1dCode128 | Barcode1dSearchTypeFlags.Barcode1dCodabar;
+		data.ReadBarcodeQrSearchType = BarcodeQrReadSearchTypeFlags.QrCode;
+		data.Barcode1dSearchType = Barcode1dSearchTypeFlags.Barcode1dCodabar;
+		Assert.Equal(0x0900000000000003UL, (ulong)((Leadtools.Barcode.BarcodeData)((BarcodeData)data).TheObject).SearchType);
+
+		IBarcodeEngine engine = new BarcodeEngine();
+		System.Func<int> read = () => (int)Assert.Throws<Leadtools.Barcode.BarcodeException>(() => engine.Read((RalteRex.RasterImage)WhiteImage(), new RalteRex.Rectangle(), BarcodeUnit.ScanlinesPerPixels, BarcodeReadFlags.None, 0, null, null, null)).Code;
+		engine.Barcode1dSearchType = Barcode1dSearchTypeFlags.Barcode1dCode128;
+		engine.ReadBarcodeQrSearchType = BarcodeQrReadSearchTypeFlags.QrCode;
+		Assert.Equal((int)BarcodeExceptionCode.Barcode1dLocked, read());
+		engine.Barcode1dSearchType = Barcode1dSearchTypeFlags.None;
+		Assert.Equal((int)BarcodeExceptionCode.QrReadLocked, read());
+	}
 }
