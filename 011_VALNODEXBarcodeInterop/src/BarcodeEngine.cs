@@ -168,6 +168,8 @@ if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dAustralianPost
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Barcode1dAustralianPost;
 if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dCodabar) == Barcode1dSearchTypeFlags.Barcode1dCodabar)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Barcode1dCodabar;
+if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dCode11) == Barcode1dSearchTypeFlags.Barcode1dCode11)
+_barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Barcode1dCode11;
 if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dCode128) == Barcode1dSearchTypeFlags.Barcode1dCode128)
 _barcodeSearchTypes |= Leadtools.Barcode.BarcodeSearchTypeFlags.Barcode1dCode128;
 if((_barcode1dSearchTypeFlags & Barcode1dSearchTypeFlags.Barcode1dCode3Of9) == Barcode1dSearchTypeFlags.Barcode1dCode3Of9)

@@ -43,7 +43,8 @@ public class BarcodeEngineTests
 	}
 
 	// Each search-type setter replaces only its own group's symbologies: set again it drops the group's earlier ones, and the
-	// other groups stay. The engine's Read is refused for the first locked family it is asked to search (1D before QR).
+	// other groups stay (Code 11 too is a 1D symbology the engine searches). The engine's Read is refused for the first locked
+	// family it is asked to search (1D before QR).
 	[Fact]
 	public void SearchTypeSetters_ReplaceOnlyTheirOwnGroup()
 	{
@@ -60,5 +61,7 @@ public class BarcodeEngineTests
 		Assert.Equal((int)BarcodeExceptionCode.Barcode1dLocked, read());
 		engine.Barcode1dSearchType = Barcode1dSearchTypeFlags.None;
 		Assert.Equal((int)BarcodeExceptionCode.QrReadLocked, read());
+		engine.Barcode1dSearchType = Barcode1dSearchTypeFlags.Barcode1dCode11;
+		Assert.Equal((int)BarcodeExceptionCode.Barcode1dLocked, read());
 	}
 }
