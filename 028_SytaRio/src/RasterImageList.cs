@@ -33,13 +33,14 @@ namespace SytaRio
       private const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001;
       private const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002;
       private const int S_OK = 0;
+      private const int E_FAIL = unchecked((int)0x80004005);
 
       int RalteRex.IObjectSafety.GetInterfaceSafetyOptions(ref System.Guid riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
       {
          try
          {
-            pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
-            pdwEnabledOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
+            pdwSupportedOptions = 0;
+            pdwEnabledOptions = 0;
             return (S_OK);
          }
          catch (Exception Exception)
@@ -52,7 +53,7 @@ namespace SytaRio
       {
          try
          {
-            return (S_OK);
+            return (((dwOptionSetMask & dwEnabledOptions & (INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA)) != 0) ? E_FAIL : S_OK);
          }
          catch (Exception Exception)
          {

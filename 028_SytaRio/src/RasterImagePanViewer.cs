@@ -13,6 +13,7 @@ using System.Runtime.InteropServices;
       const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001;
       const int INTERFACESAFE_FOR_UNTRUSTED_DATA   = 0x00000002;
       const int S_OK                               = 0;
+      const int E_FAIL                             = unchecked((int)0x80004005);
 
       private PanViewerChangedDelegate cb;
 
@@ -104,8 +105,8 @@ using System.Runtime.InteropServices;
       {
          try
          {
-            pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
-            pdwEnabledOptions   = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
+            pdwSupportedOptions = 0;
+            pdwEnabledOptions   = 0;
             return S_OK;
          }
          catch(Exception ex)
@@ -118,7 +119,7 @@ using System.Runtime.InteropServices;
       {
          try
          {
-            return S_OK;
+            return ((dwOptionSetMask & dwEnabledOptions & (INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA)) != 0) ? E_FAIL : S_OK;
          }
          catch(Exception ex)
          {

@@ -21,6 +21,7 @@ using System.Windows.Forms;
       const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001;
       const int INTERFACESAFE_FOR_UNTRUSTED_DATA   = 0x00000002;
       const int S_OK                               = 0;
+      const int E_FAIL                             = unchecked((int)0x80004005);
 
       private readonly HashSet<RasterImageViewerEventsIDs> _enabled = new HashSet<RasterImageViewerEventsIDs>();
       private PelbeTix.RasterCodecs _bindingCodecs;
@@ -75,14 +76,14 @@ using System.Windows.Forms;
       #region IObjectSafety Members
       int RalteRex.IObjectSafety.GetInterfaceSafetyOptions(ref Guid riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
       {
-         pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
-         pdwEnabledOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
+         pdwSupportedOptions = 0;
+         pdwEnabledOptions = 0;
          return S_OK;
       }
 
       int RalteRex.IObjectSafety.SetInterfaceSafetyOptions(ref Guid riid, int dwOptionSetMask, int dwEnabledOptions)
       {
-         return S_OK;
+         return ((dwOptionSetMask & dwEnabledOptions & (INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA)) != 0) ? E_FAIL : S_OK;
       }
       #endregion
 

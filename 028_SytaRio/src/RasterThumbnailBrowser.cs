@@ -16,10 +16,11 @@ namespace SytaRio
     [ComVisible(true)]
     public class RasterThumbnailBrowser : Leadtools.WinForms.RasterThumbnailBrowser, IRasterThumbnailBrowser, RalteRex.IObjectSafety
     {
-        // To make the control safe for scripting
+        // The untrusted caller and data options, which the control refuses: it is not safe for scripting
         const Int32 INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001;
         const Int32 INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002;
         const Int32 S_OK = 0;
+        const Int32 E_FAIL = unchecked((Int32)0x80004005);
 
         public RasterThumbnailBrowser()
         {
@@ -34,11 +35,9 @@ namespace SytaRio
         {
             try
             {
-                pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER |
-                    INTERFACESAFE_FOR_UNTRUSTED_DATA;
+                pdwSupportedOptions = 0;
  
-                pdwEnabledOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER |
-                    INTERFACESAFE_FOR_UNTRUSTED_DATA;
+                pdwEnabledOptions = 0;
  
                 return S_OK;
             }
@@ -56,7 +55,7 @@ namespace SytaRio
         {
             try
             {
-                return S_OK;
+                return ((dwOptionSetMask & dwEnabledOptions & (INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA)) != 0) ? E_FAIL : S_OK;
             }
             catch (Exception ex)
             {

@@ -121,4 +121,18 @@ public class SytaRioTests
 		browser.LoadThumbnails(dir, "*.*", RasterThumbnailBrowserLoadFlags.OnlyValidImageFiles);
 		Assert.Null(((IRasterImageListItem)((IRasterImageListItemCollection)browser.Items).GetAt(0)).ImageList); // threw InvalidCastException
 	}
+
+	[Fact]
+	public void Controls_AreNotSafeForUntrustedCallersOrData()
+	{
+		foreach (RalteRex.IObjectSafety control in new RalteRex.IObjectSafety[] { new RasterThumbnailBrowser(), new RasterImageList(), new RasterImageViewer(), new RasterImagePanViewer() })
+		{
+			Guid iid = typeof(IRasterImageList).GUID;
+			int supported, enabled;
+			Assert.Equal(0, control.GetInterfaceSafetyOptions(ref iid, out supported, out enabled));
+			Assert.Equal(0, enabled & 3); // 1 untrusted caller, 2 untrusted data: they reported both enabled
+			Assert.Equal(unchecked((int)0x80004005), control.SetInterfaceSafetyOptions(ref iid, 3, 3)); // they said S_OK
+			Assert.Equal(0, control.SetInterfaceSafetyOptions(ref iid, 3, 0));
+		}
+	}
 }
