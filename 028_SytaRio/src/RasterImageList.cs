@@ -599,8 +599,8 @@ namespace SytaRio
          if (m_OnPaintBackgroundEvent != null)
          {
             int nDC = e.Graphics.GetHdc().ToInt32();
-            e.Graphics.ReleaseHdc();
             m_OnPaintBackgroundEvent(RalteRex.Rectangle.FromRectangle(e.ClipRectangle), nDC);
+            e.Graphics.ReleaseHdc();
          }
       }
 
@@ -622,8 +622,8 @@ namespace SytaRio
          if (m_OnDrawItemEvent != null)
          {
             int nDC = e.Graphics.GetHdc().ToInt32();
-            e.Graphics.ReleaseHdc();
             m_OnDrawItemEvent(nDC, new RasterImageListItem(e.Item));
+            e.Graphics.ReleaseHdc();
          }
       }
 

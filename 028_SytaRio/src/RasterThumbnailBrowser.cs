@@ -1023,8 +1023,8 @@ namespace SytaRio
             if (OnPaintBackground != null)
             {
                 int hdc = e.Graphics.GetHdc().ToInt32();
-                e.Graphics.ReleaseHdc();
                 OnPaintBackground(RalteRex.Rectangle.FromRectangle(e.ClipRectangle), hdc);
+                e.Graphics.ReleaseHdc();
             }
         }
 
@@ -1033,8 +1033,8 @@ namespace SytaRio
             if (OnDrawItem != null)
             {
                 int hdc = e.Graphics.GetHdc().ToInt32();
-                e.Graphics.ReleaseHdc();
                 OnDrawItem(hdc, new RasterImageListItem(e.Item));
+                e.Graphics.ReleaseHdc();
             }
         }
 
