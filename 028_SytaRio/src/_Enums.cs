@@ -11,7 +11,7 @@ namespace SytaRio
 	/// removing or reordering a member renumbers every later ID that COM clients dispatch on, so
 	/// new members go at the end.
 	/// </summary>
-	[Guid("016521C2-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+	[Guid("016521C1-B1BA-11CE-ABC6-F5B2E79D9E3F")]
     [ComVisible(true)]
 	public enum RasterImageListEventsIDs
 	{
