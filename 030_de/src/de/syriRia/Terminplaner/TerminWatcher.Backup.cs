@@ -229,8 +229,7 @@ namespace de.syriRia.Terminplaner
                         mReportOption2 = false;
                         mMyMasterDatabase.SchreibeSystemReport(ref mReport, ref mReportOption1, ref mReportOption2);
                         mBackupStatus = BackupDatabase(mProviderString.ADODBConnectionString, mDataBaseName, SQLBackupPfad, mDataBaseName, mausgeloestvon, schreibeReport, out mMessage);
-                        ret = mMyMasterDatabase.SetzeBackUpPath(ref SQLBackupPfad, ref mLastError);
-                        if (!ret)
+                        if (!mMyMasterDatabase.SetzeBackUpPath(ref SQLBackupPfad, ref mLastError))
                         {
                             mReport = "Fehler Speichern Backuppfad+\r\n " + mLastError;
                             mReportOption1 = true;
