@@ -563,7 +563,11 @@ namespace de.syriRia.Terminplaner
                     mclPerson = mcolPersonen2.AddNew(ref LocStrResult);
                     intPersonenId = mcolPersonen2.Count;
                 }
-                intPersonenId = mclPerson2.PersonenId;
+                // saved as UPDATEPERSON saves a remote client's person; its reply ends with the PersonenId
+                DoUpdatePerson(new StateChangedArgs(new ConnectionState { ToDo = new System.Collections.ArrayList { "Start", "UPDATEPERSON", mData } }), null, 0, out string[] antwort);
+                if (antwort[0] != "OK")
+                    throw new InvalidOperationException(antwort[2]);
+                intPersonenId = int.Parse(antwort[antwort.Length - 1]);
             }
             catch (Exception er)
             {
