@@ -98,6 +98,15 @@ namespace de.syriRia.MOBridgeService
             get { return syriRia.Common.Utility.GetFolderPath("ClientSetup", false, false, true); }
         }
 
+        /// <summary>
+        /// Whether a path sent by the client (its server.ini, its exe) lies in the program folder; taken as
+        /// full path first, so ".." cannot leave the folder
+        /// </summary>
+        private static bool IsInProgramFolder(string path)
+        {
+            return Path.GetFullPath(path).StartsWith(syriRia.Common.Utility.GetFolderPath() + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
+        }
+
         private void TryRestartUpdate()
         {
             try
@@ -1075,6 +1084,10 @@ namespace de.syriRia.MOBridgeService
             try
             {
                 string exePath = Base64Utility.Decode(e.State.ToDo[2].ToString());
+                if (!IsInProgramFolder(exePath))
+                {
+                    throw new UnauthorizedAccessException("Client exe outside the program folder: " + exePath);
+                }
                 string userName = Base64Utility.Decode(e.State.ToDo[3].ToString());
                 int sessionID;
                 int.TryParse(Base64Utility.Decode(e.State.ToDo[4].ToString()), out sessionID);

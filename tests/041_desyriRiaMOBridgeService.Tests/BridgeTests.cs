@@ -85,6 +85,8 @@ namespace MOBridgeService.Tests
 			cleanup.ForEach(d => d.Dispose());
 			form.Dispose();
 			Directory.Delete(dir, true);
+			foreach (string file in new[] { "client.exe", "client.exe.ran" })
+				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
 		}
 
 		static int FreePort()
@@ -165,6 +167,32 @@ namespace MOBridgeService.Tests
 
 			Send("CMD_DownloadUpdate", "");
 			Assert.Contains("Resp.: OK\r\n", Send("CMD_CheckUpdateDownload"));
+		}
+
+		// a program that leaves a file "<name>.ran" beside itself when it runs
+		static string Program(string path)
+		{
+			File.WriteAllText(path, "#!/bin/sh\ntouch \"$0.ran\"\n");
+			Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
+			return path;
+		}
+
+		[Fact]
+		public void InstallUpdateStartsTheClientOnlyFromTheProgramFolder()
+		{
+			Send("CMD_InitBridgeConnection", MasterWithUpdate(true));
+			Program(Path.Combine(ClientSetupFolder, "setup.exe"));
+			string outside = Program(Path.Combine(dir, "client.exe"));
+			string inside = Program(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "client.exe"));
+
+			Send("CMD_InstallUpdate", outside, "", "0");
+			Send("CMD_InstallUpdate", inside, "", "0");
+			Send("CMD_CheckUpdateDownload"); // answered once the bridge is through with both
+
+			for (int i = 0; i < 50 && !File.Exists(inside + ".ran"); i++)
+				System.Threading.Thread.Sleep(100);
+			Assert.True(File.Exists(inside + ".ran"));
+			Assert.False(File.Exists(outside + ".ran"));
 		}
 
 		[Fact]
