@@ -938,7 +938,7 @@ namespace de.syriRia.MOBridgeService
             try
             {
                 string serviceConfigFile = Base64Utility.Decode(e.State.ToDo[2].ToString());
-                if (!string.IsNullOrEmpty(serviceConfigFile) && File.Exists(serviceConfigFile))
+                if (!string.IsNullOrEmpty(serviceConfigFile) && IsInProgramFolder(serviceConfigFile) && File.Exists(serviceConfigFile))
                 {
                     ServerIni serverIni = syriRia.Settings.BaseIni.ReadFromFile<ServerIni>(serviceConfigFile);
                     mMasterService = CreateMasterServerConnection(serverIni);

@@ -85,7 +85,7 @@ namespace MOBridgeService.Tests
 			cleanup.ForEach(d => d.Dispose());
 			form.Dispose();
 			Directory.Delete(dir, true);
-			foreach (string file in new[] { "client.exe", "client.exe.ran" })
+			foreach (string file in new[] { "server.ini", "client.exe", "client.exe.ran" })
 				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
 		}
 
@@ -121,7 +121,7 @@ namespace MOBridgeService.Tests
 
 		string ServerIniFor(int masterPort)
 		{
-			string ini = Path.Combine(dir, "server.ini");
+			string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.ini"); // the client's, in the bridge's program folder
 			File.WriteAllText(ini, "Server=Master\r\nIPAdresse=127.0.0.1\r\nPort=" + masterPort + "\r\n");
 			return ini;
 		}
@@ -146,6 +146,15 @@ namespace MOBridgeService.Tests
 		public void InitBridgeConnectionGetsUpdateInformation()
 		{
 			Assert.Contains("Resp.: OK\r\n", Send("CMD_InitBridgeConnection", MasterWithUpdate(true)));
+		}
+
+		[Fact]
+		public void InitBridgeConnectionReadsNoServerIniOutsideTheProgramFolder()
+		{
+			string outside = Path.Combine(dir, "server.ini");
+			File.Copy(MasterWithUpdate(true), outside);
+
+			Assert.Contains("Resp.: ERR\r\n", Send("CMD_InitBridgeConnection", outside));
 		}
 
 		[Fact]
