@@ -67,7 +67,7 @@ namespace Tests030
             string ordner = Path.Combine(Path.GetTempPath(), "bridge-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ordner);
             string setup = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "moClient", "ClientSetup", "moClient.exe");
-            string serverIni = Path.Combine(ordner, "server.ini");
+            string serverIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.ini");
             File.WriteAllText(serverIni, "Server=Master\r\nIPAdresse=127.0.0.1\r\nPort=" + TerminServerFixture.Port + "\r\n");
 
             var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
@@ -119,6 +119,7 @@ namespace Tests030
                 bridge.Stop();
                 form.Dispose();
                 Directory.Delete(ordner, true);
+                File.Delete(serverIni);
             }
         }
     }
