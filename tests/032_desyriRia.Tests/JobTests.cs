@@ -79,6 +79,14 @@ namespace Part032.Tests
             Assert.Equal(3, loaded.Count);
         }
 
+        /// <summary>Binary settings (and all else read through Utility's binary helpers) refuse a type that settings never hold.</summary>
+        [Fact]
+        public void BinarySettingsRefuseAForeignType()
+        {
+            byte[] foreign = Utility.BinarySerializeObject(new Version(1, 0));
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => new BinarySettingsSerializer<DemoSettings>().DeserializeSettings(foreign));
+        }
+
         /// <summary>SettingsProvider: a provider holding settings takes the binding it has again.</summary>
         [Fact]
         public void SettingsProviderTakesItsBindingAgain()

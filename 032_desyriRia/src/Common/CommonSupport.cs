@@ -160,6 +160,37 @@ namespace de.syriRia.Common
 	}
 
 	/// <summary>
+	/// Binder für Daten von außen (Netz, fremde Einstellungsdateien): sucht die Typen wie V1toV2Binder,
+	/// lässt aber nur die Typen des Programms (diese Assembly und die, die auf ihr aufbauen), Ausnahmen
+	/// und die .NET-Typen zu, die diese enthalten; jeden anderen Typ weist er ab.
+	/// </summary>
+	public class AllowedTypesBinder : V1toV2Binder
+	{
+		private static readonly Type[] sFrameworkTypes = { typeof(object), typeof(Guid), typeof(DateTime), typeof(TimeSpan), typeof(decimal), typeof(Nullable<>),
+			typeof(System.Net.IPAddress), typeof(System.Net.IPEndPoint), typeof(System.Security.Cryptography.RSAParameters), Type.GetType("System.UnitySerializationHolder") };
+
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			Type type = base.BindToType(assemblyName, typeName) ?? Type.GetType(typeName + ", " + assemblyName);
+			if (type == null || !IsAllowed(type))
+				throw new SerializationException("Typ nicht zugelassen: " + typeName + ", " + assemblyName);
+			return type;
+		}
+
+		private static bool IsAllowed(Type type)
+		{
+			if (type.IsArray)
+				return IsAllowed(type.GetElementType());
+			if (type.IsGenericType && !type.IsGenericTypeDefinition)
+				return IsAllowed(type.GetGenericTypeDefinition()) && Array.TrueForAll(type.GetGenericArguments(), IsAllowed);
+			string own = typeof(AllowedTypesBinder).Assembly.GetName().Name;
+			return type.IsPrimitive || type.IsEnum || type == typeof(string) || typeof(Exception).IsAssignableFrom(type)
+				|| type.Namespace == "System.Collections" || type.Namespace == "System.Collections.Generic" || Array.IndexOf(sFrameworkTypes, type) >= 0
+				|| type.Assembly.GetName().Name == own || Array.Exists(type.Assembly.GetReferencedAssemblies(), a => a.Name == own);
+		}
+	}
+
+	/// <summary>
 	/// Behälter der Benutzereinstellungen, die unter einer Kennung (Tag) beim Manager gespeichert werden.
 	/// </summary>
 	public abstract class UserSettingsContainer

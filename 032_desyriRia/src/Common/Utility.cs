@@ -242,6 +242,7 @@ namespace de.syriRia.Common
 			using (MemoryStream ms = new MemoryStream(data))
 			{
 				BinaryFormatter bf = new BinaryFormatter();
+				bf.Binder = new AllowedTypesBinder();
 				return bf.Deserialize(ms);
 			}
 		}
