@@ -159,6 +159,7 @@ namespace de.syriRia.Net
 
         public object ReadObject( BinaryFormatter formatter )
         {
+            formatter.Binder = new Common.AllowedTypesBinder();
             return formatter.Deserialize( this );
         }
 

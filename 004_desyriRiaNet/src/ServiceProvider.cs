@@ -1582,7 +1582,7 @@ namespace de.syriRia.Net
 			provider = BulkDataManager.InitBulkDataProvider(selector);
 
 			ReadFormatter.SurrogateSelector = selector;
-			ReadFormatter.Binder = new V1toV2Binder();
+			ReadFormatter.Binder = new AllowedTypesBinder();
 
 			obj = ReadFormatter.Deserialize(stream);
 			Verboser.WriteLineInfo(VCategory, String.Format("BinaryFormatter.Deserialize() -> {0}", obj.GetType().Name));

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,6 +25,13 @@ namespace Tests004
 	{
 		public TestProvider() { }
 		public TestProvider(TcpIpSocket socket) : base(socket) { }
+	}
+
+	/// <summary>A provider whose reading and writing of the protocol's objects a test calls directly.</summary>
+	public class StreamTestProvider : TestProvider
+	{
+		public void Write(Stream stream, object obj) { Serialize(stream, obj); }
+		public object Read(Stream stream) { return Deserialize(stream); }
 	}
 
 	[Serializable]
@@ -330,6 +339,31 @@ namespace Tests004
 				list.DialogResult = DialogResult.OK;
 				list.Hide();
 			}
+		}
+
+		/// <summary>Reading what the peer sent (ServiceProvider.Deserialize, ObjectStream.ReadObject) takes a command
+		/// and refuses a type that the protocol never carries.</summary>
+		[Fact]
+		public void ReadingTakesCommandsAndRefusesOtherTypes()
+		{
+			StreamTestProvider provider = new StreamTestProvider();
+			MemoryStream stream = new MemoryStream();
+			provider.Write(stream, new EchoRequest("hallo"));
+			new BinaryFormatter().Serialize(stream, new Version(1, 0));
+			stream.Position = 0;
+			Assert.Equal("hallo", ((EchoRequest)provider.Read(stream)).Text);
+			Assert.Throws<SerializationException>(() => provider.Read(stream));
+
+			MemoryStream chunks = new MemoryStream();
+			ObjectStream writer = new ObjectStream(chunks, 1024, FileAccess.Write);
+			foreach (object obj in new object[] { new EchoRequest("hallo"), new Version(1, 0) })
+			{
+				writer.WriteObject(obj, new BinaryFormatter());
+				writer.Flush();
+			}
+			ObjectStream reader = new ObjectStream(new MemoryStream(chunks.ToArray()), 1024, FileAccess.Read);
+			Assert.Equal("hallo", ((EchoRequest)reader.ReadObject(new BinaryFormatter())).Text);
+			Assert.Throws<SerializationException>(() => reader.ReadObject(new BinaryFormatter()));
 		}
 
 		/// <summary>Slip ProductDomainSettings.cs:27: User | Workstation meant the binding to user and workstation.</summary>
