@@ -168,6 +168,7 @@ namespace de.syriRia.Common
 	{
 		private static readonly Type[] sFrameworkTypes = { typeof(object), typeof(Guid), typeof(DateTime), typeof(TimeSpan), typeof(decimal), typeof(Nullable<>),
 			typeof(System.Net.IPAddress), typeof(System.Net.IPEndPoint), typeof(System.Security.Cryptography.RSAParameters), Type.GetType("System.UnitySerializationHolder") };
+		private static readonly string sOwnAssembly = typeof(AllowedTypesBinder).Assembly.GetName().Name;
 
 		public override Type BindToType(string assemblyName, string typeName)
 		{
@@ -183,10 +184,9 @@ namespace de.syriRia.Common
 				return IsAllowed(type.GetElementType());
 			if (type.IsGenericType && !type.IsGenericTypeDefinition)
 				return IsAllowed(type.GetGenericTypeDefinition()) && Array.TrueForAll(type.GetGenericArguments(), IsAllowed);
-			string own = typeof(AllowedTypesBinder).Assembly.GetName().Name;
 			return type.IsPrimitive || type.IsEnum || type == typeof(string) || typeof(Exception).IsAssignableFrom(type)
 				|| type.Namespace == "System.Collections" || type.Namespace == "System.Collections.Generic" || Array.IndexOf(sFrameworkTypes, type) >= 0
-				|| type.Assembly.GetName().Name == own || Array.Exists(type.Assembly.GetReferencedAssemblies(), a => a.Name == own);
+				|| type.Assembly.GetName().Name == sOwnAssembly || Array.Exists(type.Assembly.GetReferencedAssemblies(), a => a.Name == sOwnAssembly);
 		}
 	}
 
