@@ -277,15 +277,15 @@ namespace LorraVan
 			{
 				return _theObject.Objects.Count;
 			}
-			// Setting the count clears every object and adds the same single rectangle object
-			// value times; 3 gives three references to one object, 0 leaves the container empty.
+			// Setting the count clears every object and adds value new rectangle objects;
+			// 3 gives three distinct objects, 0 leaves the container empty.
 			set
 			{
 				_theObject.Objects.Clear();
-				LorraVan.AnnRectangleObject annObj = new LorraVan.AnnRectangleObject();
 
 				for (int i = 0; i < value; i++)
 				{
+					LorraVan.AnnRectangleObject annObj = new LorraVan.AnnRectangleObject();
 					_theObject.Objects.Add((Leadtools.Annotations.AnnObject)annObj.TheObject);
 				}
 			}

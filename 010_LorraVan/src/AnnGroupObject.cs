@@ -560,11 +560,11 @@ namespace LorraVan
             // Setting the count discards every existing member before adding new ones, so the
             // members in place before are lost.
             _theObject.Objects.Clear();
-            // One rectangle is created and the same instance is added value times, so all entries
-            // refer to one object. A count of zero or less just leaves the group empty.
-            AnnRectangleObject rect = new AnnRectangleObject();
+            // A new rectangle is created for each of the value entries, so no two entries refer
+            // to one object. A count of zero or less just leaves the group empty.
             for (int i = 0; i < value; i++)
             {
+               AnnRectangleObject rect = new AnnRectangleObject();
                _theObject.Objects.Add((Leadtools.Annotations.AnnObject)rect.TheObject);
             }
          }

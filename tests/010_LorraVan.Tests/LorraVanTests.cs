@@ -70,6 +70,20 @@ public class LorraVanTests
 	}
 
 	[Fact]
+	public void ObjectsCount_AddsThatManyDistinctObjects()
+	{
+		IAnnContainer container = new AnnContainer();
+		container.ObjectsCount = 2;
+		var inContainer = ((Leadtools.Annotations.AnnContainer)((AnnContainer)container).TheObject).Objects;
+		Assert.NotSame(inContainer[0], inContainer[1]);
+
+		var group = new AnnGroupObject();
+		var inGroup = ((Leadtools.Annotations.AnnGroupObject)group.TheObject).Objects = new Leadtools.RasterCollection<Leadtools.Annotations.AnnObject>();
+		((IAnnGroupObject)group).ObjectsCount = 2;
+		Assert.NotSame(inGroup[0], inGroup[1]);
+	}
+
+	[Fact]
 	public void Objects_CopyTo_CopiesLengthItemsFromSourceIndex()
 	{
 		IAnnContainer container = Container();
