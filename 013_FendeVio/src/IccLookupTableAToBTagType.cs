@@ -40,12 +40,12 @@ namespace FendeVio
 
 	   /// <summary>
 	   /// Call after setting CurveACount, CurveMCount and CurveBCount, since the staged arrays are
-	   /// passed as they stand. The matrix argument is dereferenced without a null check.
+	   /// passed as they stand. The matrix, like the colour lookup table, may be null.
 	   /// </summary>
 	   void IIccLookupTableAToBTagType.Ctor(int inputChannels, int outputChannels, IccColorLookupTableBase colorLookupTable, IccMatrix matrix)
 	   {
 		   // The staged curves are passed in B, M, A order.
-		   _theObject = new Leadtools.ColorConversion.IccLookupTableAToBTagType(inputChannels, outputChannels, _curveB, _curveM, _curveA, colorLookupTable == null ? null : (Leadtools.ColorConversion.IccColorLookupTableBase)colorLookupTable.TheObject , (Leadtools.ColorConversion.IccMatrix)matrix.TheObject);
+		   _theObject = new Leadtools.ColorConversion.IccLookupTableAToBTagType(inputChannels, outputChannels, _curveB, _curveM, _curveA, colorLookupTable == null ? null : (Leadtools.ColorConversion.IccColorLookupTableBase)colorLookupTable.TheObject , matrix == null ? null : (Leadtools.ColorConversion.IccMatrix)matrix.TheObject);
 	   }
 
        IccMatrix IIccLookupTableAToBTagType.Matrix
@@ -56,7 +56,7 @@ namespace FendeVio
            }
            set
            {
-               _theObject.Matrix = (Leadtools.ColorConversion.IccMatrix)value.TheObject;
+               _theObject.Matrix = value == null ? null : (Leadtools.ColorConversion.IccMatrix)value.TheObject;
            }
        }
 

@@ -38,12 +38,12 @@ namespace FendeVio
 
       /// <summary>
       /// Set the curve counts first, because the staged arrays are passed as they stand. The matrix
-      /// argument must not be null.
+      /// argument, like the colour lookup table, may be null.
       /// </summary>
       void IIccLookupTableBToATagType.Ctor(int inputChannels, int outputChannels, IccColorLookupTableBase colorLookupTable, IccMatrix matrix)
 	   {
 		   // The staged curves are passed in B, M, A order.
-		   _theObject = new Leadtools.ColorConversion.IccLookupTableBToATagType(inputChannels, outputChannels, _curveB, _curveM, _curveA, colorLookupTable == null ? null : (Leadtools.ColorConversion.IccColorLookupTableBase)colorLookupTable.TheObject , (Leadtools.ColorConversion.IccMatrix)matrix.TheObject);
+		   _theObject = new Leadtools.ColorConversion.IccLookupTableBToATagType(inputChannels, outputChannels, _curveB, _curveM, _curveA, colorLookupTable == null ? null : (Leadtools.ColorConversion.IccColorLookupTableBase)colorLookupTable.TheObject , matrix == null ? null : (Leadtools.ColorConversion.IccMatrix)matrix.TheObject);
 	   }
 
        IccMatrix IIccLookupTableBToATagType.Matrix
@@ -54,7 +54,7 @@ namespace FendeVio
            }
            set
            {
-               _theObject.Matrix = (Leadtools.ColorConversion.IccMatrix)value.TheObject;
+               _theObject.Matrix = value == null ? null : (Leadtools.ColorConversion.IccMatrix)value.TheObject;
            }
        }
 

@@ -1,5 +1,5 @@
 // Tests of 013_FendeVio through its COM-visible classes (colour conversion of a pixel buffer, an ICC profile written to a
-// file and read back) and of the two lookup-table slips mended in it.
+// file and read back) and of slips mended in it.
 using System;
 using System.IO;
 using FendeVio;
@@ -80,6 +80,17 @@ public class FendeVioTests
 	{
 		IIccLookupTableAToBTagType table = new FendeVio.IccLookupTableAToBTagType();
 		Assert.Equal(2, table.PadCount);
+	}
+
+	[Fact]
+	public void LookupTables_CtorWithoutMatrix_BuildTag()
+	{
+		IIccLookupTableAToBTagType aToB = new FendeVio.IccLookupTableAToBTagType();
+		aToB.Ctor(3, 3, null, null); // the matrix is optional, but a null one was dereferenced
+		Assert.Equal(3, aToB.InputChannels);
+		IIccLookupTableBToATagType bToA = new FendeVio.IccLookupTableBToATagType();
+		bToA.Ctor(3, 3, null, null);
+		Assert.Equal(3, bToA.OutputChannels);
 	}
 
 	[Fact]
