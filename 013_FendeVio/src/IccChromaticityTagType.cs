@@ -15,7 +15,7 @@ namespace FendeVio
 
       public IccChannelCoordinates()
       {
-         _theObject = default(Leadtools.ColorConversion.IccChannelCoordinates);
+         _theObject = Leadtools.ColorConversion.IccChannelCoordinates.Empty;
       }
 
       internal IccChannelCoordinates(object theObject)
@@ -88,6 +88,7 @@ namespace FendeVio
 
       public IccChromaticity()
       {
+         _theObject = Leadtools.ColorConversion.IccChromaticity.Empty;
       }
       internal IccChromaticity(object theObject)
       {

@@ -16,7 +16,7 @@ namespace FendeVio
 
       public IccResponseArrays()
       {
-         _theObject = default(Leadtools.ColorConversion.IccResponseArrays);
+         _theObject = Leadtools.ColorConversion.IccResponseArrays.Empty;
       }
 
       internal IccResponseArrays(object theObject)
@@ -78,8 +78,8 @@ namespace FendeVio
       }
    }
    /// <summary>
-   /// Wrapper for a curve structure. The parameterless constructor leaves the field at its default,
-   /// so set the arrays before Ctor.
+   /// Wrapper for a curve structure. The parameterless constructor starts from the library's Empty
+   /// structure; set the arrays before Ctor.
    /// </summary>
    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
    [System.Runtime.InteropServices.ProgId("VALNODEXClrConv.CrvStructure")]
@@ -93,6 +93,7 @@ namespace FendeVio
 
       public IccCurveStructure()
       {
+         _theObject = Leadtools.ColorConversion.IccCurveStructure.Empty;
       }
 
       internal IccCurveStructure(object theObject)

@@ -15,7 +15,7 @@ namespace FendeVio
 
       public IccColorantTableData()
       {
-         _theObject = default(Leadtools.ColorConversion.IccColorantTableData);
+         _theObject = Leadtools.ColorConversion.IccColorantTableData.Empty;
       }
       internal IccColorantTableData(object theObject)
       {

@@ -5,7 +5,8 @@ using RalteRex;
 namespace FendeVio
 {
 	/// <summary>
-	/// COM wrapper for raw ICC data with a type. The public constructor wraps nothing.
+	/// COM wrapper for raw ICC data with a type. The public constructor wraps the library's Empty
+	/// data.
 	/// </summary>
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("016510B4-B1BA-11CE-ABC6-F5B2E79D9E3F")]
@@ -15,7 +16,7 @@ namespace FendeVio
 	{
 		#region Private properties and variables
 
-		Leadtools.ColorConversion.IccData _theObject = null;
+		Leadtools.ColorConversion.IccData _theObject = Leadtools.ColorConversion.IccData.Empty;
 
 		#endregion
 

@@ -17,8 +17,7 @@ namespace FendeVio
 
 		/// <summary>
 		/// Wrapped LEADTOOLS header; every member of this class reads or writes through it. The
-		/// public parameterless constructor leaves it null, so it must be set through TheObject or
-		/// the internal constructor before any member is used.
+		/// public parameterless constructor starts it from the library's Empty header.
 		/// </summary>
 		private Leadtools.ColorConversion.IccHeader _theObject;
 
@@ -28,6 +27,7 @@ namespace FendeVio
 
         public IccHeader()
 		{
+			_theObject = Leadtools.ColorConversion.IccHeader.Empty;
 		}
 
 		internal IccHeader(object theObject)
@@ -109,9 +109,8 @@ namespace FendeVio
 		void IIccHeader.Ctor(int Size, int CmmID, int Version, IccProfileClassType DeviceClass, IccColorspaceType ColorSpace, IccColorspaceType Pcs, IccDateTime DateTime, int ProfileSignature, IccPlatformSignatureType Platform, IccProfileFlags Flags, int Manufacturer, int Model, IccProfileMediaFlags Attributes, IccRenderingIntentType RenderingIntent, IccXyzNumber Illuminant, int Creator)
 		{
 			// ProfileId and Reserved are taken from the header being replaced, so Ctor keeps those
-			// bytes across a rebuild and needs an existing wrapped header; on a fresh instance
-			// _theObject is null and this line throws. DateTime and Illuminant must also be
-			// non-null wrappers.
+			// bytes across a rebuild; a fresh instance holds the Empty header's zeroed bytes.
+			// DateTime and Illuminant must be non-null wrappers.
 			_theObject = new global::Leadtools.ColorConversion.IccHeader(Size, CmmID, Version, (Leadtools.ColorConversion.IccProfileClassType)DeviceClass, (Leadtools.ColorConversion.IccColorspaceType)ColorSpace, (Leadtools.ColorConversion.IccColorspaceType)Pcs, (Leadtools.ColorConversion.IccDateTime)DateTime.TheObject, ProfileSignature, (Leadtools.ColorConversion.IccPlatformSignatureType)Platform, (Leadtools.ColorConversion.IccProfileFlags)Flags, Manufacturer, Model, (Leadtools.ColorConversion.IccProfileMediaFlags)Attributes, (Leadtools.ColorConversion.IccRenderingIntentType)RenderingIntent, (Leadtools.ColorConversion.IccXyzNumber)Illuminant.TheObject, Creator, _theObject.ProfileId, _theObject.Reserved);
 		}
 

@@ -16,8 +16,8 @@ namespace FendeVio
 		#region Private variables/Properties
 
 		/// <summary>
-		/// Wrapped library lookup table; the public constructor leaves it null, so Ctor and every
-		/// member fail until an internal constructor, TheObject or Empty supplies one.
+		/// Wrapped library lookup table; the public constructor starts it from the library's Empty
+		/// table, so Ctor and the count properties work on a new wrapper.
 		/// </summary>
 		private Leadtools.ColorConversion.IccLookupTable16 _theObject;
 		#endregion
@@ -25,7 +25,7 @@ namespace FendeVio
 		#region Constructors/Destructors/Dispose
 		public IccLookupTable16()
 		{
-
+			_theObject = Leadtools.ColorConversion.IccLookupTable16.Empty;
 		}
 		/// <summary>
 		/// Used when wrapping a library object returned from another member; a value of any other
@@ -63,8 +63,8 @@ namespace FendeVio
 
 		/// <summary>
 		/// Rebuilds the table from the given scalars but reuses the current input, colour lookup
-		/// and output arrays, so a table must already be wrapped; on a fresh wrapper the null
-		/// reference is turned into ArgumentException by the catch.
+		/// and output arrays, so set their counts and fill them first; toolkit errors are turned
+		/// into ArgumentException by the catch.
 		/// </summary>
 		void FendeVio.IIccLookupTable16.Ctor(int inputChannels, int outputChannels, int colorLookupTablePoints, int e00, int e01, int e02, int e10, int e11, int e12, int e20, int e21, int e22)
 		{

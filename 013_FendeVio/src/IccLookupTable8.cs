@@ -16,8 +16,8 @@ namespace FendeVio
 		#region Private variables/Properties
 
 		/// <summary>
-		/// Wrapped library table; null after the public constructor until Ctor's prerequisites are
-		/// met through Empty, TheObject or an internal constructor.
+		/// Wrapped library table; the public constructor starts it from the library's Empty table,
+		/// so Ctor and the count properties work on a new wrapper.
 		/// </summary>
 		private Leadtools.ColorConversion.IccLookupTable8 _theObject;
 		#endregion
@@ -25,6 +25,7 @@ namespace FendeVio
 		#region Constructors/Destructors/Dispose
 		public IccLookupTable8()
 		{
+			_theObject = Leadtools.ColorConversion.IccLookupTable8.Empty;
 		}
 		internal IccLookupTable8(Object theObject)
 		{
@@ -53,8 +54,8 @@ namespace FendeVio
 		#region ILeadtoolslookuptable8 Members
 
 		/// <summary>
-		/// Reuses the current input, colour lookup and output arrays, so a table must already be
-		/// wrapped; unlike the 16-bit version, errors here are not turned into ArgumentException.
+		/// Reuses the current input, colour lookup and output arrays, so set their counts and fill
+		/// them first; unlike the 16-bit version, errors here are not turned into ArgumentException.
 		/// </summary>
 		void FendeVio.IIccLookupTable8.Ctor(int inputChannels, int outputChannels, int colorLookupTablePoints, int e00, int e01, int e02, int e10, int e11, int e12, int e20, int e21, int e22)
 		{

@@ -16,8 +16,8 @@ namespace FendeVio
 		#region Private variables/Properties
 
 		/// <summary>
-		/// Wrapped library named colour; null after the public constructor, so Ctor throws until
-		/// Empty, TheObject or an internal constructor supplies one.
+		/// Wrapped library named colour; the public constructor starts it from the library's Empty
+		/// value, so Ctor and the count properties work on a new wrapper.
 		/// </summary>
 		private Leadtools.ColorConversion.IccNamedColor2 _theObject;
 		#endregion
@@ -25,6 +25,7 @@ namespace FendeVio
 		#region Constructors/Destructors/Dispose
 		public IccNamedColor2()
 		{
+			_theObject = Leadtools.ColorConversion.IccNamedColor2.Empty;
 		}
 		internal IccNamedColor2(Object theObject)
 		{

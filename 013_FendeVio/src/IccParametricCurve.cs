@@ -16,8 +16,7 @@ namespace FendeVio
 		#region Private variables/Properties
 
 		/// <summary>
-		/// Wrapped library curve; null after the public constructor, so Ctor throws until one is
-		/// supplied.
+		/// Wrapped library curve; the public constructor starts it from the library's Empty curve.
 		/// </summary>
 		private Leadtools.ColorConversion.IccParametricCurve _theObject;
 		#endregion
@@ -25,7 +24,7 @@ namespace FendeVio
 		#region Constructors/Destructors/Dispose
 		public IccParametricCurve()
 		{
-
+			_theObject = Leadtools.ColorConversion.IccParametricCurve.Empty;
 		}
 		internal IccParametricCurve(Object theObject)
 		{

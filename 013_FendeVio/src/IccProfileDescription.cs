@@ -6,8 +6,8 @@ using Leadtools.ColorConversion;
 namespace FendeVio
 {
    /// <summary>
-   /// COM wrapper for a profile description. The parameterless constructor leaves the description
-   /// unset, so most members need TheObject assigned first.
+   /// COM wrapper for a profile description. The parameterless constructor starts from the
+   /// library's Empty description.
    /// </summary>
    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
    [ProgId("VALNODEXClrConv.ProfDesc"), Guid("016510D6-B1BA-11CE-ABC6-F5B2E79D9E3F")]
@@ -17,6 +17,7 @@ namespace FendeVio
 
       public IccProfileDescription() 
       {
+         _theObject = Leadtools.ColorConversion.IccProfileDescription.Empty;
       }
 
       internal IccProfileDescription(object theObject)
@@ -36,8 +37,8 @@ namespace FendeVio
       /// </summary>
       void IIccProfileDescription.Ctor(int deviceManufacturerSignature, int deviceModelSignature, IccTechnologySignatureType deviceTechnologyInformation, IccMultiLocalizedUnicodeTagType deviceManufacturerDescription, IccMultiLocalizedUnicodeTagType deviceModelDescription)
 	  {
-		  // Reads DeviceAttributes from the current object, so TheObject must be set before this
-		  // call.
+		  // Reads DeviceAttributes from the current object, so set DeviceAttributesCount and fill
+		  // the attributes before this call.
 		  _theObject = new Leadtools.ColorConversion.IccProfileDescription(deviceManufacturerSignature, deviceModelSignature, _theObject.DeviceAttributes, (Leadtools.ColorConversion.IccTechnologySignatureType)deviceTechnologyInformation,
 			  deviceManufacturerDescription == null ? null : (Leadtools.ColorConversion.IccMultiLocalizedUnicodeTagType)deviceManufacturerDescription.TheObject, deviceModelDescription == null ? null : (Leadtools.ColorConversion.IccMultiLocalizedUnicodeTagType)deviceModelDescription.TheObject);
 	  }

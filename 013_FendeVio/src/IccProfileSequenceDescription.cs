@@ -6,7 +6,7 @@ using Leadtools.ColorConversion;
 namespace FendeVio
 {
    /// <summary>
-   /// COM wrapper for a profile sequence description; it starts from the type's default value.
+   /// COM wrapper for a profile sequence description; it starts from the library's Empty value.
    /// </summary>
    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
    [ProgId("VALNODEXClrConv.ProfSeqDesc"), Guid("016510D7-B1BA-11CE-ABC6-F5B2E79D9E3F")]
@@ -16,9 +16,8 @@ namespace FendeVio
 
       public IccProfileSequenceDescription() 
       {
-		  // default() gives null for a class and a zeroed value for a struct; either way,
-		  // ProfileDescription is not populated.
-		  _theObject = default(Leadtools.ColorConversion.IccProfileSequenceDescription);
+		  // Empty holds no profile descriptions yet.
+		  _theObject = Leadtools.ColorConversion.IccProfileSequenceDescription.Empty;
       }
 
       internal IccProfileSequenceDescription(object theObject)

@@ -15,6 +15,7 @@ namespace FendeVio
 
       public IccResponseCurve()
       {
+         _theObject = Leadtools.ColorConversion.IccResponseCurve.Empty;
       }
 
       internal IccResponseCurve(object theObject)

@@ -17,11 +17,11 @@ namespace FendeVio
    {
       private Leadtools.ColorConversion.IccTagList _theObject;
       /// <summary>
-      /// Starts as the library type's default value; Tags must be assigned before use.
+      /// Starts as the library's Empty list, holding no tags.
       /// </summary>
       public IccTagList()
       {
-         _theObject = default(Leadtools.ColorConversion.IccTagList);
+         _theObject = Leadtools.ColorConversion.IccTagList.Empty;
       }
       internal IccTagList(object theObject)
       {

@@ -94,6 +94,25 @@ public class FendeVioTests
 	}
 
 	[Fact]
+	public void NamedColourAndSiblings_CreatedByCom_CtorAndCountsWork()
+	{
+		IIccNamedColor2 named = new IccNamedColor2(); // the wrapped object stayed null
+		named.PrefixCount = 4;
+		named.Ctor(7);
+		Assert.Equal(7, named.VendorFlag);
+		Assert.Equal(4, named.PrefixCount);
+
+		IIccParametricCurve curve = new IccParametricCurve();
+		curve.ParametersCount = 3;
+		curve.Ctor(IccFunctionsType.Function4Bytes);
+		Assert.Equal(3, curve.ParametersCount);
+		IIccTagList tags = new IccTagList();
+		tags.TagsCount = 2;
+		tags.Ctor();
+		Assert.Equal(2, tags.TagsCount);
+	}
+
+	[Fact]
 	public void MatrixAndLocalizedText_CreatedByCom_AreUsable()
 	{
 		IIccMatrix matrix = new IccMatrix(); // the constructor read the unset wrapped matrix and threw
