@@ -1,5 +1,5 @@
 // Tests of 019_RalteRex through its COM-visible classes (image object, basic commands, processor batch, licence check)
-// and of the three slips mended in it.
+// and of slips mended in it.
 using System;
 using System.Drawing;
 using FendeNo;
@@ -274,6 +274,24 @@ public class RalteRexTests
 		rle.CompressRow(0, 0, 8);
 		Assert.Equal(4, rle.CompressRowOutputBuffer[0]);
 		Assert.Equal(4, rle.CompressRowOutputBuffer[1]);
+	}
+
+	// Catches this fault: over a ushort or long array, CopyFrom and CopyTo copied into or out of the unset Int32 array.
+	[Fact]
+	public void Int32IndexPropertyCopiesOverUShortAndLongArrays()
+	{
+		var shorts = new ushort[3];
+		var longs = new long[3];
+		foreach (IInt32IndexProperty p in new[] { new Int32IndexProperty(shorts), new Int32IndexProperty(longs) })
+		{
+			var source = new[] { 5, 6, 7 };
+			p.CopyFrom(ref source, 1, 0, 2);
+			var back = new int[3];
+			p.CopyTo(ref back, 0, 1, 2);
+			Assert.Equal(new[] { 0, 6, 7 }, back);
+		}
+		Assert.Equal(new ushort[] { 6, 7, 0 }, shorts);
+		Assert.Equal(new long[] { 6, 7, 0 }, longs);
 	}
 
 	// Catches this fault: Clone shared the toolkit marker, and GetData left DataCount at its old value.

@@ -1061,8 +1061,6 @@ namespace RalteRex
       {
          try
          {
-            // Only the list and Int32 array sources take bulk copies. With a ushort or long source
-            // _Int32Data is null, so Array.Copy fails and is reported as an ArgumentException.
             if (_srcDataType == SourceDataType.INT32_COLLECTION)
             {
                int nRow = destinationIndex;
@@ -1072,6 +1070,12 @@ namespace RalteRex
                   _int32CollectionData[nRow] = source[i];
                   nRow++;
                }
+            }
+            else if (_srcDataType == SourceDataType.USHORT || _srcDataType == SourceDataType.INT64)
+            {
+               // Written through the indexer, which converts each value as a single write does.
+               for (int i = 0; i < length; i++)
+                  this[destinationIndex + i] = source[sourceIndex + i];
             }
             else
             {
@@ -1092,6 +1096,12 @@ namespace RalteRex
             {
                // List.CopyTo takes a count and checks the range before it copies anything.
                _int32CollectionData.CopyTo(sourceIndex, destination, destinationIndex, length);
+            }
+            else if (_srcDataType == SourceDataType.USHORT || _srcDataType == SourceDataType.INT64)
+            {
+               // Read through the indexer, which converts each value as a single read does.
+               for (int i = 0; i < length; i++)
+                  destination[destinationIndex + i] = this[sourceIndex + i];
             }
             else
             {
