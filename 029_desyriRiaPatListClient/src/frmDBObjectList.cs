@@ -237,7 +237,7 @@ namespace de.syriRia.PatListClient
 			if (ctlDBObjectList1.MeaningOffAdd2 == ButtonMeaningConstants.BtnNewPatient)
 			{
 				//"Neuer Patient"
-				this.WantsPatientUpdate = true;
+				this.WantsPatientCreation = true;
 				this.DialogResult = DialogResult.OK;
 			}
 			else

@@ -110,6 +110,28 @@ namespace Tests
 			}
 		}
 
+		private static void Druecke(frmDBObjectList form, string knopf)
+		{
+			((Button)typeof(ctlDBObjectList).GetField(knopf, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Liste(form))).PerformClick();
+		}
+
+		/// <summary>frmDBObjectList.cs:240 set WantsPatientUpdate for the "new patient" button.</summary>
+		[Fact]
+		public void frmPatientList_NewPatientButton_AsksForCreation()
+		{
+			using (SchedulerServerStandIn server = new SchedulerServerStandIn(PatientServer))
+			using (frmPatientList form = new frmPatientList())
+			{
+				string error;
+				Assert.True(form.Init(Verbinde(server), "", false, ZugangsModeConstant.Standard, out error), error);
+				form.TxtBtnAdd2 = "Neuer Patient";
+				form.Show();
+				Druecke(form, "btnAdd2");
+				Assert.True(form.WantsPatientCreation);
+				Assert.False(form.WantsPatientUpdate);
+			}
+		}
+
 		/// <summary>frmDBObjectList.cs:169 read ColumnWidths before the first close.</summary>
 		[Fact]
 		public void frmDBObjectList_GetColumnWidth_BeforeClose()
