@@ -280,9 +280,11 @@ namespace de.syriRia.PatListClient
 		private void ctlDBObjectListAlt1_BtnOKPressed(object sender, EventArgs e)
 		{
 			// Cleared so that a request flag set earlier does not turn a plain selection into a
-			// create or update.
+			// create, update or MVZ request.
 			this.WantsPatientUpdate = false;
 			this.WantsPatientCreation = false;
+			this.WantsMVZOwnPractice = false;
+			this.WantsMVZShowAppointments = false;
 			this.DialogResult = DialogResult.OK;
 			if (this.IsNonModal) this.Close();
 		}

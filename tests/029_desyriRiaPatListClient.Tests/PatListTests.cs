@@ -132,6 +132,21 @@ namespace Tests
 			}
 		}
 
+		/// <summary>frmDBObjectList.cs:284-285 left the MVZ flags of an earlier close set on OK.</summary>
+		[Fact]
+		public void frmDBObjectList_OKAfterMVZClose_ClearsMVZFlags()
+		{
+			using (frmOrtList form = new frmOrtList())
+			{
+				form.TxtBtnMVZ1 = "Termine";
+				form.Show();
+				Druecke(form, "btnMVZ1");
+				Assert.True(form.WantsMVZShowAppointments);
+				Druecke(form, "btnOK");
+				Assert.False(form.WantsMVZShowAppointments);
+			}
+		}
+
 		/// <summary>frmDBObjectList.cs:169 read ColumnWidths before the first close.</summary>
 		[Fact]
 		public void frmDBObjectList_GetColumnWidth_BeforeClose()
