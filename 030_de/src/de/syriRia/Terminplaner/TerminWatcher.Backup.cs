@@ -587,7 +587,7 @@ namespace de.syriRia.Terminplaner
                         {
                             da.SelectCommand = new SqlCommand("exec xp_cmdshell @cmd", con);
                             da.SelectCommand.Parameters.AddWithValue("@cmd", "echo abcdef > " + quotedFileName);
-                            isPath = da.SelectCommand.ExecuteNonQuery() == 1;
+                            isPath = da.SelectCommand.ExecuteScalar() is DBNull; // xp_cmdshell liefert die Ausgabe als Zeilen, ohne Ausgabe (Datei geschrieben) nur eine Zeile NULL
                         }
                         if (isPath)
                         {
