@@ -32,5 +32,19 @@ namespace Part032.Tests
             }
             File.Delete(file);
         }
+
+        [Fact]
+        public void ArchiveNodeLengthFollowsUpdatedProperties()
+        {
+            ArchiveDictionaryNode node = new ArchiveDictionaryNode(ArchiveDictionaryNode.NodeType.Patient, "4711");
+            node.Properties["Name"] = "M";
+            node.Serialize(new MemoryStream());
+            ArchiveDictionaryNode update = new ArchiveDictionaryNode(ArchiveDictionaryNode.NodeType.Patient, "4711");
+            update.Properties["Name"] = "Mustermann";
+            node.UpdateProperties(update);
+            MemoryStream stream = new MemoryStream();
+            int written = node.Serialize(stream);
+            Assert.Equal(written, node.Length);
+        }
     }
 }

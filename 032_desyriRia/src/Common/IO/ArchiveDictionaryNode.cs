@@ -149,6 +149,8 @@ namespace de.syriRia.Common.IO
 			this.Properties.Clear();
 			foreach (string key in node.Properties.Keys)
 				this.Properties[key] = node.Properties[key];
+			// The kept Length no longer fits the new properties; 0 makes Serialize recompute it.
+			Length = 0;
 		}
 
 		/// <summary>
@@ -185,7 +187,7 @@ namespace de.syriRia.Common.IO
 						node.ParentOffset = this.Offset;
 					
 					// Length is computed once and kept. If properties change after the first
-					// Serialize, set Length to 0 so it is recomputed.
+					// Serialize, set Length to 0 so it is recomputed (UpdateProperties does so).
 					if (Length == 0)
 						// Berechnen des # Bytes
 						Length = (short)Serialize(null);
