@@ -41,6 +41,16 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void IncomingMailGivenAsBytesKeepsEightBitText()
+        {
+            byte[] mail = System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes("From: a@example.org\r\nSubject: Befund M\u00fcller\r\n" +
+                "Content-Type: text/plain; charset=iso-8859-1\r\n\r\nGr\u00fc\u00dfe\r\n");
+            EMailInMessage msg = new EMailInMessage(mail, EMailParseOptions.MailAndAttachments);
+            Assert.Equal("Befund M\u00fcller", msg.Subject);
+            Assert.Equal("Gr\u00fc\u00dfe", msg.Body.TrimEnd());
+        }
+
+        [Fact]
         public void IncomingMailSavesAnAttachmentWithoutFileName()
         {
             string mail = "From: a@example.org\r\nSubject: Befund\r\nContent-Type: multipart/mixed; boundary=\"XYZ\"\r\n\r\n" +

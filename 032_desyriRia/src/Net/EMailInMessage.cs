@@ -78,9 +78,10 @@ namespace de.syriRia.Net
         {
             if (data != null)
             {
-                // Bytes are read as ASCII, so every byte above 127 becomes a question mark before
-                // parsing; 8-bit bodies and raw non-ASCII headers lose those characters here.
-                return System.Text.Encoding.ASCII.GetString(data);
+                // Bytes are read as ISO-8859-1, which keeps every byte as the character of the same
+                // value (ASCII reads the same). SaveContent encodes an 8-bit part again with its
+                // declared charset, so such parts read right in ISO-8859-1, not in e.g. UTF-8.
+                return System.Text.Encoding.GetEncoding("iso-8859-1").GetString(data);
             }
 
             return null;
@@ -214,7 +215,7 @@ namespace de.syriRia.Net
                 if (mContentStream == null && mOriginalMessage != null)
                 {
                     // Cached after the first call, so readers share one stream and its position.
-                    mContentStream = new MemoryStream(Encoding.ASCII.GetBytes(mOriginalMessage));
+                    mContentStream = new MemoryStream(Encoding.GetEncoding("iso-8859-1").GetBytes(mOriginalMessage));
                 }
 
                 return mContentStream;
@@ -722,7 +723,9 @@ namespace de.syriRia.Net
                     bodydecoded = BodyEncoding.GetBytes(body);
                     break;
                 case TransferEncoding.Unknown:
-                    bodydecoded = Encoding.ASCII.GetBytes(body);
+                    // No Content-Transfer-Encoding header: 7bit, as ParseHeader assumes, so the
+                    // text is encoded with its charset like a SevenBit part.
+                    bodydecoded = BodyEncoding.GetBytes(body);
                     break;
             }
 
@@ -881,9 +884,10 @@ namespace de.syriRia.Net
                 emailSubject = de.syriRia.Common.ResourceManager.GetResourceString("strEncapsulatedEmailWithoutSubject");
             }
 
-            // The whole embedded text is kept as ASCII and saved as an attachment named after its
-            // subject, for example subject "Re: Plan" gives "Re_ Plan.eml".
-            mContentStream = new MemoryStream(Encoding.ASCII.GetBytes(encapsulatedEmail));
+            // The whole embedded text is kept as ISO-8859-1 (so a message given as bytes keeps them)
+            // and saved as an attachment named after its subject, for example subject "Re: Plan"
+            // gives "Re_ Plan.eml".
+            mContentStream = new MemoryStream(Encoding.GetEncoding("iso-8859-1").GetBytes(encapsulatedEmail));
             mContentDisposition = ContentDisposition = new EMailContentDisposition("attachment;	filename=\"" + emailSubject + ".eml\"");
             return following;
         }
