@@ -81,6 +81,18 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void EMailAlternateViewsAreConvertedForSending()
+        {
+            EMailMessage mail = new EMailMessage("a@example.org", "b@example.org", "Befund", "Befund");
+            mail.ReplyTo = mail.From;
+            EMailAlternateView html = new EMailAlternateView(new MemoryStream(new byte[] { 60, 98, 62 }), "text/html") { ContentId = "html" };
+            html.LinkedResources.Add(new EMailLinkedResource(new MemoryStream(new byte[] { 1, 2, 3 }), "image/png") { ContentId = "logo" });
+            mail.AlternateViews.Add(html);
+            MailMessage sent = mail;
+            Assert.Equal("logo", sent.AlternateViews.Single().LinkedResources.Single().ContentId);
+        }
+
+        [Fact]
         public void UdpDispatcherReceivesAfterAFailedStartAndARestart()
         {
             ManualResetEvent got = new ManualResetEvent(false);

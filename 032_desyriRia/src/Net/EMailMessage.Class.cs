@@ -242,6 +242,11 @@ namespace de.syriRia.Net
                 // System.Net.Mail.Attachment. This creates a new stream over the stored bytes.
                 msg.Attachments.Add(a);
             }
+            foreach (EMailAlternateView av in eMsg.AlternateViews)
+            {
+                // Converted like the attachments, linked resources included.
+                msg.AlternateViews.Add(av);
+            }
             foreach (EMailAddress ea in eMsg.CC)
             {
                 System.Net.Mail.MailAddress ma = (System.Net.Mail.MailAddress)ea;
@@ -281,6 +286,10 @@ namespace de.syriRia.Net
                 // Each attachment is converted implicitly, which copies its content into a byte
                 // array.
                 eMsg.Attachments.Add(a);
+            }
+            foreach (AlternateView av in msg.AlternateViews)
+            {
+                eMsg.AlternateViews.Add(av);
             }
             foreach (System.Net.Mail.MailAddress ma in msg.CC)
             {
