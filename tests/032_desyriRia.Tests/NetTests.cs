@@ -81,15 +81,17 @@ namespace Part032.Tests
         }
 
         [Fact]
-        public void EMailAlternateViewsAreConvertedForSending()
+        public void EMailConvertedForSendingKeepsAlternateViewsAndBcc()
         {
             EMailMessage mail = new EMailMessage("a@example.org", "b@example.org", "Befund", "Befund");
             mail.ReplyTo = mail.From;
             EMailAlternateView html = new EMailAlternateView(new MemoryStream(new byte[] { 60, 98, 62 }), "text/html") { ContentId = "html" };
             html.LinkedResources.Add(new EMailLinkedResource(new MemoryStream(new byte[] { 1, 2, 3 }), "image/png") { ContentId = "logo" });
             mail.AlternateViews.Add(html);
+            mail.Bcc.Add(new EMailAddress("c@example.org"));
             MailMessage sent = mail;
             Assert.Equal("logo", sent.AlternateViews.Single().LinkedResources.Single().ContentId);
+            Assert.Equal("c@example.org", sent.Bcc.Single().Address);
         }
 
         [Fact]

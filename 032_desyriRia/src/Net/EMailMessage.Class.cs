@@ -252,6 +252,11 @@ namespace de.syriRia.Net
                 System.Net.Mail.MailAddress ma = (System.Net.Mail.MailAddress)ea;
                 msg.CC.Add(ma);
             }
+            foreach (EMailAddress ea in eMsg.Bcc)
+            {
+                System.Net.Mail.MailAddress ma = (System.Net.Mail.MailAddress)ea;
+                msg.Bcc.Add(ma);
+            }
             msg.Body = eMsg.Body;
             msg.BodyEncoding = eMsg.BodyEncoding;
             msg.DeliveryNotificationOptions = eMsg.DeliveryNotificationOptions;
