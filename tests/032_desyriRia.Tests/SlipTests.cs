@@ -286,6 +286,14 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void QuarterTurnBackWithFlipCombinesToAPlainFlip()
+        {
+            // 270 degrees, then 90 degrees and a horizontal flip: the turns cancel, only the flip is left
+            Assert.Equal(RotateFlipType.RotateNoneFlipX, de.syriRia.Common.Drawing.RotationTools.CombineRotations(RotateFlipType.Rotate270FlipNone, RotateFlipType.Rotate90FlipX));
+            Assert.Equal(RotateFlipType.Rotate180FlipX, de.syriRia.Common.Drawing.RotationTools.CombineRotations(RotateFlipType.Rotate270FlipNone, RotateFlipType.Rotate270FlipX));
+        }
+
+        [Fact]
         public void LoadedZeroSetToDBNullIsDirty()
         {
             NValue<int> value = new NValue<int>(0);

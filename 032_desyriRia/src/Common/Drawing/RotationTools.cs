@@ -324,10 +324,10 @@ namespace de.syriRia.Common.Drawing
                             results = RotateFlipType.RotateNoneFlipNone;
                             break;
                         case RotateFlipType.Rotate90FlipX:
-                            results = RotateFlipType.Rotate180FlipX;
+                            results = RotateFlipType.RotateNoneFlipX;
                             break;
                         case RotateFlipType.Rotate270FlipX:
-                            results = RotateFlipType.RotateNoneFlipX;
+                            results = RotateFlipType.Rotate180FlipX;
                             break;
                         case RotateFlipType.Rotate270FlipNone:
                             results = RotateFlipType.Rotate180FlipNone;
