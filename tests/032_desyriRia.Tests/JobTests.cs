@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -34,6 +36,20 @@ namespace Part032.Tests
         protected override void DoLoad(FinishHandler end) { Settings = DeserializeSettings(File.ReadAllBytes(mFile)); }
         protected override void DoSave(FinishHandler end) { File.WriteAllBytes(mFile, SerializeSettings(Settings)); }
         protected override void DoDelete(FinishHandler end) { File.Delete(mFile); }
+    }
+
+    public class PartlyLoadedSettings : ICloneable
+    {
+        public object Clone() { return MemberwiseClone(); }
+    }
+
+    /// <summary>Base of the provider that the partly loadable assembly below declares.</summary>
+    public class PartlyLoadedProviderBase : SettingsProvider<PartlyLoadedSettings>
+    {
+        public PartlyLoadedProviderBase() : base(new XmlSettingsSerializer<PartlyLoadedSettings>()) { }
+        protected override void DoLoad(FinishHandler end) { }
+        protected override void DoSave(FinishHandler end) { }
+        protected override void DoDelete(FinishHandler end) { }
     }
 
     public class JobTests
@@ -304,6 +320,42 @@ namespace Part032.Tests
             GridView grid = new GridView();
             RunOnForm(grid, f => { shown = grid.Visible && grid.Height > 0; });
             Assert.True(shown);
+        }
+
+        private class ClientHost : de.syriRia.Common.Interfaces.IApplicationHost
+        {
+            public bool IsClient { get { return true; } }
+            public ModeOfOperation OpMode { get { return ModeOfOperation.Client; } }
+            public HostInformation Information { get { return new HostInformation(OpMode); } }
+            public IServiceProviderBase ServiceProvider { get { return null; } }
+            public string Product { get { return "H032"; } }
+            public string ClientName { get { return "H032"; } }
+        }
+
+        [Fact]
+        public void ProvidersOfAMarkedAssemblyWithAnUnloadableTypeAreRegistered()
+        {
+            // a marked assembly (its name holds the product's key token) with a type whose base assembly is missing
+            string dir = Path.Combine(Path.GetTempPath(), "h032-asm-" + Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            AssemblyBuilder gone = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("H032Gone"), AssemblyBuilderAccess.Save, dir);
+            Type goneBase = gone.DefineDynamicModule("H032Gone", "H032Gone.dll").DefineType("GoneBase", TypeAttributes.Public).CreateType();
+            const string name = "H032Marked.ce4b9c96bc9ff4c3";
+            AssemblyBuilder marked = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(name), AssemblyBuilderAccess.Save, dir);
+            ModuleBuilder module = marked.DefineDynamicModule(name, name + ".dll");
+            module.DefineType("Broken", TypeAttributes.Public, goneBase).CreateType();
+            TypeBuilder provider = module.DefineType("MarkedProvider", TypeAttributes.Public, typeof(PartlyLoadedProviderBase));
+            provider.SetCustomAttribute(new CustomAttributeBuilder(typeof(SettingsProviderUsageAttribute).GetConstructors()[0],
+                new object[] { SettingsProviderTargets.Client, AllowedSettingsBindings.None }));
+            provider.CreateType();
+            marked.Save(name + ".dll");
+
+            FieldInfo host = typeof(MdApplicationContext).GetField("mHost", BindingFlags.NonPublic | BindingFlags.Static);
+            object defaultHost = host.GetValue(null);
+            host.SetValue(null, new ClientHost());
+            try { Assembly.LoadFrom(Path.Combine(dir, name + ".dll")); }
+            finally { host.SetValue(null, defaultHost); }
+            Assert.Equal("MarkedProvider", SettingsTrustee.GetSettingsProvider(new SettingsBinding(), typeof(PartlyLoadedSettings), false)?.GetType().Name);
         }
 
         private class LinesLog : VerboseLog

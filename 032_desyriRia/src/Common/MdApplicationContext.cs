@@ -77,8 +77,8 @@ namespace de.syriRia.Common
 					Type[] types;
 					try
 					{
-						types = asm.GetTypes();
 						registerMethod = typeof(SettingsTrustee).GetMethod("Register");
+						types = asm.GetTypes();
 					}
 					catch (ReflectionTypeLoadException rtlex)
 					{
