@@ -222,6 +222,7 @@ namespace Part032.Tests
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Linq;
     using System.Windows.Forms;
     using de.syriRia.Common;
     using de.syriRia.Common.ValueTypes;
@@ -309,6 +310,21 @@ namespace Part032.Tests
             HashSet<NString> strings = new HashSet<NString> { new NString("a"), new NString((string)null) };
             Assert.Contains(new NString("a"), strings);
             Assert.Contains(new NString((string)null), strings);
+        }
+
+        [Fact]
+        public void ModelessBoxLeavesTheCallerFree()
+        {
+            // a modal box would hold the call until this timer closes it
+            Timer timer = new Timer { Interval = 1500 };
+            timer.Tick += (s, e) => { timer.Stop(); foreach (MsgBox open in Application.OpenForms.OfType<MsgBox>().ToList()) open.Close(); };
+            timer.Start();
+            MsgBox.ShowModeless(null, "Befund gespeichert", "Hinweis", MessageBoxIcon.Information);
+            timer.Stop();
+            MsgBox box = Application.OpenForms.OfType<MsgBox>().FirstOrDefault();
+            Assert.NotNull(box);
+            Assert.True(box.Visible);
+            box.Close();
         }
 
         [Fact]

@@ -195,7 +195,7 @@ public class MsgBox : Form
 	}
     
 	MsgBox msgBox = new MsgBox();
-	msgBox.ShowDialog(true, owner, msg, title, buttons, icon, defaultButton);
+	msgBox.ShowDialog(false, owner, msg, title, buttons, icon, defaultButton);
     }
 
     /// <summary>
