@@ -313,6 +313,14 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void BulkDataColumnValueGetsABulkDataHolder()
+        {
+            BulkData data = BulkData.FromBuffers(DataTypeConstants.Image, new byte[] { 1 });
+            NBulkData holder = Assert.IsType<NBulkData>(DBValue.CreateNObject(data, typeof(BulkData)));
+            Assert.Same(data, holder.Current);
+        }
+
+        [Fact]
         public void ModelessBoxLeavesTheCallerFree()
         {
             // a modal box would hold the call until this timer closes it

@@ -83,7 +83,7 @@ namespace de.syriRia.Common.ValueTypes
             if (columnType == typeof(string))
             {
                 // Reference columns get their own N wrapper types, and DBNull becomes a wrapper
-                // holding null.
+                // holding null (BulkData.DBNull for BulkData).
                 if (value is DBNull)
                     return new NString((string)null);
                 return new NString((string)value);
@@ -97,8 +97,8 @@ namespace de.syriRia.Common.ValueTypes
             if (columnType == typeof(BulkData))
             {
                 if (value is DBNull)
-                    return new NBytes((object)null);
-                return new NBytes((object)(BulkData)value);
+                    return new NBulkData(BulkData.DBNull);
+                return new NBulkData((BulkData)value);
             }
             // Any reference type other than string, byte[] and BulkData is rejected.
             throw new ArgumentException(ResourceManager.GetResourceString("strValueTypesColumnNotSupported", columnType.Name), "columnType");
