@@ -75,6 +75,15 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void BulkDataWithValueComparesWithAnEmptyOne()
+        {
+            BulkData data = BulkData.FromBuffers(DataTypeConstants.Image, new byte[] { 1, 2, 3 });
+            Assert.Equal(1, data.CompareTo(BulkData.FromBuffers(DataTypeConstants.Image, new byte[] { 1 })));
+            // the empty one sorts as null does
+            Assert.Equal(-1, data.CompareTo(BulkData.DBNull));
+        }
+
+        [Fact]
         public void DbfTableWithoutEndMarkerStopsAfterItsLastRecord()
         {
             byte[] header = new byte[32];

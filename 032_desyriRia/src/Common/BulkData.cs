@@ -955,7 +955,12 @@ namespace de.syriRia.Common
 
             if (obj is BulkData)
             {
-                thatBuffer = (byte[])obj;
+                thatBuffer = (byte[])(BulkData)obj;
+                if (thatBuffer == null)
+                {
+                    // An instance without value sorts like null.
+                    result = -1;
+                }
             }
             else if (obj is byte[])
             {
