@@ -48,6 +48,18 @@ namespace Part032.Tests
         {
             Assert.Equal(strings.strImageAreaDoseProductUnit_cGy_cm2, Unit.GetDisplayText(ImageAreaDoseProductUnit.cGy_cm2));
         }
+
+        [Fact]
+        public void DoseProductConvertsBetweenEveryPairOfUnits()
+        {
+            // each unit as a power of ten of Gy*cm2 (1 uGy*m2 equals 1 cGy*cm2)
+            var power = new System.Collections.Generic.Dictionary<ImageAreaDoseProductUnit, int> {
+                { ImageAreaDoseProductUnit.Gy_cm2, 0 }, { ImageAreaDoseProductUnit.dGy_cm2, -1 }, { ImageAreaDoseProductUnit.cGy_cm2, -2 },
+                { ImageAreaDoseProductUnit.mGy_cm2, -3 }, { ImageAreaDoseProductUnit.muGy_m2, -2 } };
+            foreach (var from in power)
+                foreach (var to in power)
+                    Assert.InRange(Unit.Convert(from.Key, to.Key, 1f) / Math.Pow(10, from.Value - to.Value), 0.9999, 1.0001);
+        }
     }
 }
 

@@ -55,8 +55,9 @@ namespace de.syriRia.Common
         }
 
         /// <summary>
-        /// Only the listed pairs are scaled; any other differing pair returns v unchanged. Since 1
-        /// dGy·cm² equals 10 µGy·m², converting 2 dGy_cm2 to muGy_m2 gives 20.
+        /// Only the listed pairs are scaled; the one other differing pair, cGy_cm2 and muGy_m2, is the
+        /// same amount and returns v unchanged. Since 1 dGy·cm² equals 10 µGy·m², converting 2
+        /// dGy_cm2 to muGy_m2 gives 20.
         /// </summary>
         public static Single Convert(ImageAreaDoseProductUnit unitFrom, ImageAreaDoseProductUnit unitTo, Single v)
         {
@@ -67,7 +68,8 @@ namespace de.syriRia.Common
                 ((unitFrom == ImageAreaDoseProductUnit.dGy_cm2) && (unitTo == ImageAreaDoseProductUnit.muGy_m2)) ||
                 ((unitFrom == ImageAreaDoseProductUnit.muGy_m2) && (unitTo == ImageAreaDoseProductUnit.mGy_cm2)) ||
                 ((unitFrom == ImageAreaDoseProductUnit.Gy_cm2) && (unitTo == ImageAreaDoseProductUnit.dGy_cm2)) ||
-                ((unitFrom == ImageAreaDoseProductUnit.dGy_cm2) && (unitTo == ImageAreaDoseProductUnit.cGy_cm2))
+                ((unitFrom == ImageAreaDoseProductUnit.dGy_cm2) && (unitTo == ImageAreaDoseProductUnit.cGy_cm2)) ||
+                ((unitFrom == ImageAreaDoseProductUnit.cGy_cm2) && (unitTo == ImageAreaDoseProductUnit.mGy_cm2))
                 )
             {
                 v *= 10;
@@ -77,7 +79,8 @@ namespace de.syriRia.Common
                     ((unitFrom == ImageAreaDoseProductUnit.mGy_cm2) && (unitTo == ImageAreaDoseProductUnit.muGy_m2)) ||
                     ((unitFrom == ImageAreaDoseProductUnit.muGy_m2) && (unitTo == ImageAreaDoseProductUnit.dGy_cm2)) ||
                     ((unitFrom == ImageAreaDoseProductUnit.dGy_cm2) && (unitTo == ImageAreaDoseProductUnit.Gy_cm2)) ||
-                    ((unitFrom == ImageAreaDoseProductUnit.cGy_cm2) && (unitTo == ImageAreaDoseProductUnit.dGy_cm2))
+                    ((unitFrom == ImageAreaDoseProductUnit.cGy_cm2) && (unitTo == ImageAreaDoseProductUnit.dGy_cm2)) ||
+                    ((unitFrom == ImageAreaDoseProductUnit.mGy_cm2) && (unitTo == ImageAreaDoseProductUnit.cGy_cm2))
                     )
             {
                 v /= 10;
@@ -85,7 +88,8 @@ namespace de.syriRia.Common
             else
                 if (
                     ((unitFrom == ImageAreaDoseProductUnit.dGy_cm2) && (unitTo == ImageAreaDoseProductUnit.mGy_cm2)) ||
-                    ((unitFrom == ImageAreaDoseProductUnit.Gy_cm2) && (unitTo == ImageAreaDoseProductUnit.muGy_m2))
+                    ((unitFrom == ImageAreaDoseProductUnit.Gy_cm2) && (unitTo == ImageAreaDoseProductUnit.muGy_m2)) ||
+                    ((unitFrom == ImageAreaDoseProductUnit.Gy_cm2) && (unitTo == ImageAreaDoseProductUnit.cGy_cm2))
                     )
                 {
                     // For example, 0.5 Gy_cm2 to muGy_m2 gives 50, and 3 dGy_cm2 to mGy_cm2 gives
@@ -95,10 +99,19 @@ namespace de.syriRia.Common
                 else
                     if (
                         ((unitFrom == ImageAreaDoseProductUnit.mGy_cm2) && (unitTo == ImageAreaDoseProductUnit.dGy_cm2)) ||
-                        ((unitFrom == ImageAreaDoseProductUnit.muGy_m2) && (unitTo == ImageAreaDoseProductUnit.Gy_cm2))
+                        ((unitFrom == ImageAreaDoseProductUnit.muGy_m2) && (unitTo == ImageAreaDoseProductUnit.Gy_cm2)) ||
+                        ((unitFrom == ImageAreaDoseProductUnit.cGy_cm2) && (unitTo == ImageAreaDoseProductUnit.Gy_cm2))
                         )
                     {
                         v /= 100;
+                    }
+                    else if ((unitFrom == ImageAreaDoseProductUnit.Gy_cm2) && (unitTo == ImageAreaDoseProductUnit.mGy_cm2))
+                    {
+                        v *= 1000;
+                    }
+                    else if ((unitFrom == ImageAreaDoseProductUnit.mGy_cm2) && (unitTo == ImageAreaDoseProductUnit.Gy_cm2))
+                    {
+                        v /= 1000;
                     }
             return v;
         }
