@@ -124,7 +124,6 @@ namespace Part032.Tests
             var data = new Dictionary<long, byte[]> { { 1, a }, { 2, b } };
             FCDataInfoList list = new FCDataInfoList();
             list.NeedDataItem += (s, e) => e.Data = new MemoryStream(data[e.ID]);
-            // the header offsets are written from the estimated sizes, so the item that is compressed while writing goes last
             list.Add(new DataInfo(2, b.Length, CompressionTypes.None, false, b.Length), long.MaxValue);
             list.Add(new DataInfo(1, a.Length, CompressionTypes.Crusher, false, a.Length), long.MaxValue);
             using (FileContainer writer = new FileContainer(list))
