@@ -40,7 +40,6 @@ namespace de.syriRia.Common.IO
         private List<long> mAddSequence;
         private const byte mXorSequence = 109;
         SortedList<long, long> mDataOffsets;
-        long mHeaderPosition;
         #endregion
 
         public FCDataInfoList()
@@ -80,8 +79,6 @@ namespace de.syriRia.Common.IO
         List<long> IFCDataInfoList.WriteHeader(Stream stream)
         {
 
-            // Kept so that WriteData can write the top headers again once an item's actual size is known.
-            mHeaderPosition = stream.Position;
             // Only the low 4 bytes of the long are written, matching the Int32 that ReadHeader
             // reads back.
             long pos = mItemList.Count * mTopFileHeaderLength;
@@ -133,10 +130,9 @@ namespace de.syriRia.Common.IO
                 long pos = data.Position;
                 byte[] hash = sha.ComputeHash(data);
                 data.Position = pos;
-                // The actual compressed length replaces the estimate used by Add. The top headers
-                // already written by WriteHeader were based on that estimate, so when the two
-                // differ they are written again once this item's data is written.
-                bool sizeChanged = mItemList[id].CompressedSize != data.Length;
+                // The actual compressed length replaces the estimate used by Add. The offsets
+                // already written by WriteHeader were based on that estimate; FileContainer writes
+                // the top headers again once all items are written.
                 mItemList[id].CompressedSize = data.Length;
 
                 actlen += WriteDataHeader(stream, mItemList[id], hash);
@@ -149,13 +145,6 @@ namespace de.syriRia.Common.IO
 
                     stream.Write(filedata, 0, read);
                     actlen += read;
-                }
-                if (sizeChanged)
-                {
-                    long end = stream.Position;
-                    stream.Position = mHeaderPosition;
-                    ((IFCDataInfoList)this).WriteHeader(stream);
-                    stream.Position = end;
                 }
                 e.Data.Close();
             }

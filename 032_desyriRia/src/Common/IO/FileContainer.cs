@@ -308,6 +308,7 @@ namespace de.syriRia.Common.IO
             {
                 OnProgessEvent(true, startPercent, ResourceManager.GetResourceString("strFileContainerProgressCreateHeader"));
                 WriteSyriRiaHeader(stream, ifcDataInfoList.Count, guid, ifcDataInfoList.GetType());
+                long headerStart = stream.Position;
                 List<long> dataInfoHeaderPositions = ifcDataInfoList.WriteHeader(stream);
                 OnProgessEvent(true, startPercent, ResourceManager.GetResourceString("strFileContainerProgressStoringStart"));
                 for (int i = 0; i < dataInfoHeaderPositions.Count; i++)
@@ -321,6 +322,10 @@ namespace de.syriRia.Common.IO
                     // WriteHeader. The order of those positions sets the order of the data.
                     ifcDataInfoList.WriteData(dataInfoHeaderPositions[i], stream);
                 }
+                // Items compressed while writing change their sizes, so the top headers are written
+                // again with the actual sizes and offsets.
+                stream.Position = headerStart;
+                ifcDataInfoList.WriteHeader(stream);
                 OnProgessEvent(true, 1, ResourceManager.GetResourceString("strFileContainerProgressStoringEnd"));
             }
             catch (Exception e)
