@@ -44,6 +44,13 @@ namespace Part032.Tests
         }
 
         [Fact]
+        public void FrenchDateReadsEmptyAsToday()
+        {
+            Date empty = new Date("fr-FR") { UserString = "" };
+            Assert.Equal(DateTime.Today, empty.UserDate);
+        }
+
+        [Fact]
         public void CentigrayUnitUsesItsResourceKey()
         {
             Assert.Equal(strings.strImageAreaDoseProductUnit_cGy_cm2, Unit.GetDisplayText(ImageAreaDoseProductUnit.cGy_cm2));

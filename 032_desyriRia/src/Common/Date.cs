@@ -141,8 +141,7 @@ namespace de.syriRia.Common
 
     #region Private Methods
     /// <summary>
-    /// Empty or blank input is treated as "h". In the German table that is today; in other tables
-    /// it is not a single-symbol shortcut and goes on to the offset and normal parsing.
+    /// Empty or blank input is treated as the current table's symbol for today.
     /// </summary>
     private void ConvertUserString(string userString)
     {
@@ -150,7 +149,7 @@ namespace de.syriRia.Common
       userString = userString.Trim();
       if (userString.Length == 0)
       {
-        userString = "h";
+        userString = this.mCurrentTable["heute"].ToString();
       }
       // A single character is tried as a day shortcut first. If it is no shortcut, it is read as
       // "+" followed by that character, so a lone digit fails because no unit follows.
