@@ -44,10 +44,13 @@ namespace Part032.Tests
         }
 
         [Fact]
-        public void FrenchDateReadsEmptyAsToday()
+        public void FrenchDateReadsEmptyAsTodayAndTakesTheDayUnit()
         {
             Date empty = new Date("fr-FR") { UserString = "" };
             Assert.Equal(DateTime.Today, empty.UserDate);
+            Date inTwoDays = new Date("fr-FR") { UserString = "2j" };
+            Assert.True(inTwoDays.DateIsValid);
+            Assert.Equal(DateTime.Today.AddDays(2), inTwoDays.UserDate);
         }
 
         [Fact]

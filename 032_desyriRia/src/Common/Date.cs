@@ -386,9 +386,7 @@ namespace de.syriRia.Common
       this.mFrenchTable.Add("gestern", 'h');
       this.mFrenchTable.Add("heute", 'a');
       this.mFrenchTable.Add("morgen", 'd');
-      // This key is capitalized, so the lookup of "tag" finds nothing and French users have no day
-      // unit.
-      this.mFrenchTable.Add("Tag", 'j');
+      this.mFrenchTable.Add("tag", 'j');
       this.mFrenchTable.Add("woche", 's');
       this.mFrenchTable.Add("monat", 'm');
       this.mFrenchTable.Add("jahr", 'a');
