@@ -13,6 +13,7 @@ namespace de.syriRia.PatListClient
         #region Eigenschaften
 
         private SortedList<object, object> Entries { get; set; }
+        private List<object> Order { get; set; }
         #endregion
 
         #region Konstruktoren
@@ -23,6 +24,7 @@ namespace de.syriRia.PatListClient
         public VB6_Collection()
         {
             Entries = new SortedList<object, object>();
+            Order = new List<object>();
         }
 
         #endregion
@@ -40,9 +42,10 @@ namespace de.syriRia.PatListClient
 
         public void Add(ref object Item, ref object Key, ref object Before, ref object After)
         {
-            // Before and After are ignored, so the position comes only from the sorted key order.
+            // Before and After are ignored, so the item goes last, after those added before it.
             // A duplicate key throws.
             Entries.Add(Key, Item);
+            Order.Add(Key);
         }
 
         public int Count()
@@ -52,9 +55,9 @@ namespace de.syriRia.PatListClient
 
         public IEnumerator GetEnumerator()
         {
-            // Enumerates the items in key comparison order. With string keys "10" comes
-            // before "2".
-            return Entries.Values.GetEnumerator();
+            // Enumerates the items in the order they were added, as VBA.Collection does.
+            foreach (object key in Order)
+                yield return Entries[key];
         }
 
         public object Item(ref object Index)
@@ -66,6 +69,7 @@ namespace de.syriRia.PatListClient
         public void Remove(ref object Index)
         {
             Entries.Remove(Index.ToString());
+            Order.Remove(Index.ToString());
         }
 
     }

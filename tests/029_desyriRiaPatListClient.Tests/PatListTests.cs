@@ -178,5 +178,14 @@ namespace Tests
 			collection.AddItem("Jan");
 			Assert.Equal(new object[] { "Eva", "Jan" }, ((IEnumerable)collection).Cast<object>().ToArray());
 		}
+
+		/// <summary>VB6_Collection.cs:53-58 enumerated in string key order ("10" before "2").</summary>
+		[Fact]
+		public void VB6_Collection_EnumeratesTenItemsInAddedOrder()
+		{
+			VB6_Collection collection = new VB6_Collection();
+			for (int i = 1; i <= 10; i++) collection.AddItem(i);
+			Assert.Equal(Enumerable.Range(1, 10).Cast<object>(), ((IEnumerable)collection).Cast<object>());
+		}
 	}
 }
