@@ -486,7 +486,6 @@ namespace de.syriRia.Terminplaner
                 aclBelegteTermine.set_PlanID((Int32)GibReaderInhaltZuFeldName("PlanId", reader));
                 aclBelegteTermine.set_KombMasterId(GibReaderInhaltZuFeldName("MethodeMaster", reader).ToString());
                 aclBelegteTermine.set_Notiz(GibReaderInhaltZuFeldName("Notiz", reader).ToString());
-                aclBelegteTermine.set_PersonID(0);
 
                 blnSucc = true;
             }
