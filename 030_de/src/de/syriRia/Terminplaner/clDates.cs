@@ -506,7 +506,7 @@ namespace de.syriRia.Terminplaner
             try
             {
                 mPatient.PatId = ((Int32)GibReaderInhaltZuFeldName("PatId", reader));
-                mPatient.PatName = GibReaderInhaltZuFeldName("ArtVergabe", reader).ToString();
+                mPatient.PatName = GibReaderInhaltZuFeldName("PatName", reader).ToString();
                 mPatient.Vorname = GibReaderInhaltZuFeldName("Vorname", reader).ToString();
                 mPatient.GeburtsdatumZahl = ((Int32)GibReaderInhaltZuFeldName("GeburtsdatumZahl", reader));
                 mPatient.Geschlecht = GibReaderInhaltZuFeldName("Geschlecht", reader).ToString();
