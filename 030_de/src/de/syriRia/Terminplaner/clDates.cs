@@ -445,6 +445,7 @@ namespace de.syriRia.Terminplaner
             bool blnSucc = false;
             try
             {
+                aclBelegteTermine.BelegteTermineID = mbelegteTerminId;
                 aclBelegteTermine.set_PatientenId((Int32)GibReaderInhaltZuFeldName("PatientenId", reader));
                 aclBelegteTermine.set_Datum((Int32)GibReaderInhaltZuFeldName("Datum", reader));
                 aclBelegteTermine.set_MakroJoinId((Int32)GibReaderInhaltZuFeldName("MakroJoinId", reader));
