@@ -437,9 +437,10 @@ namespace de.syriRia.Terminplaner
 		/// <summary>
 		/// Copies every row of the table from source to target. Without compare fields, every row
 		/// is added. With compare fields, a match in the target is deleted and re-added when
-		/// replaceExisting is set, and skipped otherwise. Rows with no match are added.
+		/// replaceExisting is set, and skipped otherwise. Rows with no match are added. Returns false
+		/// when any step throws; the rows copied before stay in the target.
 		/// </summary>
-		private void UpdateSQLDBAddData(ADODB.Connection sourceConnection, ADODB.Connection targetConnection, string tableToModify, string[] compareFields, bool replaceExisting)
+		private bool UpdateSQLDBAddData(ADODB.Connection sourceConnection, ADODB.Connection targetConnection, string tableToModify, string[] compareFields, bool replaceExisting)
 		{
 			try
 			{
@@ -546,10 +547,12 @@ namespace de.syriRia.Terminplaner
 						myNewRS.MoveNext();
 					}
 				}
+				return true;
 			}
 			catch (Exception ex)
 			{
 				Verboser.WriteLineError(ex);
+				return false;
 			}
 		}
 
