@@ -78,9 +78,9 @@ namespace FendeVio
        {
            get 
            {
-               // Returns null until CurveACount has been set; after that, the staged array is
+               // Returns null while the tag has no curves; otherwise the staged array is
                // replaced by the tag's own curves.
-               if (this._curveA == null)
+               if (this._theObject.CurveA == null)
                {
                    return null;
                }
@@ -98,7 +98,7 @@ namespace FendeVio
                    return _curveA.Length;
                }
 
-               return 0;
+               return _theObject.CurveA == null ? 0 : _theObject.CurveA.Length;
            }
            set
            {
@@ -113,7 +113,7 @@ namespace FendeVio
        {
            get 
            {  
-               // Unlike CurveA and CurveB, this reads the tag's curves with no staging check.
+               // Unlike CurveA and CurveB, this wraps the tag's curves even when there are none.
                _curveM = _theObject.CurveM;
 
                return new IccLookupTableAToBTagTypeIccTagTypeBaseIndexProperty(_curveM);
@@ -129,7 +129,7 @@ namespace FendeVio
                    return _curveM.Length;
                }
 
-               return 0;
+               return _theObject.CurveM == null ? 0 : _theObject.CurveM.Length;
            }
            set
            {
@@ -141,7 +141,7 @@ namespace FendeVio
        {
            get 
            {
-               if (this._curveB == null)
+               if (this._theObject.CurveB == null)
                {
                    return null;
                }
@@ -162,7 +162,7 @@ namespace FendeVio
                    return _curveB.Length;
                }
 
-               return 0;
+               return _theObject.CurveB == null ? 0 : _theObject.CurveB.Length;
            }
            set
            {

@@ -75,9 +75,9 @@ namespace FendeVio
        {
            get 
            {
-               // Returns null until CurveACount has been set; after that, the staged array is
+               // Returns null while the tag has no curves; otherwise the staged array is
                // replaced by the tag's curves.
-               if (this._curveA == null)
+               if (this._theObject.CurveA == null)
                {
                    return null;
                }
@@ -96,7 +96,7 @@ namespace FendeVio
                    return _curveA.Length;
                }
 
-               return 0;
+               return _theObject.CurveA == null ? 0 : _theObject.CurveA.Length;
            }
            set
            {
@@ -109,7 +109,7 @@ namespace FendeVio
            get 
            {
                // Here CurveM is also guarded, unlike in the A-to-B wrapper.
-               if (this._curveM == null)
+               if (this._theObject.CurveM == null)
                {
                    return null;
                }
@@ -129,7 +129,7 @@ namespace FendeVio
                    return _curveM.Length;
                }
 
-               return 0;
+               return _theObject.CurveM == null ? 0 : _theObject.CurveM.Length;
            }
            set
            {
@@ -142,7 +142,7 @@ namespace FendeVio
        {
            get 
            {
-               if (this._curveB == null)
+               if (this._theObject.CurveB == null)
                {
                    return null;
                }
@@ -163,7 +163,7 @@ namespace FendeVio
                    return _curveB.Length;
                }
 
-               return 0;
+               return _theObject.CurveB == null ? 0 : _theObject.CurveB.Length;
            }
            set
            {

@@ -94,6 +94,21 @@ public class FendeVioTests
 	}
 
 	[Fact]
+	public void LookupTables_WrappingATagWithCurves_ReadsItsCurves()
+	{
+		var curves = new Leadtools.ColorConversion.IccTagTypeBase[] { new Leadtools.ColorConversion.IccCurveTagType() };
+		var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+		var bToA = (IIccLookupTableBToATagType)Activator.CreateInstance(typeof(FendeVio.IccLookupTableBToATagType), flags, null,
+			new object[] { new Leadtools.ColorConversion.IccLookupTableBToATagType(1, 1, curves, curves, curves, null, null) }, null);
+		Assert.NotNull(bToA.CurveM); // null: only a staged count enabled reading
+		Assert.Equal(1, bToA.CurveBCount);
+		var aToB = (IIccLookupTableAToBTagType)Activator.CreateInstance(typeof(FendeVio.IccLookupTableAToBTagType), flags, null,
+			new object[] { new Leadtools.ColorConversion.IccLookupTableAToBTagType(1, 1, curves, curves, curves, null, null) }, null);
+		Assert.NotNull(aToB.CurveA);
+		Assert.Equal(1, aToB.CurveACount);
+	}
+
+	[Fact]
 	public void NamedColourAndSiblings_CreatedByCom_CtorAndCountsWork()
 	{
 		IIccNamedColor2 named = new IccNamedColor2(); // the wrapped object stayed null
