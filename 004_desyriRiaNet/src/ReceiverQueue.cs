@@ -143,6 +143,7 @@ namespace de.syriRia.Net
             catch (Exception ex)
             {
                 Verboser.WriteLineError(ex);
+                Cancel(ex);
                 throw ex;
 
             }

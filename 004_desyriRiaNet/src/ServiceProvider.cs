@@ -1183,6 +1183,7 @@ namespace de.syriRia.Net
 				{
 					// Exceptions thrown at this point in the application, can not be thrown by a local call.
 					// They are thrown by a server call, resulting in a socket exception received by this point, or something else.
+					// A client host shows them (not a socket exception) and returns null; any other host throws them on to the caller.
 					if (!(ex is System.Net.Sockets.SocketException) && MdApplicationContext.Host != null && MdApplicationContext.Host.IsClient)
 					{
 						if (Form.ActiveForm != null)
@@ -1193,6 +1194,10 @@ namespace de.syriRia.Net
 						{
 							ShowExceptionInfo(ex);
 						}
+					}
+					else if (MdApplicationContext.Host == null || !MdApplicationContext.Host.IsClient)
+					{
+						throw;
 					}
 				}
 				if (returnValue is CommandReject && asyncResult is SendResult)

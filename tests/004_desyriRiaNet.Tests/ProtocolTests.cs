@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
@@ -49,6 +50,24 @@ namespace Tests004
 		public string Answer;
 		public EchoResult(EchoRequest request) : base(request) { }
 		protected EchoResult(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	[Serializable]
+	public class FailRequest : CommandRequest
+	{
+		public FailRequest() { }
+		protected FailRequest(SerializationInfo info, StreamingContext context) : base(info, context) { }
+	}
+
+	/// <summary>A host that is not a client (the bridge service's).</summary>
+	public class BridgeHost : IApplicationHost
+	{
+		public bool IsClient { get { return false; } }
+		public ModeOfOperation OpMode { get { return ModeOfOperation.BridgeServer; } }
+		public HostInformation Information { get { return new HostInformation(OpMode); } }
+		public IServiceProviderBase ServiceProvider { get { return null; } }
+		public string Product { get { return "Bridge"; } }
+		public string ClientName { get { return "Bridge"; } }
 	}
 
 	[Serializable]
@@ -105,6 +124,15 @@ namespace Tests004
 			EchoResult result = new EchoResult(request);
 			result.Answer = "echo: " + request.Text;
 			return result;
+		}
+
+		/// <summary>Fails as a server's function list does (FunctionListContainer.Execute): the failure carries the exception.</summary>
+		[PluggableCall]
+		public ICommand Fail(FailRequest request)
+		{
+			ICommandResult failure = request.CreateFailure();
+			failure.Exception = new InvalidOperationException("Praxis unbekannt");
+			return failure;
 		}
 
 		/// <summary>Sends one event per key, all in one multi event, then the result.</summary>
@@ -275,6 +303,29 @@ namespace Tests004
 				while (queue.Dequeue(out item))
 					keys.Add(((KeyedEvent)item).Key);
 				Assert.Equal(new int[] { 9, 5, 7 }, keys);
+			}
+		}
+
+		/// <summary>ServiceProvider.EndSendCommand: on a host that is not a client (the bridge) the server's failure was dropped and null returned.</summary>
+		[Fact]
+		public void ServerFailureReachesTheCallerOnABridgeHost()
+		{
+			using (TestServer server = new TestServer())
+			{
+				TestProvider client = Net.Associate(server);
+				LogOnInformation logon = new LogOnInformation("test", "domain", "Domain", new RSAParameters(), 0);
+				Assert.Equal(AccessConstants.Granted, client.LogIn(System.Text.Encoding.UTF8.GetBytes("anna"), null, false, logon, "client"));
+				FieldInfo host = typeof(MdApplicationContext).GetField("mHost", BindingFlags.NonPublic | BindingFlags.Static);
+				object clientHost = host.GetValue(null);
+				host.SetValue(null, new BridgeHost());
+				try
+				{
+					Assert.Equal("Praxis unbekannt", Assert.Throws<InvalidOperationException>(() => client.SendCommand(new FailRequest())).Message);
+				}
+				finally
+				{
+					host.SetValue(null, clientHost);
+				}
 			}
 		}
 
